@@ -1,0 +1,35 @@
+#pragma warning disable 1591
+
+namespace ZenviRo.Droid.UI {
+	
+	
+	public partial class Resource {
+		
+		public partial class Style {
+			
+			static Style() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style() {
+			}
+		}
+		
+		public partial class Xml {
+			
+			// aapt resource value: 0x7F050000
+			public const int file_provider_paths = 2131099648;
+			
+			// aapt resource value: 0x7F050001
+			public const int ymk_map_layers = 2131099649;
+			
+			static Xml() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Xml() {
+			}
+		}
+	}
+}
+#pragma warning restore 1591
