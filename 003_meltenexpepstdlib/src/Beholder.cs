@@ -4,10 +4,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text;
 using System.Threading.Tasks;
-using external.meltenex.corlib.Newtonsoft.Json;
-using external.meltenex.corlib.Newtonsoft.Json.Converters;
-using external.meltenex.corlib.Newtonsoft.Json.Linq;
-using external.meltenex.corlib.Newtonsoft.Json.Serialization;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json.Serialization;
 
 namespace meltenex.pep.stdlib
 {
@@ -47,9 +47,9 @@ namespace meltenex.pep.stdlib
 			// Blocks until the system information is gathered, so SysInfo is set before the event
 			// fires.
 			SysInfo = Task.Run(() => StdLibMain.Instance.GetSysinfo()).Result;
-			// BeginInvoke raises the event on another thread, so InitLibrary returns without
-			// waiting for subscribers.
-			LibInitCompleted?.BeginInvoke(null, null);
+			// The event is raised on another thread, so InitLibrary returns without waiting for
+			// subscribers.
+			Task.Run(() => LibInitCompleted?.Invoke());
 		}
 
 		internal static void Trace(Exception ex)

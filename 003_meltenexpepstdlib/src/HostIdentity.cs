@@ -1,7 +1,6 @@
 using meltenex.pep.stdlib.Logger;
-using external.meltenex.corlib;
-using external.meltenex.corlib.Fasterflect;
-using external.meltenex.corlib.FastMember;
+using Fasterflect;
+using FastMember;
 using System;
 using System.Reflection;
 
@@ -190,8 +189,8 @@ namespace meltenex.pep.stdlib
         }
 
         /// <summary>
-        /// For ISALES02 this dereferences userInfoAccessor, which is null when InitIsalesTwo found
-        /// no user info, and a failed DsGpid read returns null.
+        /// For ISALES02 a missing user info (InitIsalesTwo found none) reads as not initialized,
+        /// and a failed DsGpid read returns null.
         /// </summary>
         internal string GetIdentity()
         {
@@ -203,7 +202,7 @@ namespace meltenex.pep.stdlib
                     defaultIdentity = $@"{SfaAgentId}-{SfaRouteId}/{SfaDsAgent}-{SfaDsDealer}-{SfaDsVehiclePlate}/{AppVersion}";
                     break;
                 case HostApp.ISALES02:
-                    if (!(userInfoAccessor["User"] is null))
+                    if (!(userInfoAccessor?["User"] is null))
                     {
                         try
                         {

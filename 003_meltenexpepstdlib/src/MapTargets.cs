@@ -1,5 +1,5 @@
-using external.meltenex.corlib.Newtonsoft.Json;
-using external.meltenex.corlib.Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 using meltenex.pep.stdlib.Logger;
 

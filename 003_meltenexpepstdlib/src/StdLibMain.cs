@@ -4,8 +4,8 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 
-using external.meltenex.corlib.Newtonsoft.Json;
-using external.meltenex.corlib.Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 using meltenex.pep.stdlib;
 using meltenex.pep.stdlib.Logger;

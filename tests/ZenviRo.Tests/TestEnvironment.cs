@@ -1,0 +1,22 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+
+namespace ZenviRo.Tests
+{
+    static class TestEnvironment
+    {
+        /// <summary>
+        /// Every test run keeps its files (the stdlib's log store among them) in a folder of its own.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void Init()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "zenviro-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", root);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", root);
+            Environment.SetEnvironmentVariable("HOME", root);
+        }
+    }
+}
