@@ -16,7 +16,6 @@ using Android.Text.Style;
 using Android.Transitions;
 using Android.Views.Animations;
 using Android.Widget;
-using ZenviRo.Droid.ControlLibrary.CustomLayout.TransitionClasses;
 using System;
 using System.Collections.Generic;
 using SizeF = System.Drawing.SizeF;
@@ -133,7 +132,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="callBack">Accept Call back for callers</param>
         public static void NotificationShow(Context context, string message, string title, Action callBack)
         {
-            if (((Activity)context).IsFinishing)
+            if ((context as Activity)?.IsFinishing == true)
                 return;
 
             var style = Resource.Style.AlertDialogTheme;
@@ -349,7 +348,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="NoClicked">Accept Call back for Negative</param>
         public static void ConfirmShow(Context context, string message, string title, int yesResourceId, int noResourceId, Action YesClicked, Action NoClicked)
         {
-            if (((Activity)context).IsFinishing)
+            if ((context as Activity)?.IsFinishing == true)
                 return;
 
             var style = Resource.Style.AlertDialogTheme;
@@ -415,7 +414,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="toastLength">toast length</param>
         public static void ShowToast(Context context, int stringResourceId, ToastLength toastLength)
         {
-            if (((Activity)context).IsFinishing)
+            if ((context as Activity)?.IsFinishing == true)
                 return;
 
             var toast = Toast.MakeText(context, stringResourceId, toastLength);
@@ -445,7 +444,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="message">Message</param>
         public static void LoadingShow(Context context, string message)
         {
-            if (((Activity)context).IsFinishing)
+            if ((context as Activity)?.IsFinishing == true)
                 return;
 
             if (LoadingDialog == null)
@@ -484,7 +483,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="callBack">Call back to call after user selects an item on dialog. Call back gets selected item's index within emunuble list</param>
         public static void SingleSelectDialogShow(Context context, string title, List<string> dataList, int selectedItemIndex, Action<int> callBack)
         {
-            if (((Activity)context).IsFinishing)
+            if ((context as Activity)?.IsFinishing == true)
                 return;
 
             var style = Resource.Style.AlertDialogTheme;
@@ -513,7 +512,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="callBack">Call back to call after user selects an item on dialog. Call back gets selected item</param>
         public static void SingleSelectDialogShow(Context context, string title, List<SingleSelectItem> dataList, int selectedItemIndex, Action<SingleSelectItem> callBack)
         {
-            if (((Activity)context).IsFinishing)
+            if ((context as Activity)?.IsFinishing == true)
                 return;
 
             var style = Resource.Style.AlertDialogTheme;
@@ -541,7 +540,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="callBack">Call back to call after user confirms the dialog. Call back gets the whole list with checked states</param>
         public static void MultiSelectDialogShow(Context context, string title, List<MultiSelectItem> dataList, Action<List<MultiSelectItem>> callBack)
         {
-            if (((Activity)context).IsFinishing)
+            if ((context as Activity)?.IsFinishing == true)
                 return;
 
             var style = Resource.Style.AlertDialogTheme;
@@ -686,7 +685,7 @@ namespace ZenviRo.Droid.ControlLibrary
 
         private static Drawable CreateTriangleOrCellPhoneDrawable(Context context, ShapeTypes shapeType, int? number, int? colorResourceId = null)
         {
-            using (Drawable originalDrawable = context.Resources.GetDrawable(shapeType == ShapeTypes.Triangle ? Resource.Drawable.triangle_white_rotated : Resource.Drawable.cell_phone_icon))
+            using (Drawable originalDrawable = context.Resources.GetDrawable(ShapeDrawables.TryGetValue(shapeType, out int shapeDrawable) ? shapeDrawable : Resource.Drawable.cell_phone_icon))
             {
                 if (colorResourceId.HasValue)
                     originalDrawable.SetColorFilter(context.Resources.GetColor(colorResourceId.Value), PorterDuff.Mode.SrcAtop);
@@ -1301,7 +1300,7 @@ namespace ZenviRo.Droid.ControlLibrary
 
         public static MemoryStream CompressData(string data)
         {
-            using (var compressedStream = new MemoryStream())
+            var compressedStream = new MemoryStream();
             {
                 using (var zipStream = new ZipArchive(compressedStream, ZipArchiveMode.Create, true))
                 {
@@ -1387,7 +1386,25 @@ namespace ZenviRo.Droid.ControlLibrary
             DefaultMapMarker,
             RoundMapMarker,
             Triangle,
-            CellPhone
+            CellPhone,
+            Circle,
+            Diamond,
+            Square,
+            RightTriangle,
+            LeftTriangle
         }
+
+        /// <summary>
+        /// The drawable of each plain shape; CellPhone and any other shape take the cell phone icon.
+        /// </summary>
+        static readonly Dictionary<ShapeTypes, int> ShapeDrawables = new Dictionary<ShapeTypes, int>
+        {
+            { ShapeTypes.Triangle, Resource.Drawable.triangle_white_rotated },
+            { ShapeTypes.Circle, Resource.Drawable.shape_circle },
+            { ShapeTypes.Diamond, Resource.Drawable.shape_diamond },
+            { ShapeTypes.Square, Resource.Drawable.shape_square },
+            { ShapeTypes.RightTriangle, Resource.Drawable.shape_right_triangle },
+            { ShapeTypes.LeftTriangle, Resource.Drawable.shape_left_triangle }
+        };
     }
 }

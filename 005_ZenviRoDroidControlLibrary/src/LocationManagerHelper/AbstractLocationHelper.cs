@@ -56,6 +56,11 @@ namespace ZenviRo.Droid.ControlLibrary.LocationManagerHelper
         /// <summary>
         /// Reported when the current position is detected as faked.
         /// </summary>
-        FakeGps = 5
+        FakeGps = 5,
+        MockLocationTrue = 6,
+        GoogleApiConnectionFailed = 7,
+        PlayServicesWithProblem = GooglePlayServicesNotInstalled,
+        GpsOrNetworkNotEnabled = LocationServicesNotActive,
+        FakeLocationDetected = FakeGps
     }
 }

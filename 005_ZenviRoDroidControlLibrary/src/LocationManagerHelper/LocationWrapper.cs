@@ -18,7 +18,7 @@ namespace ZenviRo.Droid.ControlLibrary.LocationManagerHelper
         /// Three consecutive results form the window for the approaching check.
         /// </summary>
         private LastLocationResults LastLocationResults { get; set; } = new LastLocationResults(3);
-        private bool LocationFound;
+        private volatile bool LocationFound;
 
         private Activity Activity;
 
@@ -61,6 +61,8 @@ namespace ZenviRo.Droid.ControlLibrary.LocationManagerHelper
         private LocationResult CreateGetLocationTask()
         {
             this.LastLocationResults.ClearQueue();
+            LocationFound = false;
+            Source = new CancellationTokenSource(TimeSpan.FromSeconds(60));
 
             var res = new LocationResult();
 
@@ -90,8 +92,8 @@ namespace ZenviRo.Droid.ControlLibrary.LocationManagerHelper
             var token = Source.Token;
             try
             {
-                // Busy-waits until cancellation, which comes from the listener or the timeout and
-                // ends the loop by throwing.
+                // Waits until the listener marks a location found, or the timeout cancels and ends
+                // the loop by throwing.
                 while (!LocationFound)
                 {
                     token.ThrowIfCancellationRequested();
@@ -149,6 +151,7 @@ namespace ZenviRo.Droid.ControlLibrary.LocationManagerHelper
                 // caller receives that result.
                 if (res == LocationResultStatus.FakeGps)
                 {
+                    LocationFound = true;
                     Source.Cancel();
                     return;
                 }
@@ -157,6 +160,7 @@ namespace ZenviRo.Droid.ControlLibrary.LocationManagerHelper
                 // satisfies this.
                 if (VisitDistancePrecision != null && dist < VisitDistancePrecision)
                 {
+                    LocationFound = true;
                     Source.Cancel();
                     return;
                 }
@@ -164,6 +168,7 @@ namespace ZenviRo.Droid.ControlLibrary.LocationManagerHelper
                 // Stops once accuracy is better than 50 metres.
                 if ((location.HasAccuracy && location.Accuracy < ACCURACY_PRECISION))
                 {
+                    LocationFound = true;
                     Source.Cancel();
                     return;
                 }
@@ -171,6 +176,7 @@ namespace ZenviRo.Droid.ControlLibrary.LocationManagerHelper
                 // Stops when three results show the distance growing steadily.
                 if (!this.LastLocationResults.IsApproachingToCustomer(CustomerLatitude, CustomerLongitude))
                 {
+                    LocationFound = true;
                     Source.Cancel();
                     return;
                 }
@@ -181,7 +187,8 @@ namespace ZenviRo.Droid.ControlLibrary.LocationManagerHelper
                     // wait for.
                     if (CustomerLatitude.GetValueOrDefault() == 0 && CustomerLongitude.GetValueOrDefault() == 0)
                     {
-                        Source.Cancel();
+                        LocationFound = true;
+                    Source.Cancel();
                         return;
                     }
                 }

@@ -1,7 +1,19 @@
 // Stand-in for the Android platform (Mono.Android): a parsed URI string.
 namespace Android.Net
 {
-    public abstract class Uri : Java.Lang.Object
+    public abstract partial class Uri : Java.Lang.Object
     {
+        public static Uri Parse(string uriString) => new StringUri(uriString);
+
+        public abstract string Scheme { get; }
+
+        sealed class StringUri : Uri
+        {
+            readonly string value;
+            internal StringUri(string value) { this.value = value; }
+
+            public override string Scheme => value.Contains(':') ? value.Substring(0, value.IndexOf(':')) : null;
+            public override string ToString() => value;
+        }
     }
 }

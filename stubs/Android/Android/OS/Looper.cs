@@ -1,20 +1,78 @@
 // Stand-in for the Android platform (Mono.Android): the main looper is the thread that prepared it (the
-// device's UI thread).
+// device's UI thread); it runs posted work in order, and is that thread's SynchronizationContext, so
+// `await` continuations come back to it.
+using System;
+using System.Collections.Concurrent;
 using System.Threading;
 
 namespace Android.OS
 {
-    public sealed class Looper : Java.Lang.Object
+    public sealed partial class Looper : Java.Lang.Object
     {
         Thread thread;
+        readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
 
         public static Looper MainLooper { get; private set; }
 
         public static void PrepareMainLooper()
         {
             MainLooper = new Looper { thread = Thread.CurrentThread };
+            SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(MainLooper));
         }
 
         public bool IsCurrentThread => thread == Thread.CurrentThread;
+
+        /// <summary>Queues the work; with no main looper prepared (no device), it runs at once.</summary>
+        internal static void Post(Action action)
+        {
+            Looper looper = MainLooper;
+            if (looper == null)
+                action();
+            else
+                looper.queue.Add(action);
+        }
+
+        /// <summary>Runs queued work until Quit; the calling thread must be the one that prepared the looper.</summary>
+        public static void Loop()
+        {
+            foreach (Action action in MainLooper.queue.GetConsumingEnumerable())
+                action();
+        }
+
+        /// <summary>Runs the work queued so far and returns (the device's idle point).</summary>
+        internal bool RunPending()
+        {
+            bool ran = false;
+            while (queue.TryTake(out Action action))
+            {
+                action();
+                ran = true;
+            }
+            return ran;
+        }
+
+        public void Quit() => queue.CompleteAdding();
+
+        sealed class LooperSynchronizationContext : SynchronizationContext
+        {
+            readonly Looper looper;
+            internal LooperSynchronizationContext(Looper looper) { this.looper = looper; }
+
+            public override void Post(SendOrPostCallback d, object state) => looper.queue.Add(() => d(state));
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                if (looper.IsCurrentThread)
+                    d(state);
+                else
+                    using (var done = new ManualResetEventSlim())
+                    {
+                        looper.queue.Add(() => { try { d(state); } finally { done.Set(); } });
+                        done.Wait();
+                    }
+            }
+
+            public override SynchronizationContext CreateCopy() => this;
+        }
     }
 }

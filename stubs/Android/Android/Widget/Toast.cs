@@ -9,7 +9,7 @@ namespace Android.Widget
         Long = 1
     }
 
-    public class Toast : Java.Lang.Object
+    public partial class Toast : Java.Lang.Object
     {
         public string Text { get; private set; }
         public ToastLength Duration { get; private set; }
@@ -20,6 +20,8 @@ namespace Android.Widget
         {
             return new Toast { Text = text, Duration = duration };
         }
+
+        public static Toast MakeText(Context context, int resId, ToastLength duration) => MakeText(context, context.GetString(resId), duration);
 
         public void Show()
         {

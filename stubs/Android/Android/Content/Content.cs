@@ -1,0 +1,165 @@
+// Stand-in for the Android platform (Mono.Android): contexts, intents, preferences. Contexts resolve
+// resources through the stand-in's resource table and start activities on the stand-in device.
+using System;
+using System.Collections.Generic;
+using Android.App;
+using Android.Content.PM;
+using Android.Content.Res;
+using Android.Runtime;
+
+namespace Android.Content
+{
+    public abstract partial class Context : Java.Lang.Object
+    {
+        public const string LocationService = "location";
+        public const string InputMethodService = "input_method";
+        public const string LayoutInflaterService = "layout_inflater";
+
+        protected Context() { }
+        protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public virtual Resources Resources => Resources.Instance;
+        public virtual Context ApplicationContext => Application.Context ?? this;
+        public virtual string PackageName => Resources.PackageName;
+        public virtual PackageManager PackageManager => PackageManager.Instance;
+        public virtual ContentResolver ContentResolver { get; } = new ContentResolver();
+
+        public string GetString(int resId) => Resources.GetString(resId);
+        public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
+
+        public virtual object GetSystemService(string name) => SystemServices.Get(name, this);
+
+        public virtual void StartActivity(Intent intent) => StandIn.Device.StartActivity(this, intent, null);
+
+        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Get(name);
+
+        /// <summary>The values that the layout element gives for the styleable's attributes, by index.</summary>
+        public TypedArray ObtainStyledAttributes(Util.IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes)
+        {
+            var values = new Dictionary<int, string>();
+            for (int i = 0; set != null && i < attrs.Length; i++)
+            {
+                string value = set.GetAttributeValue(null, Resources.NameOf(attrs[i]).Name);
+                if (value != null)
+                    values[i] = value;
+            }
+            return new TypedArray(values);
+        }
+
+        public virtual Context CreateConfigurationContext(Configuration overrideConfiguration) => this;
+    }
+
+    public partial class ContextWrapper : Context
+    {
+        public ContextWrapper() { }
+        public ContextWrapper(Context @base) { BaseContext = @base; }
+        protected ContextWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public Context BaseContext { get; private set; }
+
+        protected virtual void AttachBaseContext(Context @base) { BaseContext = @base; }
+    }
+
+    [Flags]
+    public enum FileCreationMode
+    {
+        Private = 0,
+        Append = 32768
+    }
+
+    public partial class ContentResolver : Java.Lang.Object
+    {
+    }
+
+    /// <summary>Named services a context hands out; one instance of each per process.</summary>
+    static class SystemServices
+    {
+        static readonly Dictionary<string, object> services = new Dictionary<string, object>();
+
+        internal static object Get(string name, Context context)
+        {
+            lock (services)
+            {
+                if (!services.TryGetValue(name, out object service))
+                {
+                    switch (name)
+                    {
+                        case Context.LocationService: service = new Locations.LocationManager(); break;
+                        case Context.InputMethodService: service = new Views.InputMethods.InputMethodManager(); break;
+                        case Context.LayoutInflaterService: return new Views.LayoutInflater(context);
+                        default: return null;
+                    }
+                    services[name] = service;
+                }
+                return service;
+            }
+        }
+    }
+
+    public partial class Intent : Java.Lang.Object
+    {
+        public const string ActionView = "android.intent.action.VIEW";
+
+        readonly Dictionary<string, object> extras = new Dictionary<string, object>();
+
+        public Intent() { }
+        public Intent(string action) { Action = action; }
+        public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
+        public Intent(Context packageContext, Type type) { Component = type; }
+
+        public string Action { get; set; }
+        public Android.Net.Uri Data { get; set; }
+        /// <summary>The activity class the intent names.</summary>
+        public Type Component { get; set; }
+        public ActivityFlags Flags { get; private set; }
+
+        public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
+        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+
+        Intent Put(string name, object value) { extras[name] = value; return this; }
+        public Intent PutExtra(string name, string value) => Put(name, value);
+        public Intent PutExtra(string name, int value) => Put(name, value);
+        public Intent PutExtra(string name, long value) => Put(name, value);
+        public Intent PutExtra(string name, bool value) => Put(name, value);
+        public Intent PutExtra(string name, double value) => Put(name, value);
+
+        public bool HasExtra(string name) => extras.ContainsKey(name);
+        T Get<T>(string name, T defaultValue) => extras.TryGetValue(name, out object value) && value is T t ? t : defaultValue;
+        public string GetStringExtra(string name) => Get<string>(name, null);
+        public int GetIntExtra(string name, int defaultValue) => Get(name, defaultValue);
+        public long GetLongExtra(string name, long defaultValue) => Get(name, defaultValue);
+        public bool GetBooleanExtra(string name, bool defaultValue) => Get(name, defaultValue);
+        public double GetDoubleExtra(string name, double defaultValue) => Get(name, defaultValue);
+    }
+
+    [Flags]
+    public enum ActivityFlags
+    {
+        ClearTop = 67108864,
+        NewTask = 268435456,
+        ClearTask = 32768,
+        NoHistory = 1073741824
+    }
+
+    public partial interface ISharedPreferences
+    {
+        string GetString(string key, string defValue);
+        int GetInt(string key, int defValue);
+        long GetLong(string key, long defValue);
+        bool GetBoolean(string key, bool defValue);
+        bool Contains(string key);
+        ISharedPreferencesEditor Edit();
+    }
+
+    public partial interface ISharedPreferencesEditor
+    {
+        ISharedPreferencesEditor PutString(string key, string value);
+        ISharedPreferencesEditor PutInt(string key, int value);
+        ISharedPreferencesEditor PutLong(string key, long value);
+        ISharedPreferencesEditor PutBoolean(string key, bool value);
+        ISharedPreferencesEditor Remove(string key);
+        ISharedPreferencesEditor Clear();
+        bool Commit();
+        void Apply();
+    }
+}
