@@ -1,5 +1,10 @@
 using System;
+using System.Collections;
+using System.Reflection;
 using Android.App;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.Views.InputMethods;
 using Android.Content;
 using Android.Util;
 using Android.Views;
@@ -112,6 +117,102 @@ public static class Extension
 			default:
 				throw new ArgumentException("trimMode must be defined", "trimMode");
 		}
+	}
+
+	/// <summary>
+	/// Search filter: the text contains the pattern, ignoring case. An empty pattern matches everything,
+	/// a null text nothing.
+	/// </summary>
+	public static bool Like(this string value, string pattern)
+	{
+		if (string.IsNullOrEmpty(pattern))
+			return true;
+
+		return value != null && value.IndexOf(pattern, StringComparison.CurrentCultureIgnoreCase) >= 0;
+	}
+
+	public static bool IsNullOrEmpty(this string value)
+	{
+		return string.IsNullOrEmpty(value);
+	}
+
+	public static bool IsNullOrEmpty(this IEnumerable values)
+	{
+		return values == null || !values.GetEnumerator().MoveNext();
+	}
+
+	/// <summary>
+	/// A copy of the object with the same member values (lists and referenced objects are shared).
+	/// </summary>
+	public static T GetCopy<T>(this T value) where T : class
+	{
+		if (value == null)
+			return null;
+
+		return (T)typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, null);
+	}
+
+	public static void HideKeyboard(this View view)
+	{
+		var inputMethodManager = (InputMethodManager)view.Context.GetSystemService(Context.InputMethodService);
+		inputMethodManager.HideSoftInputFromWindow(view.WindowToken, HideSoftInputFlags.None);
+	}
+
+	public static void HideKeyboard(this Activity activity)
+	{
+		var inputMethodManager = (InputMethodManager)activity.GetSystemService(Context.InputMethodService);
+		inputMethodManager.HideSoftInputFromWindow((activity.CurrentFocus ?? new View(activity)).WindowToken, HideSoftInputFlags.None);
+	}
+
+	/// <summary>
+	/// Shows a hidden view and hides a shown one; the arrow beside it turns to point the new way.
+	/// </summary>
+	public static void CollapseOrExpandView(this View view, ImageView arrow)
+	{
+		bool expand = view.Visibility != ViewStates.Visible;
+		view.Visibility = expand ? ViewStates.Visible : ViewStates.Gone;
+
+		if (arrow != null)
+			arrow.Rotation = expand ? 180 : 0;
+	}
+
+	public static Bitmap ToBitmap(this Drawable drawable)
+	{
+		if (drawable is BitmapDrawable bitmapDrawable && bitmapDrawable.Bitmap != null)
+			return bitmapDrawable.Bitmap;
+
+		int width = drawable.IntrinsicWidth > 0 ? drawable.IntrinsicWidth : 1;
+		int height = drawable.IntrinsicHeight > 0 ? drawable.IntrinsicHeight : 1;
+		Bitmap bitmap = Bitmap.CreateBitmap(width, height, Bitmap.Config.Argb8888);
+		var canvas = new Canvas(bitmap);
+		drawable.SetBounds(0, 0, canvas.Width, canvas.Height);
+		drawable.Draw(canvas);
+		return bitmap;
+	}
+
+	/// <summary>
+	/// The photo file decoded at about the given size: sampled down to fit it keeping its shape, or, with
+	/// exactSize, scaled to it.
+	/// </summary>
+	public static Bitmap LoadAndResizeBitmap(string fileName, int width, int height, bool exactSize)
+	{
+		var options = new BitmapFactory.Options { InJustDecodeBounds = true };
+		BitmapFactory.DecodeFile(fileName, options);
+
+		int inSampleSize = 1;
+		if (options.OutHeight > height || options.OutWidth > width)
+			inSampleSize = Math.Max(1, Math.Min(options.OutWidth / Math.Max(width, 1), options.OutHeight / Math.Max(height, 1)));
+
+		options.InSampleSize = inSampleSize;
+		options.InJustDecodeBounds = false;
+		Bitmap bitmap = BitmapFactory.DecodeFile(fileName, options);
+
+		return exactSize && bitmap != null ? Bitmap.CreateScaledBitmap(bitmap, width, height, true) : bitmap;
+	}
+
+	public static void LoadImageFromFileSystemWithGlide(this ImageView imageView, string path)
+	{
+		imageView.SetImageBitmap(string.IsNullOrEmpty(path) || !System.IO.File.Exists(path) ? null : ZenviRo.Droid.ControlLibrary.ControlUtils.DecodeFileAndResizeIfBigger(path));
 	}
 
 	public enum TrimMode

@@ -33,6 +33,7 @@ namespace Android.App
         public override Context ApplicationContext => Application.Context ?? this;
         public LayoutInflater LayoutInflater => new LayoutInflater(this);
         public Window Window { get; } = new Window();
+        public View CurrentFocus { get; internal set; }
         /// <summary>The activity's root view (what SetContentView set).</summary>
         public View ContentView { get; private set; }
 

@@ -30,6 +30,7 @@ namespace Android.Views
         public int Id { get; set; } = -1;
         public virtual ViewStates Visibility { get; set; }
         public virtual bool Enabled { get; set; } = true;
+        public float Rotation { get; set; }
         public bool Clickable { get; set; }
         public bool Focusable { get; set; }
         public Java.Lang.Object Tag { get; set; }
