@@ -778,6 +778,49 @@ namespace RU.Yandex.Garsatia.Overlay.Balloon {
 				return global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "f", "()Landroid/graphics/Bitmap;")), global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 		}
 
+		/// <summary>
+		/// E, F and P bind e(), f() and the field p under their Java names, as BalloonRender.Draw
+		/// reads them: the horizontal anchor of the balloon inside its bitmap, the balloon bitmap,
+		/// and the balloon's scale in percent. They call Java directly, so an override of
+		/// GetThirdValue or GetBitmap is not seen through them.
+		/// </summary>
+		static global::System.IntPtr id_e;
+		[global::Android.Runtime.Register ("e", "()I", "")]
+		public int E ()
+		{
+			if (id_e == global::System.IntPtr.Zero)
+				id_e = global::Android.Runtime.JNIEnv.GetMethodID (class_ref, "e", "()I");
+
+			if (GetType () == ThresholdType)
+				return global::Android.Runtime.JNIEnv.CallIntMethod (Handle, id_e);
+			else
+				return global::Android.Runtime.JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "e", "()I"));
+		}
+
+		static global::System.IntPtr id_f;
+		[global::Android.Runtime.Register ("f", "()Landroid/graphics/Bitmap;", "")]
+		public global::Android.Graphics.Bitmap F ()
+		{
+			if (id_f == global::System.IntPtr.Zero)
+				id_f = global::Android.Runtime.JNIEnv.GetMethodID (class_ref, "f", "()Landroid/graphics/Bitmap;");
+
+			if (GetType () == ThresholdType)
+				return global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (global::Android.Runtime.JNIEnv.CallObjectMethod (Handle, id_f), global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+			else
+				return global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "f", "()Landroid/graphics/Bitmap;")), global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+		}
+
+		static global::System.IntPtr p_jfieldId;
+
+		[global::Android.Runtime.Register ("p")]
+		public float P {
+			get {
+				if (p_jfieldId == global::System.IntPtr.Zero)
+					p_jfieldId = global::Android.Runtime.JNIEnv.GetFieldID (class_ref, "p", "F");
+				return global::Android.Runtime.JNIEnv.GetFloatField (Handle, p_jfieldId);
+			}
+		}
+
 		static global::System.Delegate cb_inflateView_Landroid_content_Context_;
 		static global::System.Delegate GetInflateView_Landroid_content_Context_Handler ()
 		{

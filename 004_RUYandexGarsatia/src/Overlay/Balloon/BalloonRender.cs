@@ -7,7 +7,7 @@ namespace RU.Yandex.Garsatia.Overlay.Balloon
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='ru.yandex.garsatia.overlay.balloon']/class[@name='BalloonRender']"
 	[global::Android.Runtime.Register ("ru/yandex/garsatia/overlay/balloon/BalloonRender", DoNotGenerateAcw=true)]
-	public class BalloonRender : global::Java.Lang.Object, global::Android.Runtime.IJavaObject, global::System.IDisposable, global::RU.Yandex.Garsatia.Overlay.Balloon.IRender {
+	public class BalloonRender : global::Java.Lang.Object, global::Android.Runtime.IJavaObject, global::System.IDisposable, global::RU.Yandex.Garsatia.Overlay.IRender {
 		/// <summary>
 		/// Marker image decoded once in the constructor and drawn under each balloon by Draw.
 		/// </summary>

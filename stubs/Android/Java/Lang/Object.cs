@@ -6,7 +6,7 @@ using Android.Runtime;
 
 namespace Java.Lang
 {
-    public class Object : IDisposable
+    public partial class Object : IDisposable
     {
         static long lastHandle;
 
