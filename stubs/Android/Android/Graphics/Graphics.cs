@@ -148,6 +148,7 @@ namespace Android.Graphics
         public void DrawCircle(float cx, float cy, float radius, Paint paint) { }
         public void DrawARGB(int a, int r, int g, int b) { }
         public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) { }
+        public void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) { }
         public void DrawColor(Color color) { }
     }
 

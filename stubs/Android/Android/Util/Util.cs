@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Android.Util
 {
     /// <summary>The attributes of a view's element in a layout file.</summary>
-    public partial interface IAttributeSet
+    public partial interface IAttributeSet : Android.Runtime.IJavaObject
     {
         int AttributeCount { get; }
         string GetAttributeValue(string namespaceUri, string name);

@@ -44,7 +44,7 @@ namespace Java.Lang
     {
     }
 
-    public partial interface IRunnable
+    public partial interface IRunnable : IJavaObject
     {
         void Run();
     }
@@ -56,7 +56,7 @@ namespace Java.Lang
         public void Run() => action();
     }
 
-    public partial interface ICharSequence
+    public partial interface ICharSequence : IJavaObject
     {
         int Length();
         string ToString();
