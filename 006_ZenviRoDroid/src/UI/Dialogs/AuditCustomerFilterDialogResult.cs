@@ -2,7 +2,6 @@ using Android.Support.V4.App;
 using System;
 using Android.OS;
 using Android.Views;
-using ZenviRo.Droid.ControlLibrary.ControlExtension;
 using ZenviRo.Droid.Library;
 
 namespace ZenviRo.Droid.UI.Dialogs

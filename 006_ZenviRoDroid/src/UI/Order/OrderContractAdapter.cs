@@ -14,7 +14,6 @@ using ORD = meltenex.pep.stdlib.AV.Order.Object;
 using PRD = meltenex.pep.stdlib.AV.Product.Object;
 using PRM = meltenex.pep.stdlib.AV.Promotion.Object;
 using RES = meltenex.pep.stdlib.AV.Resource.Object;
-using ZenviRo.Droid.ControlLibrary.Payment;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.Library.Adapters;

@@ -16,7 +16,6 @@ using OnScreen.Signature;
 using ORD = meltenex.pep.stdlib.AV.Order.Object;
 using PRD = meltenex.pep.stdlib.AV.Product.Object;
 using RES = meltenex.pep.stdlib.AV.Resource.Object;
-using ZenviRo.Droid.ControlLibrary.Payment;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Library.Adapters;
 using ZenviRo.Droid.Library.My;

@@ -69,7 +69,7 @@ namespace Android.Content.Res
                 catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null); }
                 foreach (Type type in types.Where(t => t.Name == "Resource" && t.DeclaringType == null))
                     foreach (Type kind in type.GetNestedTypes())
-                        foreach (FieldInfo field in kind.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int) && f.IsLiteral || f.FieldType == typeof(int)))
+                        foreach (FieldInfo field in kind.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
                         {
                             int id = (int)field.GetValue(null);
                             string kindName = kind.Name.ToLowerInvariant();
