@@ -8,7 +8,7 @@ using Com.Nostra13.Universalimageloader.Core.Process;
 using Com.Nostra13.Universalimageloader.Utils;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
-using Resource = ZenviRo.Droid.UI.Resource;
+using Resource = ZenviRo.Droid.Resource;
 
 namespace ZenviRo.Droid
 {

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace ZenviRo.Droid.UI {
+namespace ZenviRo.Droid {
 	public partial class Resource {
 		
 		public partial class String {

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace ZenviRo.Droid.UI
+namespace ZenviRo.Droid
 {
 	
 	
@@ -9,6 +9,67 @@ namespace ZenviRo.Droid.UI
 
 		public partial class Styleable
 		{
+			public static int[] ActionBar;
+			public static int[] ActionBarLayout;
+			public static int[] ActionMenuItemView;
+			public static int[] ActionMode;
+			public static int[] ActivityChooserView;
+			public static int[] AlertDialog;
+			public static int[] AppBarLayout;
+			public static int[] AppBarLayoutStates;
+			public static int[] AppBarLayout_Layout;
+			public static int[] AppCompatImageView;
+			public static int[] AppCompatSeekBar;
+			public static int[] AppCompatTextHelper;
+			public static int[] AppCompatTextView;
+			public static int[] AppCompatTheme;
+			public static int[] BottomNavigationView;
+			public static int[] BottomSheetBehavior_Layout;
+			public static int[] ButtonBarLayout;
+			public static int[] Calendar;
+			public static int[] CollapsingToolbarLayout;
+			public static int[] CollapsingToolbarLayout_Layout;
+			public static int[] ColorStateListItem;
+			public static int[] CompoundButton;
+			public static int[] CoordinatorLayout;
+			public static int[] CoordinatorLayout_Layout;
+			public static int[] DateRangeView;
+			public static int[] DesignTheme;
+			public static int[] DrawerArrowToggle;
+			public static int[] FloatingActionButton;
+			public static int[] FloatingActionButton_Behavior_Layout;
+			public static int[] ForegroundLinearLayout;
+			public static int[] LinearLayoutCompat;
+			public static int[] LinearLayoutCompat_Layout;
+			public static int[] ListPopupWindow;
+			public static int[] LoadingImageView;
+			public static int[] MapAttrs;
+			public static int[] MenuGroup;
+			public static int[] MenuItem;
+			public static int[] MenuView;
+			public static int[] NavigationView;
+			public static int[] PopupWindow;
+			public static int[] PopupWindowBackgroundState;
+			public static int[] ProductFilterView;
+			public static int[] RecycleListView;
+			public static int[] RecyclerView;
+			public static int[] RoundedImageView;
+			public static int[] ScrimInsetsFrameLayout;
+			public static int[] ScrollingViewBehavior_Layout;
+			public static int[] SearchView;
+			public static int[] SignInButton;
+			public static int[] SnackbarLayout;
+			public static int[] Spinner;
+			public static int[] SwitchCompat;
+			public static int[] TabItem;
+			public static int[] TabLayout;
+			public static int[] TextAppearance;
+			public static int[] TextInputLayout;
+			public static int[] Toolbar;
+			public static int[] TriStateCheckBox;
+			public static int[] View;
+			public static int[] ViewBackgroundHelper;
+			public static int[] ViewStubCompat;
 			
 			static Styleable()
 			{

@@ -1,4 +1,4 @@
-namespace ZenviRo.Droid.UI {
+namespace ZenviRo.Droid {
     
     
     public partial class Resource {

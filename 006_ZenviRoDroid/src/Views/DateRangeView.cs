@@ -6,7 +6,7 @@ using Android.Widget;
 using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Dialogs;
-using Resource = ZenviRo.Droid.UI.Resource;
+using Resource = ZenviRo.Droid.Resource;
 
 namespace ZenviRo.Droid.Views
 {
