@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using meltenex.pep.stdlib;
 using meltenex.pep.stdlib.Properties;
 using Microsoft.Data.Sqlite;
+using Newtonsoft.Json.Linq;
 
 namespace Common
 {
@@ -59,12 +60,12 @@ namespace Common
                     while (rdr.Read())
                     {
                         lastId = rdr.GetInt64(0);
-                        entries.Add(new Newtonsoft.Json.Linq.JObject(
-                            new Newtonsoft.Json.Linq.JProperty("Id", lastId),
-                            new Newtonsoft.Json.Linq.JProperty("Created", rdr.GetString(1)),
-                            new Newtonsoft.Json.Linq.JProperty("Severity", rdr.GetString(2)),
-                            new Newtonsoft.Json.Linq.JProperty("Message", rdr.IsDBNull(3) ? null : rdr.GetString(3)),
-                            new Newtonsoft.Json.Linq.JProperty("Payload", new Newtonsoft.Json.Linq.JRaw(rdr.IsDBNull(4) ? "null" : rdr.GetString(4)))));
+                        entries.Add(new JObject(
+                            new JProperty("Id", lastId),
+                            new JProperty("Created", rdr.GetString(1)),
+                            new JProperty("Severity", rdr.GetString(2)),
+                            new JProperty("Message", rdr.IsDBNull(3) ? null : rdr.GetString(3)),
+                            new JProperty("Payload", new JRaw(rdr.IsDBNull(4) ? "null" : rdr.GetString(4)))));
                     }
                 }
                 if (entries.Count == 0)

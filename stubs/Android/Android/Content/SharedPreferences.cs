@@ -32,13 +32,6 @@ namespace Android.Content
             }
         }
 
-        /// <summary>Forgets the loaded sets, so the next use reads the files again (a restart).</summary>
-        internal static void Reset()
-        {
-            lock (open)
-                open.Clear();
-        }
-
         T Read<T>(string key, T defValue)
         {
             lock (values)

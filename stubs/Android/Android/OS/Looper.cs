@@ -39,18 +39,6 @@ namespace Android.OS
                 action();
         }
 
-        /// <summary>Runs the work queued so far and returns (the device's idle point).</summary>
-        internal bool RunPending()
-        {
-            bool ran = false;
-            while (queue.TryTake(out Action action))
-            {
-                action();
-                ran = true;
-            }
-            return ran;
-        }
-
         public void Quit() => queue.CompleteAdding();
 
         sealed class LooperSynchronizationContext : SynchronizationContext
