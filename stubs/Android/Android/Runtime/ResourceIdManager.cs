@@ -14,10 +14,8 @@ namespace Android.Runtime
         {
             if (updated)
                 return;
-            Type[] resources = AppDomain.CurrentDomain.GetAssemblies()
-                .Where(a => !a.IsDynamic && a != typeof(ResourceIdManager).Assembly)
-                .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-                .Where(t => t.Name == "Resource" && t.DeclaringType == null)
+            Type[] resources = StandIn.LoadedTypes.All()
+                .Where(t => t.Name == "Resource" && t.DeclaringType == null && t.Assembly != typeof(ResourceIdManager).Assembly)
                 .ToArray();
             // The application's R holds constants; a library's R holds fields to update.
             Type app = resources.FirstOrDefault(t => t.GetNestedTypes().Any(k => k.GetFields().Any(f => f.IsLiteral)));

@@ -105,9 +105,7 @@ namespace Android.Views
                     return known;
                 string simple = tag.Substring(tag.LastIndexOf('.') + 1);
                 string ns = tag.Contains('.') ? tag.Substring(0, tag.LastIndexOf('.')) : null;
-                Type found = AppDomain.CurrentDomain.GetAssemblies()
-                    .Where(a => !a.IsDynamic)
-                    .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                Type found = StandIn.LoadedTypes.All()
                     .Where(t => typeof(View).IsAssignableFrom(t) && t.Name == simple && !t.IsAbstract)
                     .OrderBy(t => ns == null ? (t.Namespace == "Android.Widget" ? 0 : t.Namespace == "Android.Views" ? 1 : 2)
                                   : string.Equals(t.Namespace, ns, StringComparison.OrdinalIgnoreCase) ? 0 : 1)

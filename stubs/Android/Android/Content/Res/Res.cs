@@ -64,10 +64,7 @@ namespace Android.Content.Res
             {
                 if (!scanned.Add(assembly))
                     return;
-                IEnumerable<Type> types;
-                try { types = assembly.GetTypes(); }
-                catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null); }
-                foreach (Type type in types.Where(t => t.Name == "Resource" && t.DeclaringType == null))
+                foreach (Type type in StandIn.LoadedTypes.Of(assembly).Where(t => t.Name == "Resource" && t.DeclaringType == null))
                     foreach (Type kind in type.GetNestedTypes())
                         foreach (FieldInfo field in kind.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
                         {
