@@ -24,6 +24,17 @@ namespace Android.Content
         public virtual PackageManager PackageManager => PackageManager.Instance;
         public virtual ContentResolver ContentResolver { get; } = new ContentResolver();
 
+        /// <summary>The app's private files folder, in the stand-in device's data folder.</summary>
+        public virtual Java.IO.File FilesDir => PrivateFolder("files");
+        public virtual Java.IO.File CacheDir => PrivateFolder("cache");
+
+        static Java.IO.File PrivateFolder(string name)
+        {
+            var folder = new Java.IO.File(System.IO.Path.Combine(StandIn.Device.DataDirectory, name));
+            folder.Mkdirs();
+            return folder;
+        }
+
         public string GetString(int resId) => Resources.GetString(resId);
         public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
 

@@ -1,0 +1,36 @@
+using System.IO;
+
+namespace ZenviRo.Droid.Library
+{
+	/// <summary>
+	/// The app's folders and database files, all under its private files folder.
+	/// </summary>
+	public static class FileUtils
+	{
+		static string FilesFolder => Global.Context.FilesDir.AbsolutePath;
+
+		public static string DatabaseFolderFullPath => Path.Combine(FilesFolder, "databases");
+
+		public static string SfaDbFileFullPath => Path.Combine(DatabaseFolderFullPath, "sfa.db3");
+
+		public static string PhotoDbFileFullPath => Path.Combine(DatabaseFolderFullPath, "photo.db3");
+
+		/// <summary>
+		/// A database file put here replaces the SFA database at the next start (debug builds).
+		/// </summary>
+		public static string SfaDbImportFileFullPath => Path.Combine(DownloadFolderFullPath, "sfa_import.db3");
+
+		public static string SfaDbBackupFileFullPath => Path.Combine(DatabaseFolderFullPath, "sfa_backup.db3");
+
+		public static string PhotosFolderFullPath => Path.Combine(FilesFolder, "photos");
+
+		public static string DownloadFolderFullPath => Path.Combine(FilesFolder, "download");
+
+		public static string PrivateCacheFolder => Global.Context.CacheDir.AbsolutePath;
+
+		public static void CreateDirectory(string path)
+		{
+			Directory.CreateDirectory(path);
+		}
+	}
+}
