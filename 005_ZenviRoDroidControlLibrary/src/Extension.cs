@@ -164,6 +164,12 @@ public static class Extension
 		inputMethodManager.HideSoftInputFromWindow((activity.CurrentFocus ?? new View(activity)).WindowToken, HideSoftInputFlags.None);
 	}
 
+	public static void HideKeyboard(this Android.Support.V4.App.Fragment fragment)
+	{
+		if (fragment.View != null)
+			fragment.View.HideKeyboard();
+	}
+
 	/// <summary>
 	/// Shows a hidden view and hides a shown one; the arrow beside it turns to point the new way.
 	/// </summary>

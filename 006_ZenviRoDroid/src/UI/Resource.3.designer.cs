@@ -3722,6 +3722,15 @@ namespace ZenviRo.Droid
 			
 			// aapt resource value: 0x7f0c0084
 			public const int ımageView1 = 2131492996;
+
+			// aapt resource value: 0x7F0C04D7
+			public const int edittext_pin = 2131494103;
+
+			// aapt resource value: 0x7F0C04D8
+			public const int button_enter_pin = 2131494104;
+
+			// aapt resource value: 0x7F0C04D9
+			public const int txt_pin_number = 2131494105;
 		}
 	}
 }

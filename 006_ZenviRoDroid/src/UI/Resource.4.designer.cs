@@ -1072,6 +1072,9 @@ namespace ZenviRo.Droid {
 
 			private Layout() {
 			}
+
+			// aapt resource value: 0x7F030149
+			public const int dialog_pin_on_incorrect_password = 2130903369;
 		}
 		
 		public class Menu {

@@ -2983,6 +2983,18 @@ namespace ZenviRo.Droid {
 			public const int ymk_meters_short = 2131296367;
 			
 			public const int ymk_my_place = 2131296368;
+
+			// aapt resource value: 0x7F0905D2
+			public const int password_success_accident = 2131297746;
+
+			// aapt resource value: 0x7F0905D3
+			public const int password_wrong_accident = 2131297747;
+
+			// aapt resource value: 0x7F0905D4
+			public const int password_accident_hint = 2131297748;
+
+			// aapt resource value: 0x7F0905D5
+			public const int OkButtonCaption = 2131297749;
 		}
 	}
 }

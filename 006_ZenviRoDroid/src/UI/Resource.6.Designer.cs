@@ -13,6 +13,9 @@ namespace ZenviRo.Droid {
 			
 			private Style() {
 			}
+
+			// aapt resource value: 0x7F0E0000
+			public const int ExecutionSheetTheme = 2131623936;
 		}
 		
 		public partial class Xml {

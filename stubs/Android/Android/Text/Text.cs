@@ -11,7 +11,7 @@ namespace Android.Text
         void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags);
     }
 
-    public partial interface IEditable : ISpannable
+    public partial interface IEditable : ISpannable, ISpanned
     {
     }
 
@@ -40,6 +40,34 @@ namespace Android.Text
                 if (span.What is T t && span.Start < queryEnd && span.End > queryStart)
                     found.Add(t);
             return found.ToArray();
+        }
+    }
+
+    public partial interface IInputFilter
+    {
+        /// <summary>The text to put in place of source[start..end), or null to accept it as it is.</summary>
+        ICharSequence FilterFormatted(ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend);
+    }
+
+    public partial interface ISpanned : ICharSequence
+    {
+    }
+
+    /// <summary>Keeps the text at most Max characters long.</summary>
+    public partial class InputFilterLengthFilter : Java.Lang.Object, IInputFilter
+    {
+        public InputFilterLengthFilter(int max) { Max = max; }
+
+        public int Max { get; }
+
+        public ICharSequence FilterFormatted(ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend)
+        {
+            int keep = Max - (dest.Length() - (dend - dstart));
+            if (keep <= 0)
+                return new SpannableString(string.Empty);
+            if (keep >= end - start)
+                return null;
+            return new SpannableString(source.ToString().Substring(start, keep));
         }
     }
 

@@ -33,6 +33,7 @@ namespace Android.Views
         public float Rotation { get; set; }
         public bool Clickable { get; set; }
         public bool Focusable { get; set; }
+        public bool FocusableInTouchMode { get; set; }
         public Java.Lang.Object Tag { get; set; }
         public Drawable Background { get; set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; }

@@ -55,9 +55,16 @@ namespace Android.Widget
         public void SetTextColor(Color color) { CurrentTextColor = color; }
         public void SetTypeface(Typeface tf, TypefaceStyle style) { }
 
+        IInputFilter[] filters = new IInputFilter[0];
+
+        public void SetFilters(IInputFilter[] filters) { this.filters = filters ?? new IInputFilter[0]; }
+
+        /// <summary>New text passes the input filters, as typed text does on Android.</summary>
         void SetTextInternal(ICharSequence value)
         {
             string before = text.ToString();
+            foreach (IInputFilter filter in filters)
+                value = filter.FilterFormatted(value, 0, value.Length(), new SpannableString(string.Empty), 0, 0) ?? value;
             text = value;
             if (before == value.ToString())
                 return;
@@ -99,6 +106,7 @@ namespace Android.Widget
         public int SelectionEnd { get; private set; }
 
         public void SetSelection(int index) => SetSelection(index, index);
+        public void SelectAll() => SetSelection(0, Text.Length);
         public void SetSelection(int start, int stop) { SelectionStart = start; SelectionEnd = stop; }
     }
 

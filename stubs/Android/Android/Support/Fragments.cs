@@ -1,0 +1,251 @@
+// Stand-in for the Android support library (v4 fragments, v7 AppCompat): a fragment added through a
+// transaction is created at once (OnCreate, OnCreateView, OnResume); a dialog fragment shows its view in a
+// dialog on the stand-in device until it is dismissed.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Content.Res;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.App
+{
+    public enum DialogFragmentStyle
+    {
+        Normal = 0,
+        NoTitle = 1,
+        NoFrame = 2,
+        NoInput = 3
+    }
+}
+
+namespace Android.Support.V4.App
+{
+    public partial class Fragment : Java.Lang.Object
+    {
+        public Fragment() { }
+        protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public Android.App.Activity Activity { get; internal set; }
+        public Context Context => Activity;
+        public Resources Resources => Activity?.Resources ?? Resources.System;
+        public Bundle Arguments { get; set; }
+        public View View { get; internal set; }
+        public bool IsAdded { get; internal set; }
+        public string Tag { get; internal set; }
+        public bool HasOptionsMenu { get; set; }
+        public FragmentManager FragmentManager { get; internal set; }
+
+        public string GetString(int resId) => Resources.GetString(resId);
+
+        public virtual void OnCreate(Bundle savedInstanceState) { }
+        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+        public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
+        public virtual void OnActivityCreated(Bundle savedInstanceState) { }
+        public virtual void OnStart() { }
+        public virtual void OnResume() { }
+        public virtual void OnPause() { }
+        public virtual void OnStop() { }
+        public virtual void OnDestroyView() { }
+        public virtual void OnDestroy() { }
+
+        /// <summary>Runs the fragment's creation as Android does when a transaction adds it.</summary>
+        internal virtual void Attach(FragmentManager manager, string tag, ViewGroup container)
+        {
+            FragmentManager = manager;
+            Activity = manager.Activity;
+            Tag = tag;
+            IsAdded = true;
+            OnCreate(null);
+            View = OnCreateView(new LayoutInflater(Activity), container, null);
+            if (View != null)
+            {
+                container?.AddView(View);
+                OnViewCreated(View, null);
+            }
+            OnActivityCreated(null);
+            OnStart();
+            OnResume();
+        }
+
+        internal virtual void Detach()
+        {
+            if (!IsAdded)
+                return;
+            IsAdded = false;
+            OnPause();
+            OnStop();
+            (View?.Parent as ViewGroup)?.RemoveView(View);
+            OnDestroyView();
+            OnDestroy();
+            FragmentManager?.Removed(this);
+        }
+    }
+
+    public partial class DialogFragment : Fragment, IDialogInterfaceOnDismissListener
+    {
+        public const int StyleNoTitle = 1;
+
+        public bool Cancelable { get; set; } = true;
+        public bool ShowsDialog { get; set; } = true;
+        public Dialog Dialog { get; private set; }
+
+        public void SetStyle(int style, int theme) { }
+        public void SetStyle(DialogFragmentStyle style, int theme) { }
+
+        public virtual void Show(FragmentManager manager, string tag)
+        {
+            manager.BeginTransaction().Add(this, tag).Commit();
+        }
+
+        internal override void Attach(FragmentManager manager, string tag, ViewGroup container)
+        {
+            base.Attach(manager, tag, null);
+            if (!ShowsDialog)
+                return;
+            Dialog = new Dialog(Activity);
+            Dialog.SetCancelable(Cancelable);
+            if (View != null)
+                Dialog.SetContentView(View);
+            Dialog.DismissEvent += (s, e) => { if (IsAdded) { OnDismiss(Dialog); Detach(); } };
+            Dialog.Show();
+        }
+
+        public virtual void OnDismiss(IDialogInterface dialog) { }
+
+        public void Dismiss()
+        {
+            if (Dialog != null && Dialog.IsShowing)
+                Dialog.Dismiss();
+            else
+                Detach();
+        }
+
+        public void DismissAllowingStateLoss() => Dismiss();
+    }
+
+    public partial class FragmentManager : Java.Lang.Object
+    {
+        readonly List<Fragment> fragments = new List<Fragment>();
+
+        internal FragmentManager(Android.App.Activity activity) { Activity = activity; }
+
+        internal Android.App.Activity Activity { get; }
+        public bool IsDestroyed => Activity.IsDestroyed;
+        public IList<Fragment> Fragments => fragments.ToList();
+
+        public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
+
+        public Fragment FindFragmentByTag(string tag) => fragments.LastOrDefault(f => f.Tag == tag);
+
+        internal void Added(Fragment fragment) => fragments.Add(fragment);
+        internal void Removed(Fragment fragment) => fragments.Remove(fragment);
+    }
+
+    /// <summary>The operations run, in order, when the transaction is committed.</summary>
+    public partial class FragmentTransaction : Java.Lang.Object
+    {
+        readonly FragmentManager manager;
+        readonly List<Action> operations = new List<Action>();
+
+        internal FragmentTransaction(FragmentManager manager) { this.manager = manager; }
+
+        public FragmentTransaction Add(Fragment fragment, string tag)
+        {
+            operations.Add(() => { manager.Added(fragment); fragment.Attach(manager, tag, null); });
+            return this;
+        }
+
+        public FragmentTransaction Add(int containerViewId, Fragment fragment) => Add(containerViewId, fragment, null);
+
+        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag)
+        {
+            operations.Add(() => { manager.Added(fragment); fragment.Attach(manager, tag, manager.Activity.FindViewById<ViewGroup>(containerViewId)); });
+            return this;
+        }
+
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
+
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
+        {
+            operations.Add(() =>
+            {
+                var container = manager.Activity.FindViewById<ViewGroup>(containerViewId);
+                foreach (Fragment old in manager.Fragments.Where(f => f.View != null && f.View.Parent == container))
+                    old.Detach();
+                manager.Added(fragment);
+                fragment.Attach(manager, tag, container);
+            });
+            return this;
+        }
+
+        public FragmentTransaction Remove(Fragment fragment)
+        {
+            operations.Add(fragment.Detach);
+            return this;
+        }
+
+        public int Commit()
+        {
+            foreach (Action operation in operations)
+                operation();
+            return 0;
+        }
+
+        public int CommitAllowingStateLoss() => Commit();
+    }
+
+    public partial class FragmentActivity : Android.App.Activity
+    {
+        FragmentManager fragmentManager;
+
+        public FragmentActivity() { }
+        protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public FragmentManager SupportFragmentManager => fragmentManager ??= new FragmentManager(this);
+    }
+}
+
+namespace Android.Content
+{
+    public partial interface IDialogInterfaceOnDismissListener
+    {
+        void OnDismiss(IDialogInterface dialog);
+    }
+}
+
+namespace Android.Support.V7.App
+{
+    public partial class AppCompatActivity : Android.Support.V4.App.FragmentActivity
+    {
+        public AppCompatActivity() { }
+        protected AppCompatActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public ActionBar SupportActionBar { get; private set; }
+
+        public void SetSupportActionBar(Android.Support.V7.Widget.Toolbar toolbar) { SupportActionBar = new ActionBar(toolbar); }
+    }
+
+    public partial class ActionBar : Java.Lang.Object
+    {
+        readonly Android.Support.V7.Widget.Toolbar toolbar;
+        internal ActionBar(Android.Support.V7.Widget.Toolbar toolbar) { this.toolbar = toolbar; }
+
+        public string Title { get => toolbar?.Title; set { if (toolbar != null) toolbar.Title = value; } }
+        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { }
+    }
+}
+
+namespace Android.Support.V7.Widget
+{
+    public partial class Toolbar : Android.Views.ViewGroup
+    {
+        public Toolbar(Context context) : base(context) { }
+        public Toolbar(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
+
+        public string Title { get; set; }
+    }
+}
