@@ -1,23 +1,23 @@
 using System;
 using System.Text;
 
-namespace ZenviRo.Droid.Library
+/// <summary>
+/// In the global namespace, as the app's files call it whatever namespaces they import.
+/// </summary>
+public static class ExceptionExtensions
 {
-	public static class ExceptionExtensions
+	/// <summary>
+	/// The message of the exception and of each inner exception, one per line.
+	/// </summary>
+	public static string GetDetailedMessage(this Exception exception)
 	{
-		/// <summary>
-		/// The message of the exception and of each inner exception, one per line.
-		/// </summary>
-		public static string GetDetailedMessage(this Exception exception)
+		var builder = new StringBuilder();
+		for (Exception current = exception; current != null; current = current.InnerException)
 		{
-			var builder = new StringBuilder();
-			for (Exception current = exception; current != null; current = current.InnerException)
-			{
-				if (builder.Length > 0)
-					builder.AppendLine();
-				builder.Append(current.Message);
-			}
-			return builder.ToString();
+			if (builder.Length > 0)
+				builder.AppendLine();
+			builder.Append(current.Message);
 		}
+		return builder.ToString();
 	}
 }

@@ -4,7 +4,7 @@ using Android.Views;
 using Android.Widget;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;
-using ZenviRo.Droid.Library.Global;
+using static ZenviRo.Droid.Library.Global;
 using ZenviRo.Droid.Library.Transfer;
 using System;
 using System.Collections.Generic;

@@ -3731,6 +3731,9 @@ namespace ZenviRo.Droid
 
 			// aapt resource value: 0x7F0C04D9
 			public const int txt_pin_number = 2131494105;
+
+			// aapt resource value: 0x7F0C04DA
+			public const int spinner_generic_text = 2131494106;
 		}
 	}
 }

@@ -1075,6 +1075,12 @@ namespace ZenviRo.Droid {
 
 			// aapt resource value: 0x7F030149
 			public const int dialog_pin_on_incorrect_password = 2130903369;
+
+			// aapt resource value: 0x7F03014A
+			public const int spinner_generic_item = 2130903370;
+
+			// aapt resource value: 0x7F03014B
+			public const int dialog_webserviceurl_change = 2130903371;
 		}
 		
 		public class Menu {

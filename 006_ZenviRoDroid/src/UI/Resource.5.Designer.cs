@@ -2995,6 +2995,18 @@ namespace ZenviRo.Droid {
 
 			// aapt resource value: 0x7F0905D5
 			public const int OkButtonCaption = 2131297749;
+
+			// aapt resource value: 0x7F0905D6
+			public const int please_wait = 2131297750;
+
+			// aapt resource value: 0x7F0905D7
+			public const int webservice_reachable = 2131297751;
+
+			// aapt resource value: 0x7F0905D8
+			public const int webservice_unreachable = 2131297752;
+
+			// aapt resource value: 0x7F0905D9
+			public const int successfully = 2131297753;
 		}
 	}
 }

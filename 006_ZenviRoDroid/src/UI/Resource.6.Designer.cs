@@ -16,6 +16,9 @@ namespace ZenviRo.Droid {
 
 			// aapt resource value: 0x7F0E0000
 			public const int ExecutionSheetTheme = 2131623936;
+
+			// aapt resource value: 0x7F0E0001
+			public const int InputDialogStyle = 2131623937;
 		}
 		
 		public partial class Xml {

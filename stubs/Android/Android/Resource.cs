@@ -29,6 +29,21 @@ namespace Android
             }
         }
 
+        public sealed partial class Id
+        {
+            public const int Text1 = 16908308;
+        }
+
+        /// <summary>The platform's item layouts: one TextView with the id Text1.</summary>
+        public sealed partial class Layout
+        {
+            public const int SimpleListItem1 = 17367043;
+            public const int SimpleSpinnerItem = 17367048;
+            public const int SimpleSpinnerDropDownItem = 17367049;
+
+            internal static bool IsPlatformLayout(int id) => id == SimpleListItem1 || id == SimpleSpinnerItem || id == SimpleSpinnerDropDownItem;
+        }
+
         public sealed partial class Color
         {
             public const int White = 17170443;

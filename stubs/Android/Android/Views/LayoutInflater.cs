@@ -28,6 +28,16 @@ namespace Android.Views
 
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
+            if (Android.Resource.Layout.IsPlatformLayout(resource))
+            {
+                var item = new TextView(Context) { Id = Android.Resource.Id.Text1 };
+                if (root != null && attachToRoot)
+                {
+                    root.AddView(item);
+                    return root;
+                }
+                return item;
+            }
             XElement element = XDocument.Load(Context.Resources.FileOf(resource)).Root;
             if (element.Name.LocalName == "merge")
             {

@@ -52,7 +52,11 @@ namespace Android.Widget
 
         public void SetText(string value, BufferType type) => SetTextInternal(new SpannableString(value ?? string.Empty));
         public void SetText(int resid) => Text = Context.GetString(resid);
+        public bool SingleLine { get; private set; }
+
         public void SetTextColor(Color color) { CurrentTextColor = color; }
+        public void SetSingleLine(bool singleLine) { SingleLine = singleLine; }
+        public void SetTextSize(Android.Util.ComplexUnitType unit, float size) { TextSize = Android.Util.TypedValue.ApplyDimension(unit, size, Context.Resources.DisplayMetrics); }
         public void SetTypeface(Typeface tf, TypefaceStyle style) { }
 
         IInputFilter[] filters = new IInputFilter[0];

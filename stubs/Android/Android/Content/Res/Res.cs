@@ -161,8 +161,8 @@ namespace Android.Content.Res
 
         public string[] GetStringArray(int id) => Value(id, "array").Elements("item").Select(e => ResolveString(e.Value)).ToArray();
 
-        public int GetColor(int id) => Android.Resource.Color.Argb(id) ?? Graphics.Color.ParseColor(Resolve(Value(id, "color").Value)).ToArgb();
-        public int GetColor(int id, Theme theme) => GetColor(id);
+        public Graphics.Color GetColor(int id) => new Graphics.Color(Android.Resource.Color.Argb(id) ?? Graphics.Color.ParseColor(Resolve(Value(id, "color").Value)).ToArgb());
+        public Graphics.Color GetColor(int id, Theme theme) => GetColor(id);
 
         public float GetDimension(int id) => ParseDimension(Resolve(Value(id, "dimension").Value));
         public int GetDimensionPixelSize(int id) => (int)Math.Round(GetDimension(id));
