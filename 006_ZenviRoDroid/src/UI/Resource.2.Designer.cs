@@ -778,6 +778,9 @@ namespace ZenviRo.Droid
 			private Drawable()
 			{
 			}
+
+			// aapt resource value: 0x7F02017E
+			public const int logo = 2130837886;
 		}
 	}
 }

@@ -96,6 +96,58 @@ namespace StandIn
                 caller.Caller.OnActivityResult(caller.RequestCode, (Result)activity.ResultCodeValue, activity.ResultData);
         }
 
+        static readonly Dictionary<Type, Service> services = new Dictionary<Type, Service>();
+        static readonly Dictionary<Service, Notification> foreground = new Dictionary<Service, Notification>();
+
+        /// <summary>The running services.</summary>
+        public static IReadOnlyList<Service> Services { get { lock (services) return services.Values.ToList(); } }
+        /// <summary>The notifications of the services in the foreground.</summary>
+        public static IReadOnlyList<Notification> Notifications { get { lock (services) return foreground.Values.ToList(); } }
+
+        internal static ComponentName StartService(Intent intent)
+        {
+            if (intent.Component == null || !typeof(Service).IsAssignableFrom(intent.Component))
+                return null;
+            Service service;
+            bool created;
+            lock (services)
+            {
+                created = !services.TryGetValue(intent.Component, out service);
+                if (created)
+                    services[intent.Component] = service = (Service)Activator.CreateInstance(intent.Component);
+            }
+            if (created)
+                service.OnCreate();
+            service.OnStartCommand(intent, 0, 1);
+            return new ComponentName(intent.Component);
+        }
+
+        internal static bool StopService(Type type)
+        {
+            Service service;
+            lock (services)
+            {
+                if (type == null || !services.Remove(type, out service))
+                    return false;
+                foreground.Remove(service);
+            }
+            service.OnDestroy();
+            return true;
+        }
+
+        internal static bool StopService(Service service) => StopService(service.GetType());
+
+        internal static void Foreground(Service service, Notification notification)
+        {
+            lock (services)
+            {
+                if (notification == null)
+                    foreground.Remove(service);
+                else
+                    foreground[service] = notification;
+            }
+        }
+
         internal static void DialogShown(Dialog dialog) { lock (dialogs) dialogs.Add(dialog); }
         internal static void DialogDismissed(Dialog dialog) { lock (dialogs) dialogs.Remove(dialog); }
     }

@@ -6,6 +6,7 @@ using System.Linq;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
+using Android.OS;
 using Android.Runtime;
 using Android.Util;
 
@@ -195,6 +196,10 @@ namespace Android.Views
         }
     }
 
+}
+
+namespace Android.OS
+{
     public partial interface IBinder
     {
     }
@@ -226,7 +231,7 @@ namespace Android.Views.InputMethods
     {
         public bool IsActive { get; private set; }
 
-        public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags) { bool was = IsActive; IsActive = false; return was; }
+        public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) { bool was = IsActive; IsActive = false; return was; }
         public bool ShowSoftInput(View view, ShowFlags flags) { IsActive = true; return true; }
     }
 }
