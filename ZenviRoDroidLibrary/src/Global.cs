@@ -1,4 +1,5 @@
 using Android.Content;
+using ZenviRo.Droid.ControlLibrary;
 
 namespace ZenviRo.Droid.Library
 {
@@ -11,12 +12,12 @@ namespace ZenviRo.Droid.Library
 
 		/// <summary>
 		/// The context dialogs and resources go through: the application at start, then each screen
-		/// that comes to the front.
+		/// that comes to the front. The control library reads it as ControlUtils.GlobalContext.
 		/// </summary>
 		public static Context Context
 		{
 			get { return context ?? Android.App.Application.Context; }
-			set { context = value; }
+			set { context = ControlUtils.GlobalContext = value; }
 		}
 
 		public static GlobalParameters Parameters { get; } = new GlobalParameters();

@@ -781,6 +781,12 @@ namespace ZenviRo.Droid
 
 			// aapt resource value: 0x7F02017E
 			public const int logo = 2130837886;
+
+			// aapt resource value: 0x7F02017F
+			public const int micon_missing = 2130837887;
+
+			// aapt resource value: 0x7F020180
+			public const int micon_missing_list = 2130837888;
 		}
 	}
 }
