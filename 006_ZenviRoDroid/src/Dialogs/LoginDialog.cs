@@ -5,7 +5,7 @@ using Android.Views;
 using Android.Widget;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
-using ZenviRo.Droid.Library.DirectoryAdministration.SecurityManagement;
+using SEC;
 using ZenviRo.Droid.Library.Transfer;
 
 namespace ZenviRo.Droid.Dialogs

@@ -3734,6 +3734,18 @@ namespace ZenviRo.Droid
 
 			// aapt resource value: 0x7F0C04DA
 			public const int spinner_generic_text = 2131494106;
+
+			// aapt resource value: 0x7F0C04DB
+			public const int oldPasswordEditText = 2131494107;
+
+			// aapt resource value: 0x7F0C04DC
+			public const int newPasswordEditText = 2131494108;
+
+			// aapt resource value: 0x7F0C04DD
+			public const int confirmPasswordEditText = 2131494109;
+
+			// aapt resource value: 0x7F0C04DE
+			public const int changePasswordButton = 2131494110;
 		}
 	}
 }

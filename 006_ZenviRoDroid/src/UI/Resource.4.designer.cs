@@ -1081,6 +1081,9 @@ namespace ZenviRo.Droid {
 
 			// aapt resource value: 0x7F03014B
 			public const int dialog_webserviceurl_change = 2130903371;
+
+			// aapt resource value: 0x7F03014C
+			public const int password_change_popup = 2130903372;
 		}
 		
 		public class Menu {

@@ -3007,6 +3007,24 @@ namespace ZenviRo.Droid {
 
 			// aapt resource value: 0x7F0905D9
 			public const int successfully = 2131297753;
+
+			// aapt resource value: 0x7F0905DA
+			public const int LoginDialog_Error = 2131297754;
+
+			// aapt resource value: 0x7F0905DB
+			public const int Error_Caption = 2131297755;
+
+			// aapt resource value: 0x7F0905DC
+			public const int LoginDialog_UsernameOrPasswordNotProvided = 2131297756;
+
+			// aapt resource value: 0x7F0905DD
+			public const int Login_UserAndPasswordNotMatch = 2131297757;
+
+			// aapt resource value: 0x7F0905DE
+			public const int password_changed = 2131297758;
+
+			// aapt resource value: 0x7F0905DF
+			public const int passwords_not_equals = 2131297759;
 		}
 	}
 }

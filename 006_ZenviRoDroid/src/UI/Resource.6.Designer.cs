@@ -19,6 +19,9 @@ namespace ZenviRo.Droid {
 
 			// aapt resource value: 0x7F0E0001
 			public const int InputDialogStyle = 2131623937;
+
+			// aapt resource value: 0x7F0E0002
+			public const int Theme_FullscreenDialog = 2131623938;
 		}
 		
 		public partial class Xml {

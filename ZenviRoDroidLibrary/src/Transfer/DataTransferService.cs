@@ -1,6 +1,8 @@
 using System;
 using System.Net.Http;
+using System.Text;
 using System.Threading.Tasks;
+using Newtonsoft.Json;
 
 namespace ZenviRo.Droid.Library.Transfer
 {
@@ -11,7 +13,24 @@ namespace ZenviRo.Droid.Library.Transfer
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 
-		static Uri CallUri(string webServiceUrl, string call) => new Uri(new Uri(webServiceUrl.TrimEnd('/') + "/"), call);
+		internal static Uri CallUri(string webServiceUrl, string call) => new Uri(new Uri(webServiceUrl.TrimEnd('/') + "/"), call);
+
+		/// <summary>
+		/// Posts the request as JSON to the call at the web-service URL and reads the call's result.
+		/// </summary>
+		internal static async Task<TResult> Call<TResult>(string call, object request)
+		{
+			string webServiceUrl = Global.Parameters.WebServiceUrl;
+			if (string.IsNullOrWhiteSpace(webServiceUrl))
+				throw new InvalidOperationException("The web service URL is not set.");
+
+			using (var content = new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json"))
+			using (HttpResponseMessage response = await client.PostAsync(CallUri(webServiceUrl, call), content).ConfigureAwait(false))
+			{
+				response.EnsureSuccessStatusCode();
+				return JsonConvert.DeserializeObject<TResult>(await response.Content.ReadAsStringAsync().ConfigureAwait(false));
+			}
+		}
 
 		/// <summary>
 		/// True when the back end at the address answers; an address that is not a URL, or no answer,

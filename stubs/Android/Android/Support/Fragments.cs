@@ -11,17 +11,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 
-namespace Android.App
-{
-    public enum DialogFragmentStyle
-    {
-        Normal = 0,
-        NoTitle = 1,
-        NoFrame = 2,
-        NoInput = 3
-    }
-}
-
 namespace Android.Support.V4.App
 {
     public partial class Fragment : Java.Lang.Object
@@ -88,6 +77,14 @@ namespace Android.Support.V4.App
     public partial class DialogFragment : Fragment, IDialogInterfaceOnDismissListener
     {
         public const int StyleNoTitle = 1;
+
+        public enum DialogFragmentStyle
+        {
+            Normal = 0,
+            NoTitle = 1,
+            NoFrame = 2,
+            NoInput = 3
+        }
 
         public bool Cancelable { get; set; } = true;
         public bool ShowsDialog { get; set; } = true;

@@ -45,7 +45,7 @@ namespace Android.Content.Res
                         string kind = element.Name.LocalName == "item" ? (string)element.Attribute("type") : element.Name.LocalName;
                         if (kind == "string-array" || kind == "integer-array" || kind == "array") kind = "array";
                         if (kind == "dimen") kind = "dimension";
-                        values[(kind, ((string)element.Attribute("name")).ToLowerInvariant())] = element;
+                        values[(kind, ((string)element.Attribute("name")).Replace('.', '_').ToLowerInvariant())] = element;
                     }
                 }
                 else
