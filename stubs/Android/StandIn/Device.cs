@@ -74,6 +74,7 @@ namespace StandIn
                 return;
             activity.OnStart();
             activity.OnResume();
+            activity.CreateOptionsMenu();
         }
 
         internal static void Finish(Activity activity)

@@ -70,11 +70,10 @@ namespace Android.Content.Res
                         {
                             int id = (int)field.GetValue(null);
                             string kindName = kind.Name.ToLowerInvariant();
-                            string name = field.Name.ToLowerInvariant();
                             if (kindName == "styleable")
                                 continue;
-                            ids[id] = (kindName, name);
-                            idsByName[(kindName, name)] = id;
+                            ids[id] = (kindName, field.Name);
+                            idsByName[(kindName, field.Name.ToLowerInvariant())] = id;
                         }
             }
         }
@@ -109,11 +108,12 @@ namespace Android.Content.Res
         }
 
         public string GetResourceEntryName(int resid) => NameOf(resid).Name;
+        public int GetIdentifier(string name, string defType, string defPackage) => IdOf(defType, name);
 
         XElement Value(int id, string kind)
         {
             var name = NameOf(id);
-            if (values.TryGetValue((kind, name.Name), out XElement element))
+            if (values.TryGetValue((kind, name.Name.ToLowerInvariant()), out XElement element))
                 return element;
             throw new NotFoundException($"{kind}/{name.Name}");
         }
@@ -181,7 +181,7 @@ namespace Android.Content.Res
         {
             var name = NameOf(id);
             foreach (string folder in new[] { name.Kind, name.Kind == "mipmap" ? "drawable" : name.Kind })
-                if (files.TryGetValue((folder, name.Name), out string file))
+                if (files.TryGetValue((folder, name.Name.ToLowerInvariant()), out string file))
                     return file;
             throw new NotFoundException($"{name.Kind}/{name.Name}");
         }
