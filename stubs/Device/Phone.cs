@@ -116,7 +116,7 @@ namespace ZenviRo.Device
         static View Find(string name)
         {
             View root = TopDialog?.ContentView ?? StandIn.Device.CurrentActivity?.ContentView;
-            View found = root?.RootView == null ? null : Descendants(root).FirstOrDefault(v => NameOf(v) == name);
+            View found = root == null ? null : Descendants(root).FirstOrDefault(v => string.Equals(NameOf(v), name, StringComparison.OrdinalIgnoreCase));
             return found ?? throw new ArgumentException($"no view '{name}' on the screen");
         }
 
