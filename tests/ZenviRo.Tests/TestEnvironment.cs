@@ -1,6 +1,11 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
+using Xunit;
+
+// The app's state is process-wide (the stand-in device, Global, the log store), as on a phone: tests run one
+// at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ZenviRo.Tests
 {
