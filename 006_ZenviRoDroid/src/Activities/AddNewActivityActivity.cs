@@ -18,11 +18,6 @@ using ZenviRo.Droid.Library;
 
 using Brarerix.ZenviRo.Mobility.Common.Extensions;
 
-using TSM = Brarerix.ZenviRo.Mobility.BusinessEntities;
-using ORG = Brarerix.ZenviRo.Mobility.BusinessEntities.Organization;
-using CUS = Brarerix.ZenviRo.Mobility.BusinessEntities.Customer;
-using SEC = Brarerix.ZenviRo.Mobility.BusinessEntities.Security;
-using SUR = Brarerix.ZenviRo.Mobility.BusinessEntities.Survey;
 
 using ZenviRo.Droid.Dialogs;
 using Android.Text;

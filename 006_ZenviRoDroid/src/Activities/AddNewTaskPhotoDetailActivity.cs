@@ -7,8 +7,6 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Views;
 using ZenviRo.Droid.ControlLibrary;
-using ZenviRo.Droid.Controls;
-using ZenviRo.Droid.SupportUtility;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.Views;
 

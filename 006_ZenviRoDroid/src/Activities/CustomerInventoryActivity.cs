@@ -10,20 +10,13 @@ using Android.Support.V7.Widget;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Mono.Data.Sqlite;
+using Microsoft.Data.Sqlite;
 using ZenviRo.Droid.Adapters;
-using ZenviRo.Droid.Adapters.BindingModels;
-using ZenviRo.Droid.Adapters.ViewHolders;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.UI.Order;
 using ZenviRo.Droid.Views;
 using SearchView = Android.Support.V7.Widget.SearchView;
-using ORD = ZenviRo.Droid.Library.Order;
-using PRD = ZenviRo.Droid.Library.Product;
-using CUS = ZenviRo.Droid.Library.Customer;
-using STO = ZenviRo.Droid.Library.Stock;
-using PRM = ZenviRo.Droid.Library.Promotion;
 
 namespace ZenviRo.Droid.Activities
 {

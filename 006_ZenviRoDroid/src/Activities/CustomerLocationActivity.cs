@@ -10,7 +10,6 @@ using Android.OS;
 
 using ZenviRo.Droid.Library;
 using System.Linq;
-using Art.NetStandart.Data;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Fragments;
 

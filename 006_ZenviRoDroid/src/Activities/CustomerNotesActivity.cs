@@ -10,12 +10,7 @@ using Android.Widget;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Dialogs;
-using ZenviRo.Droid.Localization;
 
-using CUS = ZenviRo.Core.Domain.Entities.Customers;
-using PRT = ZenviRo.Core.Domain.Entities.PlannedRoutes;
-using RES = ZenviRo.Core.Domain.Entities.Results;
-using SUR = ZenviRo.Core.Domain.Entities.Surveys;
 
 namespace ZenviRo.Droid.Activities
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CUS = ZenviRo.Core.CUS;
-using ORD = ZenviRo.Core.ORD;
 using SearchView = Android.Support.V7.Widget.SearchView;
 using DatePickerDialog = ZenviRo.Droid.Dialogs.DatePickerDialog;
 

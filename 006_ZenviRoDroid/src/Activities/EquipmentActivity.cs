@@ -13,8 +13,6 @@ using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Dialogs;
 
-using CUS = ZenviRo.Core.Domain.Entities.Customers;
-using SUR = ZenviRo.Core.Domain.Entities.Surveys;
 
 namespace ZenviRo.Droid.Activities
 {

@@ -18,9 +18,8 @@ using Android.Support.V4.Graphics.Drawable;
 using Java.Lang;
 using Java.IO;
 using ZenviRo.Droid.Library;
-using Entity;
 using Android.Preferences;
-using ZenviRo.Droid.Library.ORM.DbUtils;
+using static ZenviRo.Droid.Library.ORM.DbUtils;
 using meltenex.pep.stdlib.Logger;
 
 namespace ZenviRo.Droid.Activities

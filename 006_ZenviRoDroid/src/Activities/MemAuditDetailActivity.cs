@@ -9,8 +9,6 @@ using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
-using CUS = ZenviRo.Droid.Library.Customer;
-using MEM = ZenviRo.Droid.Library.MEM;
 
 namespace ZenviRo.Droid.Activities
 {

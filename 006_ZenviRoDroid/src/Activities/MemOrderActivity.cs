@@ -10,8 +10,6 @@ using Android.Widget;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Library.ORM;
-using MEM = ZenviRo.Droid.Library.Membership;
-using CUS = ZenviRo.Droid.Library.Customers;
 using ControlLib = ZenviRo.Droid.ControlLibrary;
 
 namespace ZenviRo.Droid.Activities

@@ -10,7 +10,7 @@ using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Dialogs;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.UI.Adapters;
-using Mono.Data.Sqlite;
+using Microsoft.Data.Sqlite;
 using MEM;
 using CUS;
 using DatePickerDialog = ZenviRo.Droid.Dialogs.DatePickerDialog;

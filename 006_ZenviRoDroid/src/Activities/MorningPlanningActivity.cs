@@ -7,7 +7,6 @@ using CUS;
 using LORMEZO.Droid.Session.Utils;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
-using ZenviRo.Droid.Utils;
 
 namespace ZenviRo.Droid.Activities
 {

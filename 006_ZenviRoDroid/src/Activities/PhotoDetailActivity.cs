@@ -10,7 +10,6 @@ using Android.Views;
 using Android.Widget;
 using PDA;
 using ZenviRo.Droid.Adapters;
-using ZenviRo.Droid.Core;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Views;
 using System;

@@ -10,8 +10,6 @@ using Android.Widget;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.UI.PhotoReporting;
-using CUS = ZenviRo.Droid.Library.Customer;
-using SUR = ZenviRo.Droid.Library.Survey;
 
 namespace ZenviRo.Droid.Activities
 {

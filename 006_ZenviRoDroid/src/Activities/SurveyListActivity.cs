@@ -9,11 +9,7 @@ using Android.Views;
 using Android.Widget;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.Library;
-using ZenviRo.Resources;
 using System.Linq;
-using CUS = SUP.BLL.Entities.Customers;
-using PDA = SUP.BLL.Entities.PDA;
-using SUR = SUP.BLL.Entities.Survey;
 
 namespace ZenviRo.Droid.Activities
 {

@@ -12,7 +12,6 @@ using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Fragments;
 using ZenviRo.Droid.Library;
 using TSM;
-using CyrivexFormsControlLibrary;
 using ZenviRo.Droid.Library.ORM;
 
 namespace ZenviRo.Droid.Activities

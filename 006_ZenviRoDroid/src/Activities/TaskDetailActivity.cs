@@ -7,7 +7,6 @@ using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
 using ZenviRo.Droid.ControlLibrary;
-using ZenviRo.Droid.Extensions;
 using ZenviRo.Droid.Fragments;
 using ZenviRo.Droid.Library;
 using System;

@@ -21,7 +21,6 @@ using ZenviRo.Droid.Library.Transfer;
 using ZenviRo.Droid.UI.Root;
 using TSM;
 using Globals = ZenviRo.Droid.Library.Global;
-using CyrivexFormsControlLibrary;
 
 namespace ZenviRo.Droid.Activities
 {

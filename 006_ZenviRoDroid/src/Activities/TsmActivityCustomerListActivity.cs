@@ -14,7 +14,6 @@ using PDA;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Fragments;
 using ZenviRo.Droid.Library;
-using ZenviRo.Droid.Services;
 using ZenviRo.Droid.Tsm;
 using ZenviRo.Droid.UI.Dialogs;
 using ZenviRo.Droid.UI.Fragments;

@@ -14,18 +14,11 @@ using Android.Support.V4.Widget;
 using ZenviRo.Droid.Library.ORM;
 using System.Data.Common;
 
-using TSM = ZenviRo.Droid.Library.ORM.Tsm;
-using SUR = ZenviRo.Droid.Library.ORM.Survey;
-using CUS = ZenviRo.Droid.Library.ORM.Customer;
 
 using ZenviRo.Droid.Library;
-using ZenviRo.Droid.Library.Helpers.LocationHelpers;
-using ZenviRo.Droid.Library.Helpers;
-using ZenviRo.Droid.Library.ORM.Customer;
-using ZenviRo.Droid.Library.ORM.Survey;
-using ZenviRo.Droid.Library.ORM.Tsm;
-using ZenviRo.Droid.Library.ORM;
-using ZenviRo.Droid.Library.ORM.Procedures.Tsm;
+using CUS;
+using SUR;
+using TSM;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Dialogs;
 using ZenviRo.Droid.Adapters;

@@ -7,9 +7,6 @@ using Android.Widget;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CUS = ZenviRo.Droid.Library.BSM.Customers;
-using SUR = ZenviRo.Droid.Library.BSM.Surveys;
-using TSM = ZenviRo.Droid.Library.BSM.Taskings;
 
 namespace ZenviRo.Droid.Activities
 {

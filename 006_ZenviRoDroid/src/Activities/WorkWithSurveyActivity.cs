@@ -12,9 +12,8 @@ using Android.Views;
 using Android.Widget;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
-using SURLibrary = ZenviRo.Droid.Library.Surveys;
-using TSMLibrary = ZenviRo.Droid.Library.TeamSalesManager;
-using Extension = ZenviRo.Droid.Library.Extensions;
+using SURLibrary = SUR;
+using TSMLibrary = TSM;
 
 namespace ZenviRo.Droid.Activities
 {

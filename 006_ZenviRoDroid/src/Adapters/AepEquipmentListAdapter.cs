@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using ZenviRo.Droid.Library.DTO.SUR;
+using SUR;
 
 namespace ZenviRo.Droid.Adapters
 {

@@ -12,10 +12,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using ZenviRo.Droid.ControlLibrary;
-using ZenviRo.Droid.Library.DTO.SUR;
-using PRD = ZenviRo.Droid.Library.DTO.PRD;
-using SUR = ZenviRo.Droid.Library.DTO.SUR;
-using CUS = ZenviRo.Droid.Library.DTO.CUS;
+using SUR;
 
 namespace ZenviRo.Droid.Adapters
 {

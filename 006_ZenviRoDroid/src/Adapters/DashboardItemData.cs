@@ -13,9 +13,7 @@ namespace ZenviRo.Droid.Adapters
     using Android.Views;
     using Android.Widget;
 
-    using OPR;
-    using Library.Global;
-    using FRM;
+    using static ZenviRo.Droid.Library.Global;
     using Message = PDA.Message;
 
     /// <summary>

@@ -6,7 +6,7 @@ using ZenviRo.Droid.ControlLibrary;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZenviRo.Droid.Library.DTO.SUR;
+using SUR;
 
 namespace ZenviRo.Droid.Adapters
 {

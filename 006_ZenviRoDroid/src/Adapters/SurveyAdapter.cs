@@ -18,7 +18,6 @@ using Java.Lang;
 using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Dialogs;
-using ZenviRo.Droid.Listings;
 using ZenviRo.Droid.UI.Root;
 using Environment = Android.OS.Environment;
 using Exception = System.Exception;

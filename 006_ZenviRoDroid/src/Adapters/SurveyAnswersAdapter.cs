@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Support.V7.Widget;
-using SurveyQuestionItem = ZenviRo.Droid.Library.SurveyQuestionItem;
 using Android.Views;
 using Android.Widget;
 using System.Text;

@@ -4,7 +4,6 @@ using Android.Runtime;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using ZenviRo.Droid.Helpers;
 using SUR;
 using AlertDialog = Android.App.AlertDialog;
 

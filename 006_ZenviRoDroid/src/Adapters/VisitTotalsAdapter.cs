@@ -3,7 +3,6 @@ using System.Linq;
 using Android.Views;
 using Android.Widget;
 using Android.Support.V7.Widget;
-using ZenviRo.Droid.Helpers;
 
 namespace ZenviRo.Droid.Adapters
 {

@@ -2,7 +2,6 @@ using System;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using CUS = ZenviRo.Droid.Library.Customers;
 
 namespace ZenviRo.Droid.Dialogs
 {

@@ -9,10 +9,7 @@ using Android.Views;
 using Android.Widget;
 
 using ZenviRo.Droid.Adapters;
-using ZenviRo.Global;
-using ZenviRo.Global.Extensions;
 
-using CUS = ZenviRo.Global.BusinessEntities.Customers;
 
 namespace ZenviRo.Droid.Dialogs
 {

@@ -5,7 +5,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 
-using ZenviRo.Global.Extensions;
 
 namespace ZenviRo.Droid.Dialogs
 {

@@ -8,14 +8,7 @@ using Android.Views;
 using Android.Widget;
 
 using ZenviRo.Droid.Adapters;
-using ZenviRo.Global;
 
-using CUS = ZenviRo.Global.BusinessEntities.Customers;
-using DAO = ZenviRo.Global.DataAccessObjects;
-using ORG = ZenviRo.Global.BusinessEntities.Organization;
-using SEC = ZenviRo.Global.BusinessEntities.Security;
-using SUR = ZenviRo.Global.BusinessEntities.Survey;
-using TSM = ZenviRo.Global.BusinessEntities.Tasks;
 
 namespace ZenviRo.Droid.Dialogs
 {

@@ -12,8 +12,6 @@ using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Fragments;
 using ZenviRo.Droid.Library;
-using CUS = ZenviRo.Droid.Library.Customers;
-using MEM = ZenviRo.Droid.Library.InventoryManagement;
 
 namespace ZenviRo.Droid.Dialogs
 {

@@ -4,7 +4,7 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using ZenviRo.Droid.Adapters;
-using ZenviRo.Droid.Library.DTO.SUR;
+using SUR;
 using System.Collections.Generic;
 using System.Linq;
 using static ZenviRo.Droid.Library.Global;

@@ -23,9 +23,7 @@ using ZenviRo.Droid.UI.Order;
 using PRM;
 using ZenviRo.Droid.UI.Vdoc;
 using ZenviRo.Droid.TradeEquipment;
-using PCL.Dependency;
 using MEM;
-using Library.Core.Constants;
 
 namespace ZenviRo.Droid.Fragments
 {

@@ -10,7 +10,6 @@ using Android.Widget;
 using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;
-using ZenviRo.Droid.Enums;
 
 namespace ZenviRo.Droid.TradeEquipment
 {

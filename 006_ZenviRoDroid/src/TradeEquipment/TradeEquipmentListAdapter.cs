@@ -10,7 +10,6 @@ using Android.Views;
 using Android.Widget;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;
-using ZenviRo.Droid.Enums;
 
 namespace ZenviRo.Droid.TradeEquipment
 {

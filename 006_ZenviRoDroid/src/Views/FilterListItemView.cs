@@ -4,7 +4,6 @@ using Android.Graphics;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Zenviro.Droid.Resources;
 using System;
 using System.Linq;
 using ZenviRo.Droid.Activities;

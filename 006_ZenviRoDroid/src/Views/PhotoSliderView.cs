@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Zenviro.Droid.Resources;
 using ZenviRo.Droid.Adapters;
 
 namespace ZenviRo.Droid.Views

@@ -32,3 +32,23 @@ INSERT INTO SEC_USER (ID_USER, DS_USER, DS_PASSWORD, DS_USER_DESCRIPTION, DS_GPI
 	(1002, 'maria', 'pass', 'Maria Rossi', 'GP1002', 'en-US', 0, 0, 0),
 	(1003, 'deniz', 'temp', 'Deniz Kaya', 'GP1003', 'tr-TR', 0, 0, 1),
 	(1004, 'omer', 'old', 'Omer Demir', 'GP1004', 'tr-TR', 1, 0, 0);
+
+-- @client-schema: the app's own tables (its SfaDb script) are created here; the rows below fill them.
+
+-- Rows of CUS, ORG, APP, SEC
+
+
+-- Rows of SUR
+
+
+-- Rows of TSM, PDA
+
+
+-- Rows of ORD, PRD, PRM
+
+
+-- Rows of MEM, ACC, STO, POS, VDO
+
+
+-- Rows of ZenviRo.Droid.Library, Transfer, Reporting
+

@@ -10,8 +10,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 
-using Agent.Model;
-using Contractor.Model;
 
 using MEM;
 using PDA;

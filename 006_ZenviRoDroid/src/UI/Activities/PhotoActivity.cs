@@ -12,7 +12,6 @@ using Android.Support.V7.Widget;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.UI.Root;
 using ZenviRo.Droid.Adapters;
-using ZenviRo.Droid.UI.Classes;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Library.ORM;
 using ZenviRo.Droid.Library.Diagnostics.UnexpectedResults;

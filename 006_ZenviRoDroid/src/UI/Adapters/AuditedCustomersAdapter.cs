@@ -6,7 +6,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using CUS;
-using Ppda.Core.Extensions;
 using ZenviRo.Droid.Library;
 using Android.Content;
 using Android.Support.V7.Widget;

@@ -12,11 +12,7 @@ using Android.Views;
 using Android.Widget;
 using CUS;
 using ORD;
-using Ppda.Core.Extensions;
-using PPDA;
-using Integration;
 using ZenviRo.Droid.Library;
-using TextDrawableModel;
 using Global = ZenviRo.Droid.Library.Global;
 
 namespace ZenviRo.Droid.UI.Adapters

@@ -15,8 +15,6 @@ using ZenviRo.Droid.Dialogs;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.UI.Adapters;
 
-using ACC = ZenviRo.Droid.Library.ACC;
-using CUS = ZenviRo.Droid.Library.CUS;
 using DatePickerDialog = ZenviRo.Droid.Dialogs.DatePickerDialog;
 
 namespace ZenviRo.Droid.UI.CashCollection

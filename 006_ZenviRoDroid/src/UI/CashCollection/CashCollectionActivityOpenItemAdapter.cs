@@ -6,7 +6,6 @@ using Android.Widget;
 
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.UI.Adapters;
-using ACC = ZenviRo.Droid.Library.ACC;
 
 namespace ZenviRo.Droid.UI.CashCollection
 {

@@ -8,7 +8,6 @@ using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.UI.Adapters;
 using ZenviRo.Droid.Library;
 
-using ACC = ZenviRo.Droid.Library.ACC;
 
 namespace ZenviRo.Droid.UI.CashCollection
 {

@@ -15,7 +15,6 @@ using Android.Support.V4.Widget;
 using Android.Support.V4.App;
 using Android.Support.V7.Widget.Helper;
 using ItemTouchHelper = Android.Support.V7.Widget.Helper.ItemTouchHelper;
-using ZenviRo.Droid.UI.Android;
 
 
 

@@ -3,15 +3,12 @@ using Android.Runtime;
 using Android.Support.V7.Widget;
 using Android.Views;
 using ZenviRo.Droid.UI.Adapters;
-using ZenviRo.Droid.UI.Android;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Widget;
 using ACC;
 using Android.Content;
-using ZenviRo.Droid.UI.CashOrder;
-using Extension = ZenviRo.Droid.UI.Adapters.Extension;
 using Android.Graphics;
 
 namespace ZenviRo.Droid.UI.CashCollection {

@@ -5,7 +5,6 @@ using Android.Widget;
 using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.Dialogs;
-using ZenviRo.Droid.Extensions;
 using ZenviRo.Droid.Fragments;
 using ZenviRo.Droid.Library;
 using System;

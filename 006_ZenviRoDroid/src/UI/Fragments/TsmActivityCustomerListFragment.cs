@@ -11,7 +11,6 @@ using CUS;
 using PDA;
 using ZenviRo.Droid.Fragments;
 using ZenviRo.Droid.UI.Adapters;
-using Ppda.Core.Extensions;
 using ZenviRo.Droid.Library;
 using System.Runtime.CompilerServices;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Android.Support.V7.Widget;
-using ORD = ZenviRo.Droid.Library.Order;
 using Android.Views;
 using Android.Widget;
 

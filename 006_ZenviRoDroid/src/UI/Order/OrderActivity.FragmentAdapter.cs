@@ -5,26 +5,15 @@ using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
 using Java.Lang;
-using Mono.Data.Sqlite;
+using Microsoft.Data.Sqlite;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Library.ORM;
-using ZenviRo.Droid.Parafait.Orders.Businesses;
-using ZenviRo.Droid.Parafait.Routes.Businesses;
 using ZenviRo.Droid.UI.Order;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ACC = PR.Business.Common.Accounting;
-using CBM = PR.Business.Common.Master;
-using CBS = PR.Business.Common.Stock;
-using CUS = PR.Business.Common.Customer;
-using DT = PR.Business.Common.DeviceTransaction;
-using LIB = PR.Business.Common.Library;
-using ORD = PR.Business.Common.Order;
-using PRD = PR.Business.Common.Product;
-using PRM = PR.Business.Common.Promotion;
-using STO = PR.Business.Common.Stock;
+using CBS = STO;
 
 
 namespace ZenviRo.Droid.UI.Order

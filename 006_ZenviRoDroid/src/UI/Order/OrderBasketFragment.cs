@@ -6,17 +6,9 @@ using Android.Widget;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Fragments;
 using ZenviRo.Droid.Library;
-using ZenviRo.Droid.Library.Activities;
-using ZenviRo.Droid.Library.Database;
-using ZenviRo.Droid.Models;
-using ZenviRo.Droid.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Text;
-using ORD = ZenviRo.Droid.Library.Database.Tables.Ordering;
-using CUS = ZenviRo.Droid.Library.Database.Tables.Customers;
-using STO = ZenviRo.Droid.Library.Database.Tables.Stock;
-using PRD = ZenviRo.Droid.Library.Database.Tables.Products;
 using ZenviRo.Droid.Library.Transfer;
 using CompoundSearch = ZenviRo.Droid.Views.ProductFilterView.CategoryBrandSizeId;
 

@@ -9,8 +9,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 
-using PRM = ZenviRo.Core.Domain.Promotion;
-using ORD = ZenviRo.Core.Domain.Order;
 
 using Library = ZenviRo.Droid.Library;
 

@@ -1,24 +1,12 @@
-using ACC = meltenex.pep.stdlib.AV.Commerce;
-using ADR = meltenex.pep.stdlib.AV.Address.Object;
 using Android.OS;
 using Android.App;
 using Android.Locations;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using BLL.My;
-using CUS = meltenex.pep.stdlib.AV.Customer.Object;
-using FORM = meltenex.pep.stdlib.AV.Form;
 using OnScreen.Signature;
-using ORD = meltenex.pep.stdlib.AV.Order.Object;
-using PRD = meltenex.pep.stdlib.AV.Product.Object;
-using PRM = meltenex.pep.stdlib.AV.Promotion.Object;
-using RES = meltenex.pep.stdlib.AV.Resource.Object;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Adapters;
-using ZenviRo.Droid.Library.Adapters;
-using ZenviRo.Droid.Library.My;
-using ZenviRo.Droid.Library.Googlemaps;
 using System;
 using System.Collections.Generic;
 

@@ -5,7 +5,6 @@ using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using ORD = ZenviRo.Droid.Library.Order;
 
 namespace ZenviRo.Droid.UI.Order
 {

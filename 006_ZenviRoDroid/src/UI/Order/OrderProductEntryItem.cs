@@ -1,6 +1,4 @@
 using System;
-using PRD = ZenviRo.Droid.Library.Products;
-using CUS = ZenviRo.Droid.Library.Customers;
 
 namespace ZenviRo.Droid.UI.Order
 {

@@ -6,22 +6,14 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using ZenviRo.Droid.ControlLibrary;
-using ZenviRo.Droid.Controls;
 using ZenviRo.Droid.Fragments;
 using ZenviRo.Droid.Library;
-using ZenviRo.Droid.Library.Database;
 using ZenviRo.Droid.Library.Transfer;
-using ZenviRo.Droid.Models;
-using ZenviRo.Droid.Repositories;
 using ZenviRo.Droid.Views;
 using System;
 using System.Collections.Generic;
 using System.Text;
 using CompoundSearch = ZenviRo.Droid.Views.ProductFilterView.CategoryBrandSizeId;
-using ORD = ZenviRo.Droid.Library.Database.Tables.Ordering;
-using CUS = ZenviRo.Droid.Library.Database.Tables.Customers;
-using STO = ZenviRo.Droid.Library.Database.Tables.Stock;
-using PRD = ZenviRo.Droid.Library.Database.Tables.Products;
 using System.Threading.Tasks;
 
 namespace ZenviRo.Droid.UI.Order

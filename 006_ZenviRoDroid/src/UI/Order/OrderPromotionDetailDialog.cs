@@ -4,11 +4,9 @@ using Android.Locations;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using BLL.My;
 using System;
 using System.Linq;
 
-using PRM = meltenex.pep.stdlib.AV.Promotion.Object;
 
 namespace ZenviRo.Droid.UI.Order
 {

@@ -6,9 +6,6 @@ using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
 
-using PRD = ZenviRo.Core.Domain.Product;
-using PRM = ZenviRo.Core.Domain.Promotion;
-using ORD = ZenviRo.Core.Domain.Order;
 
 using Library = ZenviRo.Droid.Library;
 using ZenviRo.Droid.ControlLibrary;

@@ -3,7 +3,6 @@ using Android.Views;
 using Android.Widget;
 using CUS;
 using Java.Lang;
-using ZenviRo.Droid.Common;
 using ORD;
 using ZenviRo.Droid.Library;
 using System;
@@ -14,13 +13,10 @@ using ZenviRo.Droid.Activities;
 using Android.Support.V4.App;
 using ZenviRo.Droid.ControlLibrary;
 using Android.Graphics;
-using ZenviRo.Droid.Resources.Localization;
 using Android.Graphics.Drawables;
 using Android.Support.V4.Content;
-using ZenviRo.Droid.Resources;
 using PRM;
 using TransactionDictionary = System.Collections.Generic.Dictionary<long, int>;
-using BALL.Localization;
 
 namespace ZenviRo.Droid.UI.Order
 {

@@ -1,5 +1,3 @@
-using ACC = meltenex.pep.stdlib.AV.Commerce;
-using ADR = meltenex.pep.stdlib.AV.Address.Object;
 using Android.OS;
 using Android.App;
 using Android.Content;
@@ -8,23 +6,14 @@ using Android.Support.V7.Widget;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using BLL.My;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CUS = meltenex.pep.stdlib.AV.Customer.Object;
 using OnScreen.Signature;
-using ORD = meltenex.pep.stdlib.AV.Order.Object;
-using PRD = meltenex.pep.stdlib.AV.Product.Object;
-using PRM = meltenex.pep.stdlib.AV.Promotion.Object;
-using RES = meltenex.pep.stdlib.AV.Resource.Object;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.Adapters;
-using ZenviRo.Droid.Library.Adapters;
-using ZenviRo.Droid.Library.My;
-using ZenviRo.Droid.Library.Googlemaps;
 
 namespace ZenviRo.Droid.UI.Order
 {

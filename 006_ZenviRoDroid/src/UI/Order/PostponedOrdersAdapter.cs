@@ -1,5 +1,3 @@
-using ACC = meltenex.pep.stdlib.AV.Commerce;
-using ADR = meltenex.pep.stdlib.AV.Address.Object;
 using Android.OS;
 using Android.App;
 using Android.Content;
@@ -8,18 +6,10 @@ using Android.Support.V4.View;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using BLL.My;
 using System;
 using System.Collections.Generic;
-using CUS = meltenex.pep.stdlib.AV.Customer.Object;
 using OnScreen.Signature;
-using ORD = meltenex.pep.stdlib.AV.Order.Object;
-using PRD = meltenex.pep.stdlib.AV.Product.Object;
-using RES = meltenex.pep.stdlib.AV.Resource.Object;
 using ZenviRo.Droid.Library;
-using ZenviRo.Droid.Library.Adapters;
-using ZenviRo.Droid.Library.My;
-using ZenviRo.Droid.Library.Googlemaps;
 using Android.Support.V7.Widget;
 using ZenviRo.Droid.Adapters;
 

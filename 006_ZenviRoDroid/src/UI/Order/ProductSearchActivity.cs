@@ -14,9 +14,8 @@ using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Views;
-using UniversalImageLoader.Core;
+using Com.Nostra13.Universalimageloader.Core;
 using static ZenviRo.Droid.ControlLibrary.ControlUtils;
-using Account = COR.Account;
 
 namespace ZenviRo.Droid.UI.Order
 {

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using CUS = meltenex.pep.stdlib.AV.Customer.Object;
-using Object = meltenex.pep.stdlib.AV.Promotion.Object;
+using Object = PRM;
 
 namespace ZenviRo.Droid.UI.Order
 {

@@ -7,17 +7,15 @@ using Android.Support.V7.Widget.Helper;
 using Android.Views;
 using Android.Widget;
 using Bogus.Extensions;
-using COR;
 using Com.BumpTech.Glide;
 using PRD;
 using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Views;
-using UniversalImageLoader.Core;
+using Com.Nostra13.Universalimageloader.Core;
 using static ZenviRo.Droid.ControlLibrary.ControlUtils;
 using static meltenex.pep.stdlib.Extension;
-using Account = COR.Account;
 
 namespace ZenviRo.Droid.UI.Order
 {

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System;
 using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.ControlLibrary;
-using ZenviRo.Droid.Library.Root;
 using ZenviRo.Droid.Library;
 using Color = Android.Graphics.Color;
 using ZenviRo.Droid.UI.PhotoReporting;

@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Net;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
-using APP = ZenviRo.Droid.Library.Models.Application;
 
 namespace ZenviRo.Droid.UI.Root
 {

@@ -9,7 +9,6 @@ using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
 using System;
-using CUS = ZenviRo.Droid.Library.Repo.CUS;
 using System.Linq;
 
 namespace ZenviRo.Droid.UI.Vdoc

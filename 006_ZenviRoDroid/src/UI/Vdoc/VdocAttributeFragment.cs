@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;
-using ZenviRo.Droid.Extension;
 using ZenviRo.Droid.Fragments;
 
 namespace ZenviRo.Droid.UI.Vdoc {

@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Widget;
-using ZenviRo.Droid.UI.Vdoc.Adapter;
 using static System.String;
 using Android.Views;
 using Android.Text;

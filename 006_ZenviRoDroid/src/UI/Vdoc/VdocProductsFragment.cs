@@ -9,14 +9,9 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Fragments;
-using ZenviRo.Droid.Library.Global;
+using static ZenviRo.Droid.Library.Global;
 using ZenviRo.Droid.UI.Order;
 using ZenviRo.Droid.Views;
-using ORD = ZenviRo.Droid.Library.Models.Order;
-using PRD = ZenviRo.Droid.Library.Models.Product;
-using STO = ZenviRo.Droid.Library.Models.Store;
-using CUS = ZenviRo.Droid.Library.Models.Customer;
-using VDO = ZenviRo.Droid.Library.Models.Visit;
 using ZenviRo.Droid.Library;
 
 namespace ZenviRo.Droid.UI.Vdoc

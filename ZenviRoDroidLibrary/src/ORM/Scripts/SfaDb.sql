@@ -7,3 +7,21 @@ CREATE TABLE SEC_USER (
 	DS_USER_DESCRIPTION TEXT,
 	DS_GPID TEXT
 );
+
+-- Tables of CUS, ORG, APP, SEC
+
+
+-- Tables of SUR
+
+
+-- Tables of TSM, PDA
+
+
+-- Tables of ORD, PRD, PRM
+
+
+-- Tables of MEM, ACC, STO, POS, VDO
+
+
+-- Tables of ZenviRo.Droid.Library, Transfer, Reporting
+

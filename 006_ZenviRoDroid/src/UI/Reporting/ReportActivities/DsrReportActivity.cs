@@ -6,8 +6,7 @@ using Android.Views;
 using Android.Widget;
 using PRD;
 using ZenviRo.Droid.ControlLibrary;
-using ZenviRo.Droid.Library.DataAccess;
-using ZenviRo.Droid.Library.Global;
+using static ZenviRo.Droid.Library.Global;
 using ZenviRo.Droid.Reporting.Reports;
 using System.Linq;
 

@@ -1,7 +1,7 @@
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
-using ZenviRo.Droid.Library.Global;
+using static ZenviRo.Droid.Library.Global;
 using ZenviRo.Droid.Reporting.Reports;
 
 namespace ZenviRo.Droid.UI.Reporting.ReportActivities

@@ -9,7 +9,7 @@ using Android.Support.V7.App;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using ZenviRo.Droid.Library.Global;
+using static ZenviRo.Droid.Library.Global;
 using ZenviRo.Droid.Reporting.Reports;
 using PRD;
 using ZenviRo.Droid.ControlLibrary;

@@ -5,8 +5,7 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using ZenviRo.Droid.Reporting.Reports;
-using ZenviRo.Droid.Library.Global;
-using ZenviRo.Droid.Library.DataAccess;
+using static ZenviRo.Droid.Library.Global;
 using String = System.String;
 
 namespace ZenviRo.Droid.UI.Reporting.ReportActivities

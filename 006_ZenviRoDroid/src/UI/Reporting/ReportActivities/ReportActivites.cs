@@ -3,25 +3,20 @@ using Android.App;
 using Android.Widget;
 using Android.OS;
 using ZenviRo.Droid.Reporting;
-using REP = ZenviRo.Droid.Library.Reporting;
-using ORD = ZenviRo.Droid.Library.Order;
+using REP = PRM;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Views;
-using AD = ZenviRo.Droid.Library.ApplicationDatabase;
 using Android.Graphics;
 using Android.Content;
 using ZenviRo.Droid.ControlLibrary;
 using Orientation = Android.Widget.Orientation;
 using Android.Views;
 using ZenviRo.Droid.Dialogs;
-using CUS = ZenviRo.Droid.Library.Customers;
 using Android.Util;
 using Android.Content.PM;
 using Android.Locations;
 using ZenviRo.Droid.Reporting.Reports;
 using Android.Support.Design.Widget;
-using PRD = ZenviRo.Droid.Library.Products;
-using VDO = ZenviRo.Droid.Library.Delivery;
 
 namespace ZenviRo.Droid.UI.Reporting.ReportActivities
 {

@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace ACC
+{
+	public partial class CashOrder : DbObject<CashOrder>
+	{
+	}
+}

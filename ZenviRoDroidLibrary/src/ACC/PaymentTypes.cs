@@ -1,0 +1,6 @@
+namespace ACC
+{
+	public enum PaymentTypes
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace APP
+{
+	public enum MapProviders
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace CUS
+{
+	public enum Companies
+	{
+	}
+}

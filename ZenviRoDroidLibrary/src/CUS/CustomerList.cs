@@ -1,0 +1,6 @@
+namespace CUS
+{
+	public static partial class CustomerList
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace CUS
+{
+	public partial class VisitPlanAndListItem : DbObject<VisitPlanAndListItem>
+	{
+	}
+}

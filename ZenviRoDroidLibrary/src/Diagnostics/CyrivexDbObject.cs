@@ -1,0 +1,6 @@
+namespace ZenviRo.Droid.Library.Diagnostics.UnexpectedResults
+{
+	public partial class CyrivexDbObject
+	{
+	}
+}

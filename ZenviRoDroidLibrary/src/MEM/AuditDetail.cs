@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace MEM
+{
+	public partial class AuditDetail : DbObject<AuditDetail>
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace MEM
+{
+	public partial class AuditManager
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace MEM
+{
+	public static partial class AuditPhoto
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace MEM
+{
+	public enum ResultsList
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace ZenviRo.Droid.Library
+{
+	public partial class MapMarkerObject : DbObject<MapMarkerObject>
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ORD
+{
+	public enum CommentTypes
+	{
+	}
+}

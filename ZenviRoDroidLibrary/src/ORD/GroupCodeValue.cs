@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace ORD
+{
+	public partial class GroupCodeValue : DbObject<GroupCodeValue>
+	{
+	}
+}

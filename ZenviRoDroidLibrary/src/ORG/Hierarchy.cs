@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace ORG
+{
+	public partial class Hierarchy : DbObject<Hierarchy>
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ORG
+{
+	public enum SHierarchyLevels
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ZenviRo.Droid.Library.ORM
+{
+	public partial class DataProcessor
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace PDA
+{
+	public enum NoGpsReasons
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace PDA
+{
+	public partial class PhotoQuality : DbObject<PhotoQuality>
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace POS
+{
+	public partial class Balance : DbObject<Balance>
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace POS
+{
+	public partial class TransactionManager
+	{
+	}
+}

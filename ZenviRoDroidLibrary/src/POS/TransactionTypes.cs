@@ -1,0 +1,6 @@
+namespace POS
+{
+	public enum TransactionTypes
+	{
+	}
+}

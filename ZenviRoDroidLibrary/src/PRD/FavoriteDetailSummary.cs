@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace PRD
+{
+	public partial class FavoriteDetailSummary : DbObject<FavoriteDetailSummary>
+	{
+	}
+}

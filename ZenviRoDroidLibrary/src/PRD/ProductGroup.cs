@@ -1,0 +1,6 @@
+namespace PRD
+{
+	public partial class ProductGroup
+	{
+	}
+}

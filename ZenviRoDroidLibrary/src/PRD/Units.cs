@@ -1,0 +1,6 @@
+namespace PRD
+{
+	public enum Units
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace PRM
+{
+	public enum PromotionTypes
+	{
+	}
+}

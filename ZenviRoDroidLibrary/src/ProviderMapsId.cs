@@ -1,0 +1,6 @@
+namespace ZenviRo.Droid.Library
+{
+	public enum ProviderMapsId
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ZenviRo.Droid.Library.Reporting.Reports.PhotoReporting
+{
+	public enum PhotoReportDateCriterias
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ZenviRo.Droid.Reporting
+{
+	public enum ReportColumnAlignment
+	{
+	}
+}

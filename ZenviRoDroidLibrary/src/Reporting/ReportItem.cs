@@ -1,0 +1,6 @@
+namespace ZenviRo.Droid.Reporting
+{
+	public partial class ReportItem<T1,T2>
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ZenviRo.Droid.Reporting.Reports
+{
+	public partial class PosTransactionReportItem
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace SEC
+{
+	public partial class ReplacedUser
+	{
+	}
+}

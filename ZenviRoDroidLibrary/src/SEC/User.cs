@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace SEC
+{
+	public partial class User : DbObject<User>
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace SEC
+{
+	public static partial class UserRight
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace STO
+{
+	public partial class CountingManager
+	{
+	}
+}

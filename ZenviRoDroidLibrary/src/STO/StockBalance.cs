@@ -1,0 +1,6 @@
+namespace STO
+{
+	public static partial class StockBalance
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace SUR
+{
+	public enum AepDistributionTypes
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace TSM
+{
+	public partial class Activity : DbObject<Activity>
+	{
+	}
+}

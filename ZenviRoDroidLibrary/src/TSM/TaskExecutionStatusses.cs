@@ -1,0 +1,6 @@
+namespace TSM
+{
+	public enum TaskExecutionStatusses
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace TSM
+{
+	public static partial class VisitListDetail
+	{
+	}
+}

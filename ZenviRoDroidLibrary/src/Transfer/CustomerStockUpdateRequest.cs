@@ -1,0 +1,6 @@
+namespace ZenviRo.Droid.Library.Transfer
+{
+	public partial class CustomerStockUpdateRequest
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ZenviRo.Droid.Library.ORM;
+
+namespace VDO
+{
+	public partial class TransactionAttribute : DbObject<TransactionAttribute>
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace VDO
+{
+	public partial class TransactionManager
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace VDO
+{
+	public static partial class TransactionStatus
+	{
+	}
+}
