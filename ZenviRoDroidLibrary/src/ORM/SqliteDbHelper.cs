@@ -17,6 +17,7 @@ namespace ZenviRo.Droid.Library.ORM
 		readonly string schemaResource;
 		readonly object connectionLock = new object();
 		SqliteConnection connection;
+		SqliteTransaction transaction;
 
 		public SqliteDbHelper(Func<string> filePath, string schemaResource)
 		{
@@ -63,6 +64,9 @@ namespace ZenviRo.Droid.Library.ORM
 		{
 			SqliteCommand command = Connection.CreateCommand();
 			command.CommandText = commandText;
+			// Commands made while a transaction is open take part in it.
+			if (transaction?.Connection != null)
+				command.Transaction = transaction;
 			return command;
 		}
 
@@ -72,7 +76,7 @@ namespace ZenviRo.Droid.Library.ORM
 
 		public object ExecuteScalar(SqliteCommand command) => command.ExecuteScalar();
 
-		public SqliteTransaction BeginTransaction() => Connection.BeginTransaction();
+		public SqliteTransaction BeginTransaction() => transaction = Connection.BeginTransaction();
 
 		public void CloseConnection()
 		{
