@@ -9,7 +9,7 @@ using Microsoft.Data.Sqlite;
 namespace ZenviRo.Droid.Library.ORM
 {
 	/// <summary>
-	/// Active record over one table of SfaDb. The table is &lt;namespace&gt;_&lt;TYPE_NAME&gt; (CUS.Customer: CUS_CUSTOMER);
+	/// Active record over one table of SfaDb. The table is &lt;namespace&gt;_&lt;TYPE_NAME&gt; (CUS.Customer: CUS_CUSTOMER), or the one named by [Table];
 	/// each public read-write property whose upper-snake name (IdCustomer: ID_CUSTOMER) is a column of the table maps to
 	/// that column. The key is the property marked [Key], else Id&lt;TypeName&gt;.
 	/// </summary>
@@ -100,7 +100,9 @@ namespace ZenviRo.Droid.Library.ORM
 			return column.ToString();
 		}
 
-		public static string TableOf(Type type) => (type.Namespace == null ? "" : type.Namespace + "_") + ColumnOf(type.Name);
+		public static string TableOf(Type type) =>
+			type.GetCustomAttribute<System.ComponentModel.DataAnnotations.Schema.TableAttribute>()?.Name
+				?? (type.Namespace == null ? "" : type.Namespace + "_") + ColumnOf(type.Name);
 
 		public static PropertyInfo KeyPropertyOf(Type type)
 		{
