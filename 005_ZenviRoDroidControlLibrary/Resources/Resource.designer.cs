@@ -44,17 +44,35 @@ namespace ZenviRo.Droid.ControlLibrary
 		{
 			public static int markerBottomLayer = 2131494053;
 			public static int markerTopLayer = 2131494054;
+			public static int cbState = 2131493260;
+			public static int ivQuestionGroupNumber = 2131493256;
+			public static int tvQuestionGroup = 2131493257;
+			public static int tvQuestionGroupPoints = 2131493258;
+			public static int tvQuestionItem = 2131493259;
 		}
 
 		public partial class String
 		{
 			public static int Common_Confirm = 2131296353;
+			public static int recycle_point = 2131298352;
+			public static int recycle_without_group = 2131298353;
 		}
 
 		public partial class Style
 		{
 			public static int AlertDialogTheme = 2132803600;
 			public static int AlertDialogThemeOld = 2132803601;
+		}
+
+		public partial class Color
+		{
+			public static int blue = 2131230971;
+		}
+
+		public partial class Layout
+		{
+			public static int recycle_certification_question_group_item = 2130903590;
+			public static int recycle_certification_question_item = 2130903591;
 		}
 
 		public partial class Styleable

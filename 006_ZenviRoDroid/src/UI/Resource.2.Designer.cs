@@ -787,6 +787,435 @@ namespace ZenviRo.Droid
 
 			// aapt resource value: 0x7F020180
 			public const int micon_missing_list = 2130837888;
+
+			// aapt resource value: 0x7F020181
+			public const int AlmetoCoreLogo = 2130837889;
+
+			// aapt resource value: 0x7F020182
+			public const int Building_white = 2130837890;
+
+			// aapt resource value: 0x7F020183
+			public const int CameraIconRed = 2130837891;
+
+			// aapt resource value: 0x7F020184
+			public const int Custom_Toolbar_AppTheme = 2130837892;
+
+			// aapt resource value: 0x7F020185
+			public const int Error = 2130837893;
+
+			// aapt resource value: 0x7F020186
+			public const int GridBackGround = 2130837894;
+
+			// aapt resource value: 0x7F020187
+			public const int IcTsmToolbar = 2130837895;
+
+			// aapt resource value: 0x7F020188
+			public const int IconMenuBackWhite = 2130837896;
+
+			// aapt resource value: 0x7F020189
+			public const int Left_Arrow = 2130837897;
+
+			// aapt resource value: 0x7F02018A
+			public const int Logout = 2130837898;
+
+			// aapt resource value: 0x7F02018B
+			public const int MEM = 2130837899;
+
+			// aapt resource value: 0x7F02018C
+			public const int OrderDetailBarEmptyPack = 2130837900;
+
+			// aapt resource value: 0x7F02018D
+			public const int OrderDetailBarFreeProduct = 2130837901;
+
+			// aapt resource value: 0x7F02018E
+			public const int OrderDetailBarProduct = 2130837902;
+
+			// aapt resource value: 0x7F02018F
+			public const int OrderDetailBarProductDiscount = 2130837903;
+
+			// aapt resource value: 0x7F020190
+			public const int OrderDetailIconDiscount = 2130837904;
+
+			// aapt resource value: 0x7F020191
+			public const int OrderDetailIconFreeProduct = 2130837905;
+
+			// aapt resource value: 0x7F020192
+			public const int OrderDetailIconProduct = 2130837906;
+
+			// aapt resource value: 0x7F020193
+			public const int PhoneOutlineWhiteBackButton24dp = 2130837907;
+
+			// aapt resource value: 0x7F020194
+			public const int TaskToolbarIcon = 2130837908;
+
+			// aapt resource value: 0x7F020195
+			public const int ToolbarDeleteImageIconLayout = 2130837909;
+
+			// aapt resource value: 0x7F020196
+			public const int VectorShoppingCartSubtract = 2130837910;
+
+			// aapt resource value: 0x7F020197
+			public const int account_price = 2130837911;
+
+			// aapt resource value: 0x7F020198
+			public const int actionbar_icon_back_arrow = 2130837912;
+
+			// aapt resource value: 0x7F020199
+			public const int appbar_certification_white = 2130837913;
+
+			// aapt resource value: 0x7F02019A
+			public const int arrow_left = 2130837914;
+
+			// aapt resource value: 0x7F02019B
+			public const int assortment = 2130837915;
+
+			// aapt resource value: 0x7F02019C
+			public const int assortment_control = 2130837916;
+
+			// aapt resource value: 0x7F02019D
+			public const int ative_vela_flash = 2130837917;
+
+			// aapt resource value: 0x7F02019E
+			public const int back = 2130837918;
+
+			// aapt resource value: 0x7F02019F
+			public const int backBtn = 2130837919;
+
+			// aapt resource value: 0x7F0201A0
+			public const int back_arrow_image = 2130837920;
+
+			// aapt resource value: 0x7F0201A1
+			public const int back_buttom = 2130837921;
+
+			// aapt resource value: 0x7F0201A2
+			public const int back_image = 2130837922;
+
+			// aapt resource value: 0x7F0201A3
+			public const int background_menu_adapter = 2130837923;
+
+			// aapt resource value: 0x7F0201A4
+			public const int background_menu_adapter_gray = 2130837924;
+
+			// aapt resource value: 0x7F0201A5
+			public const int button_item_dashboard_active = 2130837925;
+
+			// aapt resource value: 0x7F0201A6
+			public const int button_item_dashboard_inactive = 2130837926;
+
+			// aapt resource value: 0x7F0201A7
+			public const int campaign = 2130837927;
+
+			// aapt resource value: 0x7F0201A8
+			public const int campaign_product_move = 2130837928;
+
+			// aapt resource value: 0x7F0201A9
+			public const int change_to_map = 2130837929;
+
+			// aapt resource value: 0x7F0201AA
+			public const int custom_underline_fail = 2130837930;
+
+			// aapt resource value: 0x7F0201AB
+			public const int custom_underline_important = 2130837931;
+
+			// aapt resource value: 0x7F0201AC
+			public const int custom_underline_ok = 2130837932;
+
+			// aapt resource value: 0x7F0201AD
+			public const int customer_client_photos = 2130837933;
+
+			// aapt resource value: 0x7F0201AE
+			public const int customer_order = 2130837934;
+
+			// aapt resource value: 0x7F0201AF
+			public const int customer_salepoint = 2130837935;
+
+			// aapt resource value: 0x7F0201B0
+			public const int customer_stock = 2130837936;
+
+			// aapt resource value: 0x7F0201B1
+			public const int favorite_alreadysold = 2130837937;
+
+			// aapt resource value: 0x7F0201B2
+			public const int favorite_must = 2130837938;
+
+			// aapt resource value: 0x7F0201B3
+			public const int files = 2130837939;
+
+			// aapt resource value: 0x7F0201B4
+			public const int finalize = 2130837940;
+
+			// aapt resource value: 0x7F0201B5
+			public const int gallery_white = 2130837941;
+
+			// aapt resource value: 0x7F0201B6
+			public const int get_photo_toolbar = 2130837942;
+
+			// aapt resource value: 0x7F0201B7
+			public const int ic_action_account_balance_50 = 2130837943;
+
+			// aapt resource value: 0x7F0201B8
+			public const int ic_action_comment_alert = 2130837944;
+
+			// aapt resource value: 0x7F0201B9
+			public const int ic_actionbar_cart = 2130837945;
+
+			// aapt resource value: 0x7F0201BA
+			public const int ic_arrow_back_black_24dp = 2130837946;
+
+			// aapt resource value: 0x7F0201BB
+			public const int ic_close_dark = 2130837947;
+
+			// aapt resource value: 0x7F0201BC
+			public const int ic_done_white_36dp = 2130837948;
+
+			// aapt resource value: 0x7F0201BD
+			public const int ic_entered_32 = 2130837949;
+
+			// aapt resource value: 0x7F0201BE
+			public const int ic_hamburger_menu = 2130837950;
+
+			// aapt resource value: 0x7F0201BF
+			public const int ic_like = 2130837951;
+
+			// aapt resource value: 0x7F0201C0
+			public const int ic_map_pin_2 = 2130837952;
+
+			// aapt resource value: 0x7F0201C1
+			public const int ic_menu_arrow_back_white_24dp = 2130837953;
+
+			// aapt resource value: 0x7F0201C2
+			public const int ic_navigation_cash_collection = 2130837954;
+
+			// aapt resource value: 0x7F0201C3
+			public const int ic_not_entered32 = 2130837955;
+
+			// aapt resource value: 0x7F0201C4
+			public const int ic_notification_error = 2130837956;
+
+			// aapt resource value: 0x7F0201C5
+			public const int ic_notification_successful = 2130837957;
+
+			// aapt resource value: 0x7F0201C6
+			public const int ic_shopping_cart_white_36dp = 2130837958;
+
+			// aapt resource value: 0x7F0201C7
+			public const int ic_success_32 = 2130837959;
+
+			// aapt resource value: 0x7F0201C8
+			public const int ic_toolbar_drawer = 2130837960;
+
+			// aapt resource value: 0x7F0201C9
+			public const int ic_toolbar_profile = 2130837961;
+
+			// aapt resource value: 0x7F0201CA
+			public const int ic_trade_equipment = 2130837962;
+
+			// aapt resource value: 0x7F0201CB
+			public const int ic_vdoc_attribute = 2130837963;
+
+			// aapt resource value: 0x7F0201CC
+			public const int ic_vdoc_basket = 2130837964;
+
+			// aapt resource value: 0x7F0201CD
+			public const int ic_vdoc_product = 2130837965;
+
+			// aapt resource value: 0x7F0201CE
+			public const int ico_back = 2130837966;
+
+			// aapt resource value: 0x7F0201CF
+			public const int ico_flash = 2130837967;
+
+			// aapt resource value: 0x7F0201D0
+			public const int icon_bottom_sale_val = 2130837968;
+
+			// aapt resource value: 0x7F0201D1
+			public const int icon_order = 2130837969;
+
+			// aapt resource value: 0x7F0201D2
+			public const int icon_order_basket = 2130837970;
+
+			// aapt resource value: 0x7F0201D3
+			public const int icon_order_info = 2130837971;
+
+			// aapt resource value: 0x7F0201D4
+			public const int icon_order_product_asm = 2130837972;
+
+			// aapt resource value: 0x7F0201D5
+			public const int icon_order_promo_asm = 2130837973;
+
+			// aapt resource value: 0x7F0201D6
+			public const int icon_top_list = 2130837974;
+
+			// aapt resource value: 0x7F0201D7
+			public const int icon_top_map = 2130837975;
+
+			// aapt resource value: 0x7F0201D8
+			public const int ihm_right_arrow = 2130837976;
+
+			// aapt resource value: 0x7F0201D9
+			public const int imageview_user_silhoutte_with_round_border = 2130837977;
+
+			// aapt resource value: 0x7F0201DA
+			public const int import_data = 2130837978;
+
+			// aapt resource value: 0x7F0201DB
+			public const int info = 2130837979;
+
+			// aapt resource value: 0x7F0201DC
+			public const int info_outline = 2130837980;
+
+			// aapt resource value: 0x7F0201DD
+			public const int left_drawer_log_out = 2130837981;
+
+			// aapt resource value: 0x7F0201DE
+			public const int left_drawer_my_operations = 2130837982;
+
+			// aapt resource value: 0x7F0201DF
+			public const int left_drawer_shadow = 2130837983;
+
+			// aapt resource value: 0x7F0201E0
+			public const int left_drawer_sync_data = 2130837984;
+
+			// aapt resource value: 0x7F0201E1
+			public const int list_item_bg_dark = 2130837985;
+
+			// aapt resource value: 0x7F0201E2
+			public const int list_item_bg_default = 2130837986;
+
+			// aapt resource value: 0x7F0201E3
+			public const int marker_cellphone = 2130837987;
+
+			// aapt resource value: 0x7F0201E4
+			public const int marker_default = 2130837988;
+
+			// aapt resource value: 0x7F0201E5
+			public const int marker_round = 2130837989;
+
+			// aapt resource value: 0x7F0201E6
+			public const int marker_triangle = 2130837990;
+
+			// aapt resource value: 0x7F0201E7
+			public const int marketing = 2130837991;
+
+			// aapt resource value: 0x7F0201E8
+			public const int marketing_product_move = 2130837992;
+
+			// aapt resource value: 0x7F0201E9
+			public const int massive_commit = 2130837993;
+
+			// aapt resource value: 0x7F0201EA
+			public const int menu_topwindow_intentional_lead_generation = 2130837994;
+
+			// aapt resource value: 0x7F0201EB
+			public const int notification_alert = 2130837995;
+
+			// aapt resource value: 0x7F0201EC
+			public const int ok = 2130837996;
+
+			// aapt resource value: 0x7F0201ED
+			public const int old_products = 2130837997;
+
+			// aapt resource value: 0x7F0201EE
+			public const int pencil = 2130837998;
+
+			// aapt resource value: 0x7F0201EF
+			public const int promoRewardApplied = 2130837999;
+
+			// aapt resource value: 0x7F0201F0
+			public const int promoRewardAppliedAutomatic = 2130838000;
+
+			// aapt resource value: 0x7F0201F1
+			public const int promoRewardExecuted = 2130838001;
+
+			// aapt resource value: 0x7F0201F2
+			public const int promoRewardInactive = 2130838002;
+
+			// aapt resource value: 0x7F0201F3
+			public const int question = 2130838003;
+
+			// aapt resource value: 0x7F0201F4
+			public const int questionnaire = 2130838004;
+
+			// aapt resource value: 0x7F0201F5
+			public const int rbg_white = 2130838005;
+
+			// aapt resource value: 0x7F0201F6
+			public const int rbg_white_squal = 2130838006;
+
+			// aapt resource value: 0x7F0201F7
+			public const int rectangle_for_item_promoaep_noborder = 2130838007;
+
+			// aapt resource value: 0x7F0201F8
+			public const int rectangle_for_item_promoaep_noborder_higlighted = 2130838008;
+
+			// aapt resource value: 0x7F0201F9
+			public const int rectangle_for_item_promoaep_noborder_top_bottom = 2130838009;
+
+			// aapt resource value: 0x7F0201FA
+			public const int rectangle_for_item_topaep = 2130838010;
+
+			// aapt resource value: 0x7F0201FB
+			public const int rectangle_for_item_topaep_list = 2130838011;
+
+			// aapt resource value: 0x7F0201FC
+			public const int rectangle_for_item_topaep_next = 2130838012;
+
+			// aapt resource value: 0x7F0201FD
+			public const int red_toolbar_backgorund = 2130838013;
+
+			// aapt resource value: 0x7F0201FE
+			public const int reports = 2130838014;
+
+			// aapt resource value: 0x7F0201FF
+			public const int request = 2130838015;
+
+			// aapt resource value: 0x7F020200
+			public const int settings = 2130838016;
+
+			// aapt resource value: 0x7F020201
+			public const int star = 2130838017;
+
+			// aapt resource value: 0x7F020202
+			public const int star_safe_onmark = 2130838018;
+
+			// aapt resource value: 0x7F020203
+			public const int star_safe_x = 2130838019;
+
+			// aapt resource value: 0x7F020204
+			public const int teb_prices = 2130838020;
+
+			// aapt resource value: 0x7F020205
+			public const int textview_background_green = 2130838021;
+
+			// aapt resource value: 0x7F020206
+			public const int textview_background_red = 2130838022;
+
+			// aapt resource value: 0x7F020207
+			public const int textview_background_white_stroke = 2130838023;
+
+			// aapt resource value: 0x7F020208
+			public const int textview_background_white_stroke_accent = 2130838024;
+
+			// aapt resource value: 0x7F020209
+			public const int textview_background_yellow = 2130838025;
+
+			// aapt resource value: 0x7F02020A
+			public const int tick = 2130838026;
+
+			// aapt resource value: 0x7F02020B
+			public const int toolbar_icon_customer = 2130838027;
+
+			// aapt resource value: 0x7F02020C
+			public const int toolbar_icon_me = 2130838028;
+
+			// aapt resource value: 0x7F02020D
+			public const int toolbar_icon_simple_feedback = 2130838029;
+
+			// aapt resource value: 0x7F02020E
+			public const int warning = 2130838030;
+
+			// aapt resource value: 0x7F02020F
+			public const int write_list = 2130838031;
 		}
 	}
 }

@@ -3746,6 +3746,1452 @@ namespace ZenviRo.Droid
 
 			// aapt resource value: 0x7F0C04DE
 			public const int changePasswordButton = 2131494110;
+
+			// aapt resource value: 0x7F0C04DF
+			public const int CI_Mn_EditCustomerInfo = 2131494111;
+
+			// aapt resource value: 0x7F0C04E0
+			public const int CheckBoxOutOfCommunication = 2131494112;
+
+			// aapt resource value: 0x7F0C04E1
+			public const int CheckBoxPromoPrice = 2131494113;
+
+			// aapt resource value: 0x7F0C04E2
+			public const int CheckBoxQuestion = 2131494114;
+
+			// aapt resource value: 0x7F0C04E3
+			public const int ClearDatabaseMenu = 2131494115;
+
+			// aapt resource value: 0x7F0C04E4
+			public const int EditTextAnswer = 2131494116;
+
+			// aapt resource value: 0x7F0C04E5
+			public const int EditTextTradeItemQuantity = 2131494117;
+
+			// aapt resource value: 0x7F0C04E6
+			public const int FinalizeVisitActivity_btnFinalizeVisit = 2131494118;
+
+			// aapt resource value: 0x7F0C04E7
+			public const int FinalizeVisitActivity_btnPostponeVisit = 2131494119;
+
+			// aapt resource value: 0x7F0C04E8
+			public const int FinalizeVisitActivity_etCommentTemplate = 2131494120;
+
+			// aapt resource value: 0x7F0C04E9
+			public const int FinalizeVisitActivity_ivCustomerAddress = 2131494121;
+
+			// aapt resource value: 0x7F0C04EA
+			public const int FinalizeVisitActivity_llComment = 2131494122;
+
+			// aapt resource value: 0x7F0C04EB
+			public const int FinalizeVisitActivity_llCustomerAddress = 2131494123;
+
+			// aapt resource value: 0x7F0C04EC
+			public const int FinalizeVisitActivity_llNoSalesReason = 2131494124;
+
+			// aapt resource value: 0x7F0C04ED
+			public const int FinalizeVisitActivity_llSummaryAndReason = 2131494125;
+
+			// aapt resource value: 0x7F0C04EE
+			public const int FinalizeVisitActivity_llTypeOfTheVisit = 2131494126;
+
+			// aapt resource value: 0x7F0C04EF
+			public const int FinalizeVisitActivity_rcvVisitTotals = 2131494127;
+
+			// aapt resource value: 0x7F0C04F0
+			public const int FinalizeVisitActivity_spnNoSalesReason = 2131494128;
+
+			// aapt resource value: 0x7F0C04F1
+			public const int FinalizeVisitActivity_tvCustomerAddress = 2131494129;
+
+			// aapt resource value: 0x7F0C04F2
+			public const int FinalizeVisitActivity_tvCustomerChannel = 2131494130;
+
+			// aapt resource value: 0x7F0C04F3
+			public const int FinalizeVisitActivity_tvCustomerId = 2131494131;
+
+			// aapt resource value: 0x7F0C04F4
+			public const int FinalizeVisitActivity_tvCustomerPhone = 2131494132;
+
+			// aapt resource value: 0x7F0C04F5
+			public const int FinalizeVisitActivity_tvCustomerTitle = 2131494133;
+
+			// aapt resource value: 0x7F0C04F6
+			public const int FinalizeVisitActivity_tvNumberOfFilledInSurvey = 2131494134;
+
+			// aapt resource value: 0x7F0C04F7
+			public const int FinalizeVisitActivity_tvNumberOfPhotos = 2131494135;
+
+			// aapt resource value: 0x7F0C04F8
+			public const int FinalizeVisitActivity_tvTasksExecutedTotal = 2131494136;
+
+			// aapt resource value: 0x7F0C04F9
+			public const int FinalizeVisitActivity_tvTypeOfTheVisit = 2131494137;
+
+			// aapt resource value: 0x7F0C04FA
+			public const int FinalizeVisitActivity_tvVisitDuration = 2131494138;
+
+			// aapt resource value: 0x7F0C04FB
+			public const int Home = 2131494139;
+
+			// aapt resource value: 0x7F0C04FC
+			public const int ImageViewAdd = 2131494140;
+
+			// aapt resource value: 0x7F0C04FD
+			public const int ImageViewPhoto = 2131494141;
+
+			// aapt resource value: 0x7F0C04FE
+			public const int ImageViewQuestionWarningIcon = 2131494142;
+
+			// aapt resource value: 0x7F0C04FF
+			public const int ImageViewSurveyIcon = 2131494143;
+
+			// aapt resource value: 0x7F0C0500
+			public const int ImageViewSurveyWarningIcon = 2131494144;
+
+			// aapt resource value: 0x7F0C0501
+			public const int ImageViewTradeItemFocus = 2131494145;
+
+			// aapt resource value: 0x7F0C0502
+			public const int ImageViewTradeItemPromo = 2131494146;
+
+			// aapt resource value: 0x7F0C0503
+			public const int ImageViewWarningIcon = 2131494147;
+
+			// aapt resource value: 0x7F0C0504
+			public const int LEFT_SWIPE_LAYOUT = 2131494148;
+
+			// aapt resource value: 0x7F0C0505
+			public const int LinearLayoutActivityListDate = 2131494149;
+
+			// aapt resource value: 0x7F0C0506
+			public const int LinearLayoutAnswers = 2131494150;
+
+			// aapt resource value: 0x7F0C0507
+			public const int LinearLayoutTradeItem = 2131494151;
+
+			// aapt resource value: 0x7F0C0508
+			public const int LinearLayoutTradeItemAepContainer = 2131494152;
+
+			// aapt resource value: 0x7F0C0509
+			public const int LinearLayoutTradeItemAepListContainer = 2131494153;
+
+			// aapt resource value: 0x7F0C050A
+			public const int MAIN_TASK_LAYOUT = 2131494154;
+
+			// aapt resource value: 0x7F0C050B
+			public const int MemOrderActivity_MainCustomerLayout = 2131494155;
+
+			// aapt resource value: 0x7F0C050C
+			public const int MenuItem_Remove = 2131494156;
+
+			// aapt resource value: 0x7F0C050D
+			public const int NavigationView = 2131494157;
+
+			// aapt resource value: 0x7F0C050E
+			public const int OrderTabLayout = 2131494158;
+
+			// aapt resource value: 0x7F0C050F
+			public const int OrderTabViewPager = 2131494159;
+
+			// aapt resource value: 0x7F0C0510
+			public const int PhotoReportingPhotoDetailActivity_PhotoSliderView = 2131494160;
+
+			// aapt resource value: 0x7F0C0511
+			public const int PostponedOrderButtonsLayout = 2131494161;
+
+			// aapt resource value: 0x7F0C0512
+			public const int PostponedOrderCancelOrderButton = 2131494162;
+
+			// aapt resource value: 0x7F0C0513
+			public const int PostponedOrderEditOrderButton = 2131494163;
+
+			// aapt resource value: 0x7F0C0514
+			public const int PostponedOrderSaveOrderButton = 2131494164;
+
+			// aapt resource value: 0x7F0C0515
+			public const int RadioGroupAnswers = 2131494165;
+
+			// aapt resource value: 0x7F0C0516
+			public const int RelativeLayoutTradeItemDistributed = 2131494166;
+
+			// aapt resource value: 0x7F0C0517
+			public const int Search = 2131494167;
+
+			// aapt resource value: 0x7F0C0518
+			public const int SpinnerAnswer = 2131494168;
+
+			// aapt resource value: 0x7F0C0519
+			public const int TELREVIOSpinnerTradeItemDistributed = 2131494169;
+
+			// aapt resource value: 0x7F0C051A
+			public const int TextViewActivityDay = 2131494170;
+
+			// aapt resource value: 0x7F0C051B
+			public const int TextViewActivityDescription = 2131494171;
+
+			// aapt resource value: 0x7F0C051C
+			public const int TextViewActivityMonth = 2131494172;
+
+			// aapt resource value: 0x7F0C051D
+			public const int TextViewActivityTitle = 2131494173;
+
+			// aapt resource value: 0x7F0C051E
+			public const int TextViewAepTradeItemPromoName = 2131494174;
+
+			// aapt resource value: 0x7F0C051F
+			public const int TextViewAmount = 2131494175;
+
+			// aapt resource value: 0x7F0C0520
+			public const int TextViewAnswer = 2131494176;
+
+			// aapt resource value: 0x7F0C0521
+			public const int TextViewAttribute = 2131494177;
+
+			// aapt resource value: 0x7F0C0522
+			public const int TextViewBlocked = 2131494178;
+
+			// aapt resource value: 0x7F0C0523
+			public const int TextViewCRAnswer = 2131494179;
+
+			// aapt resource value: 0x7F0C0524
+			public const int TextViewCategory = 2131494180;
+
+			// aapt resource value: 0x7F0C0525
+			public const int TextViewContractDebt = 2131494181;
+
+			// aapt resource value: 0x7F0C0526
+			public const int TextViewContractOverdue = 2131494182;
+
+			// aapt resource value: 0x7F0C0527
+			public const int TextViewCredit = 2131494183;
+
+			// aapt resource value: 0x7F0C0528
+			public const int TextViewCustomerAddress = 2131494184;
+
+			// aapt resource value: 0x7F0C0529
+			public const int TextViewCustomerIdName = 2131494185;
+
+			// aapt resource value: 0x7F0C052A
+			public const int TextViewDate = 2131494186;
+
+			// aapt resource value: 0x7F0C052B
+			public const int TextViewDebt = 2131494187;
+
+			// aapt resource value: 0x7F0C052C
+			public const int TextViewDelay = 2131494188;
+
+			// aapt resource value: 0x7F0C052D
+			public const int TextViewDepleted = 2131494189;
+
+			// aapt resource value: 0x7F0C052E
+			public const int TextViewDocNo = 2131494190;
+
+			// aapt resource value: 0x7F0C052F
+			public const int TextViewDriverName = 2131494191;
+
+			// aapt resource value: 0x7F0C0530
+			public const int TextViewNo = 2131494192;
+
+			// aapt resource value: 0x7F0C0531
+			public const int TextViewOrder = 2131494193;
+
+			// aapt resource value: 0x7F0C0532
+			public const int TextViewOverdue = 2131494194;
+
+			// aapt resource value: 0x7F0C0533
+			public const int TextViewPeriod = 2131494195;
+
+			// aapt resource value: 0x7F0C0534
+			public const int TextViewPriceType = 2131494196;
+
+			// aapt resource value: 0x7F0C0535
+			public const int TextViewProduct = 2131494197;
+
+			// aapt resource value: 0x7F0C0536
+			public const int TextViewQuestion = 2131494198;
+
+			// aapt resource value: 0x7F0C0537
+			public const int TextViewQuestionGroup = 2131494199;
+
+			// aapt resource value: 0x7F0C0538
+			public const int TextViewQuestionOrder = 2131494200;
+
+			// aapt resource value: 0x7F0C0539
+			public const int TextViewSurveyAnswerHeader = 2131494201;
+
+			// aapt resource value: 0x7F0C053A
+			public const int TextViewSurveyCategory = 2131494202;
+
+			// aapt resource value: 0x7F0C053B
+			public const int TextViewSurveyDescription = 2131494203;
+
+			// aapt resource value: 0x7F0C053C
+			public const int TextViewSurveyHeader = 2131494204;
+
+			// aapt resource value: 0x7F0C053D
+			public const int TextViewSurveyQuestionCount = 2131494205;
+
+			// aapt resource value: 0x7F0C053E
+			public const int TextViewTarget = 2131494206;
+
+			// aapt resource value: 0x7F0C053F
+			public const int TextViewTradeItemListHeader = 2131494207;
+
+			// aapt resource value: 0x7F0C0540
+			public const int TextViewTradeItemName = 2131494208;
+
+			// aapt resource value: 0x7F0C0541
+			public const int TextViewTradeItemQuestion = 2131494209;
+
+			// aapt resource value: 0x7F0C0542
+			public const int Toolbar = 2131494210;
+
+			// aapt resource value: 0x7F0C0543
+			public const int TxtFail = 2131494211;
+
+			// aapt resource value: 0x7F0C0544
+			public const int TxtName = 2131494212;
+
+			// aapt resource value: 0x7F0C0545
+			public const int TxtSuccess = 2131494213;
+
+			// aapt resource value: 0x7F0C0546
+			public const int UICustomerTaskIntervalReportActivity_Interval_LastVisit_RadioButton = 2131494214;
+
+			// aapt resource value: 0x7F0C0547
+			public const int UICustomerTaskIntervalReportActivity_Interval_Month_RadioButton = 2131494215;
+
+			// aapt resource value: 0x7F0C0548
+			public const int UICustomerTaskIntervalReportActivity_Interval_RadioGroup = 2131494216;
+
+			// aapt resource value: 0x7F0C0549
+			public const int UICustomerTaskIntervalReportActivity_Interval_RecyclerView = 2131494217;
+
+			// aapt resource value: 0x7F0C054A
+			public const int UICustomerTaskIntervalReportActivity_Interval_Week_RadioButton = 2131494218;
+
+			// aapt resource value: 0x7F0C054B
+			public const int UICustomerTaskIntervalReportActivity_LoadingArea_LinearLayout = 2131494219;
+
+			// aapt resource value: 0x7F0C054C
+			public const int UICustomerTaskIntervalReportActivity_LoadingArea_TextView = 2131494220;
+
+			// aapt resource value: 0x7F0C054D
+			public const int VdocTabLayout = 2131494221;
+
+			// aapt resource value: 0x7F0C054E
+			public const int VdocTabViewBadge = 2131494222;
+
+			// aapt resource value: 0x7F0C054F
+			public const int VdocTabViewIcon = 2131494223;
+
+			// aapt resource value: 0x7F0C0550
+			public const int VdocTabViewPager = 2131494224;
+
+			// aapt resource value: 0x7F0C0551
+			public const int VdocTabViewTitle = 2131494225;
+
+			// aapt resource value: 0x7F0C0552
+			public const int VersionUpgradeMenu = 2131494226;
+
+			// aapt resource value: 0x7F0C0553
+			public const int WebServiceUrlMenu = 2131494227;
+
+			// aapt resource value: 0x7F0C0554
+			public const int _ivActivityDetailMember = 2131494228;
+
+			// aapt resource value: 0x7F0C0555
+			public const int _tvActivityDetailMemberName = 2131494229;
+
+			// aapt resource value: 0x7F0C0556
+			public const int acceptButton = 2131494230;
+
+			// aapt resource value: 0x7F0C0557
+			public const int act_planogramdetail_btn_postpone = 2131494231;
+
+			// aapt resource value: 0x7F0C0558
+			public const int act_planogramdetail_btn_save = 2131494232;
+
+			// aapt resource value: 0x7F0C0559
+			public const int act_planogramdetail_cb_state = 2131494233;
+
+			// aapt resource value: 0x7F0C055A
+			public const int act_planogramdetail_psv_photos = 2131494234;
+
+			// aapt resource value: 0x7F0C055B
+			public const int act_planogramdetail_rcv_results = 2131494235;
+
+			// aapt resource value: 0x7F0C055C
+			public const int act_planogramdetail_tv_planogramfilename = 2131494236;
+
+			// aapt resource value: 0x7F0C055D
+			public const int act_planogramdetail_tv_planogramname = 2131494237;
+
+			// aapt resource value: 0x7F0C055E
+			public const int act_planogramdetail_tv_planogramnametitle = 2131494238;
+
+			// aapt resource value: 0x7F0C055F
+			public const int act_planogramdetail_tv_startenddate = 2131494239;
+
+			// aapt resource value: 0x7F0C0560
+			public const int act_planogramlist_rcv_items = 2131494240;
+
+			// aapt resource value: 0x7F0C0561
+			public const int actionAddCustomerActivity = 2131494241;
+
+			// aapt resource value: 0x7F0C0562
+			public const int actionAddNewTask = 2131494242;
+
+			// aapt resource value: 0x7F0C0563
+			public const int action_add = 2131494243;
+
+			// aapt resource value: 0x7F0C0564
+			public const int action_cash_order_report = 2131494244;
+
+			// aapt resource value: 0x7F0C0565
+			public const int action_invoice_report = 2131494245;
+
+			// aapt resource value: 0x7F0C0566
+			public const int action_menu_main_add = 2131494246;
+
+			// aapt resource value: 0x7F0C0567
+			public const int action_open_item_filtering = 2131494247;
+
+			// aapt resource value: 0x7F0C0568
+			public const int action_order_options = 2131494248;
+
+			// aapt resource value: 0x7F0C0569
+			public const int action_search_open_item = 2131494249;
+
+			// aapt resource value: 0x7F0C056A
+			public const int activity_cash_collection_document_edtAmountReceived = 2131494250;
+
+			// aapt resource value: 0x7F0C056B
+			public const int activity_cash_collection_document_edtDebt = 2131494251;
+
+			// aapt resource value: 0x7F0C056C
+			public const int activity_cash_collection_document_llDeadline = 2131494252;
+
+			// aapt resource value: 0x7F0C056D
+			public const int activity_cash_collection_document_rbAgent = 2131494253;
+
+			// aapt resource value: 0x7F0C056E
+			public const int activity_cash_collection_document_rbDeliveryman = 2131494254;
+
+			// aapt resource value: 0x7F0C056F
+			public const int activity_cash_collection_document_rcvInvoice = 2131494255;
+
+			// aapt resource value: 0x7F0C0570
+			public const int activity_cash_collection_document_rg_deliveryman = 2131494256;
+
+			// aapt resource value: 0x7F0C0571
+			public const int activity_cash_collection_document_txvContract = 2131494257;
+
+			// aapt resource value: 0x7F0C0572
+			public const int activity_cash_collection_document_txvDeadline = 2131494258;
+
+			// aapt resource value: 0x7F0C0573
+			public const int activity_cash_collection_open_item_detail_rcvOpenItemDetail = 2131494259;
+
+			// aapt resource value: 0x7F0C0574
+			public const int activity_cash_collection_open_item_detail_txvDebit = 2131494260;
+
+			// aapt resource value: 0x7F0C0575
+			public const int activity_generic_btnSave = 2131494261;
+
+			// aapt resource value: 0x7F0C0576
+			public const int aep_products_checkbox_all_qtd = 2131494262;
+
+			// aapt resource value: 0x7F0C0577
+			public const int aep_products_checkbox_focus = 2131494263;
+
+			// aapt resource value: 0x7F0C0578
+			public const int aep_products_checkbox_ooc = 2131494264;
+
+			// aapt resource value: 0x7F0C0579
+			public const int aep_products_checkbox_promo = 2131494265;
+
+			// aapt resource value: 0x7F0C057A
+			public const int aep_products_checkbox_promo_price = 2131494266;
+
+			// aapt resource value: 0x7F0C057B
+			public const int aep_products_menu_save = 2131494267;
+
+			// aapt resource value: 0x7F0C057C
+			public const int aep_products_recyclerview = 2131494268;
+
+			// aapt resource value: 0x7F0C057D
+			public const int aep_products_spinner_aep_distribution_type = 2131494269;
+
+			// aapt resource value: 0x7F0C057E
+			public const int aep_products_spinner_brand = 2131494270;
+
+			// aapt resource value: 0x7F0C057F
+			public const int aep_products_spinner_category = 2131494271;
+
+			// aapt resource value: 0x7F0C0580
+			public const int aep_products_spinner_size = 2131494272;
+
+			// aapt resource value: 0x7F0C0581
+			public const int aep_products_spinner_sub_group = 2131494273;
+
+			// aapt resource value: 0x7F0C0582
+			public const int app_reports_dsr_filter_incl_fiscal = 2131494274;
+
+			// aapt resource value: 0x7F0C0583
+			public const int app_reports_dsr_filter_unit_spinner = 2131494275;
+
+			// aapt resource value: 0x7F0C0584
+			public const int base_list_header_ll_no_data = 2131494276;
+
+			// aapt resource value: 0x7F0C0585
+			public const int box_Order_OneOrder_Counted = 2131494277;
+
+			// aapt resource value: 0x7F0C0586
+			public const int box_Order_OneOrder_LastSold = 2131494278;
+
+			// aapt resource value: 0x7F0C0587
+			public const int box_Order_OneOrder_Proposed = 2131494279;
+
+			// aapt resource value: 0x7F0C0588
+			public const int box_Order_OneOrder_Quantity = 2131494280;
+
+			// aapt resource value: 0x7F0C0589
+			public const int box_Order_OneOrder_Stock = 2131494281;
+
+			// aapt resource value: 0x7F0C058A
+			public const int btnCertificationFinish = 2131494282;
+
+			// aapt resource value: 0x7F0C058B
+			public const int btnNext = 2131494283;
+
+			// aapt resource value: 0x7F0C058C
+			public const int btnOK = 2131494284;
+
+			// aapt resource value: 0x7F0C058D
+			public const int btnPhotoNext = 2131494285;
+
+			// aapt resource value: 0x7F0C058E
+			public const int btnPhotoPrevious = 2131494286;
+
+			// aapt resource value: 0x7F0C058F
+			public const int btnPostPone = 2131494287;
+
+			// aapt resource value: 0x7F0C0590
+			public const int btnPrev = 2131494288;
+
+			// aapt resource value: 0x7F0C0591
+			public const int btnVisitListDate = 2131494289;
+
+			// aapt resource value: 0x7F0C0592
+			public const int btn_ReportFilter_ShowReport = 2131494290;
+
+			// aapt resource value: 0x7F0C0593
+			public const int btn_activity_detail_complete = 2131494291;
+
+			// aapt resource value: 0x7F0C0594
+			public const int btn_activity_detail_delete = 2131494292;
+
+			// aapt resource value: 0x7F0C0595
+			public const int btn_activity_detail_edit = 2131494293;
+
+			// aapt resource value: 0x7F0C0596
+			public const int btn_save = 2131494294;
+
+			// aapt resource value: 0x7F0C0597
+			public const int cbTaskPhotoMandatory = 2131494295;
+
+			// aapt resource value: 0x7F0C0598
+			public const int checkbox_include_tax = 2131494296;
+
+			// aapt resource value: 0x7F0C0599
+			public const int chkAnswer = 2131494297;
+
+			// aapt resource value: 0x7F0C059A
+			public const int delete_task_detail_menu_item = 2131494298;
+
+			// aapt resource value: 0x7F0C059B
+			public const int dialog_action_btn_cancel = 2131494299;
+
+			// aapt resource value: 0x7F0C059C
+			public const int dialog_te_move_btn_move = 2131494300;
+
+			// aapt resource value: 0x7F0C059D
+			public const int dialog_te_move_edt_number = 2131494301;
+
+			// aapt resource value: 0x7F0C059E
+			public const int dialog_te_move_ll_customer_to = 2131494302;
+
+			// aapt resource value: 0x7F0C059F
+			public const int dialog_te_move_ll_payer_to = 2131494303;
+
+			// aapt resource value: 0x7F0C05A0
+			public const int dialog_te_move_tv_customer_to = 2131494304;
+
+			// aapt resource value: 0x7F0C05A1
+			public const int dialog_te_move_tv_payer_to = 2131494305;
+
+			// aapt resource value: 0x7F0C05A2
+			public const int dialog_te_return_btn_return = 2131494306;
+
+			// aapt resource value: 0x7F0C05A3
+			public const int dialog_title_delivery_ll_date = 2131494307;
+
+			// aapt resource value: 0x7F0C05A4
+			public const int dialog_title_delivery_tv_date = 2131494308;
+
+			// aapt resource value: 0x7F0C05A5
+			public const int dlMain = 2131494309;
+
+			// aapt resource value: 0x7F0C05A6
+			public const int dtPicker = 2131494310;
+
+			// aapt resource value: 0x7F0C05A7
+			public const int dvDlvDate = 2131494311;
+
+			// aapt resource value: 0x7F0C05A8
+			public const int dvDocDate = 2131494312;
+
+			// aapt resource value: 0x7F0C05A9
+			public const int dvInvoiceDate = 2131494313;
+
+			// aapt resource value: 0x7F0C05AA
+			public const int dvOrderDate = 2131494314;
+
+			// aapt resource value: 0x7F0C05AB
+			public const int edt_Comment = 2131494315;
+
+			// aapt resource value: 0x7F0C05AC
+			public const int edt_Phone = 2131494316;
+
+			// aapt resource value: 0x7F0C05AD
+			public const int etAnswer = 2131494317;
+
+			// aapt resource value: 0x7F0C05AE
+			public const int etComment = 2131494318;
+
+			// aapt resource value: 0x7F0C05AF
+			public const int etOrderNo = 2131494319;
+
+			// aapt resource value: 0x7F0C05B0
+			public const int flCustomerListContainer = 2131494320;
+
+			// aapt resource value: 0x7F0C05B1
+			public const int fragment_customer_edt_comment = 2131494321;
+
+			// aapt resource value: 0x7F0C05B2
+			public const int frl_ReportName_Main = 2131494322;
+
+			// aapt resource value: 0x7F0C05B3
+			public const int imageViewPhoto = 2131494323;
+
+			// aapt resource value: 0x7F0C05B4
+			public const int image_view_planogram_item_status = 2131494324;
+
+			// aapt resource value: 0x7F0C05B5
+			public const int imbClose = 2131494325;
+
+			// aapt resource value: 0x7F0C05B6
+			public const int imgWarning = 2131494326;
+
+			// aapt resource value: 0x7F0C05B7
+			public const int imgbAddNewPhoto = 2131494327;
+
+			// aapt resource value: 0x7F0C05B8
+			public const int includeNoData = 2131494328;
+
+			// aapt resource value: 0x7F0C05B9
+			public const int item_circle_color = 2131494329;
+
+			// aapt resource value: 0x7F0C05BA
+			public const int item_triangle_color = 2131494330;
+
+			// aapt resource value: 0x7F0C05BB
+			public const int ivCustomerInfoBackground = 2131494331;
+
+			// aapt resource value: 0x7F0C05BC
+			public const int ivCustomerInfoImage = 2131494332;
+
+			// aapt resource value: 0x7F0C05BD
+			public const int ivValue = 2131494333;
+
+			// aapt resource value: 0x7F0C05BE
+			public const int iv_Product_FavoriteIcon = 2131494334;
+
+			// aapt resource value: 0x7F0C05BF
+			public const int iv_ReportName_Icon = 2131494335;
+
+			// aapt resource value: 0x7F0C05C0
+			public const int iv_photo = 2131494336;
+
+			// aapt resource value: 0x7F0C05C1
+			public const int ivtfiTextViewTotals = 2131494337;
+
+			// aapt resource value: 0x7F0C05C2
+			public const int ivtiTextViewCategoryName = 2131494338;
+
+			// aapt resource value: 0x7F0C05C3
+			public const int ivtiTextViewTotals = 2131494339;
+
+			// aapt resource value: 0x7F0C05C4
+			public const int lay_Answers = 2131494340;
+
+			// aapt resource value: 0x7F0C05C5
+			public const int lbl_ReportName_Description = 2131494341;
+
+			// aapt resource value: 0x7F0C05C6
+			public const int lbl_ReportName_Title = 2131494342;
+
+			// aapt resource value: 0x7F0C05C7
+			public const int listitem_cash_collection_section_txvOpenItemAddress = 2131494343;
+
+			// aapt resource value: 0x7F0C05C8
+			public const int listitem_cash_collection_section_txvOpenItemDate = 2131494344;
+
+			// aapt resource value: 0x7F0C05C9
+			public const int listitem_cash_collection_section_txvOpenItemDaysDelay = 2131494345;
+
+			// aapt resource value: 0x7F0C05CA
+			public const int listitem_cash_collection_section_txvOpenItemDebtSum = 2131494346;
+
+			// aapt resource value: 0x7F0C05CB
+			public const int listitem_cash_collection_section_txvOpenItemNo = 2131494347;
+
+			// aapt resource value: 0x7F0C05CC
+			public const int listitem_cash_collection_section_vwOpenItemSeparator = 2131494348;
+
+			// aapt resource value: 0x7F0C05CD
+			public const int listitem_weekdaylistitem_llcontainer = 2131494349;
+
+			// aapt resource value: 0x7F0C05CE
+			public const int listitem_weekdaylistitem_text = 2131494350;
+
+			// aapt resource value: 0x7F0C05CF
+			public const int listitem_weekdaylistitem_title = 2131494351;
+
+			// aapt resource value: 0x7F0C05D0
+			public const int llCertificationGeneralRequirementsTitle = 2131494352;
+
+			// aapt resource value: 0x7F0C05D1
+			public const int llCustomer = 2131494353;
+
+			// aapt resource value: 0x7F0C05D2
+			public const int llCustomerActivitySurveyQuestions = 2131494354;
+
+			// aapt resource value: 0x7F0C05D3
+			public const int llCustomerTargetAddressParent = 2131494355;
+
+			// aapt resource value: 0x7F0C05D4
+			public const int llCustomerTargetParent = 2131494356;
+
+			// aapt resource value: 0x7F0C05D5
+			public const int llDataCarregamento = 2131494357;
+
+			// aapt resource value: 0x7F0C05D6
+			public const int llDateHeaders = 2131494358;
+
+			// aapt resource value: 0x7F0C05D7
+			public const int llFinalizeTsmActivity = 2131494359;
+
+			// aapt resource value: 0x7F0C05D8
+			public const int llGeneralRequirementSurveyQuestions = 2131494360;
+
+			// aapt resource value: 0x7F0C05D9
+			public const int llInfoContainer = 2131494361;
+
+			// aapt resource value: 0x7F0C05DA
+			public const int llInfoContainerChild = 2131494362;
+
+			// aapt resource value: 0x7F0C05DB
+			public const int llMessagesActivityNoData = 2131494363;
+
+			// aapt resource value: 0x7F0C05DC
+			public const int llRewards = 2131494364;
+
+			// aapt resource value: 0x7F0C05DD
+			public const int llRuleDetails = 2131494365;
+
+			// aapt resource value: 0x7F0C05DE
+			public const int llSwipeable = 2131494366;
+
+			// aapt resource value: 0x7F0C05DF
+			public const int llTaskApproveFragment = 2131494367;
+
+			// aapt resource value: 0x7F0C05E0
+			public const int llValues = 2131494368;
+
+			// aapt resource value: 0x7F0C05E1
+			public const int ll_activity_detail_member = 2131494369;
+
+			// aapt resource value: 0x7F0C05E2
+			public const int ll_activity_detail_subject = 2131494370;
+
+			// aapt resource value: 0x7F0C05E3
+			public const int lvwDetails = 2131494371;
+
+			// aapt resource value: 0x7F0C05E4
+			public const int menuBaseDelete = 2131494372;
+
+			// aapt resource value: 0x7F0C05E5
+			public const int menu_Report_Filter = 2131494373;
+
+			// aapt resource value: 0x7F0C05E6
+			public const int menu_item_add = 2131494374;
+
+			// aapt resource value: 0x7F0C05E7
+			public const int menu_item_filter = 2131494375;
+
+			// aapt resource value: 0x7F0C05E8
+			public const int menu_sv_search = 2131494376;
+
+			// aapt resource value: 0x7F0C05E9
+			public const int menu_topwindow_right_visit = 2131494377;
+
+			// aapt resource value: 0x7F0C05EA
+			public const int miDone = 2131494378;
+
+			// aapt resource value: 0x7F0C05EB
+			public const int miSave = 2131494379;
+
+			// aapt resource value: 0x7F0C05EC
+			public const int miSyncLog = 2131494380;
+
+			// aapt resource value: 0x7F0C05ED
+			public const int mniAdd = 2131494381;
+
+			// aapt resource value: 0x7F0C05EE
+			public const int mnuFilters = 2131494382;
+
+			// aapt resource value: 0x7F0C05EF
+			public const int mnuFinishDay = 2131494383;
+
+			// aapt resource value: 0x7F0C05F0
+			public const int mnuGetRecommendation = 2131494384;
+
+			// aapt resource value: 0x7F0C05F1
+			public const int mnuItmProductSearch = 2131494385;
+
+			// aapt resource value: 0x7F0C05F2
+			public const int mnuItmProductSortBy = 2131494386;
+
+			// aapt resource value: 0x7F0C05F3
+			public const int mnuPantrySearch = 2131494387;
+
+			// aapt resource value: 0x7F0C05F4
+			public const int mnuProductSearch = 2131494388;
+
+			// aapt resource value: 0x7F0C05F5
+			public const int mnuSearchCustomer = 2131494389;
+
+			// aapt resource value: 0x7F0C05F6
+			public const int mnuShChangeCustomerScreenToList = 2131494390;
+
+			// aapt resource value: 0x7F0C05F7
+			public const int mnuShChangeCustomerScreenToMap = 2131494391;
+
+			// aapt resource value: 0x7F0C05F8
+			public const int mnuSortResults = 2131494392;
+
+			// aapt resource value: 0x7F0C05F9
+			public const int mnuSvCustomerSearch = 2131494393;
+
+			// aapt resource value: 0x7F0C05FA
+			public const int mnuSvFilterData = 2131494394;
+
+			// aapt resource value: 0x7F0C05FB
+			public const int mnuUpdateCustomerStock = 2131494395;
+
+			// aapt resource value: 0x7F0C05FC
+			public const int optionsMenuAddNewTask = 2131494396;
+
+			// aapt resource value: 0x7F0C05FD
+			public const int pb_photo = 2131494397;
+
+			// aapt resource value: 0x7F0C05FE
+			public const int pfvOrderProductFilter = 2131494398;
+
+			// aapt resource value: 0x7F0C05FF
+			public const int plcFragmentContainer = 2131494399;
+
+			// aapt resource value: 0x7F0C0600
+			public const int prg_activty_detail_complete = 2131494400;
+
+			// aapt resource value: 0x7F0C0601
+			public const int rbSpecificDaysOfWeek = 2131494401;
+
+			// aapt resource value: 0x7F0C0602
+			public const int rcvAepSurvey = 2131494402;
+
+			// aapt resource value: 0x7F0C0603
+			public const int rcvAfterPhotos = 2131494403;
+
+			// aapt resource value: 0x7F0C0604
+			public const int rcvAuditDetailList = 2131494404;
+
+			// aapt resource value: 0x7F0C0605
+			public const int rcvBeforePhotos = 2131494405;
+
+			// aapt resource value: 0x7F0C0606
+			public const int rcvCashCollectionCustomer = 2131494406;
+
+			// aapt resource value: 0x7F0C0607
+			public const int rcvDashboardItem = 2131494407;
+
+			// aapt resource value: 0x7F0C0608
+			public const int rcvDates = 2131494408;
+
+			// aapt resource value: 0x7F0C0609
+			public const int rcvDialogOrderContract = 2131494409;
+
+			// aapt resource value: 0x7F0C060A
+			public const int rcvEquipmentList = 2131494410;
+
+			// aapt resource value: 0x7F0C060B
+			public const int rcvMessagesActivityMessages = 2131494411;
+
+			// aapt resource value: 0x7F0C060C
+			public const int rcvOrderCustomerBalanceProduct = 2131494412;
+
+			// aapt resource value: 0x7F0C060D
+			public const int rcvRequests = 2131494413;
+
+			// aapt resource value: 0x7F0C060E
+			public const int rcvSendResult = 2131494414;
+
+			// aapt resource value: 0x7F0C060F
+			public const int rcvTsmActivityCustomerList = 2131494415;
+
+			// aapt resource value: 0x7F0C0610
+			public const int rcv_Report = 2131494416;
+
+			// aapt resource value: 0x7F0C0611
+			public const int rcv_ReportInfo = 2131494417;
+
+			// aapt resource value: 0x7F0C0612
+			public const int rcv_ReportList = 2131494418;
+
+			// aapt resource value: 0x7F0C0613
+			public const int rcv_activity_detail_team_members = 2131494419;
+
+			// aapt resource value: 0x7F0C0614
+			public const int rcv_report_item_photos = 2131494420;
+
+			// aapt resource value: 0x7F0C0615
+			public const int rcv_surveyanswers = 2131494421;
+
+			// aapt resource value: 0x7F0C0616
+			public const int recyclerViewLeft = 2131494422;
+
+			// aapt resource value: 0x7F0C0617
+			public const int recyclerViewList = 2131494423;
+
+			// aapt resource value: 0x7F0C0618
+			public const int regular_dialog_tv_title = 2131494424;
+
+			// aapt resource value: 0x7F0C0619
+			public const int report_info_item_content = 2131494425;
+
+			// aapt resource value: 0x7F0C061A
+			public const int report_info_item_label = 2131494426;
+
+			// aapt resource value: 0x7F0C061B
+			public const int report_item_root = 2131494427;
+
+			// aapt resource value: 0x7F0C061C
+			public const int rgMode = 2131494428;
+
+			// aapt resource value: 0x7F0C061D
+			public const int rg_Answers = 2131494429;
+
+			// aapt resource value: 0x7F0C061E
+			public const int routes_activity_location_rcv_locations = 2131494430;
+
+			// aapt resource value: 0x7F0C061F
+			public const int rvAnswerPhotos = 2131494431;
+
+			// aapt resource value: 0x7F0C0620
+			public const int sales_history_activity_rb_group_date = 2131494432;
+
+			// aapt resource value: 0x7F0C0621
+			public const int sales_history_activity_rb_unit_kg = 2131494433;
+
+			// aapt resource value: 0x7F0C0622
+			public const int sales_history_activity_rb_unit_rc = 2131494434;
+
+			// aapt resource value: 0x7F0C0623
+			public const int sales_history_activity_rb_unit_rub = 2131494435;
+
+			// aapt resource value: 0x7F0C0624
+			public const int sales_history_activity_rb_unit_un = 2131494436;
+
+			// aapt resource value: 0x7F0C0625
+			public const int sales_history_activity_rcv_sales_history_items = 2131494437;
+
+			// aapt resource value: 0x7F0C0626
+			public const int sales_history_activity_rg_group_types = 2131494438;
+
+			// aapt resource value: 0x7F0C0627
+			public const int sales_history_activity_rg_unit_types = 2131494439;
+
+			// aapt resource value: 0x7F0C0628
+			public const int save_picture = 2131494440;
+
+			// aapt resource value: 0x7F0C0629
+			public const int share_picture = 2131494441;
+
+			// aapt resource value: 0x7F0C062A
+			public const int spTaskType = 2131494442;
+
+			// aapt resource value: 0x7F0C062B
+			public const int spinner = 2131494443;
+
+			// aapt resource value: 0x7F0C062C
+			public const int spinnerEquipmentAnswer = 2131494444;
+
+			// aapt resource value: 0x7F0C062D
+			public const int spnBusiness = 2131494445;
+
+			// aapt resource value: 0x7F0C062E
+			public const int spnCustomerList = 2131494446;
+
+			// aapt resource value: 0x7F0C062F
+			public const int spnPhotoType = 2131494447;
+
+			// aapt resource value: 0x7F0C0630
+			public const int svw_Main = 2131494448;
+
+			// aapt resource value: 0x7F0C0631
+			public const int task_detail_acitivty_btn_edit_task = 2131494449;
+
+			// aapt resource value: 0x7F0C0632
+			public const int task_detail_acitivty_btn_execute_task = 2131494450;
+
+			// aapt resource value: 0x7F0C0633
+			public const int task_detail_activity_fl_holder = 2131494451;
+
+			// aapt resource value: 0x7F0C0634
+			public const int task_detail_activity_tv_date = 2131494452;
+
+			// aapt resource value: 0x7F0C0635
+			public const int task_detail_activity_tv_execution_status = 2131494453;
+
+			// aapt resource value: 0x7F0C0636
+			public const int task_list_activity_rb_group_completed = 2131494454;
+
+			// aapt resource value: 0x7F0C0637
+			public const int task_list_activity_rb_group_confirmed = 2131494455;
+
+			// aapt resource value: 0x7F0C0638
+			public const int task_list_activity_rb_group_new = 2131494456;
+
+			// aapt resource value: 0x7F0C0639
+			public const int task_list_activity_rcv_tasks = 2131494457;
+
+			// aapt resource value: 0x7F0C063A
+			public const int task_list_activity_rg_group_task_type = 2131494458;
+
+			// aapt resource value: 0x7F0C063B
+			public const int taskitemTextViewCompletedBy = 2131494459;
+
+			// aapt resource value: 0x7F0C063C
+			public const int taskitemTextViewCompletionDate = 2131494460;
+
+			// aapt resource value: 0x7F0C063D
+			public const int taskitemTextViewConfirmBy = 2131494461;
+
+			// aapt resource value: 0x7F0C063E
+			public const int taskitemTextViewConfirmationDate = 2131494462;
+
+			// aapt resource value: 0x7F0C063F
+			public const int taskitemTextViewCreatedBy = 2131494463;
+
+			// aapt resource value: 0x7F0C0640
+			public const int taskitemTextViewCreationDate = 2131494464;
+
+			// aapt resource value: 0x7F0C0641
+			public const int taskitemTextViewCustomer = 2131494465;
+
+			// aapt resource value: 0x7F0C0642
+			public const int taskitemTextViewTaskAddress = 2131494466;
+
+			// aapt resource value: 0x7F0C0643
+			public const int taskitemTextViewTaskDateDay = 2131494467;
+
+			// aapt resource value: 0x7F0C0644
+			public const int taskitemTextViewTaskDateMonth = 2131494468;
+
+			// aapt resource value: 0x7F0C0645
+			public const int taskitemTextViewTaskDescription = 2131494469;
+
+			// aapt resource value: 0x7F0C0646
+			public const int taskitemTextViewTaskTitle = 2131494470;
+
+			// aapt resource value: 0x7F0C0647
+			public const int taskitemTextViewTaskType = 2131494471;
+
+			// aapt resource value: 0x7F0C0648
+			public const int taskitemTextViewType = 2131494472;
+
+			// aapt resource value: 0x7F0C0649
+			public const int taskitemlinearLayoutCompletedBy = 2131494473;
+
+			// aapt resource value: 0x7F0C064A
+			public const int taskitemlinearLayoutCompletionDate = 2131494474;
+
+			// aapt resource value: 0x7F0C064B
+			public const int taskitemlinearLayoutConfirmBy = 2131494475;
+
+			// aapt resource value: 0x7F0C064C
+			public const int taskitemlinearLayoutConfirmationDate = 2131494476;
+
+			// aapt resource value: 0x7F0C064D
+			public const int taskitemlinearLayoutCreatedBy = 2131494477;
+
+			// aapt resource value: 0x7F0C064E
+			public const int taskitemlinearLayoutCreationDate = 2131494478;
+
+			// aapt resource value: 0x7F0C064F
+			public const int textViewAepCategory = 2131494479;
+
+			// aapt resource value: 0x7F0C0650
+			public const int textViewAepEquipmentCategory = 2131494480;
+
+			// aapt resource value: 0x7F0C0651
+			public const int textViewAepEquipmentName = 2131494481;
+
+			// aapt resource value: 0x7F0C0652
+			public const int textViewAepEquipmentPosition = 2131494482;
+
+			// aapt resource value: 0x7F0C0653
+			public const int textViewAepEquipmentSize = 2131494483;
+
+			// aapt resource value: 0x7F0C0654
+			public const int textViewAepEquipmentStartEndDate = 2131494484;
+
+			// aapt resource value: 0x7F0C0655
+			public const int textViewAepName = 2131494485;
+
+			// aapt resource value: 0x7F0C0656
+			public const int textViewAepProductId = 2131494486;
+
+			// aapt resource value: 0x7F0C0657
+			public const int textViewAepProductName = 2131494487;
+
+			// aapt resource value: 0x7F0C0658
+			public const int textViewAepSapEquipmentId = 2131494488;
+
+			// aapt resource value: 0x7F0C0659
+			public const int textViewAepStartEndDate = 2131494489;
+
+			// aapt resource value: 0x7F0C065A
+			public const int textViewBadge = 2131494490;
+
+			// aapt resource value: 0x7F0C065B
+			public const int textViewDay = 2131494491;
+
+			// aapt resource value: 0x7F0C065C
+			public const int textViewEquipmentCategory = 2131494492;
+
+			// aapt resource value: 0x7F0C065D
+			public const int textViewEquipmentDateFromTo = 2131494493;
+
+			// aapt resource value: 0x7F0C065E
+			public const int textViewEquipmentListHeader = 2131494494;
+
+			// aapt resource value: 0x7F0C065F
+			public const int textViewEquipmentName = 2131494495;
+
+			// aapt resource value: 0x7F0C0660
+			public const int textViewEquipmentPosition = 2131494496;
+
+			// aapt resource value: 0x7F0C0661
+			public const int textViewHeader = 2131494497;
+
+			// aapt resource value: 0x7F0C0662
+			public const int textViewMessage = 2131494498;
+
+			// aapt resource value: 0x7F0C0663
+			public const int textViewUnreadMessage = 2131494499;
+
+			// aapt resource value: 0x7F0C0664
+			public const int text_view_driver = 2131494500;
+
+			// aapt resource value: 0x7F0C0665
+			public const int text_view_next_planned_visit = 2131494501;
+
+			// aapt resource value: 0x7F0C0666
+			public const int text_view_planogram_list_header = 2131494502;
+
+			// aapt resource value: 0x7F0C0667
+			public const int text_view_planogram_name = 2131494503;
+
+			// aapt resource value: 0x7F0C0668
+			public const int text_view_planogram_name_date = 2131494504;
+
+			// aapt resource value: 0x7F0C0669
+			public const int text_view_planogram_name_title = 2131494505;
+
+			// aapt resource value: 0x7F0C066A
+			public const int text_view_route = 2131494506;
+
+			// aapt resource value: 0x7F0C066B
+			public const int text_view_sales_history_footer_total = 2131494507;
+
+			// aapt resource value: 0x7F0C066C
+			public const int text_view_sales_history_header_title = 2131494508;
+
+			// aapt resource value: 0x7F0C066D
+			public const int text_view_sales_history_title = 2131494509;
+
+			// aapt resource value: 0x7F0C066E
+			public const int text_view_sales_history_value = 2131494510;
+
+			// aapt resource value: 0x7F0C066F
+			public const int text_view_schedule = 2131494511;
+
+			// aapt resource value: 0x7F0C0670
+			public const int tpPicker = 2131494512;
+
+			// aapt resource value: 0x7F0C0671
+			public const int tvAddTaskPhotoPhoto = 2131494513;
+
+			// aapt resource value: 0x7F0C0672
+			public const int tvCaption = 2131494514;
+
+			// aapt resource value: 0x7F0C0673
+			public const int tvCode = 2131494515;
+
+			// aapt resource value: 0x7F0C0674
+			public const int tvCreditExposureDueDays = 2131494516;
+
+			// aapt resource value: 0x7F0C0675
+			public const int tvDescription = 2131494517;
+
+			// aapt resource value: 0x7F0C0676
+			public const int tvDueDateText = 2131494518;
+
+			// aapt resource value: 0x7F0C0677
+			public const int tvHeader = 2131494519;
+
+			// aapt resource value: 0x7F0C0678
+			public const int tvInstalledHeader = 2131494520;
+
+			// aapt resource value: 0x7F0C0679
+			public const int tvNameHeader = 2131494521;
+
+			// aapt resource value: 0x7F0C067A
+			public const int tvPercentNum = 2131494522;
+
+			// aapt resource value: 0x7F0C067B
+			public const int tvPointsNum = 2131494523;
+
+			// aapt resource value: 0x7F0C067C
+			public const int tvPriceListTypeCreditLimit = 2131494524;
+
+			// aapt resource value: 0x7F0C067D
+			public const int tvQestionCRAnswer = 2131494525;
+
+			// aapt resource value: 0x7F0C067E
+			public const int tvQuestionGroupName = 2131494526;
+
+			// aapt resource value: 0x7F0C067F
+			public const int tvRequestStus = 2131494527;
+
+			// aapt resource value: 0x7F0C0680
+			public const int tvRewardDetail = 2131494528;
+
+			// aapt resource value: 0x7F0C0681
+			public const int tvRuleDetail = 2131494529;
+
+			// aapt resource value: 0x7F0C0682
+			public const int tvRuleName = 2131494530;
+
+			// aapt resource value: 0x7F0C0683
+			public const int tvStrongSkillDeadline = 2131494531;
+
+			// aapt resource value: 0x7F0C0684
+			public const int tvStrongSkillValue = 2131494532;
+
+			// aapt resource value: 0x7F0C0685
+			public const int tvSurveyQuestion = 2131494533;
+
+			// aapt resource value: 0x7F0C0686
+			public const int tvSurveyTitle = 2131494534;
+
+			// aapt resource value: 0x7F0C0687
+			public const int tvTitleReward = 2131494535;
+
+			// aapt resource value: 0x7F0C0688
+			public const int tvTitleRuleDetail = 2131494536;
+
+			// aapt resource value: 0x7F0C0689
+			public const int tvValue = 2131494537;
+
+			// aapt resource value: 0x7F0C068A
+			public const int tvVisitCount = 2131494538;
+
+			// aapt resource value: 0x7F0C068B
+			public const int tv_activity_detail_day = 2131494539;
+
+			// aapt resource value: 0x7F0C068C
+			public const int tv_activity_detail_description = 2131494540;
+
+			// aapt resource value: 0x7F0C068D
+			public const int tv_activity_detail_month = 2131494541;
+
+			// aapt resource value: 0x7F0C068E
+			public const int tv_activity_detail_status = 2131494542;
+
+			// aapt resource value: 0x7F0C068F
+			public const int tv_activity_detail_subject = 2131494543;
+
+			// aapt resource value: 0x7F0C0690
+			public const int tv_activity_detail_title = 2131494544;
+
+			// aapt resource value: 0x7F0C0691
+			public const int tv_report_item_date_day = 2131494545;
+
+			// aapt resource value: 0x7F0C0692
+			public const int tv_report_item_date_month = 2131494546;
+
+			// aapt resource value: 0x7F0C0693
+			public const int tv_report_item_date_name = 2131494547;
+
+			// aapt resource value: 0x7F0C0694
+			public const int tv_report_item_driver_name = 2131494548;
+
+			// aapt resource value: 0x7F0C0695
+			public const int tv_report_item_driver_reserved = 2131494549;
+
+			// aapt resource value: 0x7F0C0696
+			public const int tv_report_item_driver_role = 2131494550;
+
+			// aapt resource value: 0x7F0C0697
+			public const int tv_report_item_in_store_time = 2131494551;
+
+			// aapt resource value: 0x7F0C0698
+			public const int tv_report_item_question = 2131494552;
+
+			// aapt resource value: 0x7F0C0699
+			public const int tv_report_item_survey = 2131494553;
+
+			// aapt resource value: 0x7F0C069A
+			public const int tv_report_item_visit_end = 2131494554;
+
+			// aapt resource value: 0x7F0C069B
+			public const int tv_report_item_visit_start = 2131494555;
+
+			// aapt resource value: 0x7F0C069C
+			public const int tv_report_item_visit_status_type = 2131494556;
+
+			// aapt resource value: 0x7F0C069D
+			public const int tv_toel_name = 2131494557;
+
+			// aapt resource value: 0x7F0C069E
+			public const int tv_toel_order = 2131494558;
+
+			// aapt resource value: 0x7F0C069F
+			public const int tv_toel_stock = 2131494559;
+
+			// aapt resource value: 0x7F0C06A0
+			public const int tvwComment = 2131494560;
+
+			// aapt resource value: 0x7F0C06A1
+			public const int tvwDateRangeViewFrom = 2131494561;
+
+			// aapt resource value: 0x7F0C06A2
+			public const int tvwDateRangeViewTitle = 2131494562;
+
+			// aapt resource value: 0x7F0C06A3
+			public const int tvwDateRangeViewTo = 2131494563;
+
+			// aapt resource value: 0x7F0C06A4
+			public const int tvwPrimary = 2131494564;
+
+			// aapt resource value: 0x7F0C06A5
+			public const int tvwSecondary = 2131494565;
+
+			// aapt resource value: 0x7F0C06A6
+			public const int txtBusinessCategory = 2131494566;
+
+			// aapt resource value: 0x7F0C06A7
+			public const int txtCustomerChannel = 2131494567;
+
+			// aapt resource value: 0x7F0C06A8
+			public const int txtCustomerTitle = 2131494568;
+
+			// aapt resource value: 0x7F0C06A9
+			public const int txtInventory = 2131494569;
+
+			// aapt resource value: 0x7F0C06AA
+			public const int txtNotes = 2131494570;
+
+			// aapt resource value: 0x7F0C06AB
+			public const int txtVisitTimer = 2131494571;
+
+			// aapt resource value: 0x7F0C06AC
+			public const int txvCustomerInfoAddress = 2131494572;
+
+			// aapt resource value: 0x7F0C06AD
+			public const int txvCustomerInfoBalance = 2131494573;
+
+			// aapt resource value: 0x7F0C06AE
+			public const int txvCustomerInfoChannel = 2131494574;
+
+			// aapt resource value: 0x7F0C06AF
+			public const int txvCustomerInfoIdCustomer = 2131494575;
+
+			// aapt resource value: 0x7F0C06B0
+			public const int txvCustomerInfoSignboard = 2131494576;
+
+			// aapt resource value: 0x7F0C06B1
+			public const int txvHelpDebit = 2131494577;
+
+			// aapt resource value: 0x7F0C06B2
+			public const int txvPromotion = 2131494578;
+
+			// aapt resource value: 0x7F0C06B3
+			public const int txvPromotionAmount = 2131494579;
+
+			// aapt resource value: 0x7F0C06B4
+			public const int txvPromotionRate = 2131494580;
+
+			// aapt resource value: 0x7F0C06B5
+			public const int txv_Common_Date = 2131494581;
+
+			// aapt resource value: 0x7F0C06B6
+			public const int txv_Common_Title = 2131494582;
+
+			// aapt resource value: 0x7F0C06B7
+			public const int txv_Odf_Order = 2131494583;
+
+			// aapt resource value: 0x7F0C06B8
+			public const int txv_Odf_Quantity1 = 2131494584;
+
+			// aapt resource value: 0x7F0C06B9
+			public const int txv_Odf_Stock = 2131494585;
+
+			// aapt resource value: 0x7F0C06BA
+			public const int txv_Odf_Unit = 2131494586;
+
+			// aapt resource value: 0x7F0C06BB
+			public const int txv_Product_Name = 2131494587;
+
+			// aapt resource value: 0x7F0C06BC
+			public const int txv_Product_No = 2131494588;
+
+			// aapt resource value: 0x7F0C06BD
+			public const int vwHeaderLine = 2131494589;
+
+			// aapt resource value: 0x7F0C06BE
+			public const int warning = 2131494590;
+
+			// aapt resource value: 0x7F0C06BF
+			public const int wdiTextViewDay = 2131494591;
+
+			// aapt resource value: 0x7F0C06C0
+			public const int wvAepInfoSummary = 2131494592;
 		}
 	}
 }

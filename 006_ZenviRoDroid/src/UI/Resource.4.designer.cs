@@ -63,6 +63,9 @@ namespace ZenviRo.Droid {
 
 			private Integer() {
 			}
+
+			// aapt resource value: 0x7F0A000C
+			public const int SwipeAnimationLength = 2131361804;
 		}
 		
 		public class Layout {
@@ -1084,6 +1087,663 @@ namespace ZenviRo.Droid {
 
 			// aapt resource value: 0x7F03014C
 			public const int password_change_popup = 2130903372;
+
+			// aapt resource value: 0x7F03014D
+			public const int AccountingHistoryDetailItem = 2130903373;
+
+			// aapt resource value: 0x7F03014E
+			public const int AccountingHistoryHeaderItem = 2130903374;
+
+			// aapt resource value: 0x7F03014F
+			public const int AccountingHistoryItem = 2130903375;
+
+			// aapt resource value: 0x7F030150
+			public const int Activity_PhotoReportingPhotoDetail = 2130903376;
+
+			// aapt resource value: 0x7F030151
+			public const int Activity_UiReporting = 2130903377;
+
+			// aapt resource value: 0x7F030152
+			public const int AddButtonThumbnailItem = 2130903378;
+
+			// aapt resource value: 0x7F030153
+			public const int AepDetailEquipmentFragment = 2130903379;
+
+			// aapt resource value: 0x7F030154
+			public const int AuditDetailsSyncRowItem = 2130903380;
+
+			// aapt resource value: 0x7F030155
+			public const int AuditedCustomersListCell = 2130903381;
+
+			// aapt resource value: 0x7F030156
+			public const int BoxAuditListDetailCell = 2130903382;
+
+			// aapt resource value: 0x7F030157
+			public const int CalendarLayout = 2130903383;
+
+			// aapt resource value: 0x7F030158
+			public const int CashCollectionCustomerListLayout = 2130903384;
+
+			// aapt resource value: 0x7F030159
+			public const int CertificationCustomerActivity = 2130903385;
+
+			// aapt resource value: 0x7F03015A
+			public const int CertificationResultLayout = 2130903386;
+
+			// aapt resource value: 0x7F03015B
+			public const int CertificationResultQuestionGroupRow = 2130903387;
+
+			// aapt resource value: 0x7F03015C
+			public const int CertificationResultSurveyQuestionRow = 2130903388;
+
+			// aapt resource value: 0x7F03015D
+			public const int CustomerContactLayout = 2130903389;
+
+			// aapt resource value: 0x7F03015E
+			public const int CustomerContactsListItem = 2130903390;
+
+			// aapt resource value: 0x7F03015F
+			public const int CustomerInfoControl = 2130903391;
+
+			// aapt resource value: 0x7F030160
+			public const int CustomerInventoryActivity = 2130903392;
+
+			// aapt resource value: 0x7F030161
+			public const int CustomerListItem = 2130903393;
+
+			// aapt resource value: 0x7F030162
+			public const int CustomerUpdateRequestDetailActivityLayout = 2130903394;
+
+			// aapt resource value: 0x7F030163
+			public const int CustomerUpdateRequestListActivityLayout = 2130903395;
+
+			// aapt resource value: 0x7F030164
+			public const int DataSentElementItem = 2130903396;
+
+			// aapt resource value: 0x7F030165
+			public const int DateRangeView = 2130903397;
+
+			// aapt resource value: 0x7F030166
+			public const int DateTimePickerDialog = 2130903398;
+
+			// aapt resource value: 0x7F030167
+			public const int DetailItem = 2130903399;
+
+			// aapt resource value: 0x7F030168
+			public const int DialogActivityComment = 2130903400;
+
+			// aapt resource value: 0x7F030169
+			public const int DialogAuditCustomerFilter = 2130903401;
+
+			// aapt resource value: 0x7F03016A
+			public const int DialogSpinner = 2130903402;
+
+			// aapt resource value: 0x7F03016B
+			public const int Dialog_TEMove = 2130903403;
+
+			// aapt resource value: 0x7F03016C
+			public const int Dialog_TEReturn = 2130903404;
+
+			// aapt resource value: 0x7F03016D
+			public const int FragmentOrderPromotion = 2130903405;
+
+			// aapt resource value: 0x7F03016E
+			public const int HeaderItem = 2130903406;
+
+			// aapt resource value: 0x7F03016F
+			public const int LeftNavigationItem = 2130903407;
+
+			// aapt resource value: 0x7F030170
+			public const int ListItemOrderDetail = 2130903408;
+
+			// aapt resource value: 0x7F030171
+			public const int ListItemOrderDetailPromo = 2130903409;
+
+			// aapt resource value: 0x7F030172
+			public const int ListItemTwolabels = 2130903410;
+
+			// aapt resource value: 0x7F030173
+			public const int ListItem_CustomerVisitPlanAndList = 2130903411;
+
+			// aapt resource value: 0x7F030174
+			public const int ListItem_WeekDayListItem = 2130903412;
+
+			// aapt resource value: 0x7F030175
+			public const int MainActivity = 2130903413;
+
+			// aapt resource value: 0x7F030176
+			public const int MemAuditDetailActivity = 2130903414;
+
+			// aapt resource value: 0x7F030177
+			public const int MemMovementDialog = 2130903415;
+
+			// aapt resource value: 0x7F030178
+			public const int MemOrderActivity = 2130903416;
+
+			// aapt resource value: 0x7F030179
+			public const int MemRequestListActivityLayout = 2130903417;
+
+			// aapt resource value: 0x7F03017A
+			public const int MemberItem = 2130903418;
+
+			// aapt resource value: 0x7F03017B
+			public const int MessagesLayout = 2130903419;
+
+			// aapt resource value: 0x7F03017C
+			public const int MorningPlanningLayout = 2130903420;
+
+			// aapt resource value: 0x7F03017D
+			public const int OrderActivityTabHeaderLayout = 2130903421;
+
+			// aapt resource value: 0x7F03017E
+			public const int OrderProductsFragmentLayout = 2130903422;
+
+			// aapt resource value: 0x7F03017F
+			public const int Photo = 2130903423;
+
+			// aapt resource value: 0x7F030180
+			public const int PhotoListThumbnailItem = 2130903424;
+
+			// aapt resource value: 0x7F030181
+			public const int PhotoReportingCustomerListLayout = 2130903425;
+
+			// aapt resource value: 0x7F030182
+			public const int PhotoSliderActivity = 2130903426;
+
+			// aapt resource value: 0x7F030183
+			public const int ProductSearchItem = 2130903427;
+
+			// aapt resource value: 0x7F030184
+			public const int ReportBaseLayout = 2130903428;
+
+			// aapt resource value: 0x7F030185
+			public const int ReportDataLayout = 2130903429;
+
+			// aapt resource value: 0x7F030186
+			public const int ReportFilterLayout = 2130903430;
+
+			// aapt resource value: 0x7F030187
+			public const int ReportListLayout = 2130903431;
+
+			// aapt resource value: 0x7F030188
+			public const int ReportNameLook = 2130903432;
+
+			// aapt resource value: 0x7F030189
+			public const int ResultCrPerformance = 2130903433;
+
+			// aapt resource value: 0x7F03018A
+			public const int ResultCrPerformanceCellItem = 2130903434;
+
+			// aapt resource value: 0x7F03018B
+			public const int ResultCrPerformanceItemHeader = 2130903435;
+
+			// aapt resource value: 0x7F03018C
+			public const int ResultEmployerAssessment = 2130903436;
+
+			// aapt resource value: 0x7F03018D
+			public const int ResultHealthSecurity = 2130903437;
+
+			// aapt resource value: 0x7F03018E
+			public const int RowCashCollectionItem = 2130903438;
+
+			// aapt resource value: 0x7F03018F
+			public const int RowCashCollectionOpenItemDetail = 2130903439;
+
+			// aapt resource value: 0x7F030190
+			public const int RowCashCollectionSection = 2130903440;
+
+			// aapt resource value: 0x7F030191
+			public const int SeparatorItem = 2130903441;
+
+			// aapt resource value: 0x7F030192
+			public const int SurveyHeaderCategoryItem = 2130903442;
+
+			// aapt resource value: 0x7F030193
+			public const int SurveyItem = 2130903443;
+
+			// aapt resource value: 0x7F030194
+			public const int SyncDataSentItem = 2130903444;
+
+			// aapt resource value: 0x7F030195
+			public const int TaskApproveLayout = 2130903445;
+
+			// aapt resource value: 0x7F030196
+			public const int TaskExecuteLayout = 2130903446;
+
+			// aapt resource value: 0x7F030197
+			public const int TaskListRowItem = 2130903447;
+
+			// aapt resource value: 0x7F030198
+			public const int TradeEquipmentItemGroupHeader = 2130903448;
+
+			// aapt resource value: 0x7F030199
+			public const int TradeEquipmentOrder = 2130903449;
+
+			// aapt resource value: 0x7F03019A
+			public const int TradeEquipmentProductsListHeader = 2130903450;
+
+			// aapt resource value: 0x7F03019B
+			public const int TradeEquipmentProductsListItem = 2130903451;
+
+			// aapt resource value: 0x7F03019C
+			public const int TsmActivityCustomerList = 2130903452;
+
+			// aapt resource value: 0x7F03019D
+			public const int TsmActivityCustomerListCell = 2130903453;
+
+			// aapt resource value: 0x7F03019E
+			public const int TsmActivityCustomerListFragment = 2130903454;
+
+			// aapt resource value: 0x7F03019F
+			public const int VDOCAttributeGroup = 2130903455;
+
+			// aapt resource value: 0x7F0301A0
+			public const int VDOCAttributeItemDate = 2130903456;
+
+			// aapt resource value: 0x7F0301A1
+			public const int VDOCAttributeItemDropdown = 2130903457;
+
+			// aapt resource value: 0x7F0301A2
+			public const int VDOCAttributeItemEditDecimal = 2130903458;
+
+			// aapt resource value: 0x7F0301A3
+			public const int VDOCAttributeItemGeneric = 2130903459;
+
+			// aapt resource value: 0x7F0301A4
+			public const int VDOCAttributeItemGenericMultiline = 2130903460;
+
+			// aapt resource value: 0x7F0301A5
+			public const int VdocTabView = 2130903461;
+
+			// aapt resource value: 0x7F0301A6
+			public const int VersionUpgradeLayout = 2130903462;
+
+			// aapt resource value: 0x7F0301A7
+			public const int VisitTotalsFooterItem = 2130903463;
+
+			// aapt resource value: 0x7F0301A8
+			public const int VisitTotalsItem = 2130903464;
+
+			// aapt resource value: 0x7F0301A9
+			public const int VisitedCustomerListItem = 2130903465;
+
+			// aapt resource value: 0x7F0301AA
+			public const int WeekCalendarListLayout = 2130903466;
+
+			// aapt resource value: 0x7F0301AB
+			public const int WeekDaysItem = 2130903467;
+
+			// aapt resource value: 0x7F0301AC
+			public const int WorkWithResultStrongSkillItem = 2130903468;
+
+			// aapt resource value: 0x7F0301AD
+			public const int WorkWithResultWeakSkillDevelopmentItem = 2130903469;
+
+			// aapt resource value: 0x7F0301AE
+			public const int YandexMapsFragmentLayout = 2130903470;
+
+			// aapt resource value: 0x7F0301AF
+			public const int _OrderProductEntryLayout = 2130903471;
+
+			// aapt resource value: 0x7F0301B0
+			public const int about_activity = 2130903472;
+
+			// aapt resource value: 0x7F0301B1
+			public const int accountingHistoryLayout = 2130903473;
+
+			// aapt resource value: 0x7F0301B2
+			public const int act_planogram_detail = 2130903474;
+
+			// aapt resource value: 0x7F0301B3
+			public const int act_planogram_list = 2130903475;
+
+			// aapt resource value: 0x7F0301B4
+			public const int activity_cash_collection_open_item_detail = 2130903476;
+
+			// aapt resource value: 0x7F0301B5
+			public const int activity_finalize_detail = 2130903477;
+
+			// aapt resource value: 0x7F0301B6
+			public const int activity_postponed_order = 2130903478;
+
+			// aapt resource value: 0x7F0301B7
+			public const int activity_work_with_survey = 2130903479;
+
+			// aapt resource value: 0x7F0301B8
+			public const int activity_work_with_survey_item_question_group = 2130903480;
+
+			// aapt resource value: 0x7F0301B9
+			public const int activity_work_with_survey_item_question_multiple = 2130903481;
+
+			// aapt resource value: 0x7F0301BA
+			public const int activitylist_item = 2130903482;
+
+			// aapt resource value: 0x7F0301BB
+			public const int aep_equipment = 2130903483;
+
+			// aapt resource value: 0x7F0301BC
+			public const int aep_equipment_list_item = 2130903484;
+
+			// aapt resource value: 0x7F0301BD
+			public const int aep_list_header_item = 2130903485;
+
+			// aapt resource value: 0x7F0301BE
+			public const int aep_list_item = 2130903486;
+
+			// aapt resource value: 0x7F0301BF
+			public const int aep_products = 2130903487;
+
+			// aapt resource value: 0x7F0301C0
+			public const int aep_products_list_item = 2130903488;
+
+			// aapt resource value: 0x7F0301C1
+			public const int aep_survey_item_checkbox_row = 2130903489;
+
+			// aapt resource value: 0x7F0301C2
+			public const int aep_survey_item_date_select_row = 2130903490;
+
+			// aapt resource value: 0x7F0301C3
+			public const int aep_survey_item_header_row = 2130903491;
+
+			// aapt resource value: 0x7F0301C4
+			public const int aep_survey_item_money_row = 2130903492;
+
+			// aapt resource value: 0x7F0301C5
+			public const int aep_survey_item_multi_select_row = 2130903493;
+
+			// aapt resource value: 0x7F0301C6
+			public const int aep_survey_item_number_row = 2130903494;
+
+			// aapt resource value: 0x7F0301C7
+			public const int aep_survey_item_single_select_row = 2130903495;
+
+			// aapt resource value: 0x7F0301C8
+			public const int aep_survey_item_text_row = 2130903496;
+
+			// aapt resource value: 0x7F0301C9
+			public const int aeptradeitemslistitem = 2130903497;
+
+			// aapt resource value: 0x7F0301CA
+			public const int aeptradeitemslistitemdetail = 2130903498;
+
+			// aapt resource value: 0x7F0301CB
+			public const int aeptradeitemslistitemheader = 2130903499;
+
+			// aapt resource value: 0x7F0301CC
+			public const int app_reports_dsr_filter = 2130903500;
+
+			// aapt resource value: 0x7F0301CD
+			public const int barcode_scanner_custom_overlay = 2130903501;
+
+			// aapt resource value: 0x7F0301CE
+			public const int calendar_card = 2130903502;
+
+			// aapt resource value: 0x7F0301CF
+			public const int cell_header_QuestionGroup = 2130903503;
+
+			// aapt resource value: 0x7F0301D0
+			public const int cell_itm_SurveyItemCheckbox = 2130903504;
+
+			// aapt resource value: 0x7F0301D1
+			public const int cell_itm_SurveyItemDateSelect = 2130903505;
+
+			// aapt resource value: 0x7F0301D2
+			public const int cell_itm_SurveyItemFreeText = 2130903506;
+
+			// aapt resource value: 0x7F0301D3
+			public const int cell_itm_SurveyItemMultiSelect = 2130903507;
+
+			// aapt resource value: 0x7F0301D4
+			public const int cell_itm_SurveyItemNumber = 2130903508;
+
+			// aapt resource value: 0x7F0301D5
+			public const int cell_itm_SurveyItemPhoto = 2130903509;
+
+			// aapt resource value: 0x7F0301D6
+			public const int cell_itm_SurveyItemSelect = 2130903510;
+
+			// aapt resource value: 0x7F0301D7
+			public const int cell_itm_SurveyItemText = 2130903511;
+
+			// aapt resource value: 0x7F0301D8
+			public const int customer_info_activity = 2130903512;
+
+			// aapt resource value: 0x7F0301D9
+			public const int customer_notes = 2130903513;
+
+			// aapt resource value: 0x7F0301DA
+			public const int customer_section = 2130903514;
+
+			// aapt resource value: 0x7F0301DB
+			public const int customer_update_details_list_item = 2130903515;
+
+			// aapt resource value: 0x7F0301DC
+			public const int customer_update_request_list_item = 2130903516;
+
+			// aapt resource value: 0x7F0301DD
+			public const int customer_visits_fragment = 2130903517;
+
+			// aapt resource value: 0x7F0301DE
+			public const int dialog_customer_select = 2130903518;
+
+			// aapt resource value: 0x7F0301DF
+			public const int dialog_datepicker = 2130903519;
+
+			// aapt resource value: 0x7F0301E0
+			public const int dialog_filter_generic = 2130903520;
+
+			// aapt resource value: 0x7F0301E1
+			public const int dialog_input_text = 2130903521;
+
+			// aapt resource value: 0x7F0301E2
+			public const int dialog_order_appliedpromotion_detail = 2130903522;
+
+			// aapt resource value: 0x7F0301E3
+			public const int dialog_order_appliedpromotion_detail_rule = 2130903523;
+
+			// aapt resource value: 0x7F0301E4
+			public const int dialog_order_appliedpromotion_item_reward = 2130903524;
+
+			// aapt resource value: 0x7F0301E5
+			public const int dialog_order_appliedpromotion_item_rule_detail = 2130903525;
+
+			// aapt resource value: 0x7F0301E6
+			public const int dialog_order_contract = 2130903526;
+
+			// aapt resource value: 0x7F0301E7
+			public const int dialog_order_contract_item = 2130903527;
+
+			// aapt resource value: 0x7F0301E8
+			public const int dialog_sync_result = 2130903528;
+
+			// aapt resource value: 0x7F0301E9
+			public const int equipment_list_header_item = 2130903529;
+
+			// aapt resource value: 0x7F0301EA
+			public const int equipment_list_item = 2130903530;
+
+			// aapt resource value: 0x7F0301EB
+			public const int filter_list_item = 2130903531;
+
+			// aapt resource value: 0x7F0301EC
+			public const int fragment_dashboard = 2130903532;
+
+			// aapt resource value: 0x7F0301ED
+			public const int grid_item_main_menu = 2130903533;
+
+			// aapt resource value: 0x7F0301EE
+			public const int item_copied_order = 2130903534;
+
+			// aapt resource value: 0x7F0301EF
+			public const int item_order_product_list = 2130903535;
+
+			// aapt resource value: 0x7F0301F0
+			public const int item_planogram = 2130903536;
+
+			// aapt resource value: 0x7F0301F1
+			public const int item_planogram_header = 2130903537;
+
+			// aapt resource value: 0x7F0301F2
+			public const int item_routes = 2130903538;
+
+			// aapt resource value: 0x7F0301F3
+			public const int item_sales_history = 2130903539;
+
+			// aapt resource value: 0x7F0301F4
+			public const int item_sales_history_footer = 2130903540;
+
+			// aapt resource value: 0x7F0301F5
+			public const int item_sales_history_header = 2130903541;
+
+			// aapt resource value: 0x7F0301F6
+			public const int list_header = 2130903542;
+
+			// aapt resource value: 0x7F0301F7
+			public const int list_item_with_single_value = 2130903543;
+
+			// aapt resource value: 0x7F0301F8
+			public const int lista_mem = 2130903544;
+
+			// aapt resource value: 0x7F0301F9
+			public const int listitem_cash_collection = 2130903545;
+
+			// aapt resource value: 0x7F0301FA
+			public const int listitem_cash_collection_section = 2130903546;
+
+			// aapt resource value: 0x7F0301FB
+			public const int listview_item = 2130903547;
+
+			// aapt resource value: 0x7F0301FC
+			public const int listview_unread_item = 2130903548;
+
+			// aapt resource value: 0x7F0301FD
+			public const int mem_audit_activity = 2130903549;
+
+			// aapt resource value: 0x7F0301FE
+			public const int open_item_summary = 2130903550;
+
+			// aapt resource value: 0x7F0301FF
+			public const int order_basket_fragment = 2130903551;
+
+			// aapt resource value: 0x7F030200
+			public const int order_info_layout = 2130903552;
+
+			// aapt resource value: 0x7F030201
+			public const int order_product_fragment = 2130903553;
+
+			// aapt resource value: 0x7F030202
+			public const int phot_slider_item_fragment = 2130903554;
+
+			// aapt resource value: 0x7F030203
+			public const int photo_list_item = 2130903555;
+
+			// aapt resource value: 0x7F030204
+			public const int photo_slider_view = 2130903556;
+
+			// aapt resource value: 0x7F030205
+			public const int postponed_order_item = 2130903557;
+
+			// aapt resource value: 0x7F030206
+			public const int report_info_item = 2130903558;
+
+			// aapt resource value: 0x7F030207
+			public const int report_item_layout = 2130903559;
+
+			// aapt resource value: 0x7F030208
+			public const int requestlist_item = 2130903560;
+
+			// aapt resource value: 0x7F030209
+			public const int routes_activity = 2130903561;
+
+			// aapt resource value: 0x7F03020A
+			public const int row_add_new_task_images = 2130903562;
+
+			// aapt resource value: 0x7F03020B
+			public const int row_photo_report_itme = 2130903563;
+
+			// aapt resource value: 0x7F03020C
+			public const int sales_history_activity = 2130903564;
+
+			// aapt resource value: 0x7F03020D
+			public const int semanal_item = 2130903565;
+
+			// aapt resource value: 0x7F03020E
+			public const int survey_list_activity = 2130903566;
+
+			// aapt resource value: 0x7F03020F
+			public const int tListviewElementOrderPromotionList = 2130903567;
+
+			// aapt resource value: 0x7F030210
+			public const int task_customer_detail_fragment = 2130903568;
+
+			// aapt resource value: 0x7F030211
+			public const int task_detail_activity = 2130903569;
+
+			// aapt resource value: 0x7F030212
+			public const int task_detail_fragment = 2130903570;
+
+			// aapt resource value: 0x7F030213
+			public const int task_list_activity = 2130903571;
+
+			// aapt resource value: 0x7F030214
+			public const int tmp_activity_finalize_activity = 2130903572;
+
+			// aapt resource value: 0x7F030215
+			public const int trade_equipment_order_list_header = 2130903573;
+
+			// aapt resource value: 0x7F030216
+			public const int trade_equipment_order_list_item = 2130903574;
+
+			// aapt resource value: 0x7F030217
+			public const int transaction_history_list_item = 2130903575;
+
+			// aapt resource value: 0x7F030218
+			public const int view_check = 2130903576;
+
+			// aapt resource value: 0x7F030219
+			public const int view_date_select = 2130903577;
+
+			// aapt resource value: 0x7F03021A
+			public const int view_free_text = 2130903578;
+
+			// aapt resource value: 0x7F03021B
+			public const int view_header_audit_survey = 2130903579;
+
+			// aapt resource value: 0x7F03021C
+			public const int view_multi_select = 2130903580;
+
+			// aapt resource value: 0x7F03021D
+			public const int view_order_copy = 2130903581;
+
+			// aapt resource value: 0x7F03021E
+			public const int view_photo = 2130903582;
+
+			// aapt resource value: 0x7F03021F
+			public const int view_photo_count = 2130903583;
+
+			// aapt resource value: 0x7F030220
+			public const int view_pldate_report_row_item = 2130903584;
+
+			// aapt resource value: 0x7F030221
+			public const int view_product_filter = 2130903585;
+
+			// aapt resource value: 0x7F030222
+			public const int view_question_item = 2130903586;
+
+			// aapt resource value: 0x7F030223
+			public const int view_sales_history_report_filter = 2130903587;
+
+			// aapt resource value: 0x7F030224
+			public const int view_single_select = 2130903588;
+
+			// aapt resource value: 0x7F030225
+			public const int view_vdoc_report_filter = 2130903589;
+
+			// aapt resource value: 0x7F030226
+			public const int recycle_certification_question_group_item = 2130903590;
+
+			// aapt resource value: 0x7F030227
+			public const int recycle_certification_question_item = 2130903591;
 		}
 		
 		public class Menu {
@@ -1199,6 +1859,108 @@ namespace ZenviRo.Droid {
 
 			private Menu() {
 			}
+
+			// aapt resource value: 0x7F100023
+			public const int Activity_Right_Menu_Save = 2131755043;
+
+			// aapt resource value: 0x7F100024
+			public const int AddPhotoActivity = 2131755044;
+
+			// aapt resource value: 0x7F100025
+			public const int BaseStaticMenu = 2131755045;
+
+			// aapt resource value: 0x7F100026
+			public const int CashCollectionOpenItemListMenu = 2131755046;
+
+			// aapt resource value: 0x7F100027
+			public const int CertificationActivity = 2131755047;
+
+			// aapt resource value: 0x7F100028
+			public const int CustomerCommunicationMenu = 2131755048;
+
+			// aapt resource value: 0x7F100029
+			public const int CustomerInventoryActivityOptions = 2131755049;
+
+			// aapt resource value: 0x7F10002A
+			public const int CustomerRequestMenu = 2131755050;
+
+			// aapt resource value: 0x7F10002B
+			public const int CustomerVisitsActivity_Menu = 2131755051;
+
+			// aapt resource value: 0x7F10002C
+			public const int FreightItemMenu = 2131755052;
+
+			// aapt resource value: 0x7F10002D
+			public const int LoginMainMenu = 2131755053;
+
+			// aapt resource value: 0x7F10002E
+			public const int Menu_ProESales = 2131755054;
+
+			// aapt resource value: 0x7F10002F
+			public const int ProductMenu = 2131755055;
+
+			// aapt resource value: 0x7F100030
+			public const int ReportBaseOptionsMenu = 2131755056;
+
+			// aapt resource value: 0x7F100031
+			public const int SearchMenu = 2131755057;
+
+			// aapt resource value: 0x7F100032
+			public const int SurveyActivityOptions = 2131755058;
+
+			// aapt resource value: 0x7F100033
+			public const int SurveyCustomerActivity = 2131755059;
+
+			// aapt resource value: 0x7F100034
+			public const int SyncActivity = 2131755060;
+
+			// aapt resource value: 0x7F100035
+			public const int TsmActivityCustomerListMenu = 2131755061;
+
+			// aapt resource value: 0x7F100036
+			public const int aep_products_menu = 2131755062;
+
+			// aapt resource value: 0x7F100037
+			public const int common = 2131755063;
+
+			// aapt resource value: 0x7F100038
+			public const int filter_menu = 2131755064;
+
+			// aapt resource value: 0x7F100039
+			public const int generic_filtered_map_list_menu = 2131755065;
+
+			// aapt resource value: 0x7F10003A
+			public const int menu_base_with_add = 2131755066;
+
+			// aapt resource value: 0x7F10003B
+			public const int menu_bekleyen_siparisler = 2131755067;
+
+			// aapt resource value: 0x7F10003C
+			public const int menu_generic_filter = 2131755068;
+
+			// aapt resource value: 0x7F10003D
+			public const int menu_pantry = 2131755069;
+
+			// aapt resource value: 0x7F10003E
+			public const int menu_visit_photo_viewer = 2131755070;
+
+			// aapt resource value: 0x7F10003F
+			public const int order_editor_menu = 2131755071;
+
+			// aapt resource value: 0x7F100040
+			public const int order_info_menu = 2131755072;
+
+			// aapt resource value: 0x7F100041
+			public const int order_product_menu = 2131755073;
+
+			// aapt resource value: 0x7F100042
+			public const int task_detail_menu = 2131755074;
+
+			// aapt resource value: 0x7F100043
+			public const int task_list_menu = 2131755075;
+
+			// aapt resource value: 0x7F100044
+			public const int toolbar_default = 2131755076;
 		}
 		
 		public class Raw {
@@ -1269,6 +2031,9 @@ namespace ZenviRo.Droid {
 
 			private Raw() {
 			}
+
+			// aapt resource value: 0x7F070014
+			public const int cartoon047 = 2131165204;
 		}
 	}
 }

@@ -3025,6 +3025,2025 @@ namespace ZenviRo.Droid {
 
 			// aapt resource value: 0x7F0905DF
 			public const int passwords_not_equals = 2131297759;
+
+			// aapt resource value: 0x7F0905E0
+			public const int ActionBarTitleWithPlaceHolder = 2131297760;
+
+			// aapt resource value: 0x7F0905E1
+			public const int ActivityDetails_TeamMemberInfo_Default = 2131297761;
+
+			// aapt resource value: 0x7F0905E2
+			public const int ActivityEnd = 2131297762;
+
+			// aapt resource value: 0x7F0905E3
+			public const int ActivityFilterDatepickerEndDate = 2131297763;
+
+			// aapt resource value: 0x7F0905E4
+			public const int ActivityFilterDatepickerStartDate = 2131297764;
+
+			// aapt resource value: 0x7F0905E5
+			public const int ActivityFinalizeActivity_Context_OpenDetails = 2131297765;
+
+			// aapt resource value: 0x7F0905E6
+			public const int ActivityFinalizeActivity_Context_SendComment = 2131297766;
+
+			// aapt resource value: 0x7F0905E7
+			public const int ActivityFinalizeActivity_FinishAuditActivity = 2131297767;
+
+			// aapt resource value: 0x7F0905E8
+			public const int ActivityMainLoginControl_Action_AssortmentList = 2131297768;
+
+			// aapt resource value: 0x7F0905E9
+			public const int ActivityMainLoginControl_Action_AssortmentReController = 2131297769;
+
+			// aapt resource value: 0x7F0905EA
+			public const int ActivityMainLoginControl_Action_Camp = 2131297770;
+
+			// aapt resource value: 0x7F0905EB
+			public const int ActivityMainLoginControl_Action_CampProductMove = 2131297771;
+
+			// aapt resource value: 0x7F0905EC
+			public const int ActivityMainLoginControl_Action_CustomerOrder = 2131297772;
+
+			// aapt resource value: 0x7F0905ED
+			public const int ActivityMainLoginControl_Action_CustomerPhotos = 2131297773;
+
+			// aapt resource value: 0x7F0905EE
+			public const int ActivityMainLoginControl_Action_CustomerStock = 2131297774;
+
+			// aapt resource value: 0x7F0905EF
+			public const int ActivityMainLoginControl_Action_DailyAssortmentRequest = 2131297775;
+
+			// aapt resource value: 0x7F0905F0
+			public const int ActivityMainLoginControl_Action_DeliveryPlan = 2131297776;
+
+			// aapt resource value: 0x7F0905F1
+			public const int ActivityMainLoginControl_Action_Expire = 2131297777;
+
+			// aapt resource value: 0x7F0905F2
+			public const int ActivityMainLoginControl_Action_Finalize = 2131297778;
+
+			// aapt resource value: 0x7F0905F3
+			public const int ActivityMainLoginControl_Action_Info = 2131297779;
+
+			// aapt resource value: 0x7F0905F4
+			public const int ActivityMainLoginControl_Action_LightDeliveryPlan = 2131297780;
+
+			// aapt resource value: 0x7F0905F5
+			public const int ActivityMainLoginControl_Action_Marketing = 2131297781;
+
+			// aapt resource value: 0x7F0905F6
+			public const int ActivityMainLoginControl_Action_MarketingProdMove = 2131297782;
+
+			// aapt resource value: 0x7F0905F7
+			public const int ActivityMainLoginControl_Action_MassiveCommit = 2131297783;
+
+			// aapt resource value: 0x7F0905F8
+			public const int ActivityMainLoginControl_Action_Message = 2131297784;
+
+			// aapt resource value: 0x7F0905F9
+			public const int ActivityMainLoginControl_Action_OldProducts = 2131297785;
+
+			// aapt resource value: 0x7F0905FA
+			public const int ActivityMainLoginControl_Action_PromoCampaigns = 2131297786;
+
+			// aapt resource value: 0x7F0905FB
+			public const int ActivityMainLoginControl_Action_Questionnaire = 2131297787;
+
+			// aapt resource value: 0x7F0905FC
+			public const int ActivityMainLoginControl_Action_Report = 2131297788;
+
+			// aapt resource value: 0x7F0905FD
+			public const int ActivityMainLoginControl_Action_SaleBarriers = 2131297789;
+
+			// aapt resource value: 0x7F0905FE
+			public const int ActivityMainLoginControl_Action_Setting = 2131297790;
+
+			// aapt resource value: 0x7F0905FF
+			public const int ActivityMainLoginControl_Action_TypeSales = 2131297791;
+
+			// aapt resource value: 0x7F090600
+			public const int AddNewActivityCustomerSurveySelectError = 2131297792;
+
+			// aapt resource value: 0x7F090601
+			public const int AddNewActivityDateRangeEmptyError = 2131297793;
+
+			// aapt resource value: 0x7F090602
+			public const int AddNewActivityGeneralSurveySelectError = 2131297794;
+
+			// aapt resource value: 0x7F090603
+			public const int AddNewActivitySelectCPEError = 2131297795;
+
+			// aapt resource value: 0x7F090604
+			public const int AddNewActivitySelectEAError = 2131297796;
+
+			// aapt resource value: 0x7F090605
+			public const int AddNewActivityTeamMemberEmptyError = 2131297797;
+
+			// aapt resource value: 0x7F090606
+			public const int AddNewActivityTypeEmptyError = 2131297798;
+
+			// aapt resource value: 0x7F090607
+			public const int AddNewActivityWeekDaysEmptyError = 2131297799;
+
+			// aapt resource value: 0x7F090608
+			public const int AddNewActivity_CTypeCheck_Error = 2131297800;
+
+			// aapt resource value: 0x7F090609
+			public const int AddNewActivity_MaxSignWarn = 2131297801;
+
+			// aapt resource value: 0x7F09060A
+			public const int AddNewActivity_SingleMemberCheck_Error = 2131297802;
+
+			// aapt resource value: 0x7F09060B
+			public const int AddNewActivity_SurveyCheck_Error = 2131297803;
+
+			// aapt resource value: 0x7F09060C
+			public const int AddNewActivity_TeamMember_Hint = 2131297804;
+
+			// aapt resource value: 0x7F09060D
+			public const int Address = 2131297805;
+
+			// aapt resource value: 0x7F09060E
+			public const int AepQuestionNotAnswered = 2131297806;
+
+			// aapt resource value: 0x7F09060F
+			public const int Aep_General_AepDistributionType = 2131297807;
+
+			// aapt resource value: 0x7F090610
+			public const int AllMandatorySurveysMustBeAnswered = 2131297808;
+
+			// aapt resource value: 0x7F090611
+			public const int AreYouSure = 2131297809;
+
+			// aapt resource value: 0x7F090612
+			public const int AtLeastOneAuditShouldBeAnswered = 2131297810;
+
+			// aapt resource value: 0x7F090613
+			public const int AtLeastOneEquipmentShouldBeFilled = 2131297811;
+
+			// aapt resource value: 0x7F090614
+			public const int AtLeastOnePhotoActivityShouldBeFilled = 2131297812;
+
+			// aapt resource value: 0x7F090615
+			public const int AuditDetailActivity_lblNewSerial = 2131297813;
+
+			// aapt resource value: 0x7F090616
+			public const int AuditDetailActivity_lblRepairingReasons = 2131297814;
+
+			// aapt resource value: 0x7F090617
+			public const int AuditDetailActivity_lblSelectAction = 2131297815;
+
+			// aapt resource value: 0x7F090618
+			public const int AuditDetailActivity_lblSerialSelection = 2131297816;
+
+			// aapt resource value: 0x7F090619
+			public const int AuditDetailActivity_logSerialNumberAlreadyExists = 2131297817;
+
+			// aapt resource value: 0x7F09061A
+			public const int AuditDetailActivity_txtSelectLogo = 2131297818;
+
+			// aapt resource value: 0x7F09061B
+			public const int AuditDetailActivity_txtSelectModel = 2131297819;
+
+			// aapt resource value: 0x7F09061C
+			public const int AuditDetailActivity_txtSelectProblem = 2131297820;
+
+			// aapt resource value: 0x7F09061D
+			public const int AuditDetailActivity_txtSelectSerial = 2131297821;
+
+			// aapt resource value: 0x7F09061E
+			public const int BarcodeRead = 2131297822;
+
+			// aapt resource value: 0x7F09061F
+			public const int COMMON_Confirmation = 2131297823;
+
+			// aapt resource value: 0x7F090620
+			public const int COMMON_DeleteConfirmationQuestion = 2131297824;
+
+			// aapt resource value: 0x7F090621
+			public const int COMMON_EditMaximumCharacters = 2131297825;
+
+			// aapt resource value: 0x7F090622
+			public const int COMMON_SaveUpdateQuestion = 2131297826;
+
+			// aapt resource value: 0x7F090623
+			public const int CalendarDate = 2131297827;
+
+			// aapt resource value: 0x7F090624
+			public const int CashCollectionActivityDataError = 2131297828;
+
+			// aapt resource value: 0x7F090625
+			public const int CashCollectionActivity_CashOrderSaved = 2131297829;
+
+			// aapt resource value: 0x7F090626
+			public const int CashCollectionActivity_Dialog_AskToAllocateSumBetweenInvoices = 2131297830;
+
+			// aapt resource value: 0x7F090627
+			public const int CashCollectionActivity_Dialog_AskToSaveCashOrder = 2131297831;
+
+			// aapt resource value: 0x7F090628
+			public const int CashCollectionActivity_Dialog_DsTitle = 2131297832;
+
+			// aapt resource value: 0x7F090629
+			public const int CashCollectionContract = 2131297833;
+
+			// aapt resource value: 0x7F09062A
+			public const int CashCollectionCustomerListActivity_CashCollectionVisitDay_Item = 2131297834;
+
+			// aapt resource value: 0x7F09062B
+			public const int CashCollectionCustomerListActivity_FilterByType_All = 2131297835;
+
+			// aapt resource value: 0x7F09062C
+			public const int CashCollectionCustomerListActivity_FilterByType_Debtors = 2131297836;
+
+			// aapt resource value: 0x7F09062D
+			public const int CashCollectionCustomerListActivity_FilterByType_DelayedPayment = 2131297837;
+
+			// aapt resource value: 0x7F09062E
+			public const int CashCollectionCustomerListActivity_OrderBy_CustomerName = 2131297838;
+
+			// aapt resource value: 0x7F09062F
+			public const int CashCollectionCustomerListActivity_OrderBy_TotalDebitAscending = 2131297839;
+
+			// aapt resource value: 0x7F090630
+			public const int CashCollectionCustomerListActivity_OrderBy_TotalDebitDescending = 2131297840;
+
+			// aapt resource value: 0x7F090631
+			public const int CashCollectionResult = 2131297841;
+
+			// aapt resource value: 0x7F090632
+			public const int CertificationActivity_AreYouSureYouWantToFinishCertification = 2131297842;
+
+			// aapt resource value: 0x7F090633
+			public const int CertificationActivity_QuestionNotAnswered = 2131297843;
+
+			// aapt resource value: 0x7F090634
+			public const int CertificationResult_FinishQuestion = 2131297844;
+
+			// aapt resource value: 0x7F090635
+			public const int CertificationResult_NotificationTitle = 2131297845;
+
+			// aapt resource value: 0x7F090636
+			public const int CertificationResult_OperationCompleted = 2131297846;
+
+			// aapt resource value: 0x7F090637
+			public const int CertificationResult_OperationFailed = 2131297847;
+
+			// aapt resource value: 0x7F090638
+			public const int CertificationResult_Status_Certified = 2131297848;
+
+			// aapt resource value: 0x7F090639
+			public const int CertificationResult_Status_Not_Certified = 2131297849;
+
+			// aapt resource value: 0x7F09063A
+			public const int ClearDatabaseMessage = 2131297850;
+
+			// aapt resource value: 0x7F09063B
+			public const int Click_to_select_value = 2131297851;
+
+			// aapt resource value: 0x7F09063C
+			public const int Comment = 2131297852;
+
+			// aapt resource value: 0x7F09063D
+			public const int CommentTypeSpinner_DefaultText = 2131297853;
+
+			// aapt resource value: 0x7F09063E
+			public const int Common_ContinueAheadWithTheCurrentVisit_Button = 2131297854;
+
+			// aapt resource value: 0x7F09063F
+			public const int Common_ContinueWithTheSameVisit_Button = 2131297855;
+
+			// aapt resource value: 0x7F090640
+			public const int Common_GPSInformationIsBeingObtained_Message = 2131297856;
+
+			// aapt resource value: 0x7F090641
+			public const int Common_Information = 2131297857;
+
+			// aapt resource value: 0x7F090642
+			public const int Common_LoadingText = 2131297858;
+
+			// aapt resource value: 0x7F090643
+			public const int Common_LocationServicesClosed_Title = 2131297859;
+
+			// aapt resource value: 0x7F090644
+			public const int Common_NonSeasonal = 2131297860;
+
+			// aapt resource value: 0x7F090645
+			public const int Common_Ok = 2131297861;
+
+			// aapt resource value: 0x7F090646
+			public const int Common_Seasonal = 2131297862;
+
+			// aapt resource value: 0x7F090647
+			public const int Common_SetLocationServices_Message = 2131297863;
+
+			// aapt resource value: 0x7F090648
+			public const int Common_StartANewVisit_Button = 2131297864;
+
+			// aapt resource value: 0x7F090649
+			public const int Common_Virtual = 2131297865;
+
+			// aapt resource value: 0x7F09064A
+			public const int Common_VisitCanStillBeOpen_Message = 2131297866;
+
+			// aapt resource value: 0x7F09064B
+			public const int Confirm = 2131297867;
+
+			// aapt resource value: 0x7F09064C
+			public const int ConfirmDeleteTitle = 2131297868;
+
+			// aapt resource value: 0x7F09064D
+			public const int Confirm_Yes_Response = 2131297869;
+
+			// aapt resource value: 0x7F09064E
+			public const int CrSellingPotential_Survey_Title = 2131297870;
+
+			// aapt resource value: 0x7F09064F
+			public const int CustomerActivityFragment_DoYouWantToFinishAndSaveCustomerVisitOnGoingQuestion = 2131297871;
+
+			// aapt resource value: 0x7F090650
+			public const int CustomerActivityFragment_DoYouWantToFinishAndSaveCustomerVisitQuestion = 2131297872;
+
+			// aapt resource value: 0x7F090651
+			public const int CustomerChannelItemDialog_DialogTitle = 2131297873;
+
+			// aapt resource value: 0x7F090652
+			public const int CustomerContacts_UpdateCaption = 2131297874;
+
+			// aapt resource value: 0x7F090653
+			public const int CustomerInfoActivity_DayNotFinishedYou_Message = 2131297875;
+
+			// aapt resource value: 0x7F090654
+			public const int CustomerInfoActivity_VisitAlreadySent_Message = 2131297876;
+
+			// aapt resource value: 0x7F090655
+			public const int CustomerInfoActivity_VisitWaitingToBeSent_Message = 2131297877;
+
+			// aapt resource value: 0x7F090656
+			public const int CustomerInfoActivity_VisitWasSentChangeVisit_Message = 2131297878;
+
+			// aapt resource value: 0x7F090657
+			public const int CustomerInfoActivity_YouAlreadyFinishedTheDay_Message = 2131297879;
+
+			// aapt resource value: 0x7F090658
+			public const int CustomerInventoryActivity_ASMPush_Warning = 2131297880;
+
+			// aapt resource value: 0x7F090659
+			public const int CustomerListActivity_FilterDialog_Title = 2131297881;
+
+			// aapt resource value: 0x7F09065A
+			public const int CustomerLocationActivity_Confirm = 2131297882;
+
+			// aapt resource value: 0x7F09065B
+			public const int CustomerLocationActivity_WithoutChange = 2131297883;
+
+			// aapt resource value: 0x7F09065C
+			public const int CustomerName = 2131297884;
+
+			// aapt resource value: 0x7F09065D
+			public const int CustomerNotVisited = 2131297885;
+
+			// aapt resource value: 0x7F09065E
+			public const int CustomerUpdateRequestDetailActivity_ShowToast_ApproveSuccess = 2131297886;
+
+			// aapt resource value: 0x7F09065F
+			public const int CustomerUpdateRequestDetailActivity_ShowToast_RejectedSuccess = 2131297887;
+
+			// aapt resource value: 0x7F090660
+			public const int CustomerVisitsActivity_FinishDayDescription = 2131297888;
+
+			// aapt resource value: 0x7F090661
+			public const int CustomerVisitsActivity_FinishDayIncompleteDataMessage = 2131297889;
+
+			// aapt resource value: 0x7F090662
+			public const int CustomerVisitsActivity_FinishDayNotification = 2131297890;
+
+			// aapt resource value: 0x7F090663
+			public const int CustomerVisitsActivity_FinishDayPostponedMessage = 2131297891;
+
+			// aapt resource value: 0x7F090664
+			public const int CustomerVisitsActivity_MessageOverdue = 2131297892;
+
+			// aapt resource value: 0x7F090665
+			public const int CustomerVisitsActivity_RoutesTitle = 2131297893;
+
+			// aapt resource value: 0x7F090666
+			public const int CustomerWithoutGpsCoordinates = 2131297894;
+
+			// aapt resource value: 0x7F090667
+			public const int CustomerYHierarchy = 2131297895;
+
+			// aapt resource value: 0x7F090668
+			public const int CustomerYHierarchyItemDialog_DialogTitle = 2131297896;
+
+			// aapt resource value: 0x7F090669
+			public const int Customer_All = 2131297897;
+
+			// aapt resource value: 0x7F09066A
+			public const int DataMessage_ErrorWhenBulkRetrieveMissingPhotoInformation = 2131297898;
+
+			// aapt resource value: 0x7F09066B
+			public const int DataMessage_ErrorWhenBulkRetrievePhotoInformation = 2131297899;
+
+			// aapt resource value: 0x7F09066C
+			public const int DataMessage_ErrorWhenRequestData = 2131297900;
+
+			// aapt resource value: 0x7F09066D
+			public const int DataMessage_ErrorWhenSendData = 2131297901;
+
+			// aapt resource value: 0x7F09066E
+			public const int DataMessage_OldData = 2131297902;
+
+			// aapt resource value: 0x7F09066F
+			public const int DataMessage_PhotoTransferCompleted = 2131297903;
+
+			// aapt resource value: 0x7F090670
+			public const int DataMessage_ShowLastSentResults = 2131297904;
+
+			// aapt resource value: 0x7F090671
+			public const int DataService = 2131297905;
+
+			// aapt resource value: 0x7F090672
+			public const int DatabaseCouldntReplacedMessage = 2131297906;
+
+			// aapt resource value: 0x7F090673
+			public const int DatabaseModelUpgradedMessage = 2131297907;
+
+			// aapt resource value: 0x7F090674
+			public const int DatabaseReplacedMessage = 2131297908;
+
+			// aapt resource value: 0x7F090675
+			public const int DateRangeView_Choose_Date_Title = 2131297909;
+
+			// aapt resource value: 0x7F090676
+			public const int DateRangeView_DateRangeIncorrect = 2131297910;
+
+			// aapt resource value: 0x7F090677
+			public const int DateRangeView_DateRangeIncorrect2 = 2131297911;
+
+			// aapt resource value: 0x7F090678
+			public const int DebitAmount = 2131297912;
+
+			// aapt resource value: 0x7F090679
+			public const int DefaultError = 2131297913;
+
+			// aapt resource value: 0x7F09067A
+			public const int Default_Spinner_TaskType_Msg = 2131297914;
+
+			// aapt resource value: 0x7F09067B
+			public const int Delay = 2131297915;
+
+			// aapt resource value: 0x7F09067C
+			public const int DeleteActivityQuestion = 2131297916;
+
+			// aapt resource value: 0x7F09067D
+			public const int DialogContractCreditExposureDueDays = 2131297917;
+
+			// aapt resource value: 0x7F09067E
+			public const int DialogContractPriceListTypeCreditLimit = 2131297918;
+
+			// aapt resource value: 0x7F09067F
+			public const int DocumentId = 2131297919;
+
+			// aapt resource value: 0x7F090680
+			public const int DocumentNumber = 2131297920;
+
+			// aapt resource value: 0x7F090681
+			public const int DocumentPosted = 2131297921;
+
+			// aapt resource value: 0x7F090682
+			public const int DocumentStatusAll = 2131297922;
+
+			// aapt resource value: 0x7F090683
+			public const int DocumentType_All = 2131297923;
+
+			// aapt resource value: 0x7F090684
+			public const int EmptyReasonAllProductsExistButNotForDirectCustomer = 2131297924;
+
+			// aapt resource value: 0x7F090685
+			public const int EmptyReasonAllProductsExistButNotForIndirectCustomer = 2131297925;
+
+			// aapt resource value: 0x7F090686
+			public const int EmptyReasonAllProductsExistForCustomerButNoDealerCode = 2131297926;
+
+			// aapt resource value: 0x7F090687
+			public const int EmptyReasonAllProductsExistForCustomerButNoPrimaryGtin = 2131297927;
+
+			// aapt resource value: 0x7F090688
+			public const int EmptyReasonForNoMainProductCoverage = 2131297928;
+
+			// aapt resource value: 0x7F090689
+			public const int EmptyReasonForNoProductAtAll = 2131297929;
+
+			// aapt resource value: 0x7F09068A
+			public const int Equipment_Answer_Required = 2131297930;
+
+			// aapt resource value: 0x7F09068B
+			public const int Equipment_Question_Postpone = 2131297931;
+
+			// aapt resource value: 0x7F09068C
+			public const int Equipment_Question_Save = 2131297932;
+
+			// aapt resource value: 0x7F09068D
+			public const int Equipment_Saved_Postponed = 2131297933;
+
+			// aapt resource value: 0x7F09068E
+			public const int Equipment_Saved_Success = 2131297934;
+
+			// aapt resource value: 0x7F09068F
+			public const int EquipmentsOngoing = 2131297935;
+
+			// aapt resource value: 0x7F090690
+			public const int Error = 2131297936;
+
+			// aapt resource value: 0x7F090691
+			public const int ErrorDateLowerThanToday = 2131297937;
+
+			// aapt resource value: 0x7F090692
+			public const int ErrorMessageTitle = 2131297938;
+
+			// aapt resource value: 0x7F090693
+			public const int Error_LocalDatabase = 2131297939;
+
+			// aapt resource value: 0x7F090694
+			public const int Error_Title = 2131297940;
+
+			// aapt resource value: 0x7F090695
+			public const int Error_UnhandledErrorMessage = 2131297941;
+
+			// aapt resource value: 0x7F090696
+			public const int FilterAllCustomers = 2131297942;
+
+			// aapt resource value: 0x7F090697
+			public const int FilterAllSubItem = 2131297943;
+
+			// aapt resource value: 0x7F090698
+			public const int FilterByRepairReasonDefault = 2131297944;
+
+			// aapt resource value: 0x7F090699
+			public const int FilterNoAnySubItem = 2131297945;
+
+			// aapt resource value: 0x7F09069A
+			public const int GENERIC_TITLE_TODAY = 2131297946;
+
+			// aapt resource value: 0x7F09069B
+			public const int GENERIC_YESTERDAY = 2131297947;
+
+			// aapt resource value: 0x7F09069C
+			public const int GeneralMessageError = 2131297948;
+
+			// aapt resource value: 0x7F09069D
+			public const int GenericFilterDialog_DriverTitle = 2131297949;
+
+			// aapt resource value: 0x7F09069E
+			public const int GenericFilter_CAT_EquipamentAnswer = 2131297950;
+
+			// aapt resource value: 0x7F09069F
+			public const int GenericFilter_CAT_ViaAcess = 2131297951;
+
+			// aapt resource value: 0x7F0906A0
+			public const int Generic_AllComboItem = 2131297952;
+
+			// aapt resource value: 0x7F0906A1
+			public const int Generic_ChainAndFormat = 2131297953;
+
+			// aapt resource value: 0x7F0906A2
+			public const int Generic_CloseButton = 2131297954;
+
+			// aapt resource value: 0x7F0906A3
+			public const int Generic_OkButton = 2131297955;
+
+			// aapt resource value: 0x7F0906A4
+			public const int Generic_Success = 2131297956;
+
+			// aapt resource value: 0x7F0906A5
+			public const int Generic_Surveys = 2131297957;
+
+			// aapt resource value: 0x7F0906A6
+			public const int GlobalError = 2131297958;
+
+			// aapt resource value: 0x7F0906A7
+			public const int GlobalMessage_ForceDataSendWarning = 2131297959;
+
+			// aapt resource value: 0x7F0906A8
+			public const int GlobalMessage_Information = 2131297960;
+
+			// aapt resource value: 0x7F0906A9
+			public const int GlobalSpinnerDefaultSelection = 2131297961;
+
+			// aapt resource value: 0x7F0906AA
+			public const int Global_ApprovalStatus = 2131297962;
+
+			// aapt resource value: 0x7F0906AB
+			public const int Global_Customer = 2131297963;
+
+			// aapt resource value: 0x7F0906AC
+			public const int Global_RequestType = 2131297964;
+
+			// aapt resource value: 0x7F0906AD
+			public const int Global_Route = 2131297965;
+
+			// aapt resource value: 0x7F0906AE
+			public const int GpsIsDisabled = 2131297966;
+
+			// aapt resource value: 0x7F0906AF
+			public const int Id = 2131297967;
+
+			// aapt resource value: 0x7F0906B0
+			public const int Ignore = 2131297968;
+
+			// aapt resource value: 0x7F0906B1
+			public const int Information = 2131297969;
+
+			// aapt resource value: 0x7F0906B2
+			public const int InquiryTaskActivity_CheckFillAllAnswers_ErrorMessage = 2131297970;
+
+			// aapt resource value: 0x7F0906B3
+			public const int InquiryTaskActivity_CheckFillAllFotos_ErrorMessage = 2131297971;
+
+			// aapt resource value: 0x7F0906B4
+			public const int InquiryTaskActivtiy_Ongoing_UI_Message = 2131297972;
+
+			// aapt resource value: 0x7F0906B5
+			public const int InquiryTaskActivtiy_Save_UI_Message = 2131297973;
+
+			// aapt resource value: 0x7F0906B6
+			public const int InsertDateTitle = 2131297974;
+
+			// aapt resource value: 0x7F0906B7
+			public const int InvalidOrientation = 2131297975;
+
+			// aapt resource value: 0x7F0906B8
+			public const int InventoryDisplayOpenMessage = 2131297976;
+
+			// aapt resource value: 0x7F0906B9
+			public const int LoadVersionActivity_HttpCancel = 2131297977;
+
+			// aapt resource value: 0x7F0906BA
+			public const int LoadingFinished = 2131297978;
+
+			// aapt resource value: 0x7F0906BB
+			public const int LocalDataRemovedMessage = 2131297979;
+
+			// aapt resource value: 0x7F0906BC
+			public const int LocationToBeDetermined = 2131297980;
+
+			// aapt resource value: 0x7F0906BD
+			public const int LoginActivity_ServiceAuthorization_Error = 2131297981;
+
+			// aapt resource value: 0x7F0906BE
+			public const int LoginErrorMessage = 2131297982;
+
+			// aapt resource value: 0x7F0906BF
+			public const int MainActivity_LeftMenuItemCustomerOperation = 2131297983;
+
+			// aapt resource value: 0x7F0906C0
+			public const int MainActivity_UnfinishedVisitWarning = 2131297984;
+
+			// aapt resource value: 0x7F0906C1
+			public const int MandatoryQuestion = 2131297985;
+
+			// aapt resource value: 0x7F0906C2
+			public const int Marca = 2131297986;
+
+			// aapt resource value: 0x7F0906C3
+			public const int Marker_CustomerLocation_Title = 2131297987;
+
+			// aapt resource value: 0x7F0906C4
+			public const int MemMovementDialog_CustomerSelect_Title = 2131297988;
+
+			// aapt resource value: 0x7F0906C5
+			public const int MemMovementDialog_Delivery_Title = 2131297989;
+
+			// aapt resource value: 0x7F0906C6
+			public const int MemMovementDialog_Error = 2131297990;
+
+			// aapt resource value: 0x7F0906C7
+			public const int MemMovementDialog_PayerSelect_Title = 2131297991;
+
+			// aapt resource value: 0x7F0906C8
+			public const int MemMovementDialog_PickUpDate_Label = 2131297992;
+
+			// aapt resource value: 0x7F0906C9
+			public const int MemMovementDialog_Pickup_Title = 2131297993;
+
+			// aapt resource value: 0x7F0906CA
+			public const int MemNotAvailable = 2131297994;
+
+			// aapt resource value: 0x7F0906CB
+			public const int MemOrderActivity_ActionCanceled = 2131297995;
+
+			// aapt resource value: 0x7F0906CC
+			public const int MemOrderActivity_ContextMenuItemDelete = 2131297996;
+
+			// aapt resource value: 0x7F0906CD
+			public const int MemOrderActivity_ContextMenuItemEdit = 2131297997;
+
+			// aapt resource value: 0x7F0906CE
+			public const int MemOrderActivity_DateCannotBeLessThanTomorrow = 2131297998;
+
+			// aapt resource value: 0x7F0906CF
+			public const int MemOrderActivity_DisplayMembershipTypeAvailableQuantity = 2131297999;
+
+			// aapt resource value: 0x7F0906D0
+			public const int MemOrderActivity_LblDtShipment = 2131298000;
+
+			// aapt resource value: 0x7F0906D1
+			public const int MemOrderActivity_NoItemFound = 2131298001;
+
+			// aapt resource value: 0x7F0906D2
+			public const int MemOrderActivity_cmbBusinessCategoryMandatory = 2131298002;
+
+			// aapt resource value: 0x7F0906D3
+			public const int MemOrderActivity_cmbCategoryMandatory = 2131298003;
+
+			// aapt resource value: 0x7F0906D4
+			public const int MemOrderActivity_cmbPayerMandatory = 2131298004;
+
+			// aapt resource value: 0x7F0906D5
+			public const int MemOrderActivity_cmbPayerSelect = 2131298005;
+
+			// aapt resource value: 0x7F0906D6
+			public const int MemOrderActivity_cmbTypeMandatory = 2131298006;
+
+			// aapt resource value: 0x7F0906D7
+			public const int MemOrderActivity_taskRemoveItem = 2131298007;
+
+			// aapt resource value: 0x7F0906D8
+			public const int MemRepairReason_Label = 2131298008;
+
+			// aapt resource value: 0x7F0906D9
+			public const int MemRequestType_Pickup_DateError = 2131298009;
+
+			// aapt resource value: 0x7F0906DA
+			public const int MenuClearDatabaseConfirmMessage = 2131298010;
+
+			// aapt resource value: 0x7F0906DB
+			public const int Message_Error = 2131298011;
+
+			// aapt resource value: 0x7F0906DC
+			public const int Message_Question = 2131298012;
+
+			// aapt resource value: 0x7F0906DD
+			public const int Message_Warning = 2131298013;
+
+			// aapt resource value: 0x7F0906DE
+			public const int MissingCriteria_Msg = 2131298014;
+
+			// aapt resource value: 0x7F0906DF
+			public const int Model = 2131298015;
+
+			// aapt resource value: 0x7F0906E0
+			public const int Modelo = 2131298016;
+
+			// aapt resource value: 0x7F0906E1
+			public const int MsgDialog_Exception_Title = 2131298017;
+
+			// aapt resource value: 0x7F0906E2
+			public const int MsgDialog_Ok = 2131298018;
+
+			// aapt resource value: 0x7F0906E3
+			public const int MsgDialog_Warning_Title = 2131298019;
+
+			// aapt resource value: 0x7F0906E4
+			public const int MsgSaveRegister = 2131298020;
+
+			// aapt resource value: 0x7F0906E5
+			public const int Negocio_Salir = 2131298021;
+
+			// aapt resource value: 0x7F0906E6
+			public const int NewDatabaseRecreated = 2131298022;
+
+			// aapt resource value: 0x7F0906E7
+			public const int Nil = 2131298023;
+
+			// aapt resource value: 0x7F0906E8
+			public const int No = 2131298024;
+
+			// aapt resource value: 0x7F0906E9
+			public const int OnGoingSurveysExists = 2131298025;
+
+			// aapt resource value: 0x7F0906EA
+			public const int OpenItemContractGroup_GetMaxDaysDelayedDescription = 2131298026;
+
+			// aapt resource value: 0x7F0906EB
+			public const int OpenItemContractGroup_GetMaxDaysDelayedDescription_BeforeDue = 2131298027;
+
+			// aapt resource value: 0x7F0906EC
+			public const int OrderActivity_AlertMessageBlockedForOrder = 2131298028;
+
+			// aapt resource value: 0x7F0906ED
+			public const int OrderActivity_AlertMessageBlockedForOrderFree = 2131298029;
+
+			// aapt resource value: 0x7F0906EE
+			public const int OrderActivity_AlertMessageNoContract = 2131298030;
+
+			// aapt resource value: 0x7F0906EF
+			public const int OrderActivity_AlertMessageNoContractFree = 2131298031;
+
+			// aapt resource value: 0x7F0906F0
+			public const int OrderActivity_ErrorMessageOpenNotUploadedOrderIsClosed = 2131298032;
+
+			// aapt resource value: 0x7F0906F1
+			public const int OrderActivity_MessageAreYouSureYouWantToExitWithoutSaving = 2131298033;
+
+			// aapt resource value: 0x7F0906F2
+			public const int OrderActivity_WarningMessageVirtualRoute = 2131298034;
+
+			// aapt resource value: 0x7F0906F3
+			public const int OrderDetailFragment_Counted = 2131298035;
+
+			// aapt resource value: 0x7F0906F4
+			public const int OrderDetailFragment_LastSold = 2131298036;
+
+			// aapt resource value: 0x7F0906F5
+			public const int OrderDetailFragment_ProposedQuantity = 2131298037;
+
+			// aapt resource value: 0x7F0906F6
+			public const int OrderDetailFragment_QUantity = 2131298038;
+
+			// aapt resource value: 0x7F0906F7
+			public const int OrderDetailFragment_Stock = 2131298039;
+
+			// aapt resource value: 0x7F0906F8
+			public const int OrderInfoSelectAnotherContractMessage = 2131298040;
+
+			// aapt resource value: 0x7F0906F9
+			public const int OrderProductListAdapterProductSortPopUp = 2131298041;
+
+			// aapt resource value: 0x7F0906FA
+			public const int OrderProductListAdapterProductSortingByBarcodeNumerically = 2131298042;
+
+			// aapt resource value: 0x7F0906FB
+			public const int OrderProductListAdapterProductSortingByBarcodeSkuCode = 2131298043;
+
+			// aapt resource value: 0x7F0906FC
+			public const int OrderProductListAdapterProductSortingByLatinNameAlphabetically = 2131298044;
+
+			// aapt resource value: 0x7F0906FD
+			public const int OrderProductListAdapterProductSortingByNameAlphabetically = 2131298045;
+
+			// aapt resource value: 0x7F0906FE
+			public const int OrderProductListAdapterProductSortingByProduceCompanyAlphabetically = 2131298046;
+
+			// aapt resource value: 0x7F0906FF
+			public const int OrderProductListAdapterProductSortingByProduceCompanyCountryAlphabetically = 2131298047;
+
+			// aapt resource value: 0x7F090700
+			public const int OrderProductListAdapterProductSortingBySkuNumerically = 2131298048;
+
+			// aapt resource value: 0x7F090701
+			public const int OrderProductListAdapterProductSortingBySkyCodeBarcode = 2131298049;
+
+			// aapt resource value: 0x7F090702
+			public const int OrderProductList_ProductCount = 2131298050;
+
+			// aapt resource value: 0x7F090703
+			public const int OrderSelectPromotion = 2131298051;
+
+			// aapt resource value: 0x7F090704
+			public const int OrderWithoutPromotion = 2131298052;
+
+			// aapt resource value: 0x7F090705
+			public const int OutstandingAmount = 2131298053;
+
+			// aapt resource value: 0x7F090706
+			public const int PersonActivity_TextMaxLengthError = 2131298054;
+
+			// aapt resource value: 0x7F090707
+			public const int PhotoActivity_NumberOfUploadedPhotos = 2131298055;
+
+			// aapt resource value: 0x7F090708
+			public const int PhotoActivity_SelectPhotoType = 2131298056;
+
+			// aapt resource value: 0x7F090709
+			public const int PhotoDetailActivity_BackConfirm = 2131298057;
+
+			// aapt resource value: 0x7F09070A
+			public const int PhotoReportingPhotoDetailActivity_ErrorMessage = 2131298058;
+
+			// aapt resource value: 0x7F09070B
+			public const int PhotoTimeTypes_After = 2131298059;
+
+			// aapt resource value: 0x7F09070C
+			public const int PhotoTimeTypes_Before = 2131298060;
+
+			// aapt resource value: 0x7F09070D
+			public const int Photo_NoPhotosBeforeError = 2131298061;
+
+			// aapt resource value: 0x7F09070E
+			public const int Photo_NumberOfPhotosRangeAfterError = 2131298062;
+
+			// aapt resource value: 0x7F09070F
+			public const int Photo_NumberOfPhotosRangeBeforeError = 2131298063;
+
+			// aapt resource value: 0x7F090710
+			public const int Photo_Saved = 2131298064;
+
+			// aapt resource value: 0x7F090711
+			public const int Placement = 2131298065;
+
+			// aapt resource value: 0x7F090712
+			public const int PlanActivityFilterDateOfVisiteName = 2131298066;
+
+			// aapt resource value: 0x7F090713
+			public const int PlanogramListActivity_ReportName = 2131298067;
+
+			// aapt resource value: 0x7F090714
+			public const int PlanogramNotConfirmed = 2131298068;
+
+			// aapt resource value: 0x7F090715
+			public const int PlanogramOpen = 2131298069;
+
+			// aapt resource value: 0x7F090716
+			public const int PlanogramPhotoNotFound = 2131298070;
+
+			// aapt resource value: 0x7F090717
+			public const int PleaseSelect = 2131298071;
+
+			// aapt resource value: 0x7F090718
+			public const int Postpone = 2131298072;
+
+			// aapt resource value: 0x7F090719
+			public const int PostponedOrdersActivity_Cancel_All_Orders_Message = 2131298073;
+
+			// aapt resource value: 0x7F09071A
+			public const int PostponedOrdersActivity_Cancel_Order_Message = 2131298074;
+
+			// aapt resource value: 0x7F09071B
+			public const int PostponedOrdersActivity_Date_Label = 2131298075;
+
+			// aapt resource value: 0x7F09071C
+			public const int PostponedOrdersActivity_Order_Label = 2131298076;
+
+			// aapt resource value: 0x7F09071D
+			public const int PostponedOrdersActivity_Save_Order_Message = 2131298077;
+
+			// aapt resource value: 0x7F09071E
+			public const int Problem = 2131298078;
+
+			// aapt resource value: 0x7F09071F
+			public const int PromotionListAdapter_AutomaticPromotionCannotBeUnapplied = 2131298079;
+
+			// aapt resource value: 0x7F090720
+			public const int PromotionListAdapter_AvailableDiscount = 2131298080;
+
+			// aapt resource value: 0x7F090721
+			public const int PromotionListAdapter_AvailablePresent = 2131298081;
+
+			// aapt resource value: 0x7F090722
+			public const int PromotionListAdapter_NotAvailableForUsage = 2131298082;
+
+			// aapt resource value: 0x7F090723
+			public const int PromotionListAdapter_UsedPromotionScore = 2131298083;
+
+			// aapt resource value: 0x7F090724
+			public const int Promotion_All = 2131298084;
+
+			// aapt resource value: 0x7F090725
+			public const int PromptError = 2131298085;
+
+			// aapt resource value: 0x7F090726
+			public const int QuestionAndAnswer_Save = 2131298086;
+
+			// aapt resource value: 0x7F090727
+			public const int Question_AepSurveySave = 2131298087;
+
+			// aapt resource value: 0x7F090728
+			public const int RecordedModel = 2131298088;
+
+			// aapt resource value: 0x7F090729
+			public const int RecordedPlacement = 2131298089;
+
+			// aapt resource value: 0x7F09072A
+			public const int RecordedSerial = 2131298090;
+
+			// aapt resource value: 0x7F09072B
+			public const int RefreshedProducts = 2131298091;
+
+			// aapt resource value: 0x7F09072C
+			public const int ReportBase_ReportNameFilterFormat = 2131298092;
+
+			// aapt resource value: 0x7F09072D
+			public const int ReportBase_ReportNameFormat = 2131298093;
+
+			// aapt resource value: 0x7F09072E
+			public const int Reports_BlankReport_Description = 2131298094;
+
+			// aapt resource value: 0x7F09072F
+			public const int Reports_CashOrderReportTitle = 2131298095;
+
+			// aapt resource value: 0x7F090730
+			public const int Reports_DSRReportDescription = 2131298096;
+
+			// aapt resource value: 0x7F090731
+			public const int Reports_DSRReportTitle = 2131298097;
+
+			// aapt resource value: 0x7F090732
+			public const int Reports_PhotoReportingTitle = 2131298098;
+
+			// aapt resource value: 0x7F090733
+			public const int Reports_PromoReportTitle = 2131298099;
+
+			// aapt resource value: 0x7F090734
+			public const int Reports_Receipt424Title = 2131298100;
+
+			// aapt resource value: 0x7F090735
+			public const int Reports_ReportVdocTitle = 2131298101;
+
+			// aapt resource value: 0x7F090736
+			public const int Reports_RouteKpiDescription = 2131298102;
+
+			// aapt resource value: 0x7F090737
+			public const int Reports_RouteKpiTitle = 2131298103;
+
+			// aapt resource value: 0x7F090738
+			public const int Reports_SalesHistoryReportTitle = 2131298104;
+
+			// aapt resource value: 0x7F090739
+			public const int RequestApprovalStatusses_Approved = 2131298105;
+
+			// aapt resource value: 0x7F09073A
+			public const int RequestApprovalStatusses_Drop = 2131298106;
+
+			// aapt resource value: 0x7F09073B
+			public const int RequestApprovalStatusses_Rejected = 2131298107;
+
+			// aapt resource value: 0x7F09073C
+			public const int RequestApprovalStatusses_Wait = 2131298108;
+
+			// aapt resource value: 0x7F09073D
+			public const int ResponsiblePerson = 2131298109;
+
+			// aapt resource value: 0x7F09073E
+			public const int ResultCode_ContractInvalid = 2131298110;
+
+			// aapt resource value: 0x7F09073F
+			public const int ResultCode_CustomerInvalid = 2131298111;
+
+			// aapt resource value: 0x7F090740
+			public const int ResultCode_OpenItemInvalid = 2131298112;
+
+			// aapt resource value: 0x7F090741
+			public const int ResultWithSummaryByCustomer_SaveException = 2131298113;
+
+			// aapt resource value: 0x7F090742
+			public const int Result_Customer_Activity_Title = 2131298114;
+
+			// aapt resource value: 0x7F090743
+			public const int Result_General_Requirements_Title = 2131298115;
+
+			// aapt resource value: 0x7F090744
+			public const int RootedDeviceErrorMessage = 2131298116;
+
+			// aapt resource value: 0x7F090745
+			public const int RootedDeviceErrorTitle = 2131298117;
+
+			// aapt resource value: 0x7F090746
+			public const int Route_DownloadText = 2131298118;
+
+			// aapt resource value: 0x7F090747
+			public const int SalesHistoryActivity_rb_unit_text_EUR = 2131298119;
+
+			// aapt resource value: 0x7F090748
+			public const int ScheduledCurrentDate_DialogTitle = 2131298120;
+
+			// aapt resource value: 0x7F090749
+			public const int Scheduling_DateTimeMinValidation_Title = 2131298121;
+
+			// aapt resource value: 0x7F09074A
+			public const int Select = 2131298122;
+
+			// aapt resource value: 0x7F09074B
+			public const int SelectCommentError = 2131298123;
+
+			// aapt resource value: 0x7F09074C
+			public const int SelectOption = 2131298124;
+
+			// aapt resource value: 0x7F09074D
+			public const int SelectShipmentDateDialogMessage = 2131298125;
+
+			// aapt resource value: 0x7F09074E
+			public const int Serial = 2131298126;
+
+			// aapt resource value: 0x7F09074F
+			public const int Silent = 2131298127;
+
+			// aapt resource value: 0x7F090750
+			public const int SimpleFeedbackActivity_ClickConfirm_Message = 2131298128;
+
+			// aapt resource value: 0x7F090751
+			public const int SimpleFeedbackActivity_ClickConfirm_Result_Fail = 2131298129;
+
+			// aapt resource value: 0x7F090752
+			public const int SimpleFeedbackActivity_ClickConfirm_Result_Success = 2131298130;
+
+			// aapt resource value: 0x7F090753
+			public const int SimpleFeedbackActivity_ClickConfirm_Title = 2131298131;
+
+			// aapt resource value: 0x7F090754
+			public const int SimpleFeedbackActivity_ClickConfirm_Yes = 2131298132;
+
+			// aapt resource value: 0x7F090755
+			public const int SimpleFeedbackActivity_Email = 2131298133;
+
+			// aapt resource value: 0x7F090756
+			public const int SimpleFeedbackActivity_Phone = 2131298134;
+
+			// aapt resource value: 0x7F090757
+			public const int SimpleFeedbackActivity_PhoneToDial = 2131298135;
+
+			// aapt resource value: 0x7F090758
+			public const int Splash_BusinessCategory = 2131298136;
+
+			// aapt resource value: 0x7F090759
+			public const int Splash_BusinessCategory2 = 2131298137;
+
+			// aapt resource value: 0x7F09075A
+			public const int Splash_Category = 2131298138;
+
+			// aapt resource value: 0x7F09075B
+			public const int Splash_Category7 = 2131298139;
+
+			// aapt resource value: 0x7F09075C
+			public const int StringActivityComment = 2131298140;
+
+			// aapt resource value: 0x7F09075D
+			public const int StringAllAgents = 2131298141;
+
+			// aapt resource value: 0x7F09075E
+			public const int StringAllCustomerList = 2131298142;
+
+			// aapt resource value: 0x7F09075F
+			public const int StringAllCustomerYHierarchy = 2131298143;
+
+			// aapt resource value: 0x7F090760
+			public const int StringAllHierarchy = 2131298144;
+
+			// aapt resource value: 0x7F090761
+			public const int StringChoose = 2131298145;
+
+			// aapt resource value: 0x7F090762
+			public const int Summary_IndividualActivityResult = 2131298146;
+
+			// aapt resource value: 0x7F090763
+			public const int SurveyActivity_PromotionSelectNone = 2131298147;
+
+			// aapt resource value: 0x7F090764
+			public const int SurveyActivity_QuestionEmpty = 2131298148;
+
+			// aapt resource value: 0x7F090765
+			public const int SurveyCustomerActivity_MandatoryQuestionMessage = 2131298149;
+
+			// aapt resource value: 0x7F090766
+			public const int SurveyCustomerActivity_SurveySavedAndOnGoingMessage = 2131298150;
+
+			// aapt resource value: 0x7F090767
+			public const int SurveyCustomerActivity_SurveySavedMessage = 2131298151;
+
+			// aapt resource value: 0x7F090768
+			public const int Survey_AskOnGoing = 2131298152;
+
+			// aapt resource value: 0x7F090769
+			public const int Survey_AskSave = 2131298153;
+
+			// aapt resource value: 0x7F09076A
+			public const int Survey_DiscardChanges = 2131298154;
+
+			// aapt resource value: 0x7F09076B
+			public const int Survey_NullQuestionGroup = 2131298155;
+
+			// aapt resource value: 0x7F09076C
+			public const int Survey_OnGoingSaveSuccessfully = 2131298156;
+
+			// aapt resource value: 0x7F09076D
+			public const int Survey_SaveSuccessfully = 2131298157;
+
+			// aapt resource value: 0x7F09076E
+			public const int SyncActivity_DataGettingCompleted = 2131298158;
+
+			// aapt resource value: 0x7F09076F
+			public const int SyncActivity_Get = 2131298159;
+
+			// aapt resource value: 0x7F090770
+			public const int SyncActivity_GetDataError = 2131298160;
+
+			// aapt resource value: 0x7F090771
+			public const int SyncActivity_GetSyncFilesError = 2131298161;
+
+			// aapt resource value: 0x7F090772
+			public const int SyncActivity_LastTransferDataNotFound = 2131298162;
+
+			// aapt resource value: 0x7F090773
+			public const int SyncActivity_MissingPhotosDownloadCompleted = 2131298163;
+
+			// aapt resource value: 0x7F090774
+			public const int SyncActivity_PhotoTransferedSuccessfullyByOrder = 2131298164;
+
+			// aapt resource value: 0x7F090775
+			public const int SyncActivity_RequestingData = 2131298165;
+
+			// aapt resource value: 0x7F090776
+			public const int SyncActivity_RetrieveRelatedData = 2131298166;
+
+			// aapt resource value: 0x7F090777
+			public const int SyncActivity_Send = 2131298167;
+
+			// aapt resource value: 0x7F090778
+			public const int SyncActivity_SendSyncFilesError = 2131298168;
+
+			// aapt resource value: 0x7F090779
+			public const int SyncActivity_ShowToast_IsTransferProcessing = 2131298169;
+
+			// aapt resource value: 0x7F09077A
+			public const int SyncActivity_SomePhotosNotFoundErrorMessage = 2131298170;
+
+			// aapt resource value: 0x7F09077B
+			public const int SyncActivity_StartGettingData = 2131298171;
+
+			// aapt resource value: 0x7F09077C
+			public const int SyncActivity_StartMissingPhotoTransfer = 2131298172;
+
+			// aapt resource value: 0x7F09077D
+			public const int SyncActivity_StartPhotoTransfer = 2131298173;
+
+			// aapt resource value: 0x7F09077E
+			public const int SyncActivity_StartSendingData = 2131298174;
+
+			// aapt resource value: 0x7F09077F
+			public const int SyncActivity_TransferedPhotoStatusMessage = 2131298175;
+
+			// aapt resource value: 0x7F090780
+			public const int SyncActivity_ValidationError_CannotReceiveDataWhenIsDatabaseContainsUnsentData = 2131298176;
+
+			// aapt resource value: 0x7F090781
+			public const int SyncActivity_ValidationError_CannotReceiveDataWhenIsDatabaseContainsUnsentData_PostponedOrderExist = 2131298177;
+
+			// aapt resource value: 0x7F090782
+			public const int SyncActivity_ValidationError_CannotSendDataWhenIsDatabaseContainsUnsentData = 2131298178;
+
+			// aapt resource value: 0x7F090783
+			public const int SyncActivity_ValidationError_DifferentUserId = 2131298179;
+
+			// aapt resource value: 0x7F090784
+			public const int SyncActivity_ValidationError_IsTransferProcessing = 2131298180;
+
+			// aapt resource value: 0x7F090785
+			public const int SyncActivity_ValidationError_IsVisitOnGoing = 2131298181;
+
+			// aapt resource value: 0x7F090786
+			public const int SyncActivity_ValidationError_VersionUpgradeNeeded = 2131298182;
+
+			// aapt resource value: 0x7F090787
+			public const int TaskApproveActivity_TabCustomer = 2131298183;
+
+			// aapt resource value: 0x7F090788
+			public const int TaskApproveActivity_TabDetail = 2131298184;
+
+			// aapt resource value: 0x7F090789
+			public const int TaskDetailActivity_Notification_delete_task_success = 2131298185;
+
+			// aapt resource value: 0x7F09078A
+			public const int TaskExecuteActivity_TaskCustomerDone = 2131298186;
+
+			// aapt resource value: 0x7F09078B
+			public const int TaskExecuteActivity_TaskPhotoRequired = 2131298187;
+
+			// aapt resource value: 0x7F09078C
+			public const int TaskExecutionStatus_Title = 2131298188;
+
+			// aapt resource value: 0x7F09078D
+			public const int TaskListActivity_FilterDialog_Option_label_customer = 2131298189;
+
+			// aapt resource value: 0x7F09078E
+			public const int TaskListActivity_FilterDialog_Option_label_route = 2131298190;
+
+			// aapt resource value: 0x7F09078F
+			public const int TaskListActivity_FilterDialog_Option_label_task_author = 2131298191;
+
+			// aapt resource value: 0x7F090790
+			public const int TaskListActivity_FilterDialog_Option_label_task_execution_status = 2131298192;
+
+			// aapt resource value: 0x7F090791
+			public const int TaskListActivity_FilterDialog_Option_label_task_type = 2131298193;
+
+			// aapt resource value: 0x7F090792
+			public const int TestDetail_Description = 2131298194;
+
+			// aapt resource value: 0x7F090793
+			public const int Test_Description = 2131298195;
+
+			// aapt resource value: 0x7F090794
+			public const int TimeTo = 2131298196;
+
+			// aapt resource value: 0x7F090795
+			public const int TipoEquipo = 2131298197;
+
+			// aapt resource value: 0x7F090796
+			public const int Title_AddNewTask_ExpDate = 2131298198;
+
+			// aapt resource value: 0x7F090797
+			public const int Title_EditTask = 2131298199;
+
+			// aapt resource value: 0x7F090798
+			public const int Title_FillMandatoryFields = 2131298200;
+
+			// aapt resource value: 0x7F090799
+			public const int Title_Order_By = 2131298201;
+
+			// aapt resource value: 0x7F09079A
+			public const int Title_Reports_Page = 2131298202;
+
+			// aapt resource value: 0x7F09079B
+			public const int TradeEquipmentListActivity_InsertOK = 2131298203;
+
+			// aapt resource value: 0x7F09079C
+			public const int TradeEquipmentListActivity_NoDefaultWarehouse = 2131298204;
+
+			// aapt resource value: 0x7F09079D
+			public const int TradeEquipmentListAdapter_Product = 2131298205;
+
+			// aapt resource value: 0x7F09079E
+			public const int TradeEquipmentOrderActivity_MsgNoTradeEquipment = 2131298206;
+
+			// aapt resource value: 0x7F09079F
+			public const int TradeEquipmentOrderActivity_MsgQuantityMandatory = 2131298207;
+
+			// aapt resource value: 0x7F0907A0
+			public const int TradeEquipmentOrderActivity_MsgRegisterSaved = 2131298208;
+
+			// aapt resource value: 0x7F0907A1
+			public const int TransactionStatus_All = 2131298209;
+
+			// aapt resource value: 0x7F0907A2
+			public const int TransferMessage_ErrorWhenTransferToMobileDevice = 2131298210;
+
+			// aapt resource value: 0x7F0907A3
+			public const int TransferOperationFilterDialog_CustomerNotSelected = 2131298211;
+
+			// aapt resource value: 0x7F0907A4
+			public const int TsmActivityCustomerListActivity_FewSurveys = 2131298212;
+
+			// aapt resource value: 0x7F0907A5
+			public const int TsmActivityCustomerListActivity_NoSurveys = 2131298213;
+
+			// aapt resource value: 0x7F0907A6
+			public const int TsmActivityCustomerListActivity_NoSurveysTitle = 2131298214;
+
+			// aapt resource value: 0x7F0907A7
+			public const int UnfinishedTasksExists = 2131298215;
+
+			// aapt resource value: 0x7F0907A8
+			public const int Unit_All = 2131298216;
+
+			// aapt resource value: 0x7F0907A9
+			public const int Unit_Default = 2131298217;
+
+			// aapt resource value: 0x7F0907AA
+			public const int VDOCGroupDealerName = 2131298218;
+
+			// aapt resource value: 0x7F0907AB
+			public const int VDOCGroupDeviceName = 2131298219;
+
+			// aapt resource value: 0x7F0907AC
+			public const int VISIT_LIST_VISIT_TYPE_TITLE = 2131298220;
+
+			// aapt resource value: 0x7F0907AD
+			public const int VdocActivity_ExitMessage = 2131298221;
+
+			// aapt resource value: 0x7F0907AE
+			public const int VdocAttribute = 2131298222;
+
+			// aapt resource value: 0x7F0907AF
+			public const int VdocBasket = 2131298223;
+
+			// aapt resource value: 0x7F0907B0
+			public const int VdocProducts = 2131298224;
+
+			// aapt resource value: 0x7F0907B1
+			public const int VdocSaveDocumentNotCorrect = 2131298225;
+
+			// aapt resource value: 0x7F0907B2
+			public const int VdocSaveDocumentTypeNotSpecified = 2131298226;
+
+			// aapt resource value: 0x7F0907B3
+			public const int VdocSaveProductsEmpty = 2131298227;
+
+			// aapt resource value: 0x7F0907B4
+			public const int VdocSaveRequiredNotFilled = 2131298228;
+
+			// aapt resource value: 0x7F0907B5
+			public const int VdocToastCanceledt = 2131298229;
+
+			// aapt resource value: 0x7F0907B6
+			public const int VdocToastSaved = 2131298230;
+
+			// aapt resource value: 0x7F0907B7
+			public const int Version = 2131298231;
+
+			// aapt resource value: 0x7F0907B8
+			public const int VersionUpgradeActivity_CheckingVersion = 2131298232;
+
+			// aapt resource value: 0x7F0907B9
+			public const int VersionUpgradeActivity_CurrentVersion = 2131298233;
+
+			// aapt resource value: 0x7F0907BA
+			public const int VersionUpgradeActivity_DownloadingNewVersion = 2131298234;
+
+			// aapt resource value: 0x7F0907BB
+			public const int VersionUpgradeActivity_NewVersionMandatory = 2131298235;
+
+			// aapt resource value: 0x7F0907BC
+			public const int VersionUpgradeActivity_NewVersionOptional = 2131298236;
+
+			// aapt resource value: 0x7F0907BD
+			public const int VersionUpgradeActivity_NoNewVersion = 2131298237;
+
+			// aapt resource value: 0x7F0907BE
+			public const int VersionUpgradeActivity_NoUpdateFile = 2131298238;
+
+			// aapt resource value: 0x7F0907BF
+			public const int VisitFinalized = 2131298239;
+
+			// aapt resource value: 0x7F0907C0
+			public const int VisitType = 2131298240;
+
+			// aapt resource value: 0x7F0907C1
+			public const int WRN_DataAreNotSent = 2131298241;
+
+			// aapt resource value: 0x7F0907C2
+			public const int Warning = 2131298242;
+
+			// aapt resource value: 0x7F0907C3
+			public const int Warning_Image_Description = 2131298243;
+
+			// aapt resource value: 0x7F0907C4
+			public const int WorkWithResult_ActivityFinishedMessage = 2131298244;
+
+			// aapt resource value: 0x7F0907C5
+			public const int WorkWithResult_ActivityFinishedNextActivityCreatedMessage = 2131298245;
+
+			// aapt resource value: 0x7F0907C6
+			public const int WorkWithResult_DevelopmentComment = 2131298246;
+
+			// aapt resource value: 0x7F0907C7
+			public const int WorkWithResult_DevelopmentCommentNotDefinedMessage = 2131298247;
+
+			// aapt resource value: 0x7F0907C8
+			public const int WorkWithResult_NextActivityDate = 2131298248;
+
+			// aapt resource value: 0x7F0907C9
+			public const int WorkWithResult_NextActivityDefinedRemarkMessage = 2131298249;
+
+			// aapt resource value: 0x7F0907CA
+			public const int WorkWithResult_NextActivityNotDefinedRemarkMessage = 2131298250;
+
+			// aapt resource value: 0x7F0907CB
+			public const int WorkWithResult_ValidateClearSelectionDevelopmentDeadLine = 2131298251;
+
+			// aapt resource value: 0x7F0907CC
+			public const int WorkWithResult_ValidateDevelopmentDeadLine = 2131298252;
+
+			// aapt resource value: 0x7F0907CD
+			public const int WorkWithResult_ValidateNextActivityDate = 2131298253;
+
+			// aapt resource value: 0x7F0907CE
+			public const int YapmamaIlkeAciklama = 2131298254;
+
+			// aapt resource value: 0x7F0907CF
+			public const int Yes = 2131298255;
+
+			// aapt resource value: 0x7F0907D0
+			public const int YouHaveToLeave = 2131298256;
+
+			// aapt resource value: 0x7F0907D1
+			public const int YouMustSelectTheReasonWhyNotSalesMade = 2131298257;
+
+			// aapt resource value: 0x7F0907D2
+			public const int YouMustSelectTheVisitType = 2131298258;
+
+			// aapt resource value: 0x7F0907D3
+			public const int alert_dialog_error_title = 2131298259;
+
+			// aapt resource value: 0x7F0907D4
+			public const int alert_dialog_ok = 2131298260;
+
+			// aapt resource value: 0x7F0907D5
+			public const int all_right = 2131298261;
+
+			// aapt resource value: 0x7F0907D6
+			public const int app_reports_pos_transaction_no_customer_calendar = 2131298262;
+
+			// aapt resource value: 0x7F0907D7
+			public const int audit_mem_complete = 2131298263;
+
+			// aapt resource value: 0x7F0907D8
+			public const int audit_mem_photos_error = 2131298264;
+
+			// aapt resource value: 0x7F0907D9
+			public const int businesscategory_header = 2131298265;
+
+			// aapt resource value: 0x7F0907DA
+			public const int caption_divisorRule = 2131298266;
+
+			// aapt resource value: 0x7F0907DB
+			public const int caption_global_information = 2131298267;
+
+			// aapt resource value: 0x7F0907DC
+			public const int caption_global_notification = 2131298268;
+
+			// aapt resource value: 0x7F0907DD
+			public const int caption_take_photo = 2131298269;
+
+			// aapt resource value: 0x7F0907DE
+			public const int category_header = 2131298270;
+
+			// aapt resource value: 0x7F0907DF
+			public const int common_items_points = 2131298271;
+
+			// aapt resource value: 0x7F0907E0
+			public const int common_items_target = 2131298272;
+
+			// aapt resource value: 0x7F0907E1
+			public const int common_other = 2131298273;
+
+			// aapt resource value: 0x7F0907E2
+			public const int common_ungrouped = 2131298274;
+
+			// aapt resource value: 0x7F0907E3
+			public const int confirmMessage_RemoveProduct = 2131298275;
+
+			// aapt resource value: 0x7F0907E4
+			public const int customerInfoFragment_balance = 2131298276;
+
+			// aapt resource value: 0x7F0907E5
+			public const int customer_erp_delete_record_forbidden = 2131298277;
+
+			// aapt resource value: 0x7F0907E6
+			public const int customer_erp_edit_record_forbidden = 2131298278;
+
+			// aapt resource value: 0x7F0907E7
+			public const int decline = 2131298279;
+
+			// aapt resource value: 0x7F0907E8
+			public const int default_question_group_title = 2131298280;
+
+			// aapt resource value: 0x7F0907E9
+			public const int dialog_te_move_choose_customer = 2131298281;
+
+			// aapt resource value: 0x7F0907EA
+			public const int dialog_te_move_choose_payer = 2131298282;
+
+			// aapt resource value: 0x7F0907EB
+			public const int dialog_te_move_customer_no_elems_notifcation = 2131298283;
+
+			// aapt resource value: 0x7F0907EC
+			public const int dialog_te_move_customer_payer_toast = 2131298284;
+
+			// aapt resource value: 0x7F0907ED
+			public const int dialog_title_shipment_date = 2131298285;
+
+			// aapt resource value: 0x7F0907EE
+			public const int eOrderCalculateRecommendationSuccessNotification = 2131298286;
+
+			// aapt resource value: 0x7F0907EF
+			public const int eOrderCopyConfirmNotification = 2131298287;
+
+			// aapt resource value: 0x7F0907F0
+			public const int eOrderCreditLimitExceeded = 2131298288;
+
+			// aapt resource value: 0x7F0907F1
+			public const int eOrderSelectMandatoryContract = 2131298289;
+
+			// aapt resource value: 0x7F0907F2
+			public const int eOrderSelectMandatoryPaymentType = 2131298290;
+
+			// aapt resource value: 0x7F0907F3
+			public const int eOrderShipmentDtLTToday = 2131298291;
+
+			// aapt resource value: 0x7F0907F4
+			public const int eOrderTakingCashCustomerLimitExceeded = 2131298292;
+
+			// aapt resource value: 0x7F0907F5
+			public const int eOrderTakingNoProductEntered = 2131298293;
+
+			// aapt resource value: 0x7F0907F6
+			public const int eOrderTaking_ActiveDuplicatePromotion = 2131298294;
+
+			// aapt resource value: 0x7F0907F7
+			public const int eOrderTaking_ComplustoryPromotion = 2131298295;
+
+			// aapt resource value: 0x7F0907F8
+			public const int err_ReportBase_FilterNotSet = 2131298296;
+
+			// aapt resource value: 0x7F0907F9
+			public const int err_ReportBase_HasFilterNotSet = 2131298297;
+
+			// aapt resource value: 0x7F0907FA
+			public const int err_ReportData_FooterSetNonNumeric = 2131298298;
+
+			// aapt resource value: 0x7F0907FB
+			public const int error = 2131298299;
+
+			// aapt resource value: 0x7F0907FC
+			public const int errorMessageMissingFilterItems = 2131298300;
+
+			// aapt resource value: 0x7F0907FD
+			public const int global_cmbBusiness_select = 2131298301;
+
+			// aapt resource value: 0x7F0907FE
+			public const int global_cmbCategory_select = 2131298302;
+
+			// aapt resource value: 0x7F0907FF
+			public const int global_cmbType_select = 2131298303;
+
+			// aapt resource value: 0x7F090800
+			public const int global_confirmation_areYouSureYouWantTakeBackActionBecauseDataWillBeLost = 2131298304;
+
+			// aapt resource value: 0x7F090801
+			public const int global_title_confirmation = 2131298305;
+
+			// aapt resource value: 0x7F090802
+			public const int global_title_error = 2131298306;
+
+			// aapt resource value: 0x7F090803
+			public const int global_title_information = 2131298307;
+
+			// aapt resource value: 0x7F090804
+			public const int global_title_options = 2131298308;
+
+			// aapt resource value: 0x7F090805
+			public const int iCBSavedOrderNotSaved = 2131298309;
+
+			// aapt resource value: 0x7F090806
+			public const int iCBSavedOrderSaved = 2131298310;
+
+			// aapt resource value: 0x7F090807
+			public const int iOrderSavePostponedSuccess = 2131298311;
+
+			// aapt resource value: 0x7F090808
+			public const int iOrderSavedCBNotSaved = 2131298312;
+
+			// aapt resource value: 0x7F090809
+			public const int information = 2131298313;
+
+			// aapt resource value: 0x7F09080A
+			public const int lblAprobadas = 2131298314;
+
+			// aapt resource value: 0x7F09080B
+			public const int lblDevueltas = 2131298315;
+
+			// aapt resource value: 0x7F09080C
+			public const int lblEnAprobaciones = 2131298316;
+
+			// aapt resource value: 0x7F09080D
+			public const int lblPendientes = 2131298317;
+
+			// aapt resource value: 0x7F09080E
+			public const int menu_main_item = 2131298318;
+
+			// aapt resource value: 0x7F09080F
+			public const int message_msg016 = 2131298319;
+
+			// aapt resource value: 0x7F090810
+			public const int message_msg017 = 2131298320;
+
+			// aapt resource value: 0x7F090811
+			public const int message_msg018 = 2131298321;
+
+			// aapt resource value: 0x7F090812
+			public const int moved = 2131298322;
+
+			// aapt resource value: 0x7F090813
+			public const int msgErrorOnSavingRecord = 2131298323;
+
+			// aapt resource value: 0x7F090814
+			public const int msgPendienteAprobacionCambioDePrecio = 2131298324;
+
+			// aapt resource value: 0x7F090815
+			public const int msgPendienteAprobacionDeAuditoria = 2131298325;
+
+			// aapt resource value: 0x7F090816
+			public const int msgPendienteAprobacionSolicitudProducto = 2131298326;
+
+			// aapt resource value: 0x7F090817
+			public const int msgPendienteAprobacionTareaOperativa = 2131298327;
+
+			// aapt resource value: 0x7F090818
+			public const int msgStockCountingSave = 2131298328;
+
+			// aapt resource value: 0x7F090819
+			public const int msg_ReportErrorGenericText = 2131298329;
+
+			// aapt resource value: 0x7F09081A
+			public const int new_device = 2131298330;
+
+			// aapt resource value: 0x7F09081B
+			public const int new_result_audit_erorr_MEM_AuditDel = 2131298331;
+
+			// aapt resource value: 0x7F09081C
+			public const int new_result_audit_erorr_MEM_AuditDig = 2131298332;
+
+			// aapt resource value: 0x7F09081D
+			public const int new_result_audit_erorr_MEM_AuditLost = 2131298333;
+
+			// aapt resource value: 0x7F09081E
+			public const int new_result_audit_erorr_MEM_AuditMove = 2131298334;
+
+			// aapt resource value: 0x7F09081F
+			public const int new_result_audit_erorr_MEM_AuditSelfM = 2131298335;
+
+			// aapt resource value: 0x7F090820
+			public const int picker_mov_dialog_surrounding_A = 2131298336;
+
+			// aapt resource value: 0x7F090821
+			public const int points = 2131298337;
+
+			// aapt resource value: 0x7F090822
+			public const int quaneVio_Adapters_EquipmentListAdapter_Prompt = 2131298338;
+
+			// aapt resource value: 0x7F090823
+			public const int question_accept_equip = 2131298339;
+
+			// aapt resource value: 0x7F090824
+			public const int question_barcode_added = 2131298340;
+
+			// aapt resource value: 0x7F090825
+			public const int question_barcode_added_in_pass = 2131298341;
+
+			// aapt resource value: 0x7F090826
+			public const int question_barcode_incorrect = 2131298342;
+
+			// aapt resource value: 0x7F090827
+			public const int question_cancel_action = 2131298343;
+
+			// aapt resource value: 0x7F090828
+			public const int question_cancel_audit = 2131298344;
+
+			// aapt resource value: 0x7F090829
+			public const int question_count = 2131298345;
+
+			// aapt resource value: 0x7F09082A
+			public const int question_delete_selected_item = 2131298346;
+
+			// aapt resource value: 0x7F09082B
+			public const int question_equipment_moved = 2131298347;
+
+			// aapt resource value: 0x7F09082C
+			public const int question_save_empty_audit = 2131298348;
+
+			// aapt resource value: 0x7F09082D
+			public const int rGroupCodeSelectShort = 2131298349;
+
+			// aapt resource value: 0x7F09082E
+			public const int rOrderCalculateRecommendationSuccessNotification = 2131298350;
+
+			// aapt resource value: 0x7F09082F
+			public const int rOrderCopyConfirmNotification = 2131298351;
+
+			// aapt resource value: 0x7F090830
+			public const int recycle_point = 2131298352;
+
+			// aapt resource value: 0x7F090831
+			public const int recycle_without_group = 2131298353;
+
+			// aapt resource value: 0x7F090832
+			public const int row_item_cancel = 2131298354;
+
+			// aapt resource value: 0x7F090833
+			public const int scanned = 2131298355;
+
+			// aapt resource value: 0x7F090834
+			public const int strAlphanumericA1 = 2131298356;
+
+			// aapt resource value: 0x7F090835
+			public const int strAlphanumericA2 = 2131298357;
+
+			// aapt resource value: 0x7F090836
+			public const int strBaseAssortment = 2131298358;
+
+			// aapt resource value: 0x7F090837
+			public const int strBaseAssortmentBl = 2131298359;
+
+			// aapt resource value: 0x7F090838
+			public const int strBaseAssortmentNb = 2131298360;
+
+			// aapt resource value: 0x7F090839
+			public const int strConfirmDelete1 = 2131298361;
+
+			// aapt resource value: 0x7F09083A
+			public const int strConfirmRecommendation = 2131298362;
+
+			// aapt resource value: 0x7F09083B
+			public const int strNotifyYouCanChangeMainPromoNotTheBonus = 2131298363;
+
+			// aapt resource value: 0x7F09083C
+			public const int strOrderedProductInFirstPosition = 2131298364;
+
+			// aapt resource value: 0x7F09083D
+			public const int strRefreshingStock = 2131298365;
+
+			// aapt resource value: 0x7F09083E
+			public const int strRequirementByBalance = 2131298366;
+
+			// aapt resource value: 0x7F09083F
+			public const int strRequirementByBalanceRb = 2131298367;
+
+			// aapt resource value: 0x7F090840
+			public const int strRequirementByDistribution = 2131298368;
+
+			// aapt resource value: 0x7F090841
+			public const int strRequirementByDistributionRd = 2131298369;
+
+			// aapt resource value: 0x7F090842
+			public const int strSelectRecommendationType = 2131298370;
+
+			// aapt resource value: 0x7F090843
+			public const int strSelectedProductHaveNoPriceInThisContarct = 2131298371;
+
+			// aapt resource value: 0x7F090844
+			public const int strSortProductListingBy = 2131298372;
+
+			// aapt resource value: 0x7F090845
+			public const int strStockLevelInFirstPosition = 2131298373;
+
+			// aapt resource value: 0x7F090846
+			public const int strStockUp = 2131298374;
+
+			// aapt resource value: 0x7F090847
+			public const int strVisible = 2131298375;
+
+			// aapt resource value: 0x7F090848
+			public const int strVisibleBl = 2131298376;
+
+			// aapt resource value: 0x7F090849
+			public const int strVisibleNb = 2131298377;
+
+			// aapt resource value: 0x7F09084A
+			public const int tConfirm = 2131298378;
+
+			// aapt resource value: 0x7F09084B
+			public const int tInfo = 2131298379;
+
+			// aapt resource value: 0x7F09084C
+			public const int tNotification = 2131298380;
+
+			// aapt resource value: 0x7F09084D
+			public const int tOrderCancelConfirmQuestion = 2131298381;
+
+			// aapt resource value: 0x7F09084E
+			public const int tOrderCancelSuccessNotification = 2131298382;
+
+			// aapt resource value: 0x7F09084F
+			public const int tOrderTypeOrderTaking = 2131298383;
+
+			// aapt resource value: 0x7F090850
+			public const int tOrderTypeSelectActivityOrderBasket = 2131298384;
+
+			// aapt resource value: 0x7F090851
+			public const int tOrderTypeSelectActivityOrderInformation = 2131298385;
+
+			// aapt resource value: 0x7F090852
+			public const int tOrderTypeSelectActivityOrderPromotions = 2131298386;
+
+			// aapt resource value: 0x7F090853
+			public const int tWarning = 2131298387;
+
+			// aapt resource value: 0x7F090854
+			public const int tapToSelect = 2131298388;
+
+			// aapt resource value: 0x7F090855
+			public const int target_ = 2131298389;
+
+			// aapt resource value: 0x7F090856
+			public const int text_non_aep_planogram = 2131298390;
+
+			// aapt resource value: 0x7F090857
+			public const int text_planogram = 2131298391;
+
+			// aapt resource value: 0x7F090858
+			public const int text_question_max_min_valid_within_range_max_value_error_message = 2131298392;
+
+			// aapt resource value: 0x7F090859
+			public const int text_question_max_min_valid_within_range_min_value_error_message = 2131298393;
+
+			// aapt resource value: 0x7F09085A
+			public const int title_audit_mem_saved = 2131298394;
+
+			// aapt resource value: 0x7F09085B
+			public const int title_confirmation_status_confirmed = 2131298395;
+
+			// aapt resource value: 0x7F09085C
+			public const int title_confirmation_status_pending = 2131298396;
+
+			// aapt resource value: 0x7F09085D
+			public const int title_confirmation_status_revert = 2131298397;
+
+			// aapt resource value: 0x7F09085E
+			public const int title_confirmation_status_waiting = 2131298398;
+
+			// aapt resource value: 0x7F09085F
+			public const int title_read_only = 2131298399;
+
+			// aapt resource value: 0x7F090860
+			public const int toastCannotDeterminePromotionFreeOption = 2131298400;
+
+			// aapt resource value: 0x7F090861
+			public const int toastEnterValidProductQuantity = 2131298401;
+
+			// aapt resource value: 0x7F090862
+			public const int toastInvalidQuantityPromotionLimit = 2131298402;
+
+			// aapt resource value: 0x7F090863
+			public const int toastProductNotInList = 2131298403;
+
+			// aapt resource value: 0x7F090864
+			public const int toastProductNotSelectedForPromotion = 2131298404;
+
+			// aapt resource value: 0x7F090865
+			public const int toastPromotionRemoved = 2131298405;
+
+			// aapt resource value: 0x7F090866
+			public const int trade_equipment_have_no_stock = 2131298406;
+
+			// aapt resource value: 0x7F090867
+			public const int trade_equipment_order_more = 2131298407;
+
+			// aapt resource value: 0x7F090868
+			public const int trade_equipment_order_position = 2131298408;
+
+			// aapt resource value: 0x7F090869
+			public const int trade_equipment_order_product = 2131298409;
+
+			// aapt resource value: 0x7F09086A
+			public const int trade_equipment_order_stock = 2131298410;
+
+			// aapt resource value: 0x7F09086B
+			public const int tradeequipment_return_number_check = 2131298411;
+
+			// aapt resource value: 0x7F09086C
+			public const int tradeequipment_return_number_empty = 2131298412;
+
+			// aapt resource value: 0x7F09086D
+			public const int txt_brand = 2131298413;
+
+			// aapt resource value: 0x7F09086E
+			public const int txt_business_category = 2131298414;
+
+			// aapt resource value: 0x7F09086F
+			public const int txt_size = 2131298415;
+
+			// aapt resource value: 0x7F090870
+			public const int txtvalidation_incorrect_barcode = 2131298416;
+
+			// aapt resource value: 0x7F090871
+			public const int type_header = 2131298417;
+
+			// aapt resource value: 0x7F090872
+			public const int value_cannot_be_less_than = 2131298418;
+
+			// aapt resource value: 0x7F090873
+			public const int value_cannot_be_more_than = 2131298419;
+
+			// aapt resource value: 0x7F090874
+			public const int warning = 2131298420;
+
+			// aapt resource value: 0x7F090875
+			public const int wordWantedDiscountPromotionWarningCannotFullyApplied = 2131298421;
+
+			// aapt resource value: 0x7F090876
+			public const int wordWantedFreeProductPromotionWarningCannotFullyApplied = 2131298422;
+
+			// aapt resource value: 0x7F090877
+			public const int wrong_symbols_count = 2131298423;
+
+			// aapt resource value: 0x7F090878
+			public const int AppDefaultFailMessage = 2131298424;
+
+			// aapt resource value: 0x7F090879
+			public const int AppNoQuestionGroup = 2131298425;
+
+			// aapt resource value: 0x7F09087A
+			public const int TsmActivityCustomerListActivity_CurrentActivityDateProgram = 2131298426;
+
+			// aapt resource value: 0x7F09087B
+			public const int WorkWithSurveyActivity_ConfirmationSaveSurveyFinishedMessage = 2131298427;
+
+			// aapt resource value: 0x7F09087C
+			public const int WorkWithSurveyActivity_ConfirmationSaveSurveyOngoingMessage = 2131298428;
+
+			// aapt resource value: 0x7F09087D
+			public const int WorkWithSurveyActivity_MandatoryQuestionMessage = 2131298429;
+
+			// aapt resource value: 0x7F09087E
+			public const int WorkWithSurveyActivity_PointsShortName = 2131298430;
+
+			// aapt resource value: 0x7F09087F
+			public const int WorkWithSurveyActivity_SurveySavedSuccessfullyMessage = 2131298431;
+
+			// aapt resource value: 0x7F090880
+			public const int WorkWithSurveyActivity_SurveySavedSuccessfullyOngoingMessage = 2131298432;
 		}
 	}
 }

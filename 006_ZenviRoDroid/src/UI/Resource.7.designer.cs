@@ -27,6 +27,24 @@ namespace ZenviRo.Droid
 			public static int[] BottomSheetBehavior_Layout;
 			public static int[] ButtonBarLayout;
 			public static int[] Calendar;
+			
+			// aapt resource value: 0
+			public const int Calendar_calendarMode = 0;
+			
+			// aapt resource value: 1
+			public const int Calendar_dayFormat = 1;
+			
+			// aapt resource value: 2
+			public const int Calendar_monthFormat = 2;
+			
+			// aapt resource value: 3
+			public const int Calendar_weekFormat = 3;
+			
+			// aapt resource value: 0
+			public const int DateRangeView_title = 0;
+			
+			// aapt resource value: 0
+			public const int ProductFilterView_AttrShowOnlyExisting = 0;
 			public static int[] CollapsingToolbarLayout;
 			public static int[] CollapsingToolbarLayout_Layout;
 			public static int[] ColorStateListItem;

@@ -2,6 +2,72 @@ namespace ZenviRo.Droid {
     
     
     public partial class Resource {
+
+		public partial class Mipmap {
+
+			// aapt resource value: 0x7F0D0000
+			public const int certified = 2131558400;
+
+			// aapt resource value: 0x7F0D0001
+			public const int ic_launcher = 2131558401;
+
+			// aapt resource value: 0x7F0D0002
+			public const int ic_list_toolbar = 2131558402;
+
+			// aapt resource value: 0x7F0D0003
+			public const int ic_visit = 2131558403;
+
+			// aapt resource value: 0x7F0D0004
+			public const int icon = 2131558404;
+
+			// aapt resource value: 0x7F0D0005
+			public const int iconwarning = 2131558405;
+
+			// aapt resource value: 0x7F0D0006
+			public const int toolbar_sms_icon = 2131558406;
+		}
+
+		public partial class Array {
+
+			// aapt resource value: 0x7F0F0000
+			public const int CustomerVisitsActivity_DaysInWeekList = 2131689472;
+
+			// aapt resource value: 0x7F0F0001
+			public const int Days = 2131689473;
+
+			// aapt resource value: 0x7F0F0002
+			public const int TaskCustomerStatusColors = 2131689474;
+
+			// aapt resource value: 0x7F0F0003
+			public const int task_execution_status_colors = 2131689475;
+
+			// aapt resource value: 0x7F0F0004
+			public const int task_status_colors = 2131689476;
+		}
+
+		public partial class Animation {
+
+			// aapt resource value: 0x7F040000
+			public const int btnBackAnimation = 2130968576;
+
+			// aapt resource value: 0x7F040001
+			public const int pull_left_from_right = 2130968577;
+
+			// aapt resource value: 0x7F040002
+			public const int push_left_from_right = 2130968578;
+
+			// aapt resource value: 0x7F040003
+			public const int slide_down_in = 2130968579;
+
+			// aapt resource value: 0x7F040004
+			public const int slide_down_out = 2130968580;
+
+			// aapt resource value: 0x7F040005
+			public const int slide_up_in = 2130968581;
+
+			// aapt resource value: 0x7F040006
+			public const int slide_up_out = 2130968582;
+		}
         
         public class Dimension {
             
@@ -333,6 +399,39 @@ namespace ZenviRo.Droid {
             
             private Dimension() {
             }
+
+            // aapt resource value: 0x7F0B00A1
+            public const int ItemContainerSpace = 2131427489;
+
+            // aapt resource value: 0x7F0B00A2
+            public const int RecyclerView_ItemDecorationSpace_LargeItem = 2131427490;
+
+            // aapt resource value: 0x7F0B00A3
+            public const int ctvCustomerActivityBottomIcon_diameter = 2131427491;
+
+            // aapt resource value: 0x7F0B00A4
+            public const int ctvCustomerActivityBottomIcon_textSize = 2131427492;
+
+            // aapt resource value: 0x7F0B00A5
+            public const int dashboard_spacing = 2131427493;
+
+            // aapt resource value: 0x7F0B00A6
+            public const int default_status_bar_height = 2131427494;
+
+            // aapt resource value: 0x7F0B00A7
+            public const int global_padding_medium = 2131427495;
+
+            // aapt resource value: 0x7F0B00A8
+            public const int main_item_size_room = 2131427496;
+
+            // aapt resource value: 0x7F0B00A9
+            public const int margin_value_small = 2131427497;
+
+            // aapt resource value: 0x7F0B00AA
+            public const int postponed_order_buttons_width = 2131427498;
+
+            // aapt resource value: 0x7F0B00AB
+            public const int task_detail_execution_status_drawable_radius = 2131427499;
         }
         
         public class Color {
@@ -795,6 +894,285 @@ namespace ZenviRo.Droid {
             
             private Color() {
             }
+
+            // aapt resource value: 0x7F0800E2
+            public const int ActivityBackground = 2131230946;
+
+            // aapt resource value: 0x7F0800E3
+            public const int Brand_AepColor = 2131230947;
+
+            // aapt resource value: 0x7F0800E4
+            public const int ColorPrimaryRed = 2131230948;
+
+            // aapt resource value: 0x7F0800E5
+            public const int DarkBlue = 2131230949;
+
+            // aapt resource value: 0x7F0800E6
+            public const int DarkGrid = 2131230950;
+
+            // aapt resource value: 0x7F0800E7
+            public const int DelayRedColor = 2131230951;
+
+            // aapt resource value: 0x7F0800E8
+            public const int GreenToolbar = 2131230952;
+
+            // aapt resource value: 0x7F0800E9
+            public const int LightGrid = 2131230953;
+
+            // aapt resource value: 0x7F0800EA
+            public const int Maroon = 2131230954;
+
+            // aapt resource value: 0x7F0800EB
+            public const int Orange = 2131230955;
+
+            // aapt resource value: 0x7F0800EC
+            public const int PhotoreportingToolbar = 2131230956;
+
+            // aapt resource value: 0x7F0800ED
+            public const int RadioButton = 2131230957;
+
+            // aapt resource value: 0x7F0800EE
+            public const int Teal500 = 2131230958;
+
+            // aapt resource value: 0x7F0800EF
+            public const int ToolbarBackgroundRed = 2131230959;
+
+            // aapt resource value: 0x7F0800F0
+            public const int ToolbarWhiteColor = 2131230960;
+
+            // aapt resource value: 0x7F0800F1
+            public const int TradeEquipmentToolbarBackground = 2131230961;
+
+            // aapt resource value: 0x7F0800F2
+            public const int Yellow = 2131230962;
+
+            // aapt resource value: 0x7F0800F3
+            public const int acc_main = 2131230963;
+
+            // aapt resource value: 0x7F0800F4
+            public const int actionSheet_buttonTextColor = 2131230964;
+
+            // aapt resource value: 0x7F0800F5
+            public const int activity_title_background = 2131230965;
+
+            // aapt resource value: 0x7F0800F6
+            public const int amber = 2131230966;
+
+            // aapt resource value: 0x7F0800F7
+            public const int appWhiteColor = 2131230967;
+
+            // aapt resource value: 0x7F0800F8
+            public const int audit = 2131230968;
+
+            // aapt resource value: 0x7F0800F9
+            public const int background_did_tsm_activity = 2131230969;
+
+            // aapt resource value: 0x7F0800FA
+            public const int background_scheduled = 2131230970;
+
+            // aapt resource value: 0x7F0800FB
+            public const int blue = 2131230971;
+
+            // aapt resource value: 0x7F0800FC
+            public const int blue_light = 2131230972;
+
+            // aapt resource value: 0x7F0800FD
+            public const int brown = 2131230973;
+
+            // aapt resource value: 0x7F0800FE
+            public const int c602 = 2131230974;
+
+            // aapt resource value: 0x7F0800FF
+            public const int colorAccentDark = 2131230975;
+
+            // aapt resource value: 0x7F080100
+            public const int colorAccentGreen = 2131230976;
+
+            // aapt resource value: 0x7F080101
+            public const int colorAccentRed = 2131230977;
+
+            // aapt resource value: 0x7F080102
+            public const int colorAppToolbar = 2131230978;
+
+            // aapt resource value: 0x7F080103
+            public const int colorBlueDark = 2131230979;
+
+            // aapt resource value: 0x7F080104
+            public const int colorCyrivexMovmentVisitTitle = 2131230980;
+
+            // aapt resource value: 0x7F080105
+            public const int colorDarkPrimary = 2131230981;
+
+            // aapt resource value: 0x7F080106
+            public const int colorPrimary = 2131230982;
+
+            // aapt resource value: 0x7F080107
+            public const int colorPrimaryDark = 2131230983;
+
+            // aapt resource value: 0x7F080108
+            public const int colorPrimaryHalfTransparent = 2131230984;
+
+            // aapt resource value: 0x7F080109
+            public const int color_back_confirm = 2131230985;
+
+            // aapt resource value: 0x7F08010A
+            public const int color_visit = 2131230986;
+
+            // aapt resource value: 0x7F08010B
+            public const int custom_action_bar_color_white = 2131230987;
+
+            // aapt resource value: 0x7F08010C
+            public const int custom_red = 2131230988;
+
+            // aapt resource value: 0x7F08010D
+            public const int cyan = 2131230989;
+
+            // aapt resource value: 0x7F08010E
+            public const int dark_yellow = 2131230990;
+
+            // aapt resource value: 0x7F08010F
+            public const int darkgray = 2131230991;
+
+            // aapt resource value: 0x7F080110
+            public const int darkgreen = 2131230992;
+
+            // aapt resource value: 0x7F080111
+            public const int dataaccess_rule_delegated = 2131230993;
+
+            // aapt resource value: 0x7F080112
+            public const int dataaccess_rule_mine = 2131230994;
+
+            // aapt resource value: 0x7F080113
+            public const int date_dark = 2131230995;
+
+            // aapt resource value: 0x7F080114
+            public const int date_light = 2131230996;
+
+            // aapt resource value: 0x7F080115
+            public const int deep_purple = 2131230997;
+
+            // aapt resource value: 0x7F080116
+            public const int defaultColor = 2131230998;
+
+            // aapt resource value: 0x7F080117
+            public const int ghostwhite = 2131230999;
+
+            // aapt resource value: 0x7F080118
+            public const int gold = 2131231000;
+
+            // aapt resource value: 0x7F080119
+            public const int gradient_gray = 2131231001;
+
+            // aapt resource value: 0x7F08011A
+            public const int gradient_white = 2131231002;
+
+            // aapt resource value: 0x7F08011B
+            public const int gray = 2131231003;
+
+            // aapt resource value: 0x7F08011C
+            public const int green_dark = 2131231004;
+
+            // aapt resource value: 0x7F08011D
+            public const int green_light = 2131231005;
+
+            // aapt resource value: 0x7F08011E
+            public const int grey_750 = 2131231006;
+
+            // aapt resource value: 0x7F08011F
+            public const int indigo = 2131231007;
+
+            // aapt resource value: 0x7F080120
+            public const int item_text = 2131231008;
+
+            // aapt resource value: 0x7F080121
+            public const int lightgreen = 2131231009;
+
+            // aapt resource value: 0x7F080122
+            public const int lime = 2131231010;
+
+            // aapt resource value: 0x7F080123
+            public const int markerVisited = 2131231011;
+
+            // aapt resource value: 0x7F080124
+            public const int markerVisitedNoOrder = 2131231012;
+
+            // aapt resource value: 0x7F080125
+            public const int marker_default_2 = 2131231013;
+
+            // aapt resource value: 0x7F080126
+            public const int marker_default_3 = 2131231014;
+
+            // aapt resource value: 0x7F080127
+            public const int marker_default_4 = 2131231015;
+
+            // aapt resource value: 0x7F080128
+            public const int primary = 2131231016;
+
+            // aapt resource value: 0x7F080129
+            public const int primaryColor1 = 2131231017;
+
+            // aapt resource value: 0x7F08012A
+            public const int primary_color_layer = 2131231018;
+
+            // aapt resource value: 0x7F08012B
+            public const int rFioBlue = 2131231019;
+
+            // aapt resource value: 0x7F08012C
+            public const int redBackground = 2131231020;
+
+            // aapt resource value: 0x7F08012D
+            public const int report_header = 2131231021;
+
+            // aapt resource value: 0x7F08012E
+            public const int report_header_lighter = 2131231022;
+
+            // aapt resource value: 0x7F08012F
+            public const int report_item_darker = 2131231023;
+
+            // aapt resource value: 0x7F080130
+            public const int report_item_lighter = 2131231024;
+
+            // aapt resource value: 0x7F080131
+            public const int style_gray = 2131231025;
+
+            // aapt resource value: 0x7F080132
+            public const int taskToolbarColor = 2131231026;
+
+            // aapt resource value: 0x7F080133
+            public const int teal = 2131231027;
+
+            // aapt resource value: 0x7F080134
+            public const int teal500 = 2131231028;
+
+            // aapt resource value: 0x7F080135
+            public const int telrevioPrimary = 2131231029;
+
+            // aapt resource value: 0x7F080136
+            public const int textColorDark = 2131231030;
+
+            // aapt resource value: 0x7F080137
+            public const int textColorLight = 2131231031;
+
+            // aapt resource value: 0x7F080138
+            public const int theme_generic_notification_warning_color = 2131231032;
+
+            // aapt resource value: 0x7F080139
+            public const int theme_mem_ui_color = 2131231033;
+
+            // aapt resource value: 0x7F08013A
+            public const int toolbar_TradeActivity = 2131231034;
+
+            // aapt resource value: 0x7F08013B
+            public const int toolbar_primary_color = 2131231035;
+
+            // aapt resource value: 0x7F08013C
+            public const int toolbar_survey_question_background_color = 2131231036;
+
+            // aapt resource value: 0x7F08013D
+            public const int topLayout_bg_color = 2131231037;
+
+            // aapt resource value: 0x7F08013E
+            public const int yellow = 2131231038;
         }
     }
 }
