@@ -1102,7 +1102,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="value"></param>
         /// <param name="maxLength">DB alanının en fazla kaç karakter aldığı</param>
         /// <returns></returns>
-        public static string SafeText(string value, int maxLength)
+        public static string SafeText(this string value, int maxLength)
         {
             if (string.IsNullOrEmpty(value))
                 return string.Empty;

@@ -221,6 +221,17 @@ public static class Extension
 		imageView.SetImageBitmap(string.IsNullOrEmpty(path) || !System.IO.File.Exists(path) ? null : ZenviRo.Droid.ControlLibrary.ControlUtils.DecodeFileAndResizeIfBigger(path));
 	}
 
+	/// <summary>The size in pixels of the given density-independent pixels on the context's screen.</summary>
+	public static int ConvertToDp(this int dp, Context context)
+	{
+		return (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, dp, context.Resources.DisplayMetrics);
+	}
+
+	public static Java.Lang.ICharSequence ToJavaString(this string value)
+	{
+		return new Java.Lang.String(value);
+	}
+
 	public enum TrimMode
 	{
 		None,

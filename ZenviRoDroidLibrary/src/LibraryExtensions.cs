@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
+using Newtonsoft.Json;
 
 /// <summary>
 /// Helpers on framework types. In the global namespace, as the app's files call them whatever
@@ -61,4 +65,73 @@ public static class LibraryExtensions
 		using (var reader = new StringReader(xml))
 			return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
 	}
+
+	public static string ToJsonString(this object value) => JsonConvert.SerializeObject(value);
+
+	public static T FromJsonString<T>(this string json) => string.IsNullOrEmpty(json) ? default(T) : JsonConvert.DeserializeObject<T>(json);
+
+	public static bool In<T>(this T value, params T[] values) => values.Contains(value);
+
+	/// <summary>
+	/// The enum member of the value (its number or its name).
+	/// </summary>
+	public static T ObjectToEnum<T>(this object value) where T : struct, Enum =>
+		value is string name ? (T)Enum.Parse(typeof(T), name, true) : (T)Enum.ToObject(typeof(T), Convert.ToInt64(value, CultureInfo.InvariantCulture));
+
+	public static short ToInt16(this object value) => Convert.ToInt16(value, CultureInfo.InvariantCulture);
+
+	public static int ToInt32(this object value) => Convert.ToInt32(value, CultureInfo.InvariantCulture);
+
+	public static long ToInt64(this object value) => Convert.ToInt64(value, CultureInfo.InvariantCulture);
+
+	/// <summary>
+	/// The number the text holds in the given format; an empty text is 0.
+	/// </summary>
+	public static decimal ToDecimal(this string value, IFormatProvider format) =>
+		string.IsNullOrWhiteSpace(value) ? 0 : decimal.Parse(value, NumberStyles.Number, format);
+
+	/// <summary>
+	/// A flag stored as a number (0/1), a bool or a text; null is false.
+	/// </summary>
+	public static bool ToBoolean(this object value)
+	{
+		switch (value)
+		{
+			case null: return false;
+			case bool b: return b;
+			case string s: return s == "1" || s.Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase);
+			default: return Convert.ToInt64(value, CultureInfo.InvariantCulture) != 0;
+		}
+	}
+
+	/// <summary>
+	/// The column's value as a T; a null value gives T's default.
+	/// </summary>
+	public static T GetValue<T>(this IDataReader reader, string column)
+	{
+		object value = reader[column];
+		if (value == null || value is DBNull)
+			return default(T);
+		Type type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+		return (T)(type.IsEnum ? Enum.ToObject(type, value) : Convert.ChangeType(value, type, CultureInfo.InvariantCulture));
+	}
+
+	public static string GetValue(this IDataReader reader, string column) => reader.GetValue<string>(column);
+
+	public static DateTime StartOfWeek(this DateTime date, DayOfWeek startOfWeek) => date.Date.AddDays(-(((int)date.DayOfWeek - (int)startOfWeek + 7) % 7));
+
+	/// <summary>
+	/// The week of the month the day falls in, weeks starting on Monday: 1 for the first week.
+	/// </summary>
+	public static int GetWeekOfMonth(this DateTime date)
+	{
+		DateTime first = new DateTime(date.Year, date.Month, 1);
+		return (date.Date - first.StartOfWeek(DayOfWeek.Monday)).Days / 7 + 1;
+	}
+
+	/// <summary>True when both are the same day.</summary>
+	public static bool IsEqualTo(this DateTime date, DateTime other) => date.Date == other.Date;
+
+	/// <summary>The amount with two decimals in the current culture.</summary>
+	public static string DecimalToString(this decimal value) => value.ToString("N2", CultureInfo.CurrentCulture);
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
 
-namespace ZenviRo.Droid.Library.ORM
+namespace ZenviRo.Droid.Library
 {
 	/// <summary>
 	/// Objects read once from the local database and kept for the session. ProActiveCache fills it
