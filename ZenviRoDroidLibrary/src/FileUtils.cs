@@ -1,4 +1,5 @@
 using System.IO;
+using System.IO.Compression;
 
 namespace ZenviRo.Droid.Library
 {
@@ -31,6 +32,21 @@ namespace ZenviRo.Droid.Library
 		public static void CreateDirectory(string path)
 		{
 			Directory.CreateDirectory(path);
+		}
+
+		/// <summary>The two database files in one zip archive.</summary>
+		public static byte[] ZipDatabases()
+		{
+			using (var stream = new MemoryStream())
+			{
+				using (var archive = new ZipArchive(stream, ZipArchiveMode.Create))
+					foreach (string file in new[] { SfaDbFileFullPath, PhotoDbFileFullPath })
+						if (File.Exists(file))
+							using (Stream entry = archive.CreateEntry(Path.GetFileName(file)).Open())
+							using (var source = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+								source.CopyTo(entry);
+				return stream.ToArray();
+			}
 		}
 	}
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
+using System.IO;
 using Android.Content;
 using ZenviRo.Droid.ControlLibrary;
+using ZenviRo.Droid.Library.Transfer;
 
 namespace ZenviRo.Droid.Library
 {
@@ -34,5 +36,11 @@ namespace ZenviRo.Droid.Library
 		{
 			return (DateTime.Now - GetLastLoginDate()).TotalHours;
 		}
+	
+		/// <summary>
+		/// The file of the photo with the key. A photo is taken under one type and sent under the type
+		/// of its table, so the file is named by its unique key alone.
+		/// </summary>
+		public static string GetPhotoFilePath(TransferPhotoTypes photoType, string uniqueKey) => Path.Combine(FileUtils.PhotosFolderFullPath, uniqueKey + ".jpg");
 	}
 }

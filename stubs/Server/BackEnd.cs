@@ -1,6 +1,7 @@
 // Replacement of the app's back end: one POST endpoint per client call, JSON bodies that are the client's own
 // request and result classes. Every answer is computed from the server's SQLite data (data/seed.sql).
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Threading.Tasks;
@@ -40,12 +41,31 @@ namespace ZenviRo.Server
             app.MapPost("/IsServiceAlive", () => Results.Ok());
             app.MapPost("/Login", (HttpContext context) => Answer<LoginRequest, LoginResult>(context, store.Login));
             app.MapPost("/ChangePassword", (HttpContext context) => Answer<ChangePasswordRequest, ChangePasswordResult>(context, store.ChangePassword));
+            app.MapPost("/TransferToMobileDevice", (HttpContext context) => Answer<TransferToMobileDeviceRequest, TransferToMobileDeviceResult>(context, store, store.TransferToMobileDevice));
+            app.MapPost("/TransferToBackEnd", (HttpContext context) => Answer<TransferToBackEndRequest, List<TransferToBackEndResult>>(context, store, store.TransferToBackEnd));
+            app.MapPost("/GetServerTime", (HttpContext context) => Answer<object, string>(context, store, (request, user) => store.GetServerTime()));
+            app.MapPost("/TransferPhotoToBackEnd", (HttpContext context) => Answer<TransferPhotoToBackEndRequest, TransferToBackEndResult>(context, store, (request, user) => store.TransferPhotoToBackEnd(request)));
+            app.MapPost("/TransferPhotoToMobileDevice", (HttpContext context) => Answer<TransferPhotoToMobileDeviceRequest, TransferPhotoToMobileDeviceResult>(context, store, (request, user) => store.TransferPhotoToMobileDevice(request)));
+            app.MapPost("/GetNewVersionInfo", (HttpContext context) => Answer<object, NewVersionInfo>(context, store, (request, user) => store.GetNewVersionInfo()));
+            app.MapPost("/UploadDataFile", (HttpContext context) => Answer<UploadDataFileRequest, bool>(context, store, store.UploadDataFile));
             app.MapPost("/UploadLog", async (HttpContext context) =>
             {
                 using (var reader = new StreamReader(context.Request.Body))
                     store.SaveLogPackage(await reader.ReadToEndAsync());
             });
             return app;
+        }
+
+        /// <summary>A call that carries the session's token: refused (401) when the token is unknown.</summary>
+        static Task Answer<TRequest, TResult>(HttpContext context, Store store, Func<TRequest, long, TResult> handle)
+        {
+            long? idUser = store.UserOfToken(context.Request.Headers["Token"]);
+            if (idUser == null)
+            {
+                context.Response.StatusCode = StatusCodes.Status401Unauthorized;
+                return Task.CompletedTask;
+            }
+            return Answer<TRequest, TResult>(context, request => handle(request, idUser.Value));
         }
 
         static async Task Answer<TRequest, TResult>(HttpContext context, Func<TRequest, TResult> handle)

@@ -8,7 +8,7 @@ using ZenviRo.Droid.Library.Transfer;
 
 namespace ZenviRo.Server
 {
-    public class Store
+    public partial class Store
     {
         readonly string connectionString;
         readonly object writeLock = new object();
@@ -18,10 +18,17 @@ namespace ZenviRo.Server
             connectionString = "Data Source=" + databasePath;
             if (File.Exists(databasePath))
                 return;
+            // The seed's first part is the server's own tables; the app's tables come next, then their rows.
             string seed = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "seed.sql"));
+            int clientRows = seed.IndexOf(ClientSchemaMarker, StringComparison.Ordinal);
             using (SqliteConnection connection = Open())
-            using (SqliteCommand command = Command(connection, seed))
-                command.ExecuteNonQuery();
+            {
+                using (SqliteCommand command = Command(connection, seed.Substring(0, clientRows)))
+                    command.ExecuteNonQuery();
+                CreateClientTables(connection);
+                using (SqliteCommand command = Command(connection, seed.Substring(clientRows)))
+                    command.ExecuteNonQuery();
+            }
         }
 
         SqliteConnection Open()

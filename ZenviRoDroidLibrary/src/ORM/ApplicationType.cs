@@ -1,6 +1,8 @@
 namespace ZenviRo.Droid.Library.ORM
 {
-	public partial class ApplicationType
+	/// <summary>Which application a photo sent to the back end comes from.</summary>
+	public enum ApplicationType
 	{
+		TFS
 	}
 }

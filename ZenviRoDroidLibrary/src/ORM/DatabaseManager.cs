@@ -82,6 +82,31 @@ namespace ZenviRo.Droid.Library.ORM
 				return (long)DbUtils.SfaDb.ExecuteScalar(command) == 1;
 		}
 
+		/// <summary>
+		/// Empties the business tables before a new data set is written; rows the device has not sent
+		/// yet stay unless deleteUnsentData.
+		/// </summary>
+		public static void ExecuteSfaDbDeleteTableScripts(bool deleteUnsentData)
+		{
+			SqliteDbHelper dbHelper = DbUtils.SfaDb;
+			var tables = new List<string>();
+			using (SqliteCommand command = dbHelper.GetSqlStringCommand("SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%'"))
+			using (SqliteDataReader reader = command.ExecuteReader())
+				while (reader.Read())
+					tables.Add(reader.GetString(0));
+
+			using (SqliteTransaction transaction = dbHelper.BeginTransaction())
+			{
+				foreach (string table in tables)
+				{
+					bool keepsUnsent = !deleteUnsentData && DbMapper.ColumnsOf(dbHelper, table).Contains("VR_FL_SENT");
+					using (SqliteCommand command = dbHelper.GetSqlStringCommand($"DELETE FROM \"{table}\"" + (keepsUnsent ? " WHERE VR_FL_SENT = 1" : "")))
+						command.ExecuteNonQuery();
+				}
+				transaction.Commit();
+			}
+		}
+
 		static void RunSchemaScript(SqliteDbHelper dbHelper)
 		{
 			using (SqliteTransaction transaction = dbHelper.BeginTransaction())

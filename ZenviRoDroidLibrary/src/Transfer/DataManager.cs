@@ -1,6 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Microsoft.Data.Sqlite;
+using ZenviRo.Droid.Library.ORM;
+
 namespace ZenviRo.Droid.Library.Transfer
 {
-	public partial class DataManager
+	/// <summary>
+	/// The local side of the transfer: which rows are not yet sent, and marking them sent. A row is
+	/// known by its DS_UNIQUE_KEY, or by its key column where the table has none.
+	/// </summary>
+	public static class DataManager
 	{
+		const string SentColumn = "VR_FL_SENT";
+
+		static SqliteDbHelper Db => DbUtils.SfaDb;
+
+		/// <summary>The tables of the business database whose rows the device sends.</summary>
+		static List<string> SentTables()
+		{
+			var tables = new List<string>();
+			using (SqliteCommand command = Db.GetSqlStringCommand("SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%' ORDER BY name"))
+			using (SqliteDataReader reader = command.ExecuteReader())
+				while (reader.Read())
+					tables.Add(reader.GetString(0));
+			return tables.Where(t => DbMapper.ColumnsOf(Db, t).Contains(SentColumn)).ToList();
+		}
+
+		/// <summary>The column that tells the rows of the table apart.</summary>
+		static string RowKeyColumn(string table)
+		{
+			if (DbMapper.ColumnsOf(Db, table).Contains("DS_UNIQUE_KEY"))
+				return "DS_UNIQUE_KEY";
+			using (SqliteCommand command = Db.GetSqlStringCommand("SELECT name FROM pragma_table_info(@table) WHERE pk = 1"))
+			{
+				command.Parameters.AddWithValue("@table", table);
+				return (string)command.ExecuteScalar();
+			}
+		}
+
+		public static bool IsDatabaseContainsUnsentData()
+		{
+			foreach (string table in SentTables())
+				using (SqliteCommand command = Db.GetSqlStringCommand("SELECT EXISTS (SELECT 1 FROM " + table + " WHERE " + SentColumn + " = 0)"))
+					if (Convert.ToInt64(command.ExecuteScalar()) == 1)
+						return true;
+			return false;
+		}
+
+		/// <summary>The rows not yet sent, per table, as column-value pairs.</summary>
+		internal static Dictionary<string, List<Dictionary<string, object>>> GetUnsentData()
+		{
+			var data = new Dictionary<string, List<Dictionary<string, object>>>();
+			foreach (string table in SentTables())
+			{
+				var rows = new List<Dictionary<string, object>>();
+				using (SqliteCommand command = Db.GetSqlStringCommand("SELECT * FROM " + table + " WHERE " + SentColumn + " = 0"))
+				using (IDataReader reader = command.ExecuteReader())
+					while (reader.Read())
+					{
+						var row = new Dictionary<string, object>();
+						for (int i = 0; i < reader.FieldCount; i++)
+							row[reader.GetName(i)] = reader.IsDBNull(i) ? null : reader.GetValue(i);
+						rows.Add(row);
+					}
+				if (rows.Count > 0)
+					data[table] = rows;
+			}
+			return data;
+		}
+
+		/// <summary>Sets the row's sent flag.</summary>
+		public static void MarkAsSent(string table, string uniqueKey, bool sent)
+		{
+			using (SqliteCommand command = DbMapper.Command(Db, "UPDATE " + table + " SET " + SentColumn + " = @p0 WHERE " + RowKeyColumn(table) + " = @p1", sent, uniqueKey))
+				command.ExecuteNonQuery();
+		}
+
+		/// <summary>Marks the rows the back end accepted as sent.</summary>
+		public static void UpdateSentData(List<TransferToBackEndResult> results)
+		{
+			if (results == null)
+				return;
+			using (SqliteTransaction transaction = Db.BeginTransaction())
+			{
+				foreach (TransferToBackEndResult result in results.Where(r => r.IsSuccess && r.TableName != null))
+					MarkAsSent(result.TableName, result.UniqueKey, true);
+				transaction.Commit();
+			}
+		}
+
+		/// <summary>The table whose rows hold the photos of the type.</summary>
+		internal static string PhotoTableOf(TransferPhotoTypes photoType)
+		{
+			switch (photoType)
+			{
+				case TransferPhotoTypes.Photo:
+				case TransferPhotoTypes.Common:
+				case TransferPhotoTypes.PHOTO:
+					return "MEM_AUDIT_PHOTO";
+				case TransferPhotoTypes.ActivityDetail:
+					return "PDA_PHOTO_ACTIVITY_DETAIL";
+				case TransferPhotoTypes.Task:
+					return "TSM_TASK_PHOTO";
+				case TransferPhotoTypes.TaskCustomer:
+				case TransferPhotoTypes.TaskCustomerPhoto:
+					return "TSM_TASK_CUSTOMER_PHOTO";
+				case TransferPhotoTypes.SurveyResultDetail:
+				case TransferPhotoTypes.ResultDetailPhoto:
+					return "SUR_RESULT_DETAIL_PHOTO";
+				case TransferPhotoTypes.AEP:
+				case TransferPhotoTypes.AepPlanogramPhoto:
+					return "SUR_RESULT_AEP_PLANOGRAM_DETAIL_PHOTO";
+				default:
+					return "SUR_AEP_PLANOGRAM_DETAIL";
+			}
+		}
 	}
 }

@@ -1,6 +1,15 @@
+using ZenviRo.Droid.Library.ORM;
+
 namespace ZenviRo.Droid.Library.Transfer
 {
-	public partial class TransferPhotoToBackEndRequest
+	public class TransferPhotoToBackEndRequest
 	{
+		public TransferPhotoTypes PhotoType { get; set; }
+
+		public string UniqueKey { get; set; }
+
+		public byte[] Photo { get; set; }
+
+		public ApplicationType ApplicationType { get; set; }
 	}
 }

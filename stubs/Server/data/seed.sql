@@ -33,6 +33,36 @@ INSERT INTO SEC_USER (ID_USER, DS_USER, DS_PASSWORD, DS_USER_DESCRIPTION, DS_GPI
 	(1003, 'deniz', 'temp', 'Deniz Kaya', 'GP1003', 'tr-TR', 0, 0, 1),
 	(1004, 'omer', 'old', 'Omer Demir', 'GP1004', 'tr-TR', 1, 0, 0);
 
+-- Photos the devices sent, and the ones the devices download, by their unique key.
+CREATE TABLE SRV_PHOTO (
+	DS_UNIQUE_KEY TEXT PRIMARY KEY,
+	ID_PHOTO_TYPE INTEGER NOT NULL,
+	BL_PHOTO BLOB NOT NULL,
+	DT_RECEIVED TEXT NOT NULL
+);
+
+-- Versions of the app; the newest one is offered to the devices.
+CREATE TABLE SRV_APP_VERSION (
+	DS_VERSION TEXT PRIMARY KEY,
+	DS_RELEASE_DATE TEXT NOT NULL,
+	DS_CHANGE_LOG TEXT,
+	FL_MANDATORY INTEGER NOT NULL DEFAULT 0,
+	DS_URL TEXT
+);
+
+-- Data files (zipped databases) the users send with a note.
+CREATE TABLE SRV_DATA_FILE (
+	ID_DATA_FILE INTEGER PRIMARY KEY AUTOINCREMENT,
+	ID_USER INTEGER NOT NULL,
+	DS_NOTE TEXT,
+	DS_FILE_NAME TEXT,
+	BL_DATA BLOB,
+	DT_RECEIVED TEXT NOT NULL
+);
+
+INSERT INTO SRV_APP_VERSION (DS_VERSION, DS_RELEASE_DATE, DS_CHANGE_LOG, FL_MANDATORY, DS_URL) VALUES
+	('1.0.0', '2026-01-15', 'First release.', 0, NULL);
+
 -- @client-schema: the app's own tables (its SfaDb script) are created here; the rows below fill them.
 
 -- Rows of CUS, ORG, APP, SEC
