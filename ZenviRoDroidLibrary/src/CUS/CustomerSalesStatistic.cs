@@ -1,8 +1,0 @@
-using ZenviRo.Droid.Library.ORM;
-
-namespace CUS
-{
-	public partial class CustomerSalesStatistic : DbObject<CustomerSalesStatistic>
-	{
-	}
-}
