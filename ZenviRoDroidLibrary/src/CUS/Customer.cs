@@ -295,21 +295,11 @@ namespace CUS
 			}
 		}
 
+		/// <summary>The customer's stock statistics of the last visits; empty when the back end sent none.</summary>
+		public CustomerStockInformation CustomerStockInformation => CustomerStockInformation.GetInstance(IdCustomer) ?? new CustomerStockInformation { IdCustomer = IdCustomer };
+
 		/// <summary>The customer's stock statistics, by product: what the order recommendations start from.</summary>
-		public Dictionary<long?, STO.CustomerStockStatisticDetail> RecommendedProducts
-		{
-			get
-			{
-				const string where = " FROM STO_CUSTOMER_STOCK_STATISTIC_DETAIL WHERE ID_CUSTOMER = @p0 ORDER BY ID_PRODUCT, ROWID";
-				List<long?> products = CusDb.Ids("SELECT ID_PRODUCT" + where, IdCustomer);
-				List<STO.CustomerStockStatisticDetail> details = STO.CustomerStockStatisticDetail.Query("SELECT *" + where, IdCustomer);
-				var recommended = new Dictionary<long?, STO.CustomerStockStatisticDetail>();
-				for (int i = 0; i < details.Count; i++)
-					if (products[i] != null)
-						recommended[products[i]] = details[i];
-				return recommended;
-			}
-		}
+		public Dictionary<long?, STO.CustomerStockStatisticDetail> RecommendedProducts => CustomerStockInformation.Details;
 
 		class StockBalanceRow
 		{

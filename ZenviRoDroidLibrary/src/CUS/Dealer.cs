@@ -13,6 +13,7 @@ namespace CUS
 		public bool FlUnitPriceIncludeTax { get; set; }
 		public bool FlMemOrderAvailable { get; set; }
 		public bool FlMemAuditNotMandatory { get; set; }
+		public bool FlMemAuditPhotoNotMandatory { get; set; }
 		public bool FlEnablePartialMEMAudit { get; set; }
 		public bool FlPayerMandatoryOnMemTransactions { get; set; }
 		public bool FlCalculateMemInventoryBasedOnCustomerWarehouse { get; set; }

@@ -37,6 +37,298 @@ INSERT INTO SEC_USER (ID_USER, DS_USER, DS_PASSWORD, DS_USER_DESCRIPTION, DS_GPI
 
 -- Rows of CUS, ORG, APP, SEC
 
+INSERT INTO CUS_CUSTOMER (ID_CUSTOMER, DS_CUSTOMER, DS_TITLE, DS_OFFICIAL_TITLE, DS_SIGNBOARD, DS_ADDRESS, DS_ADDRESS_NOTE, DS_ERP_CODE, DS_EXTERNAL_CODE, DS_CHANNEL_GROUP, DS_Y_HIERARCHY, DS_ABC_CLASSIFICATION, DS_SEGMENTS, DS_CUSTOMER_SEGMENT, DS_MODEL_TSR, DS_DAYS_TSR, DS_CYCLE_TSR, DS_TAX_CLASSIFICATION, DS_TIME_WORK_FROM, DS_TIME_WORK_TO, DS_DESIRED_TIME_DELIVERY_FROM, DS_DESIRED_TIME_DELIVERY_TO, ID_DEALER, ID_WAREHOUSE, ID_CUSTOMER_ADDRESS, ID_CHAIN, ID_FORMAT, ID_CHANNEL1, ID_CHANNEL2, ID_CHANNEL3, ID_CHANNEL4, ID_ACCOUNT_TYPE, MT_LATITUDE, MT_LONGITUDE, MT_ISE_SCORE, IS_DIRECT_CUSTOMER, IS_VIRTUAL_ON_ROUTE, FL_SEASONAL, FL_AUDITED, FL_DISTRIBUTE_FREE_GOODS, FL_GPS_APPROVED, FL_POS_MANDATORY) VALUES
+	(1, 'Migros Besiktas', 'Migros Ticaret A.S.', 'Migros Ticaret A.S.', 'Migros Jet', 'Barbaros Bulvari 12, Besiktas', 'Next to the bus stop', 'ERP-0001', 'EXT-0001', 'Food / Modern Trade / Supermarkets / Chains / Large', 'Modern Trade / Migros / Migros Jet', 'A', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '1', '08:00', '20:00', '09:00', '12:00', 1, 1, 1, 11, 12, 1, 21, 31, 41, 1, 41.043, 29.007, 62.5, 1, 0, 0, 1, 1, 1, 1),
+	(2, 'Migros Ortakoy', 'Migros Ticaret A.S.', 'Migros Ticaret A.S.', 'Migros M', 'Muallim Naci Cad. 45, Ortakoy', 'Ground floor', 'ERP-0002', 'EXT-0002', 'Food / Modern Trade / Supermarkets / Chains / Large', 'Modern Trade / Migros / Migros M', 'A', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '1', '08:00', '20:00', '09:00', '12:00', 1, 1, 2, 11, 13, 1, 21, 31, 41, NULL, 41.048, 29.027, 65.0, 1, 0, 0, 0, 1, 1, 1),
+	(3, 'Yildiz Bakkal', 'Yildiz Gida Ltd.', 'Yildiz Gida Ltd.', 'Yildiz Bakkal', 'Yildiz Posta Cad. 7, Besiktas', 'Corner shop', 'ERP-0003', 'EXT-0003', 'Food / Traditional Trade / Grocers / Independents / Small', 'Traditional Trade / Independent Grocers / Bakkal', 'B', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '0', '08:00', '20:00', '09:00', '12:00', 1, 1, 3, 15, 16, 1, 22, 32, 42, NULL, 41.05, 29.012, 67.5, 0, 0, 0, 0, 1, 1, 0),
+	(4, 'Kardesler Market', 'Kardesler Gida Ltd.', 'Kardesler Gida Ltd.', 'Kardesler', 'Cihannuma Mah. 3, Besiktas', NULL, 'ERP-0004', 'EXT-0004', 'Food / Traditional Trade / Grocers / Independents / Small', 'Traditional Trade / Independent Grocers / Bakkal', 'B', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '0', '08:00', '20:00', '09:00', '12:00', 1, 1, 4, 15, 16, 1, 22, 32, 42, NULL, 41.046, 29.005, 70.0, 0, 0, 0, 0, 1, 0, 0),
+	(5, 'Sahil Bufe', 'Sahil Turizm A.S.', 'Sahil Turizm A.S.', 'Sahil Bufe', 'Bebek Sahil Yolu 21, Bebek', 'Kiosk by the sea', 'ERP-0005', 'EXT-0005', 'Food / Traditional Trade / Grocers / Independents / Kiosks', 'Traditional Trade / Independent Grocers / Kiosk', 'B', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '0', '08:00', '20:00', '09:00', '12:00', 1, 1, 5, 15, 17, 1, 22, 32, 43, NULL, 41.077, 29.044, 72.5, 0, 1, 1, 0, 1, 1, 0),
+	(6, 'Arnavutkoy Sarkuteri', 'Arnavutkoy Gida Ltd.', 'Arnavutkoy Gida Ltd.', 'Lezzet Sarkuteri', 'Firin Sok. 9, Arnavutkoy', NULL, 'ERP-0006', 'EXT-0006', 'Food / Traditional Trade / Grocers / Independents / Small', 'Traditional Trade / Independent Grocers / Bakkal', 'B', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '0', '08:00', '20:00', '09:00', '12:00', 1, 1, 6, 15, 16, 1, 22, 32, 42, NULL, 41.068, 29.042, 75.0, 0, 0, 0, 0, 1, 1, 0),
+	(7, 'Migros Kadikoy', 'Migros Ticaret A.S.', 'Migros Ticaret A.S.', 'Migros Jet', 'Bahariye Cad. 60, Kadikoy', 'Entrance from the side street', 'ERP-0007', 'EXT-0007', 'Food / Modern Trade / Supermarkets / Chains / Large', 'Modern Trade / Migros / Migros Jet', 'A', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '1', '08:00', '20:00', '09:00', '12:00', 1, 2, 7, 11, 12, 1, 21, 31, 41, 1, 40.99, 29.028, 77.5, 1, 0, 0, 1, 1, 1, 1),
+	(8, 'Moda Bakkal', 'Moda Gida Ltd.', 'Moda Gida Ltd.', 'Moda Bakkal', 'Moda Cad. 112, Kadikoy', NULL, 'ERP-0008', 'EXT-0008', 'Food / Traditional Trade / Grocers / Independents / Small', 'Traditional Trade / Independent Grocers / Bakkal', 'B', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '0', '08:00', '20:00', '09:00', '12:00', 1, 2, 8, 15, 16, 1, 22, 32, 42, NULL, 40.985, 29.027, 80.0, 0, 0, 0, 0, 1, 0, 0),
+	(9, 'Uskudar Market', 'Uskudar Ticaret Ltd.', 'Uskudar Ticaret Ltd.', 'Uskudar Market', 'Hakimiyeti Milliye Cad. 30, Uskudar', 'Opposite the mosque', 'ERP-0009', 'EXT-0009', 'Food / Traditional Trade / Grocers / Independents / Small', 'Traditional Trade / Independent Grocers / Bakkal', 'B', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '0', '08:00', '20:00', '09:00', '12:00', 1, 2, 9, 15, 16, 1, 22, 32, 42, NULL, 41.026, 29.015, 82.5, 0, 0, 0, 0, 1, 1, 0),
+	(10, 'Fenerbahce Bufe', 'Fener Turizm A.S.', 'Fener Turizm A.S.', 'Fener Bufe', 'Fener Kalamis Cad. 4, Fenerbahce', NULL, 'ERP-0010', 'EXT-0010', 'Food / Traditional Trade / Grocers / Independents / Kiosks', 'Traditional Trade / Independent Grocers / Kiosk', 'B', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '0', '08:00', '20:00', '09:00', '12:00', 1, 2, 10, 15, 17, 1, 22, 32, 43, NULL, 40.973, 29.038, 85.0, 0, 0, 1, 0, 1, 1, 0),
+	(11, 'Acibadem Sarkuteri', 'Acibadem Gida Ltd.', 'Acibadem Gida Ltd.', 'Acibadem Sarkuteri', 'Acibadem Cad. 88, Acibadem', NULL, 'ERP-0011', 'EXT-0011', 'Food / Traditional Trade / Grocers / Independents / Small', 'Traditional Trade / Independent Grocers / Bakkal', 'B', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '0', '08:00', '20:00', '09:00', '12:00', 1, 2, 11, 15, 16, 1, 22, 32, 42, NULL, 41.004, 29.044, 87.5, 0, 0, 0, 0, 1, 1, 0),
+	(12, 'Migros Altunizade', 'Migros Ticaret A.S.', 'Migros Ticaret A.S.', 'Migros M', 'Kisikli Cad. 2, Altunizade', 'Inside the mall', 'ERP-0012', 'EXT-0012', 'Food / Modern Trade / Supermarkets / Chains / Large', 'Modern Trade / Migros / Migros M', 'A', 'Food', 'Core', 'Van sales', 'Mon, Thu', 'Weekly', '1', '08:00', '20:00', '09:00', '12:00', 1, 2, 12, 11, 13, 1, 21, 31, 41, NULL, 41.022, 29.044, 90.0, 1, 0, 0, 0, 1, 1, 1);
+
+INSERT INTO CUS_CUSTOMER_TELEPHONE (ID_CUSTOMER_TELEPHONE, ID_CUSTOMER, DS_TELEPHONE, DS_COMMENT, FL_ERP, FL_WEB, DS_UNIQUE_KEY, VALID, VR_FL_SENT) VALUES
+	(1, 1, '+90 212 555 1001', 'Store manager', 1, 1, 'tel-1', 1, 1),
+	(2, 1, '+90 212 555 1002', 'Deliveries', 0, 1, 'tel-2', 1, 1),
+	(3, 2, '+90 212 555 1003', 'Store manager', 1, 1, 'tel-3', 1, 1),
+	(4, 3, '+90 212 555 1004', 'Owner', 0, 1, 'tel-4', 1, 1),
+	(5, 5, '+90 212 555 1005', 'Owner', 0, 1, 'tel-5', 1, 1),
+	(6, 7, '+90 212 555 1006', 'Store manager', 1, 1, 'tel-6', 1, 1),
+	(7, 8, '+90 212 555 1007', 'Owner', 0, 1, 'tel-7', 1, 1),
+	(8, 9, '+90 212 555 1008', 'Owner', 0, 1, 'tel-8', 1, 1),
+	(9, 12, '+90 212 555 1009', 'Store manager', 1, 1, 'tel-9', 1, 1);
+
+INSERT INTO CUS_CUSTOMER_PAYER (ID_CUSTOMER_PAYER, ID_CUSTOMER, ID_CUSTOMER_MAIN) VALUES
+	(1, 2, 1),
+	(2, 12, 7),
+	(3, 1, 1),
+	(4, 7, 7);
+
+INSERT INTO CUS_CUSTOMER_ATTRIBUTE (ID_CUSTOMER, DS_BUSINESS_INITIATIVE_NO, FL_BLOCKED_FOR_ORDER) VALUES
+	(1, 'BI-2024-001', 0),
+	(2, 'BI-2024-002', 0),
+	(7, 'BI-2024-007', 0),
+	(12, 'BI-2024-012', 0),
+	(4, NULL, 1);
+
+INSERT INTO CUS_CUSTOMER_NOTE (ID_CUSTOMER_NOTE, ID_CUSTOMER, DS_NOTE, DT_UPDATE, DS_UNIQUE_KEY, VR_FL_SENT) VALUES
+	(1, 1, 'Ask for the promotion shelf at the entrance.', '2024-05-02 10:15:00.000', 'note-1', 1),
+	(2, 7, 'Deliveries only before noon.', '2024-05-03 09:00:00.000', 'note-2', 1);
+
+INSERT INTO CUS_CUSTOMER_CREDIT (ID_CUSTOMER_CREDIT, ID_CUSTOMER, DS_CREDIT_CONTROL_AREA, MT_CREDIT_LIMIT, MT_EXPOSURE) VALUES
+	(1, 1, 'TR01', 50000, 12500),
+	(2, 7, 'TR01', 40000, 30500),
+	(3, 12, 'TR01', 20000, 0);
+
+INSERT INTO CUS_CUSTOMER_STOCK_INFORMATION (ID_CUSTOMER, DS_VISIT1_DATE, DS_VISIT2_DATE, DS_VISIT3_DATE) VALUES
+	(1, '06.05.2024', '02.05.2024', '29.04.2024'),
+	(7, '07.05.2024', '03.05.2024', '30.04.2024');
+
+INSERT INTO CUS_DEALER (ID_DEALER, DS_DEALER, ID_DEALER_TYPE, FL_UNIT_PRICE_INCLUDE_TAX, FL_MEM_ORDER_AVAILABLE, FL_MEM_AUDIT_NOT_MANDATORY, FL_MEM_AUDIT_PHOTO_NOT_MANDATORY, FL_ENABLE_PARTIAL_MEM_AUDIT, FL_PAYER_MANDATORY_ON_MEM_TRANSACTIONS, FL_CALCULATE_MEM_INVENTORY_BASED_ON_CUSTOMER_WAREHOUSE) VALUES
+	(1, 'Istanbul Distribution', 1, 0, 1, 0, 0, 1, 0, 0),
+	(2, 'Anadolu Supermarket Supply', 2, 1, 0, 1, 1, 0, 1, 1);
+
+INSERT INTO CUS_ROUTE (ID_ROUTE, DS_ROUTE, ID_HIERARCHY, ID_ROUTE_CHANNEL_TYPE, ID_FACE_CALL, MT_UTC_OFFSET, FL_OTHERS_CAN_SEE, FL_CAN_SEE_OTHERS, FL_HAS_MULTIPLE_VISIT_TYPE) VALUES
+	(1, 'R01 Besiktas', 4, 1, 1, 3, 1, 1, 1),
+	(2, 'R02 Kadikoy', 4, 1, 1, 3, 1, 1, 1);
+
+INSERT INTO CUS_AGENT (ID_AGENT, DS_AGENT, ID_USER, ID_ROUTE, ID_VISIT_PLAN, ID_DEALER, ID_SALES_ORG, FL_GPS_ENABLED, FL_DAY_FINISHED, DT_LAST_VISIT_LIST_DAY) VALUES
+	(1, 'Ahmet Yilmaz', 1001, 1, 1, 1, 1, 1, NULL, NULL),
+	(2, 'Maria Rossi', 1002, 2, 2, 1, 1, 1, NULL, NULL);
+
+INSERT INTO CUS_VISIT_PLAN (ID_VISIT_PLAN, ID_AGENT, ID_ROUTE) VALUES
+	(1, 1, 1),
+	(2, 2, 2);
+
+INSERT INTO CUS_VISIT_PLAN_DETAIL (ID_VISIT_PLAN_DETAIL, ID_VISIT_PLAN, ID_CUSTOMER, MT_SEQUENCE, DS_DAYS, DS_WEEKS, MT_CYCLE) VALUES
+	(1, 1, 1, 1, '1,4', '1,2,3,4', 4),
+	(2, 1, 2, 2, '2,5', '1,2,3,4', 4),
+	(3, 1, 3, 3, '1,3,5', '1,3', 4),
+	(4, 1, 4, 4, '2', '1,2,3,4', 4),
+	(5, 1, 5, 5, '3', '1,2,3,4', 4),
+	(6, 1, 6, 6, '4,1', '1,3', 4),
+	(7, 2, 7, 1, '1,4', '1,2,3,4', 4),
+	(8, 2, 8, 2, '2,5', '1,2,3,4', 4),
+	(9, 2, 9, 3, '1,3,5', '1,3', 4),
+	(10, 2, 10, 4, '2', '1,2,3,4', 4),
+	(11, 2, 11, 5, '3', '1,2,3,4', 4),
+	(12, 2, 12, 6, '4,1', '1,3', 4);
+
+-- Today's visit lists (the day the back end's database is built).
+
+INSERT INTO CUS_VISIT_LIST (ID_VISIT_LIST, ID_VISIT_PLAN, ID_AGENT, DT_VISIT_LIST) VALUES
+	(1, 1, 1, date('now', 'localtime')),
+	(2, 2, 2, date('now', 'localtime'));
+
+INSERT INTO CUS_VISIT_LIST_DETAIL (ID_VISIT_LIST_DETAIL, ID_VISIT_LIST, ID_CUSTOMER, ID_VISIT_TYPE, MT_SEQUENCE) VALUES
+	(1, 1, 1, 1, 1),
+	(2, 1, 2, 1, 2),
+	(3, 1, 3, 1, 3),
+	(4, 1, 4, 2, 4),
+	(5, 1, 5, 1, 5),
+	(6, 1, 6, 1, 6),
+	(7, 2, 7, 1, 1),
+	(8, 2, 8, 2, 2),
+	(9, 2, 9, 1, 3),
+	(10, 2, 10, 1, 4),
+	(11, 2, 11, 1, 5),
+	(12, 2, 12, 2, 6);
+
+INSERT INTO CUS_OTHER_ROUTE (ID_OTHER_ROUTE, ID_CUSTOMER, ID_VISIT_PLAN, ID_ROUTE, DS_ROUTE, DS_AGENT) VALUES
+	(1, 1, 2, 2, 'R02 Kadikoy', 'Maria Rossi'),
+	(2, 7, 1, 1, 'R01 Besiktas', 'Ahmet Yilmaz');
+
+INSERT INTO CUS_VISIT_TYPE (ID_VISIT_TYPE, DS_VISIT_TYPE, ID_ROUTE_CHANNEL_TYPE, ID_FACE_CALL, FL_DEFAULT, FL_ORDER_MANDATORY, FL_AUDIT_VISIT, FL_CERTIFICATION_VISIT, FL_WORKWITH_VISIT) VALUES
+	(1, 'Sales visit', NULL, NULL, 1, 1, 0, 0, 0),
+	(2, 'Merchandising visit', NULL, NULL, 0, 0, 0, 0, 0),
+	(3, 'Audit visit', NULL, NULL, 0, 0, 1, 0, 0),
+	(4, 'Certification visit', NULL, NULL, 0, 0, 0, 1, 0),
+	(5, 'Work-with visit', NULL, NULL, 0, 0, 0, 0, 1);
+
+INSERT INTO CUS_NO_SALES_REASON (ID_NO_SALES_REASON, DS_NO_SALES_REASON) VALUES
+	(1, 'Shop closed'),
+	(2, 'Enough stock'),
+	(3, 'Owner not present'),
+	(4, 'No money'),
+	(5, 'Ordered from another supplier');
+
+INSERT INTO CUS_CONTRACT (ID_CONTRACT, ID_CUSTOMER, DS_COMMERCIAL_CONTRACT, DS_PERIOD, ID_PRICE_LIST, DS_PRICE_LIST_TYPE, DS_CREDIT_CONTROL_AREA, MT_DUE_DAYS, FL_ACTIVE, DT_VALID_FROM, DT_VALID_TO) VALUES
+	(1, 1, 'C-2024-001', '01.01.2024 - 31.12.2026', 1, 'Key accounts', 'TR01', 30, 1, '2024-01-01 00:00:00.000', '2026-12-31 00:00:00.000'),
+	(2, 7, 'C-2024-002', '01.01.2024 - 31.12.2026', 1, 'Key accounts', 'TR01', 45, 1, '2024-01-01 00:00:00.000', '2026-12-31 00:00:00.000'),
+	(3, 12, 'C-2024-003', '01.01.2024 - 31.12.2026', NULL, 'Standard', 'TR01', 15, 1, '2024-01-01 00:00:00.000', '2026-12-31 00:00:00.000');
+
+INSERT INTO CUS_CONTRACT_CUSTOMER (ID_CONTRACT_CUSTOMER, ID_CONTRACT, ID_CUSTOMER, ID_PAYMENT_TYPE, FL_PAYER) VALUES
+	(1, 1, 1, 2, 1),
+	(2, 1, 2, 2, 0),
+	(3, 2, 7, 2, 1),
+	(4, 2, 12, 2, 0),
+	(5, 3, 12, 1, 1);
+
+INSERT INTO CUS_CONTRACT_ASSORTMENT_LIST_CATEGORY (ID_CONTRACT_ASSORTMENT_LIST_CATEGORY, ID_CONTRACT, ID_CATEGORY, DS_CATEGORY) VALUES
+	(1, 1, 1, 'Beverages'),
+	(2, 1, 2, 'Snacks'),
+	(3, 2, 1, 'Beverages'),
+	(4, 3, 3, 'Dairy');
+
+INSERT INTO CUS_PRICE_HOLDER (ID_PRICE_HOLDER, ID_PRODUCT, ID_UNIT, ID_CUSTOMER, ID_PRICE_LIST, MT_PRICE, MT_PRICE_WITH_VAT, MT_TAX_RATE) VALUES
+	(1, 1, NULL, NULL, NULL, 6.75, 8.1, 20),
+	(2, 2, NULL, NULL, NULL, 8.5, 10.2, 20),
+	(3, 3, NULL, NULL, NULL, 10.25, 12.3, 20),
+	(4, 4, NULL, NULL, NULL, 12.0, 14.4, 20),
+	(5, 5, NULL, NULL, NULL, 13.75, 16.5, 20),
+	(6, 6, NULL, NULL, NULL, 15.5, 18.6, 20),
+	(7, 7, NULL, NULL, NULL, 17.25, 20.7, 20),
+	(8, 8, NULL, NULL, NULL, 19.0, 22.8, 20),
+	(9, 9, NULL, NULL, NULL, 20.75, 24.9, 20),
+	(10, 10, NULL, NULL, NULL, 22.5, 27.0, 20),
+	(11, 11, NULL, NULL, NULL, 24.25, 29.1, 20),
+	(12, 12, NULL, NULL, NULL, 26.0, 31.2, 20),
+	(13, 13, NULL, NULL, NULL, 27.75, 33.3, 20),
+	(14, 14, NULL, NULL, NULL, 29.5, 35.4, 20),
+	(15, 15, NULL, NULL, NULL, 31.25, 37.5, 20),
+	(16, 1, NULL, NULL, 1, 6.25, 7.5, 20),
+	(17, 2, NULL, 1, NULL, 8.0, 9.6, 20);
+
+INSERT INTO CUS_CHANNEL_MATRIX (ID_CHANNEL_MATRIX, ID_CHANNEL1, ID_CHANNEL2, ID_CHANNEL3, ID_CHANNEL4, DS_CHANNEL1, DS_CHANNEL2, DS_CHANNEL3, DS_CHANNEL4) VALUES
+	(1, 1, 21, 31, 41, 'Food', 'Modern Trade / Supermarkets', 'Chains', 'Large'),
+	(2, 1, 21, 31, 42, 'Food', 'Modern Trade / Supermarkets', 'Chains', 'Small'),
+	(3, 1, 22, 32, 42, 'Food', 'Traditional Trade / Grocers', 'Independents', 'Small'),
+	(4, 1, 22, 32, 43, 'Food', 'Traditional Trade / Grocers', 'Independents', 'Kiosks');
+
+INSERT INTO CUS_CUSTOMER_LIST (ID_CUSTOMER_LIST, DS_CUSTOMER_LIST, ID_USER, ID_CUSTOMER_LIST_TYPE) VALUES
+	(1, 'Key accounts Besiktas', 1001, 2),
+	(2, 'Kiosks Besiktas', 1001, 2),
+	(3, 'Key accounts Kadikoy', 1002, 2),
+	(4, 'Kiosks Kadikoy', 1002, 2);
+
+INSERT INTO CUS_CUSTOMER_LIST_DETAIL (ID_CUSTOMER_LIST_DETAIL, ID_CUSTOMER_LIST, ID_CUSTOMER) VALUES
+	(1, 1, 1),
+	(2, 1, 2),
+	(3, 2, 5),
+	(4, 3, 7),
+	(5, 3, 12),
+	(6, 4, 10);
+
+INSERT INTO CUS_REQUEST_ATTRIBUTE (ID_REQUEST_ATTRIBUTE, DS_REQUEST_ATTRIBUTE, FL_TSM_APPROVAL_NEED, FL_RSM_APPROVAL_NEED) VALUES
+	(1, 'Title', 0, 0),
+	(2, 'Address', 1, 0),
+	(3, 'Address detail', 0, 0),
+	(4, 'Y hierarchy', 1, 1),
+	(5, 'Channel type', 1, 1),
+	(6, 'Channel', 1, 0),
+	(7, 'Channel level 3', 1, 0),
+	(8, 'Channel level 4', 1, 0),
+	(9, 'Seasonality', 0, 0),
+	(10, 'Virtual on route', 1, 0),
+	(11, 'Working hours from', 0, 0),
+	(12, 'Working hours to', 0, 0),
+	(13, 'Delivery from', 0, 0),
+	(14, 'Delivery to', 0, 0),
+	(15, 'Latitude', 1, 0),
+	(16, 'Longitude', 1, 0);
+
+INSERT INTO PDA_CUSTOMER_SALES_STATISTIC_DETAIL (ID_CUSTOMER_SALES_STATISTIC_DETAIL, ID_CUSTOMER, DT_VISIT, ID_BUSINESS_CATEGORY1, DS_BUSINESS_CATEGORY, MT_SMALLEST, MT_RC, MT_WEIGHT, MT_RUBLE) VALUES
+	(1, 1, '2024-04-29 00:00:00.000', 1, 'Beverages', 17, 2.83, 7.65, 212.5),
+	(2, 1, '2024-04-29 00:00:00.000', 2, 'Snacks', 20, 3.33, 9.0, 250.0),
+	(3, 1, '2024-04-29 00:00:00.000', 3, 'Dairy', 23, 3.83, 10.35, 287.5),
+	(4, 1, '2024-05-02 00:00:00.000', 1, 'Beverages', 15, 2.5, 6.75, 187.5),
+	(5, 1, '2024-05-02 00:00:00.000', 2, 'Snacks', 18, 3.0, 8.1, 225.0),
+	(6, 1, '2024-05-02 00:00:00.000', 3, 'Dairy', 21, 3.5, 9.45, 262.5),
+	(7, 1, '2024-05-06 00:00:00.000', 1, 'Beverages', 14, 2.33, 6.3, 175.0),
+	(8, 1, '2024-05-06 00:00:00.000', 2, 'Snacks', 17, 2.83, 7.65, 212.5),
+	(9, 1, '2024-05-06 00:00:00.000', 3, 'Dairy', 20, 3.33, 9.0, 250.0),
+	(10, 2, '2024-04-29 00:00:00.000', 1, 'Beverages', 27, 4.5, 12.15, 337.5),
+	(11, 2, '2024-04-29 00:00:00.000', 2, 'Snacks', 30, 5.0, 13.5, 375.0),
+	(12, 2, '2024-04-29 00:00:00.000', 3, 'Dairy', 33, 5.5, 14.85, 412.5),
+	(13, 2, '2024-05-02 00:00:00.000', 1, 'Beverages', 25, 4.17, 11.25, 312.5),
+	(14, 2, '2024-05-02 00:00:00.000', 2, 'Snacks', 28, 4.67, 12.6, 350.0),
+	(15, 2, '2024-05-02 00:00:00.000', 3, 'Dairy', 31, 5.17, 13.95, 387.5),
+	(16, 2, '2024-05-06 00:00:00.000', 1, 'Beverages', 24, 4.0, 10.8, 300.0),
+	(17, 2, '2024-05-06 00:00:00.000', 2, 'Snacks', 27, 4.5, 12.15, 337.5),
+	(18, 2, '2024-05-06 00:00:00.000', 3, 'Dairy', 30, 5.0, 13.5, 375.0),
+	(19, 7, '2024-04-29 00:00:00.000', 1, 'Beverages', 77, 12.83, 34.65, 962.5),
+	(20, 7, '2024-04-29 00:00:00.000', 2, 'Snacks', 80, 13.33, 36.0, 1000.0),
+	(21, 7, '2024-04-29 00:00:00.000', 3, 'Dairy', 83, 13.83, 37.35, 1037.5),
+	(22, 7, '2024-05-02 00:00:00.000', 1, 'Beverages', 75, 12.5, 33.75, 937.5),
+	(23, 7, '2024-05-02 00:00:00.000', 2, 'Snacks', 78, 13.0, 35.1, 975.0),
+	(24, 7, '2024-05-02 00:00:00.000', 3, 'Dairy', 81, 13.5, 36.45, 1012.5),
+	(25, 7, '2024-05-06 00:00:00.000', 1, 'Beverages', 74, 12.33, 33.3, 925.0),
+	(26, 7, '2024-05-06 00:00:00.000', 2, 'Snacks', 77, 12.83, 34.65, 962.5),
+	(27, 7, '2024-05-06 00:00:00.000', 3, 'Dairy', 80, 13.33, 36.0, 1000.0);
+
+INSERT INTO SEC_USER_ROLE (ID_USER_ROLE, DS_USER_ROLE) VALUES
+	(1, 'Manager chief'),
+	(2, 'Sales representative'),
+	(3, 'Territory sales manager'),
+	(4, 'Regional sales manager'),
+	(9, 'Manager');
+
+INSERT INTO SEC_USER_RIGHT (ID_USER_RIGHT, ID_USER, ID_RIGHT) VALUES
+	(1, 1001, 1),
+	(2, 1001, 2),
+	(3, 1001, 3),
+	(4, 1001, 4),
+	(5, 1001, 5),
+	(6, 1001, 6),
+	(7, 1001, 7),
+	(8, 1001, 8),
+	(9, 1001, 9),
+	(10, 1001, 10),
+	(11, 1001, 11),
+	(12, 1001, 12),
+	(13, 1001, 13),
+	(14, 1001, 14),
+	(15, 1001, 15),
+	(16, 1001, 16),
+	(17, 1001, 17),
+	(18, 1001, 18),
+	(19, 1001, 19),
+	(20, 1001, 20),
+	(21, 1001, 21),
+	(22, 1001, 22),
+	(23, 1001, 23),
+	(24, 1001, 24),
+	(25, 1001, 25),
+	(26, 1001, 26),
+	(27, 1001, 27),
+	(28, 1002, 1),
+	(29, 1002, 3),
+	(30, 1002, 5),
+	(31, 1002, 7),
+	(32, 1002, 8),
+	(33, 1002, 9),
+	(34, 1002, 10),
+	(35, 1002, 11),
+	(36, 1002, 17),
+	(37, 1002, 18),
+	(38, 1002, 19),
+	(39, 1002, 20),
+	(40, 1002, 21),
+	(41, 1002, 22),
+	(42, 1002, 23),
+	(43, 1002, 24),
+	(44, 1002, 25),
+	(45, 1002, 26),
+	(46, 1002, 27);
+
+INSERT INTO ORG_HIERARCHY (ID_HIERARCHY, DS_HIERARCHY, ID_PARENT, ID_LEVEL, DS_HIERARCHY_TYPE) VALUES
+	(1, 'Turkey', NULL, 1, 'S'),
+	(2, 'Marmara Region', 1, 2, 'S'),
+	(3, 'Istanbul', 2, 3, 'S'),
+	(4, 'Istanbul Promoters', 3, 4, 'S'),
+	(10, 'Modern Trade', NULL, 1, 'Y'),
+	(11, 'Migros', 10, 2, 'Y'),
+	(12, 'Migros Jet', 11, 3, 'Y'),
+	(13, 'Migros M', 11, 3, 'Y'),
+	(14, 'Traditional Trade', NULL, 1, 'Y'),
+	(15, 'Independent Grocers', 14, 2, 'Y'),
+	(16, 'Bakkal', 15, 3, 'Y'),
+	(17, 'Kiosk', 15, 3, 'Y');
+
 
 -- Rows of SUR
 
