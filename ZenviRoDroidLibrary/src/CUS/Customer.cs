@@ -13,7 +13,6 @@ namespace CUS
 	/// </summary>
 	public partial class Customer : DbObject<Customer>
 	{
-		const string CacheKey = "CUS.Customer";
 
 		public long? IdCustomer { get; set; }
 		public string DsCustomer { get; set; }
@@ -83,7 +82,7 @@ namespace CUS
 		#region Cache
 
 		/// <summary>Customers by id, read once and kept until the app's cached objects are cleared.</summary>
-		static ConcurrentDictionary<long, Customer> Cache => AppCache.Get(CacheKey, () => new ConcurrentDictionary<long, Customer>());
+		static ConcurrentDictionary<long, Customer> Cache => AppCache.CachedCustomers;
 
 		/// <summary>
 		/// The customer with the id, from the cache when it holds it; every caller gets its own copy.
