@@ -2,5 +2,7 @@ namespace PRD
 {
 	public enum ProductTypes
 	{
+		GENERAL = 1,
+		PavilionPrice = 2
 	}
 }

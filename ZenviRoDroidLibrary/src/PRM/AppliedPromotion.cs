@@ -1,8 +1,11 @@
-using ZenviRo.Droid.Library.ORM;
-
 namespace PRM
 {
-	public partial class AppliedPromotion : DbObject<AppliedPromotion>
+	/// <summary>
+	/// A promotion rule applied to the lines of an order.
+	/// </summary>
+	public partial class AppliedPromotion
 	{
+		public long? IdPromotion { get; set; }
+		public long? IdPromotionRule { get; set; }
 	}
 }

@@ -1,8 +1,12 @@
-using ZenviRo.Droid.Library.ORM;
-
 namespace PRM
 {
-	public partial class PromoSelectedOptions : DbObject<PromoSelectedOptions>
+	/// <summary>
+	/// A reward the rep chose to apply to the order.
+	/// </summary>
+	public partial class PromoSelectedOptions
 	{
+		public long? IdPromotion { get; set; }
+		public long? IdPromotionRule { get; set; }
+		public long? IdPromotionReward { get; set; }
 	}
 }
