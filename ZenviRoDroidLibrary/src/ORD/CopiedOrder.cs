@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using ZenviRo.Droid.Library.ORM;
@@ -14,7 +15,7 @@ namespace ORD
 		public long? IdOrder { get; set; }
 		public long? IdCustomerDelivery { get; set; }
 		public long? IdContract { get; set; }
-		public System.DateTime? DtOrder { get; set; }
+		public DateTime? DtOrder { get; set; }
 		public decimal? MtTotalAmount { get; set; }
 		public string DsNote { get; set; }
 		public string DsNote2 { get; set; }
