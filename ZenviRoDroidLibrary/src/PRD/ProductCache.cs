@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
+using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Library.ORM;
 
 namespace PRD
