@@ -649,7 +649,7 @@ namespace ZenviRo.Droid.Activities
             }
             else
             {
-                if( _selectedCertificationType.CertificationTypeEnum == Brarerix.ZenviRo.Mobility.BusinessEntities.CertificationTypes.CertificationA )
+                if( _selectedCertificationType.CertificationTypeEnum == TSM.CertificationTypes.CertificationA )
                 {
                     result = users.Where(u => !u.IdUser.Equals(Global.User.IdUser) && u.IdHierarchy == null)
                                   .Select(u => new ControlUtils.SingleSelectItem(u.IdUser, u.DsUserDescription))
@@ -657,7 +657,7 @@ namespace ZenviRo.Droid.Activities
                                   .OrderBy(item => item.DsValue)
                                   .ToList();
                 }
-                else if( _selectedCertificationType.CertificationTypeEnum == Brarerix.ZenviRo.Mobility.BusinessEntities.CertificationTypes.CertificationB )
+                else if( _selectedCertificationType.CertificationTypeEnum == TSM.CertificationTypes.CertificationB )
                 {
                     result = users.Where(u => !u.IdUser.Equals(Global.User.IdUser) && u.IdHierarchy != null && u.Hierarchy.IdLevel > Global.User.Hierarchy.IdLevel)
                                   .Select(u => new ControlUtils.SingleSelectItem(u.IdUser, u.DsUserDescription))
@@ -731,7 +731,7 @@ namespace ZenviRo.Droid.Activities
 
             switch ( selectedActivityType.ActivityTypeEnum )
             {
-                case Brarerix.ZenviRo.Mobility.BusinessEntities.ActivityTypes.EmployerAssessment:
+                case TSM.ActivityTypes.EmployerAssessment:
                     _teamMemberSelectMode = TeamMemberSelectMode.SingleClick;
 
                     _llTeamMember.Visibility             = ViewStates.Visible;
@@ -747,7 +747,7 @@ namespace ZenviRo.Droid.Activities
 
                     _llCustomerActivitySurvey.Visibility = ViewStates.Gone;
                     break;
-                case Brarerix.ZenviRo.Mobility.BusinessEntities.ActivityTypes.Meeting:
+                case TSM.ActivityTypes.Meeting:
                     _llTeamMember.Visibility             = ViewStates.Visible;
                     _llActivitySubject.Visibility        = ViewStates.Gone;
 
@@ -762,7 +762,7 @@ namespace ZenviRo.Droid.Activities
                     _llCrPerformance.Visibility = ViewStates.Gone;
                     _llHealthAndSecurity.Visibility = ViewStates.Gone;
                     break;
-                case Brarerix.ZenviRo.Mobility.BusinessEntities.ActivityTypes.GeneralRequirement:
+                case TSM.ActivityTypes.GeneralRequirement:
                     _llTeamMember.Visibility = ViewStates.Visible;
                     _teamMemberSelectMode = TeamMemberSelectMode.SingleClick;
 
@@ -784,8 +784,8 @@ namespace ZenviRo.Droid.Activities
                     _llCrPerformance.Visibility = ViewStates.Gone;
                     _llHealthAndSecurity.Visibility = ViewStates.Gone;
                     break;
-                case Brarerix.ZenviRo.Mobility.BusinessEntities.ActivityTypes.VisitPlan:
-                case Brarerix.ZenviRo.Mobility.BusinessEntities.ActivityTypes.B:
+                case TSM.ActivityTypes.VisitPlan:
+                case TSM.ActivityTypes.B:
                     _llTeamMember.Visibility      = ViewStates.Visible;
                     _llActivitySubject.Visibility = ViewStates.Gone;
                     _llDateMode.Visibility               = ViewStates.Visible;
@@ -805,11 +805,11 @@ namespace ZenviRo.Droid.Activities
                     _llCrPerformance.Visibility = ViewStates.Gone;
                     _llHealthAndSecurity.Visibility = ViewStates.Gone;
                 break;
-                case Brarerix.ZenviRo.Mobility.BusinessEntities.ActivityTypes.C:
-                case Brarerix.ZenviRo.Mobility.BusinessEntities.ActivityTypes.D:
-                case Brarerix.ZenviRo.Mobility.BusinessEntities.ActivityTypes.E:
-                case Brarerix.ZenviRo.Mobility.BusinessEntities.ActivityTypes.F:
-                case Brarerix.ZenviRo.Mobility.BusinessEntities.ActivityTypes.Customers:
+                case TSM.ActivityTypes.C:
+                case TSM.ActivityTypes.D:
+                case TSM.ActivityTypes.E:
+                case TSM.ActivityTypes.F:
+                case TSM.ActivityTypes.Customers:
                     _llTeamMember.Visibility                    = ViewStates.Gone;
                     _llActivitySubject.Visibility               = ViewStates.Gone;
 

@@ -102,7 +102,7 @@ namespace ZenviRo.Droid.Activities
                     var surveysCustomer = Customer.Surveys;
                     // The audit check reads the shared global visit's type, not this screen's
                     // Visit, so it can differ when the list was opened for another visit.
-                    var visitType = SUP.BLL.Entities.Customers.VisitType.GetInstance(Library.Global.Visit.IdVisitType);
+                    var visitType = CUS.VisitType.GetInstance(Library.Global.Visit.IdVisitType);
 
                     if (visitType.FlAuditVisit)
                     {
@@ -146,7 +146,7 @@ namespace ZenviRo.Droid.Activities
         void StartUp()
         {
             var surveysCustomer = Customer.Surveys;
-            var visitType = SUP.BLL.Entities.Customers.VisitType.GetInstance(Library.Global.Visit.IdVisitType);
+            var visitType = CUS.VisitType.GetInstance(Library.Global.Visit.IdVisitType);
 
             if (visitType.FlAuditVisit)
             {

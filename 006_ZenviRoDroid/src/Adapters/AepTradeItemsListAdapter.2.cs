@@ -513,7 +513,7 @@ namespace ZenviRo.Droid.Adapters
 
             item.PromoPrice = isChecked;
             var promoAnswer = item.SavedItems.FirstOrDefault(x => x.IdQuestion == QuestionTypes.FirstOrDefault(
-                q => q.QuestionSubTypeEnum == ZenviRo.Droid.Library.DTO.SUR.QuestionSubTypes.PromoPrice).IdQuestion);
+                q => q.QuestionSubTypeEnum == SUR.QuestionSubTypes.PromoPrice).IdQuestion);
             if (promoAnswer != null)
             {
                 promoAnswer.FlAnswer = item.PromoPrice;
@@ -533,7 +533,7 @@ namespace ZenviRo.Droid.Adapters
             // The out of communication answer is rewritten here too because the block above always
             // resets it to false.
             var oocAnswer = item.SavedItems.FirstOrDefault(x => x.IdQuestion == QuestionTypes.FirstOrDefault(
-                q => q.QuestionSubTypeEnum == ZenviRo.Droid.Library.DTO.SUR.QuestionSubTypes.OutOfCommunication).IdQuestion);
+                q => q.QuestionSubTypeEnum == SUR.QuestionSubTypes.OutOfCommunication).IdQuestion);
             if (oocAnswer != null)
             {
                 oocAnswer.FlAnswer = item.OutOfCommunication;
@@ -555,7 +555,7 @@ namespace ZenviRo.Droid.Adapters
 
             item.OutOfCommunication = isChecked;
             var oocAnswer = item.SavedItems.FirstOrDefault(x => x.IdQuestion == QuestionTypes.FirstOrDefault(
-                q => q.QuestionSubTypeEnum == ZenviRo.Droid.Library.DTO.SUR.QuestionSubTypes.OutOfCommunication).IdQuestion);
+                q => q.QuestionSubTypeEnum == SUR.QuestionSubTypes.OutOfCommunication).IdQuestion);
             if (oocAnswer != null)
             {
                 oocAnswer.FlAnswer = item.OutOfCommunication;
@@ -586,7 +586,7 @@ namespace ZenviRo.Droid.Adapters
                 item.Quantity = null;
             }
             var quantityAnswer = item.SavedItems.FirstOrDefault(x => x.IdQuestion == QuestionTypes.FirstOrDefault(
-                q => q.QuestionSubTypeEnum == ZenviRo.Droid.Library.DTO.SUR.QuestionSubTypes.Quantity).IdQuestion);
+                q => q.QuestionSubTypeEnum == SUR.QuestionSubTypes.Quantity).IdQuestion);
             if (quantityAnswer != null)
             {
                 quantityAnswer.MtAnswer = item.Quantity;
@@ -604,7 +604,7 @@ namespace ZenviRo.Droid.Adapters
             var item = visibleItems[position] as AepTradeItemsListItem;
             item.SelectedIdAepDistributionType = selectedItem?.IdAepDistributionType.GetValueOrDefault();
             var typeAnswer = item.SavedItems.FirstOrDefault(x => x.IdQuestion == QuestionTypes.FirstOrDefault(
-                q => q.QuestionSubTypeEnum == ZenviRo.Droid.Library.DTO.SUR.QuestionSubTypes.DistributionType).IdQuestion);
+                q => q.QuestionSubTypeEnum == SUR.QuestionSubTypes.DistributionType).IdQuestion);
             if (typeAnswer != null)
             {
                 typeAnswer.IdAnswer = item.SelectedIdAepDistributionType;
@@ -655,14 +655,14 @@ namespace ZenviRo.Droid.Adapters
                 promoItem.OutOfCommunication = ooc;
                 var promoAnswer = promoItem.SavedItems.FirstOrDefault(
                     x => x.IdQuestion == QuestionTypes.FirstOrDefault(q => q.QuestionSubTypeEnum == 
-                    ZenviRo.Droid.Library.DTO.SUR.QuestionSubTypes.PromoPrice).IdQuestion);
+                    SUR.QuestionSubTypes.PromoPrice).IdQuestion);
                 if (promoAnswer != null)
                 {
                     promoAnswer.FlAnswer = promoPrice;
                 }
                 var oocAnswer = promoItem.SavedItems.FirstOrDefault(
                     x => x.IdQuestion == QuestionTypes.FirstOrDefault(q => q.QuestionSubTypeEnum == 
-                    ZenviRo.Droid.Library.DTO.SUR.QuestionSubTypes.OutOfCommunication).IdQuestion);
+                    SUR.QuestionSubTypes.OutOfCommunication).IdQuestion);
                 if (oocAnswer != null)
                 {
                     oocAnswer.FlAnswer = ooc;

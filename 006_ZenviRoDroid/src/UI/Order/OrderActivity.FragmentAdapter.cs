@@ -344,7 +344,7 @@ namespace ZenviRo.Droid.UI.Order
                 order.IdContractCustomer = c.IdContractCustomer;
 
                 //initiate default payment type of associated contract
-                ORD.AvailablePaymentTypeHolder holder = PR.Business.Common.Order.OrderManager.GetPaymentTypes(c);
+                ORD.AvailablePaymentTypeHolder holder = ORD.OrderManager.GetPaymentTypes(c);
                 order.IdPaymentType = holder.DefaultPaymentType;
             }
             //end of validate contract

@@ -22,6 +22,7 @@ using Android.Support.V7.App;
 using AlertDialog = Android.App.AlertDialog;
 using Button = Android.Widget.Button;
 using DialogInterface = Android.Content.IDialogInterface;
+using PRD;
 
 namespace ZenviRo.Droid.UI.Order
 {
