@@ -32,6 +32,24 @@ namespace Android
         public sealed partial class Id
         {
             public const int Text1 = 16908308;
+            public const int Home = 16908332;
+        }
+
+        public sealed partial class Attribute
+        {
+            public const int StateChecked = 16842912;
+            public const int ListDivider = 16843284;
+        }
+
+        /// <summary>The platform's view animations (no resource file behind them).</summary>
+        public sealed partial class Animation
+        {
+            public const int FadeIn = 17432576;
+            public const int FadeOut = 17432577;
+            public const int SlideInLeft = 17432578;
+            public const int SlideOutRight = 17432579;
+
+            internal static bool IsPlatformAnimation(int id) => id >= FadeIn && id <= SlideOutRight;
         }
 
         /// <summary>The platform's item layouts: one TextView with the id Text1.</summary>

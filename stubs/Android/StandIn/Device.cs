@@ -15,7 +15,7 @@ namespace StandIn
     {
         static readonly List<Activity> activities = new List<Activity>();
         static readonly List<Dialog> dialogs = new List<Dialog>();
-        static readonly Dictionary<Activity, (Activity Caller, int RequestCode)> callers = new Dictionary<Activity, (Activity, int)>();
+        static readonly Dictionary<Activity, (Activity Caller, int RequestCode, Action<int, Result, Intent> Deliver)> callers = new Dictionary<Activity, (Activity, int, Action<int, Result, Intent>)>();
         static readonly HashSet<string> granted = new HashSet<string>();
 
         /// <summary>The app's private data folder; ZENVIRO_DATA sets it, else a folder under the user's data.</summary>
@@ -28,6 +28,8 @@ namespace StandIn
         public static IReadOnlyList<Activity> Activities { get { lock (activities) return activities.ToList(); } }
         public static Activity CurrentActivity { get { lock (activities) return activities.LastOrDefault(); } }
         public static IReadOnlyList<Dialog> Dialogs { get { lock (dialogs) return dialogs.ToList(); } }
+        /// <summary>The open context menu; PerformIdentifierAction selects one of its items.</summary>
+        public static Android.Views.IContextMenu ContextMenu { get; private set; }
         /// <summary>Every intent started, in order (a screen not in the build shows here).</summary>
         public static List<Intent> StartedIntents { get; } = new List<Intent>();
 
@@ -54,26 +56,87 @@ namespace StandIn
         public static bool IsGranted(string permission) { lock (granted) return granted.Contains(permission); }
 
         internal static void StartActivity(Context from, Intent intent, int? requestCode)
+            => StartActivity(from, intent, requestCode, requestCode.HasValue && from is Activity activity ? activity.OnActivityResult : (Action<int, Result, Intent>)null);
+
+        /// <summary>Starts the screen; with a request code, its result goes to deliver (the caller's OnActivityResult).</summary>
+        internal static void StartActivity(Context from, Intent intent, int? requestCode, Action<int, Result, Intent> deliver)
         {
             lock (StartedIntents)
                 StartedIntents.Add(intent);
             if (intent.Component == null || !typeof(Activity).IsAssignableFrom(intent.Component))
+            {
+                // Another app's screen (camera, dialer, settings...): its user backs out of it.
+                if (requestCode.HasValue && deliver != null && from is Activity asking)
+                    Android.OS.Looper.Post(() => { if (!asking.IsFinishing) deliver(requestCode.Value, Result.Canceled, null); });
                 return;
+            }
             var activity = (Activity)Activator.CreateInstance(intent.Component);
             activity.Intent = intent;
+            Activity covered;
             lock (activities)
             {
                 if ((intent.Flags & ActivityFlags.ClearTask) != 0)
                     activities.Clear();
+                covered = activities.LastOrDefault();
                 activities.Add(activity);
-                if (requestCode.HasValue && from is Activity caller)
-                    callers[activity] = (caller, requestCode.Value);
+                if (requestCode.HasValue && deliver != null && from is Activity caller)
+                    callers[activity] = (caller, requestCode.Value, deliver);
             }
+            if (covered != null)
+                Pause(covered);
+            activity.State = Activity.LifecycleState.Created;
             activity.OnCreate(null);
             if (activity.IsFinishing)
                 return;
             activity.OnStart();
+            activity.State = Activity.LifecycleState.Started;
             activity.OnResume();
+            activity.State = Activity.LifecycleState.Resumed;
+            activity.CreateOptionsMenu();
+            if (covered != null && !covered.IsFinishing)
+                Stop(covered);
+        }
+
+        static void Pause(Activity activity)
+        {
+            if (activity.State != Activity.LifecycleState.Resumed)
+                return;
+            activity.OnPause();
+            activity.State = Activity.LifecycleState.Started;
+        }
+
+        static void Stop(Activity activity)
+        {
+            Pause(activity);
+            if (activity.State != Activity.LifecycleState.Started)
+                return;
+            activity.OnStop();
+            activity.State = Activity.LifecycleState.Created;
+        }
+
+        /// <summary>The app's task goes to the background: the screen on top stops.</summary>
+        internal static bool MoveTaskToBack(Activity activity)
+        {
+            Activity top = CurrentActivity;
+            if (top == null)
+                return false;
+            Stop(top);
+            return true;
+        }
+
+        /// <summary>An activity comes back to the front: restarted if it was stopped, then resumed.</summary>
+        static void Resume(Activity activity)
+        {
+            if (activity.State == Activity.LifecycleState.Created)
+            {
+                activity.OnRestart();
+                activity.OnStart();
+                activity.State = Activity.LifecycleState.Started;
+            }
+            if (activity.State != Activity.LifecycleState.Started)
+                return;
+            activity.OnResume();
+            activity.State = Activity.LifecycleState.Resumed;
             activity.CreateOptionsMenu();
         }
 
@@ -82,19 +145,33 @@ namespace StandIn
             if (activity.IsFinishing)
                 return;
             activity.IsFinishing = true;
-            (Activity Caller, int RequestCode) caller;
+            (Activity Caller, int RequestCode, Action<int, Result, Intent> Deliver) caller;
             bool hasCaller;
+            Activity revealed = null;
             lock (activities)
             {
+                if (activities.LastOrDefault() == activity)
+                    revealed = activities.Count > 1 ? activities[activities.Count - 2] : null;
                 activities.Remove(activity);
                 hasCaller = callers.Remove(activity, out caller);
             }
-            activity.OnPause();
-            activity.OnStop();
-            activity.OnDestroy();
-            activity.IsDestroyed = true;
+            // As on Android: the finishing screen pauses, the one below comes back (its result arrives
+            // just before it resumes), then the finishing screen stops and is destroyed.
+            Pause(activity);
+            if (revealed != null && revealed.State == Activity.LifecycleState.Created && !revealed.IsFinishing)
+            {
+                revealed.OnRestart();
+                revealed.OnStart();
+                revealed.State = Activity.LifecycleState.Started;
+            }
             if (hasCaller && !caller.Caller.IsFinishing)
-                caller.Caller.OnActivityResult(caller.RequestCode, (Result)activity.ResultCodeValue, activity.ResultData);
+                caller.Deliver(caller.RequestCode, (Result)activity.ResultCodeValue, activity.ResultData);
+            if (revealed != null && !revealed.IsFinishing && CurrentActivity == revealed)
+                Resume(revealed);
+            Stop(activity);
+            activity.OnDestroy();
+            activity.State = Activity.LifecycleState.Destroyed;
+            activity.IsDestroyed = true;
         }
 
         static readonly Dictionary<Type, Service> services = new Dictionary<Type, Service>();
@@ -148,6 +225,29 @@ namespace StandIn
                     foreground[service] = notification;
             }
         }
+
+        /// <summary>The app's process ends: its screens, dialogs and services are gone, without callbacks.</summary>
+        internal static void KillProcess()
+        {
+            lock (activities)
+            {
+                foreach (Activity activity in activities)
+                    activity.IsFinishing = activity.IsDestroyed = true;
+                activities.Clear();
+                callers.Clear();
+            }
+            lock (dialogs)
+                dialogs.Clear();
+            ContextMenu = null;
+            lock (services)
+            {
+                services.Clear();
+                foreground.Clear();
+            }
+        }
+
+        internal static void ContextMenuShown(Android.Views.IContextMenu menu) { ContextMenu = menu; }
+        internal static void ContextMenuClosed(Android.Views.IContextMenu menu) { if (ContextMenu == menu) ContextMenu = null; }
 
         internal static void DialogShown(Dialog dialog) { lock (dialogs) dialogs.Add(dialog); }
         internal static void DialogDismissed(Dialog dialog) { lock (dialogs) dialogs.Remove(dialog); }

@@ -20,6 +20,7 @@ namespace Android.App
         public static Context Context { get; internal set; }
 
         public virtual void OnCreate() { }
+        public virtual void OnTerminate() { }
     }
 
     public partial class Activity : ContextWrapper
@@ -33,7 +34,25 @@ namespace Android.App
         public override Context ApplicationContext => Application.Context ?? this;
         public LayoutInflater LayoutInflater => new LayoutInflater(this);
         public Window Window { get; } = new Window();
-        public View CurrentFocus { get; internal set; }
+        /// <summary>The focused view, when it is on this screen.</summary>
+        public View CurrentFocus => View.Focused is View focused && ContentView != null && focused.RootView == ContentView.RootView ? focused : null;
+
+        string title;
+
+        /// <summary>The screen's title; at first the label that its Activity attribute gives.</summary>
+        public string Title
+        {
+            get => title ??= LabelOf(GetType());
+            set => title = value;
+        }
+
+        public virtual void SetTitle(int titleId) { Title = GetString(titleId); }
+
+        string LabelOf(Type type)
+        {
+            string label = ((ActivityAttribute)Attribute.GetCustomAttribute(type, typeof(ActivityAttribute)))?.Label;
+            return label == null ? null : Resources.ResolveString(label);
+        }
         /// <summary>The activity's root view (what SetContentView set).</summary>
         public View ContentView { get; private set; }
 
@@ -54,6 +73,23 @@ namespace Android.App
         public virtual void Finish() => StandIn.Device.Finish(this);
 
         public void StartActivityForResult(Intent intent, int requestCode) => StandIn.Device.StartActivity(this, intent, requestCode);
+        public void StartActivityForResult(Type activityType, int requestCode) => StartActivityForResult(new Intent(this, activityType), requestCode);
+
+        /// <summary>No frames are drawn: the transition's animations are not used.</summary>
+        public void OverridePendingTransition(int enterAnim, int exitAnim) { }
+
+        public bool RequestWindowFeature(WindowFeatures featureId) => true;
+
+        /// <summary>The app goes to the background: its screen on top stops.</summary>
+        public bool MoveTaskToBack(bool nonRoot) => StandIn.Device.MoveTaskToBack(this);
+
+        /// <summary>The options menu is made again (OnCreateOptionsMenu runs with a new menu).</summary>
+        public void InvalidateOptionsMenu()
+        {
+            OptionsMenu = null;
+            if (State == LifecycleState.Resumed)
+                CreateOptionsMenu();
+        }
         public override void StartActivity(Intent intent) => StandIn.Device.StartActivity(this, intent, null);
 
         internal int ResultCodeValue { get; private set; }
@@ -61,7 +97,13 @@ namespace Android.App
         public void SetResult(Result resultCode) => SetResult(resultCode, null);
         public void SetResult(Result resultCode, Intent data) { ResultCodeValue = (int)resultCode; ResultData = data; }
 
+        internal enum LifecycleState { None, Created, Started, Resumed, Destroyed }
+
+        /// <summary>Where the device has brought the activity in its lifecycle.</summary>
+        internal LifecycleState State { get; set; }
+
         protected internal virtual void OnCreate(Bundle savedInstanceState) { }
+        protected internal virtual void OnRestart() { }
         protected internal virtual void OnStart() { }
         protected internal virtual void OnResume() { }
         protected internal virtual void OnPause() { }
@@ -69,6 +111,9 @@ namespace Android.App
         protected internal virtual void OnDestroy() { }
         protected internal virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
         public virtual void OnBackPressed() => Finish();
+        /// <summary>Called before each click, item click or typed text of the device's user on this screen.</summary>
+        public virtual void OnUserInteraction() { }
+        public virtual void OnConfigurationChanged(Content.Res.Configuration newConfig) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Content.PM.Permission[] grantResults) { }
     }
 
@@ -91,6 +136,7 @@ namespace Android.App
         public Dialog(Context context, int themeResId) : this(context) { }
 
         public Context Context { get; }
+        public Window Window { get; } = new Window();
         public bool IsShowing { get; private set; }
         public bool Cancelable { get; private set; } = true;
         public string Title { get; private set; }
@@ -231,6 +277,12 @@ namespace Android.App
 
         public bool Indeterminate { get; set; }
     }
+
+    /// <summary>The stand-in device has no secure lock screen.</summary>
+    public partial class KeyguardManager : Java.Lang.Object
+    {
+        public bool IsKeyguardSecure => false;
+    }
 }
 
 namespace Android.Content
@@ -269,8 +321,16 @@ namespace Android.Views
     {
         StateHidden = 2,
         StateAlwaysHidden = 3,
+        StateAlwaysVisible = 5,
         AdjustResize = 16,
-        AdjustPan = 32
+        AdjustPan = 32,
+        AdjustNothing = 48
+    }
+
+    public enum WindowFeatures
+    {
+        NoTitle = 1,
+        LeftIcon = 3
     }
 
     [Flags]

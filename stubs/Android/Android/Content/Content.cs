@@ -14,6 +14,7 @@ namespace Android.Content
         public const string LocationService = "location";
         public const string InputMethodService = "input_method";
         public const string LayoutInflaterService = "layout_inflater";
+        public const string KeyguardService = "keyguard";
 
         protected Context() { }
         protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -98,6 +99,7 @@ namespace Android.Content
                         case Context.LocationService: service = new Locations.LocationManager(); break;
                         case Context.InputMethodService: service = new Views.InputMethods.InputMethodManager(); break;
                         case Context.LayoutInflaterService: return new Views.LayoutInflater(context);
+                        case Context.KeyguardService: service = new KeyguardManager(); break;
                         default: return null;
                     }
                     services[name] = service;
@@ -110,6 +112,7 @@ namespace Android.Content
     public partial class Intent : Java.Lang.Object
     {
         public const string ActionView = "android.intent.action.VIEW";
+        public const string ActionDial = "android.intent.action.DIAL";
 
         readonly Dictionary<string, object> extras = new Dictionary<string, object>();
 
@@ -120,6 +123,7 @@ namespace Android.Content
 
         public string Action { get; set; }
         public Android.Net.Uri Data { get; set; }
+        public string Type { get; set; }
         /// <summary>The activity class the intent names.</summary>
         public Type Component { get; set; }
         public ActivityFlags Flags { get; private set; }
@@ -133,6 +137,10 @@ namespace Android.Content
         public Intent PutExtra(string name, long value) => Put(name, value);
         public Intent PutExtra(string name, bool value) => Put(name, value);
         public Intent PutExtra(string name, double value) => Put(name, value);
+        public Intent PutExtra(string name, long[] value) => Put(name, value);
+        public Intent PutExtra(string name, Android.OS.IParcelable value) => Put(name, value);
+
+        public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
 
         public bool HasExtra(string name) => extras.ContainsKey(name);
         T Get<T>(string name, T defaultValue) => extras.TryGetValue(name, out object value) && value is T t ? t : defaultValue;
@@ -141,6 +149,7 @@ namespace Android.Content
         public long GetLongExtra(string name, long defaultValue) => Get(name, defaultValue);
         public bool GetBooleanExtra(string name, bool defaultValue) => Get(name, defaultValue);
         public double GetDoubleExtra(string name, double defaultValue) => Get(name, defaultValue);
+        public long[] GetLongArrayExtra(string name) => Get<long[]>(name, null);
     }
 
     [Flags]

@@ -28,7 +28,12 @@ namespace Android.Content.PM
     public enum PackageInfoFlags
     {
         Activities = 1,
-        MetaData = 128
+        MetaData = 128,
+        MatchDefaultOnly = 65536
+    }
+
+    public partial class ResolveInfo : Java.Lang.Object
+    {
     }
 
     public partial class PackageManager : Java.Lang.Object
@@ -44,6 +49,13 @@ namespace Android.Content.PM
         }
 
         public PackageInfo GetPackageInfo(string packageName, int flags) => GetPackageInfo(packageName, (PackageInfoFlags)flags);
+
+        /// <summary>The stand-in device has no camera flash and no other optional hardware.</summary>
+        public bool HasSystemFeature(string name) => false;
+
+        /// <summary>The device has the usual apps (camera, dialer, browser, settings): each implicit intent finds one screen.</summary>
+        public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags)
+            => intent.Component == null && intent.Action == null ? new List<ResolveInfo>() : new List<ResolveInfo> { new ResolveInfo() };
 
         public partial class NameNotFoundException : Java.Lang.Exception
         {

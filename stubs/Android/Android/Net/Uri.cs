@@ -1,9 +1,10 @@
 // Stand-in for the Android platform (Mono.Android): a parsed URI string.
 namespace Android.Net
 {
-    public abstract partial class Uri : Java.Lang.Object
+    public abstract partial class Uri : Java.Lang.Object, Android.OS.IParcelable
     {
         public static Uri Parse(string uriString) => new StringUri(uriString);
+        public static Uri FromFile(Java.IO.File file) => new StringUri("file://" + file.AbsolutePath);
 
         public abstract string Scheme { get; }
 

@@ -9,18 +9,19 @@ namespace Android.OS
 {
     public sealed partial class Looper : Java.Lang.Object
     {
-        Thread thread;
+        System.Threading.Thread thread;
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
 
         public static Looper MainLooper { get; private set; }
 
         public static void PrepareMainLooper()
         {
-            MainLooper = new Looper { thread = Thread.CurrentThread };
+            MainLooper = new Looper { thread = System.Threading.Thread.CurrentThread };
             SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(MainLooper));
         }
 
-        public bool IsCurrentThread => thread == Thread.CurrentThread;
+        public bool IsCurrentThread => thread == System.Threading.Thread.CurrentThread;
+        public Java.Lang.Thread Thread => Java.Lang.Thread.Of(thread);
 
         /// <summary>Queues the work; with no main looper prepared (no device), it runs at once.</summary>
         internal static void Post(Action action)
@@ -36,7 +37,15 @@ namespace Android.OS
         public static void Loop()
         {
             foreach (Action action in MainLooper.queue.GetConsumingEnumerable())
-                action();
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception e) when (Android.Runtime.AndroidEnvironment.Raise(e))
+                {
+                }
+            }
         }
 
         public void Quit() => queue.CompleteAdding();

@@ -38,6 +38,9 @@ namespace Android.OS
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
+        public Bundle() { }
+        public Bundle(int capacity) { }
+
         T Get<T>(string key, T defaultValue) => values.TryGetValue(key, out object value) && value is T t ? t : defaultValue;
 
         public void PutString(string key, string value) => values[key] = value;
@@ -60,6 +63,7 @@ namespace Android.OS
         public Handler(Looper looper) { }
 
         public bool Post(Action action) { Looper.Post(action); return true; }
+        public bool Post(Java.Lang.IRunnable r) => Post(r.Run);
 
         public bool PostDelayed(Action action, long delayMillis)
         {

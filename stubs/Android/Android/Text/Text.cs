@@ -23,6 +23,13 @@ namespace Android.Text
 
         public SpannableString(string source) { text = source ?? string.Empty; }
 
+        /// <summary>The text with a copy of the source's spans.</summary>
+        public SpannableString(ICharSequence source) : this(source?.ToString())
+        {
+            if (source is SpannableString spanned)
+                spans.AddRange(spanned.spans);
+        }
+
         public int Length() => text.Length;
         public override string ToString() => text;
 
@@ -89,7 +96,8 @@ namespace Android.Text
         ClassPhone = 3,
         NumberFlagDecimal = 8192,
         NumberFlagSigned = 4096,
-        TextVariationPassword = 128
+        TextVariationPassword = 128,
+        TextFlagMultiLine = 131072
     }
 
     public partial class TextChangedEventArgs : EventArgs

@@ -19,6 +19,12 @@ namespace Android.Util
         public string GetAttributeValue(string namespaceUri, string name) => Values.TryGetValue(name, out string value) ? value : null;
     }
 
+    public partial class AndroidException : Java.Lang.Exception
+    {
+        public AndroidException() { }
+        public AndroidException(string message) : base(message) { }
+    }
+
     public partial class DisplayMetrics : Java.Lang.Object
     {
         public float Density { get; set; } = 1f;

@@ -18,6 +18,8 @@ namespace Android.Views
         IMenuItem SetVisible(bool visible);
         IMenuItem SetEnabled(bool enabled);
         IMenuItem SetTitle(string title);
+        IMenuItem SetIcon(int iconRes);
+        bool ExpandActionView();
     }
 
     public partial interface IMenu
@@ -27,11 +29,16 @@ namespace Android.Views
         IMenuItem FindItem(int id);
         IMenuItem Add(int groupId, int itemId, int order, string title);
         void Clear();
+        /// <summary>Selects the item with the id, as the user's tap on it does.</summary>
+        bool PerformIdentifierAction(int id, int flags);
     }
 
-    sealed class Menu : Java.Lang.Object, IMenu
+    class Menu : Java.Lang.Object, IMenu
     {
         readonly List<MenuItem> items = new List<MenuItem>();
+        readonly System.Func<IMenuItem, bool> selected;
+
+        internal Menu(System.Func<IMenuItem, bool> selected) { this.selected = selected; }
 
         public int Size() => items.Count;
         public IMenuItem GetItem(int index) => items[index];
@@ -43,6 +50,12 @@ namespace Android.Views
             var item = new MenuItem(itemId, title);
             items.Add(item);
             return item;
+        }
+
+        public virtual bool PerformIdentifierAction(int id, int flags)
+        {
+            IMenuItem item = FindItem(id);
+            return item != null && item.IsVisible && item.IsEnabled && selected(item);
         }
     }
 
@@ -57,6 +70,10 @@ namespace Android.Views
         public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
         public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
         public IMenuItem SetTitle(string title) { Title = title; return this; }
+        public int Icon { get; private set; }
+        public IMenuItem SetIcon(int iconRes) { Icon = iconRes; return this; }
+        public bool IsActionViewExpanded { get; private set; }
+        public bool ExpandActionView() { IsActionViewExpanded = true; return true; }
     }
 
     public partial class MenuInflater : Java.Lang.Object
@@ -95,7 +112,7 @@ namespace Android.App
         {
             if (OptionsMenu != null)
                 return;
-            var menu = new Android.Views.Menu();
+            var menu = new Android.Views.Menu(OnOptionsItemSelected);
             OptionsMenu = OnCreateOptionsMenu(menu) ? menu : null;
         }
     }

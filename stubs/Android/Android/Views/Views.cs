@@ -48,25 +48,46 @@ namespace Android.Views
         public int PaddingRight { get; private set; }
         public int PaddingBottom { get; private set; }
         public IBinder WindowToken { get; } = new Binder();
+        public IBinder ApplicationWindowToken => WindowToken;
         public View RootView => Parent is View parent ? parent.RootView : this;
+        public float Alpha { get; set; } = 1f;
+        public bool Selected { get; set; }
+        public int Left { get; private set; }
+        public int Top { get; private set; }
+        public int Right { get; private set; }
+        public int Bottom { get; private set; }
+        public int MinimumWidth { get; private set; }
+        public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
+        /// <summary>The animation started on the view (it has jumped to its end: nothing is drawn).</summary>
+        public Animations.Animation Animation { get; private set; }
 
         public event EventHandler Click;
         public event EventHandler<LongClickEventArgs> LongClick;
+        public event EventHandler<FocusChangeEventArgs> FocusChange;
+        public event EventHandler<LayoutChangeEventArgs> LayoutChange;
 
         public virtual bool PerformClick()
         {
+            (Context as Android.App.Activity)?.OnUserInteraction();
             if (!Enabled || Click == null)
                 return false;
             Click(this, EventArgs.Empty);
             return true;
         }
 
+        /// <summary>A long press that no handler takes shows the view's context menu, if it has one.</summary>
         public bool PerformLongClick()
         {
-            if (!Enabled || LongClick == null)
+            if (!Enabled)
                 return false;
-            LongClick(this, new LongClickEventArgs(true));
-            return true;
+            if (LongClick != null)
+            {
+                var e = new LongClickEventArgs(true);
+                LongClick(this, e);
+                if (e.Handled)
+                    return true;
+            }
+            return ShowContextMenu();
         }
 
         public void SetOnClickListener(IOnClickListener l) { Click += (s, e) => l?.OnClick(this); }
@@ -74,7 +95,81 @@ namespace Android.Views
         public virtual void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
         public void SetBackgroundColor(Color color) { Background = new ColorDrawable(color); }
         public void SetBackgroundResource(int resid) { Background = Context.Resources.GetDrawable(resid); }
-        public bool RequestFocus() => true;
+        public void SetMinimumWidth(int minWidth) { MinimumWidth = minWidth; }
+
+        static View focused;
+
+        /// <summary>The view that has the device's focus.</summary>
+        internal static View Focused => focused;
+        public bool IsFocused => focused == this;
+
+        public bool RequestFocus() => RequestFocus(FocusSearchDirection.Down);
+
+        /// <summary>The view takes the focus from the one that had it; both hear of the change.</summary>
+        public bool RequestFocus(FocusSearchDirection direction)
+        {
+            View old = focused;
+            if (old == this)
+                return true;
+            focused = this;
+            old?.OnFocusChanged(false, direction, null);
+            OnFocusChanged(true, direction, null);
+            return true;
+        }
+
+        public void ClearFocus()
+        {
+            if (focused != this)
+                return;
+            focused = null;
+            OnFocusChanged(false, FocusSearchDirection.Down, null);
+        }
+
+        protected virtual void OnFocusChanged(bool gainFocus, FocusSearchDirection direction, Rect previouslyFocusedRect)
+        {
+            FocusChange?.Invoke(this, new FocusChangeEventArgs(gainFocus));
+        }
+
+        /// <summary>The next (Down, Right, Forward) or previous focusable view of the screen, in layout order: edit texts and views marked focusable.</summary>
+        public View FocusSearch(FocusSearchDirection direction)
+        {
+            List<View> views = RootView.Descendants().Where(v => v == this || ((v.Focusable || v is Android.Widget.EditText) && v.Enabled && v.Visibility == ViewStates.Visible)).ToList();
+            int index = views.IndexOf(this);
+            bool back = direction == FocusSearchDirection.Up || direction == FocusSearchDirection.Left || direction == FocusSearchDirection.Backward;
+            int next = back ? index - 1 : index + 1;
+            return next >= 0 && next < views.Count ? views[next] : null;
+        }
+
+        public void BringToFront()
+        {
+            if (Parent is ViewGroup parent)
+            {
+                parent.RemoveView(this);
+                parent.AddView(this);
+            }
+        }
+
+        public View FindViewWithTag(Java.Lang.Object tag) => Descendants().FirstOrDefault(v => tag != null && tag.Equals(v.Tag));
+
+        public void GetHitRect(Rect outRect) => outRect.Set(Left, Top, Right, Bottom);
+
+        public void GetLocationOnScreen(int[] location)
+        {
+            location[0] = Left;
+            location[1] = Top;
+        }
+
+        /// <summary>A view is laid out when it is added to its parent (its bounds stay as they are: nothing is measured).</summary>
+        internal void LaidOut() => LayoutChange?.Invoke(this, new LayoutChangeEventArgs(Left, Top, Right, Bottom, Left, Top, Right, Bottom));
+
+        /// <summary>No frames: the animation starts and ends at once.</summary>
+        public void StartAnimation(Animations.Animation animation)
+        {
+            Animation = animation;
+            animation?.Run();
+        }
+
+        public void ClearAnimation() { Animation = null; }
         public void Invalidate() { }
         public void RequestLayout() { }
         public bool Post(Action action) => Android.OS.Handler.Main.Post(action);
@@ -101,6 +196,29 @@ namespace Android.Views
             public bool Handled { get; set; }
         }
 
+        public partial class FocusChangeEventArgs : EventArgs
+        {
+            public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
+            public bool HasFocus { get; }
+        }
+
+        public partial class LayoutChangeEventArgs : EventArgs
+        {
+            public LayoutChangeEventArgs(int left, int top, int right, int bottom, int oldLeft, int oldTop, int oldRight, int oldBottom)
+            {
+                Left = left; Top = top; Right = right; Bottom = bottom;
+                OldLeft = oldLeft; OldTop = oldTop; OldRight = oldRight; OldBottom = oldBottom;
+            }
+            public int Left { get; }
+            public int Top { get; }
+            public int Right { get; }
+            public int Bottom { get; }
+            public int OldLeft { get; }
+            public int OldTop { get; }
+            public int OldRight { get; }
+            public int OldBottom { get; }
+        }
+
         public partial interface IOnClickListener
         {
             void OnClick(View v);
@@ -114,6 +232,31 @@ namespace Android.Views
             public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & 0x3FFFFFFF) | (int)mode;
             public static int GetSize(int measureSpec) => measureSpec & 0x3FFFFFFF;
         }
+    }
+
+    public enum FocusSearchDirection
+    {
+        Backward = 1,
+        Forward = 2,
+        Left = 17,
+        Up = 33,
+        Right = 66,
+        Down = 130
+    }
+
+    [Flags]
+    public enum GravityFlags
+    {
+        NoGravity = 0,
+        CenterHorizontal = 1,
+        Left = 3,
+        Right = 5,
+        CenterVertical = 16,
+        Center = 17,
+        Top = 48,
+        Bottom = 80,
+        Start = 8388611,
+        End = 8388613
     }
 
     public enum LayerType
@@ -152,6 +295,7 @@ namespace Android.Views
             (child.Parent as ViewGroup)?.RemoveView(child);
             children.Insert(index < 0 || index > children.Count ? children.Count : index, child);
             child.Parent = this;
+            child.LaidOut();
         }
         public void AddView(View child, LayoutParams @params) { child.LayoutParameters = @params; AddView(child); }
         public virtual void RemoveView(View view) { if (children.Remove(view)) view.Parent = null; }
@@ -175,6 +319,7 @@ namespace Android.Views
         public partial class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
+            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height) { Width = width; Height = height; }
@@ -186,6 +331,7 @@ namespace Android.Views
         public partial class MarginLayoutParams : LayoutParams
         {
             public MarginLayoutParams(int width, int height) : base(width, height) { }
+            public MarginLayoutParams(LayoutParams source) : base(source.Width, source.Height) { }
 
             public int LeftMargin { get; set; }
             public int TopMargin { get; set; }

@@ -26,6 +26,7 @@ namespace Android.Widget
         public TextView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
         protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
         public event EventHandler<EditorActionEventArgs> EditorAction;
@@ -49,9 +50,15 @@ namespace Android.Widget
         public float TextSize { get; set; }
         public int MaxLines { get; set; }
         public Color CurrentTextColor { get; private set; }
+        public GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Start;
+        public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
+        public string ImeActionLabel { get; private set; }
 
         public void SetText(string value, BufferType type) => SetTextInternal(new SpannableString(value ?? string.Empty));
+        public void SetText(ICharSequence text, BufferType type) => SetTextInternal(text ?? new SpannableString(string.Empty));
         public void SetText(int resid) => Text = Context.GetString(resid);
+        public void Append(string text) => Text = Text + text;
+        public void SetImeActionLabel(string label, Android.Views.InputMethods.ImeAction actionId) { ImeActionLabel = label; }
         public bool SingleLine { get; private set; }
 
         public void SetTextColor(Color color) { CurrentTextColor = color; }
@@ -69,9 +76,13 @@ namespace Android.Widget
             string before = text.ToString();
             foreach (IInputFilter filter in filters)
                 value = filter.FilterFormatted(value, 0, value.Length(), new SpannableString(string.Empty), 0, 0) ?? value;
-            text = value;
             if (before == value.ToString())
+            {
+                text = value;
                 return;
+            }
+            BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, before.Length, value.Length()));
+            text = value;
             TextChanged?.Invoke(this, new TextChangedEventArgs(value, 0, before.Length, value.Length()));
             AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(value as IEditable));
         }
@@ -93,8 +104,11 @@ namespace Android.Widget
         public partial class EditorActionEventArgs : EventArgs
         {
             public EditorActionEventArgs(bool handled, Android.Views.InputMethods.ImeAction actionId) { Handled = handled; ActionId = actionId; }
+            public EditorActionEventArgs(bool handled, Android.Views.InputMethods.ImeAction actionId, KeyEvent e) : this(handled, actionId) { Event = e; }
             public bool Handled { get; set; }
             public Android.Views.InputMethods.ImeAction ActionId { get; }
+            /// <summary>The key event of an Enter key press, or null for the keyboard's action button.</summary>
+            public KeyEvent Event { get; }
         }
     }
 
@@ -108,6 +122,10 @@ namespace Android.Widget
 
         public int SelectionStart { get; private set; }
         public int SelectionEnd { get; private set; }
+        public bool ShowSoftInputOnFocus { get; set; } = true;
+        public bool SelectAllOnFocus { get; private set; }
+
+        public void SetSelectAllOnFocus(bool selectAllOnFocus) { SelectAllOnFocus = selectAllOnFocus; }
 
         public void SetSelection(int index) => SetSelection(index, index);
         public void SelectAll() => SetSelection(0, Text.Length);
@@ -334,10 +352,14 @@ namespace Android.Widget
 
         public bool PerformItemLongClick(int position)
         {
-            if (ItemLongClick == null)
-                return false;
-            ItemLongClick(this, new ItemLongClickEventArgs(true, this, GetChildAt(position), position, adapter?.GetItemId(position) ?? position));
-            return true;
+            if (ItemLongClick != null)
+            {
+                var e = new ItemLongClickEventArgs(true, this, GetChildAt(position), position, adapter?.GetItemId(position) ?? position);
+                ItemLongClick(this, e);
+                if (e.Handled)
+                    return true;
+            }
+            return ShowItemContextMenu(position);
         }
 
         protected void RaiseItemSelected(int position)

@@ -180,7 +180,7 @@ namespace Android.Content.Res
         internal string FileOf(int id)
         {
             var name = NameOf(id);
-            foreach (string folder in new[] { name.Kind, name.Kind == "mipmap" ? "drawable" : name.Kind })
+            foreach (string folder in new[] { name.Kind == "animation" ? "anim" : name.Kind, name.Kind == "mipmap" ? "drawable" : name.Kind })
                 if (files.TryGetValue((folder, name.Name.ToLowerInvariant()), out string file))
                     return file;
             throw new NotFoundException($"{name.Kind}/{name.Name}");
@@ -204,6 +204,8 @@ namespace Android.Content.Res
     public partial class Configuration : Java.Lang.Object
     {
         public Locale Locale { get; set; } = Locale.Default;
+        /// <summary>The stand-in device is held upright.</summary>
+        public Orientation Orientation { get; set; } = Orientation.Portrait;
 
         public void SetLocale(Locale locale) { Locale = locale; }
         public void SetLayoutDirection(Locale locale) { }
