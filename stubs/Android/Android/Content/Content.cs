@@ -58,6 +58,18 @@ namespace Android.Content
             return new TypedArray(values);
         }
 
+        public TypedArray ObtainStyledAttributes(Util.IAttributeSet set, int[] attrs) => ObtainStyledAttributes(set, attrs, 0, 0);
+
+        /// <summary>The values that the theme gives for the attributes: the platform's list divider is a faint grey line.</summary>
+        public TypedArray ObtainStyledAttributes(int[] attrs)
+        {
+            var values = new Dictionary<int, string>();
+            for (int i = 0; i < attrs.Length; i++)
+                if (attrs[i] == Android.Resource.Attribute.ListDivider)
+                    values[i] = "#1F000000";
+            return new TypedArray(values);
+        }
+
         public virtual Context CreateConfigurationContext(Configuration overrideConfiguration) => this;
     }
 

@@ -18,6 +18,7 @@ namespace Android.Graphics
         public static Color Black => new Color(unchecked((int)0xFF000000));
         public static Color Transparent => new Color(0);
         public static Color Red => new Color(unchecked((int)0xFFFF0000));
+        public static Color Green => new Color(unchecked((int)0xFF00FF00));
         public static Color Gray => new Color(unchecked((int)0xFF888888));
 
         public byte A => (byte)(argb >> 24);
@@ -26,6 +27,8 @@ namespace Android.Graphics
         public byte B => (byte)argb;
 
         public int ToArgb() => argb;
+
+        public static Color Argb(int alpha, int red, int green, int blue) => new Color((byte)red, (byte)green, (byte)blue, (byte)alpha);
 
         /// <summary>#RGB, #ARGB, #RRGGBB or #AARRGGBB.</summary>
         public static Color ParseColor(string colorString)
@@ -93,6 +96,7 @@ namespace Android.Graphics
             public int InSampleSize { get; set; } = 1;
             public int OutWidth { get; set; }
             public int OutHeight { get; set; }
+            public Bitmap.Config InPreferredConfig { get; set; }
         }
 
         public static Bitmap DecodeFile(string pathName) => DecodeFile(pathName, null);
@@ -235,6 +239,20 @@ namespace Android.Graphics
         public int Bottom { get; set; }
 
         public void Set(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+
+        public bool Contains(int x, int y) => Left < Right && Top < Bottom && x >= Left && x < Right && y >= Top && y < Bottom;
+    }
+
+    public partial class ColorFilter : Java.Lang.Object
+    {
+    }
+
+    public partial class PorterDuffColorFilter : ColorFilter
+    {
+        public PorterDuffColorFilter(Color color, PorterDuff.Mode mode) { Color = color; Mode = mode; }
+
+        public Color Color { get; }
+        public PorterDuff.Mode Mode { get; }
     }
 
     public partial class PorterDuff : Java.Lang.Object

@@ -293,11 +293,14 @@ namespace Android.Views
         public virtual void AddView(View child, int index)
         {
             (child.Parent as ViewGroup)?.RemoveView(child);
+            if (child.LayoutParameters == null)
+                child.LayoutParameters = GenerateDefaultLayoutParams();
             children.Insert(index < 0 || index > children.Count ? children.Count : index, child);
             child.Parent = this;
             child.LaidOut();
         }
         public void AddView(View child, LayoutParams @params) { child.LayoutParameters = @params; AddView(child); }
+        protected virtual LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
         public virtual void RemoveView(View view) { if (children.Remove(view)) view.Parent = null; }
         public virtual void RemoveAllViews() { foreach (View child in children.ToList()) RemoveView(child); }
 
@@ -331,7 +334,6 @@ namespace Android.Views
         public partial class MarginLayoutParams : LayoutParams
         {
             public MarginLayoutParams(int width, int height) : base(width, height) { }
-            public MarginLayoutParams(LayoutParams source) : base(source.Width, source.Height) { }
 
             public int LeftMargin { get; set; }
             public int TopMargin { get; set; }
@@ -378,6 +380,7 @@ namespace Android.Views.InputMethods
         public bool IsActive { get; private set; }
 
         public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) { bool was = IsActive; IsActive = false; return was; }
+        public void HideSoftInputFromInputMethod(Android.OS.IBinder token, HideSoftInputFlags flags) { IsActive = false; }
         public bool ShowSoftInput(View view, ShowFlags flags) { IsActive = true; return true; }
     }
 }

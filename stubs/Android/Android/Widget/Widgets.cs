@@ -162,7 +162,9 @@ namespace Android.Widget
             }
         }
 
-        public void Toggle() => Checked = !Checked;
+        public Android.Content.Res.ColorStateList ButtonTintList { get; set; }
+
+        public virtual void Toggle() => Checked = !Checked;
 
         public override bool PerformClick()
         {
@@ -185,6 +187,13 @@ namespace Android.Widget
         public CheckBox(Context context) : base(context) { }
         public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected CheckBox(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public partial class ImageButton : ImageView
+    {
+        public ImageButton(Context context) : base(context) { }
+        public ImageButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected ImageButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public partial class ImageView : View
@@ -217,11 +226,40 @@ namespace Android.Widget
         protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
+    public partial class ScrollView : FrameLayout
+    {
+        public ScrollView(Context context) : base(context) { }
+        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected ScrollView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public enum Orientation
+    {
+        Horizontal = 0,
+        Vertical = 1
+    }
+
     public partial class LinearLayout : ViewGroup
     {
+        public const int Horizontal = 0;
+        public const int Vertical = 1;
+
         public LinearLayout(Context context) : base(context) { }
         public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public float WeightSum { get; set; } = -1;
+
+        protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+
+        public new partial class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+            public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
+
+            public float Weight { get; set; }
+        }
     }
 
     public partial class RelativeLayout : ViewGroup
@@ -276,18 +314,26 @@ namespace Android.Widget
         public override Java.Lang.Object GetItem(int position) => this[position] as Java.Lang.Object ?? new Java.Lang.String(this[position]?.ToString());
     }
 
-    /// <summary>Shows each item's ToString in a TextView.</summary>
+    /// <summary>Shows each item's ToString in a TextView: the item layout's (the resource), or the layout's
+    /// view with textViewResourceId; with no resource, a new TextView.</summary>
     public partial class ArrayAdapter<T> : BaseAdapter<T>
     {
         readonly List<T> objects;
+        readonly int resource;
+        readonly int textViewResourceId;
 
         public ArrayAdapter(Context context, int textViewResourceId) : this(context, textViewResourceId, new List<T>()) { }
         public ArrayAdapter(Context context, int textViewResourceId, T[] objects) : this(context, textViewResourceId, objects.ToList()) { }
-        public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects)
+        public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects) : this(context, textViewResourceId, 0, objects) { }
+        public ArrayAdapter(Context context, int resource, int textViewResourceId, IList<T> objects)
         {
             Context = context;
+            this.resource = resource;
+            this.textViewResourceId = textViewResourceId;
             this.objects = objects.ToList();
         }
+
+        public new T GetItem(int position) => objects[position];
 
         public Context Context { get; }
         public override int Count => objects.Count;
@@ -299,7 +345,13 @@ namespace Android.Widget
         public void SetDropDownViewResource(int resource) { }
 
         public override View GetView(int position, View convertView, ViewGroup parent)
-            => convertView as TextView ?? new TextView(Context) { Text = objects[position]?.ToString() };
+        {
+            View view = convertView ?? (resource == 0 ? new TextView(Context) : new LayoutInflater(Context).Inflate(resource, parent, false));
+            TextView text = textViewResourceId == 0 ? view as TextView : view.FindViewById<TextView>(textViewResourceId);
+            if (text != null)
+                text.Text = objects[position]?.ToString();
+            return view;
+        }
     }
 
     public abstract partial class AdapterView : ViewGroup
@@ -401,6 +453,9 @@ namespace Android.Widget
         public ListView(Context context) : base(context) { }
         public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
+        public bool DrawSelectorOnTop { get; private set; }
+
+        public void SetDrawSelectorOnTop(bool onTop) { DrawSelectorOnTop = onTop; }
         public void SetItemChecked(int position, bool value) { if (value) checkedItems.Add(position); else checkedItems.Remove(position); }
         public bool IsItemChecked(int position) => checkedItems.Contains(position);
         public int CheckedItemPosition => checkedItems.Count == 1 ? checkedItems.First() : -1;

@@ -161,6 +161,19 @@ namespace Android.Content.Res
 
         public string[] GetStringArray(int id) => Value(id, "array").Elements("item").Select(e => ResolveString(e.Value)).ToArray();
 
+        /// <summary>An integer array; items that are colours give their ARGB value.</summary>
+        public int[] GetIntArray(int id) => Value(id, "array").Elements("item").Select(e => ParseInt(Resolve(e.Value.Trim()))).ToArray();
+
+        /// <summary>A colour (#...), a hex number (0x...) or a decimal number.</summary>
+        internal int ParseInt(string text)
+        {
+            if (text.StartsWith("#"))
+                return Graphics.Color.ParseColor(text).ToArgb();
+            if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+                return int.Parse(text.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+            return int.Parse(text, CultureInfo.InvariantCulture);
+        }
+
         public Graphics.Color GetColor(int id) => new Graphics.Color(Android.Resource.Color.Argb(id) ?? Graphics.Color.ParseColor(Resolve(Value(id, "color").Value)).ToArgb());
         public Graphics.Color GetColor(int id, Theme theme) => GetColor(id);
 
@@ -222,6 +235,20 @@ namespace Android.Content.Res
         public float GetFloat(int index, float defValue) => attributes.TryGetValue(index, out string v) ? float.Parse(Resources.Instance.Resolve(v), CultureInfo.InvariantCulture) : defValue;
         public int GetDimensionPixelOffset(int index, int defValue) => GetDimensionPixelSize(index, defValue);
         public int GetColor(int index, int defValue) => attributes.TryGetValue(index, out string v) ? Graphics.Color.ParseColor(Resources.Instance.Resolve(v)).ToArgb() : defValue;
+        public int GetInt(int index, int defValue) => attributes.TryGetValue(index, out string v) ? Resources.Instance.ParseInt(Resources.Instance.Resolve(v)) : defValue;
+        public string GetString(int index) => attributes.TryGetValue(index, out string v) ? Resources.Instance.ResolveString(v) : null;
+
+        /// <summary>A colour value as a colour drawable, or the drawable resource it names.</summary>
+        public Drawable GetDrawable(int index)
+        {
+            if (!attributes.TryGetValue(index, out string v))
+                return null;
+            string value = Resources.Instance.Resolve(v);
+            if (value.StartsWith("#"))
+                return new ColorDrawable(Graphics.Color.ParseColor(value));
+            string name = value.Substring(value.IndexOf('/') + 1);
+            return Resources.Instance.GetDrawable(Resources.Instance.IdOf(value.Contains("mipmap") ? "mipmap" : "drawable", name));
+        }
         public void Recycle() { }
     }
 }

@@ -17,6 +17,7 @@ namespace Android.Graphics.Drawables
         public void SetBounds(int left, int top, int right, int bottom) { Bounds.Set(left, top, right, bottom); }
         public void SetColorFilter(Color color, PorterDuff.Mode mode) { ColorFilterColor = color.ToArgb(); }
         public void SetColorFilter(int color, PorterDuff.Mode mode) { ColorFilterColor = color; }
+        public void SetColorFilter(ColorFilter colorFilter) { ColorFilterColor = (colorFilter as PorterDuffColorFilter)?.Color.ToArgb(); }
         public virtual void Draw(Canvas canvas) { }
     }
 
@@ -40,7 +41,10 @@ namespace Android.Graphics.Drawables
     {
         public int Color { get; private set; }
 
+        public float CornerRadius { get; private set; }
+
         public void SetColor(int argb) { Color = argb; }
+        public void SetCornerRadius(float radius) { CornerRadius = radius; }
     }
 
     public partial class LayerDrawable : Drawable
