@@ -31,7 +31,8 @@ namespace Android.App
         public Intent Intent { get; set; }
         public bool IsFinishing { get; internal set; }
         public bool IsDestroyed { get; internal set; }
-        public override Context ApplicationContext => Application.Context ?? this;
+        public override Context ApplicationContext => Android.App.Application.Context ?? this;
+        public Application Application => Android.App.Application.Context as Application;
         public LayoutInflater LayoutInflater => new LayoutInflater(this);
         public Window Window { get; } = new Window();
         /// <summary>The focused view, when it is on this screen.</summary>

@@ -1,5 +1,4 @@
-// Stand-in for the Android platform (Mono.Android): android.os.Process, SystemClock, Environment and
-// Parcelable. Killing the app's process clears the stand-in device (no further callbacks run, as on Android).
+// Stand-in for the Android platform (Mono.Android): android.os.Process, SystemClock and Parcelable. Killing the app's process clears the stand-in device (no further callbacks run, as on Android).
 namespace Android.OS
 {
     public partial class Process : Java.Lang.Object
@@ -17,11 +16,6 @@ namespace Android.OS
     {
         /// <summary>Milliseconds since the machine started.</summary>
         public static long ElapsedRealtime() => System.Environment.TickCount64;
-    }
-
-    /// <summary>android.os.Environment (the project only names the type).</summary>
-    public partial class Environment : Java.Lang.Object
-    {
     }
 
     public partial interface IParcelable : Android.Runtime.IJavaObject

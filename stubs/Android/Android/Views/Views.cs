@@ -28,6 +28,7 @@ namespace Android.Views
         protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Context Context { get; private set; }
+        public Content.Res.Resources Resources => Context.Resources;
         public int Id { get; set; } = -1;
         public virtual ViewStates Visibility { get; set; }
         public virtual bool Enabled { get; set; } = true;
