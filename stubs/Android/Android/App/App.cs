@@ -112,7 +112,7 @@ namespace Android.App
         protected internal virtual void OnDestroy() { }
         protected internal virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
         public virtual void OnBackPressed() => Finish();
-        /// <summary>Called before each click, item click or typed text of the device's user on this screen.</summary>
+        /// <summary>Called before each click on a view or list item of this screen.</summary>
         public virtual void OnUserInteraction() { }
         public virtual void OnConfigurationChanged(Content.Res.Configuration newConfig) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Content.PM.Permission[] grantResults) { }

@@ -248,16 +248,11 @@ namespace Android.Views
     [Flags]
     public enum GravityFlags
     {
-        NoGravity = 0,
-        CenterHorizontal = 1,
         Left = 3,
         Right = 5,
-        CenterVertical = 16,
         Center = 17,
         Top = 48,
-        Bottom = 80,
-        Start = 8388611,
-        End = 8388613
+        Start = 8388611
     }
 
     public enum LayerType

@@ -127,6 +127,13 @@ namespace Android.Widget
 
         public void SetSelectAllOnFocus(bool selectAllOnFocus) { SelectAllOnFocus = selectAllOnFocus; }
 
+        protected override void OnFocusChanged(bool gainFocus, FocusSearchDirection direction, Rect previouslyFocusedRect)
+        {
+            if (gainFocus && SelectAllOnFocus)
+                SelectAll();
+            base.OnFocusChanged(gainFocus, direction, previouslyFocusedRect);
+        }
+
         public void SetSelection(int index) => SetSelection(index, index);
         public void SelectAll() => SetSelection(0, Text.Length);
         public void SetSelection(int start, int stop) { SelectionStart = start; SelectionEnd = stop; }
@@ -388,6 +395,7 @@ namespace Android.Widget
 
         public bool PerformItemClick(View view, int position, long id)
         {
+            (Context as Android.App.Activity)?.OnUserInteraction();
             if (ItemClick == null)
                 return false;
             ItemClick(this, new ItemClickEventArgs(this, view ?? GetChildAt(position), position, id));

@@ -14,25 +14,7 @@ namespace Android.Content.Res
         internal int[][] States { get; }
         internal int[] Colors { get; }
 
-        public int DefaultColor => Colors.Length > 0 ? Colors[Colors.Length - 1] : 0;
-
+        /// <summary>One colour for every state.</summary>
         public static ColorStateList ValueOf(Graphics.Color color) => new ColorStateList(new[] { new int[0] }, new[] { color.ToArgb() });
-
-        /// <summary>The colour of the first entry whose states all hold (a negative id: the state must not hold).</summary>
-        public int GetColorForState(int[] stateSet, int defaultColor)
-        {
-            for (int i = 0; i < States.Length; i++)
-                if (States[i].All(s => s < 0 ? !stateSet.Contains(-s) : stateSet.Contains(s)))
-                    return Colors[i];
-            return defaultColor;
-        }
-    }
-
-    public enum Orientation
-    {
-        Undefined = 0,
-        Portrait = 1,
-        Landscape = 2,
-        Square = 3
     }
 }

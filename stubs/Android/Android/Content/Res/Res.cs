@@ -214,6 +214,13 @@ namespace Android.Content.Res
         }
     }
 
+    public enum Orientation
+    {
+        Undefined = 0,
+        Portrait = 1,
+        Landscape = 2
+    }
+
     public partial class Configuration : Java.Lang.Object
     {
         public Locale Locale { get; set; } = Locale.Default;
