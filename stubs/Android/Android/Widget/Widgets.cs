@@ -26,6 +26,7 @@ namespace Android.Widget
         public TextView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
         protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
         public event EventHandler<EditorActionEventArgs> EditorAction;
@@ -49,9 +50,15 @@ namespace Android.Widget
         public float TextSize { get; set; }
         public int MaxLines { get; set; }
         public Color CurrentTextColor { get; private set; }
+        public GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Start;
+        public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
+        public string ImeActionLabel { get; private set; }
 
         public void SetText(string value, BufferType type) => SetTextInternal(new SpannableString(value ?? string.Empty));
+        public void SetText(ICharSequence text, BufferType type) => SetTextInternal(text ?? new SpannableString(string.Empty));
         public void SetText(int resid) => Text = Context.GetString(resid);
+        public void Append(string text) => Text = Text + text;
+        public void SetImeActionLabel(string label, Android.Views.InputMethods.ImeAction actionId) { ImeActionLabel = label; }
         public bool SingleLine { get; private set; }
 
         public void SetTextColor(Color color) { CurrentTextColor = color; }
@@ -69,9 +76,13 @@ namespace Android.Widget
             string before = text.ToString();
             foreach (IInputFilter filter in filters)
                 value = filter.FilterFormatted(value, 0, value.Length(), new SpannableString(string.Empty), 0, 0) ?? value;
-            text = value;
             if (before == value.ToString())
+            {
+                text = value;
                 return;
+            }
+            BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, before.Length, value.Length()));
+            text = value;
             TextChanged?.Invoke(this, new TextChangedEventArgs(value, 0, before.Length, value.Length()));
             AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(value as IEditable));
         }
@@ -93,8 +104,11 @@ namespace Android.Widget
         public partial class EditorActionEventArgs : EventArgs
         {
             public EditorActionEventArgs(bool handled, Android.Views.InputMethods.ImeAction actionId) { Handled = handled; ActionId = actionId; }
+            public EditorActionEventArgs(bool handled, Android.Views.InputMethods.ImeAction actionId, KeyEvent e) : this(handled, actionId) { Event = e; }
             public bool Handled { get; set; }
             public Android.Views.InputMethods.ImeAction ActionId { get; }
+            /// <summary>The key event of an Enter key press, or null for the keyboard's action button.</summary>
+            public KeyEvent Event { get; }
         }
     }
 
@@ -108,6 +122,17 @@ namespace Android.Widget
 
         public int SelectionStart { get; private set; }
         public int SelectionEnd { get; private set; }
+        public bool ShowSoftInputOnFocus { get; set; } = true;
+        public bool SelectAllOnFocus { get; private set; }
+
+        public void SetSelectAllOnFocus(bool selectAllOnFocus) { SelectAllOnFocus = selectAllOnFocus; }
+
+        protected override void OnFocusChanged(bool gainFocus, FocusSearchDirection direction, Rect previouslyFocusedRect)
+        {
+            if (gainFocus && SelectAllOnFocus)
+                SelectAll();
+            base.OnFocusChanged(gainFocus, direction, previouslyFocusedRect);
+        }
 
         public void SetSelection(int index) => SetSelection(index, index);
         public void SelectAll() => SetSelection(0, Text.Length);
@@ -144,7 +169,9 @@ namespace Android.Widget
             }
         }
 
-        public void Toggle() => Checked = !Checked;
+        public Android.Content.Res.ColorStateList ButtonTintList { get; set; }
+
+        public virtual void Toggle() => Checked = !Checked;
 
         public override bool PerformClick()
         {
@@ -167,6 +194,13 @@ namespace Android.Widget
         public CheckBox(Context context) : base(context) { }
         public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected CheckBox(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public partial class ImageButton : ImageView
+    {
+        public ImageButton(Context context) : base(context) { }
+        public ImageButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected ImageButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public partial class ImageView : View
@@ -199,11 +233,34 @@ namespace Android.Widget
         protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
+    public partial class ScrollView : FrameLayout
+    {
+        public ScrollView(Context context) : base(context) { }
+        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected ScrollView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
     public partial class LinearLayout : ViewGroup
     {
+        public const int Horizontal = 0;
+        public const int Vertical = 1;
+
         public LinearLayout(Context context) : base(context) { }
         public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public float WeightSum { get; set; } = -1;
+
+        protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+
+        public new partial class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+            public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
+
+            public float Weight { get; set; }
+        }
     }
 
     public partial class RelativeLayout : ViewGroup
@@ -258,18 +315,26 @@ namespace Android.Widget
         public override Java.Lang.Object GetItem(int position) => this[position] as Java.Lang.Object ?? new Java.Lang.String(this[position]?.ToString());
     }
 
-    /// <summary>Shows each item's ToString in a TextView.</summary>
+    /// <summary>Shows each item's ToString in a TextView: the item layout's (the resource), or the layout's
+    /// view with textViewResourceId; with no resource, a new TextView.</summary>
     public partial class ArrayAdapter<T> : BaseAdapter<T>
     {
         readonly List<T> objects;
+        readonly int resource;
+        readonly int textViewResourceId;
 
         public ArrayAdapter(Context context, int textViewResourceId) : this(context, textViewResourceId, new List<T>()) { }
         public ArrayAdapter(Context context, int textViewResourceId, T[] objects) : this(context, textViewResourceId, objects.ToList()) { }
-        public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects)
+        public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects) : this(context, textViewResourceId, 0, objects) { }
+        public ArrayAdapter(Context context, int resource, int textViewResourceId, IList<T> objects)
         {
             Context = context;
+            this.resource = resource;
+            this.textViewResourceId = textViewResourceId;
             this.objects = objects.ToList();
         }
+
+        public new T GetItem(int position) => objects[position];
 
         public Context Context { get; }
         public override int Count => objects.Count;
@@ -281,7 +346,13 @@ namespace Android.Widget
         public void SetDropDownViewResource(int resource) { }
 
         public override View GetView(int position, View convertView, ViewGroup parent)
-            => convertView as TextView ?? new TextView(Context) { Text = objects[position]?.ToString() };
+        {
+            View view = convertView ?? (resource == 0 ? new TextView(Context) : new LayoutInflater(Context).Inflate(resource, parent, false));
+            TextView text = textViewResourceId == 0 ? view as TextView : view.FindViewById<TextView>(textViewResourceId);
+            if (text != null)
+                text.Text = objects[position]?.ToString();
+            return view;
+        }
     }
 
     public abstract partial class AdapterView : ViewGroup
@@ -324,6 +395,7 @@ namespace Android.Widget
 
         public bool PerformItemClick(View view, int position, long id)
         {
+            (Context as Android.App.Activity)?.OnUserInteraction();
             if (ItemClick == null)
                 return false;
             ItemClick(this, new ItemClickEventArgs(this, view ?? GetChildAt(position), position, id));
@@ -334,10 +406,14 @@ namespace Android.Widget
 
         public bool PerformItemLongClick(int position)
         {
-            if (ItemLongClick == null)
-                return false;
-            ItemLongClick(this, new ItemLongClickEventArgs(true, this, GetChildAt(position), position, adapter?.GetItemId(position) ?? position));
-            return true;
+            if (ItemLongClick != null)
+            {
+                var e = new ItemLongClickEventArgs(true, this, GetChildAt(position), position, adapter?.GetItemId(position) ?? position);
+                ItemLongClick(this, e);
+                if (e.Handled)
+                    return true;
+            }
+            return ShowItemContextMenu(position);
         }
 
         protected void RaiseItemSelected(int position)
@@ -379,6 +455,9 @@ namespace Android.Widget
         public ListView(Context context) : base(context) { }
         public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
+        public bool DrawSelectorOnTop { get; private set; }
+
+        public void SetDrawSelectorOnTop(bool onTop) { DrawSelectorOnTop = onTop; }
         public void SetItemChecked(int position, bool value) { if (value) checkedItems.Add(position); else checkedItems.Remove(position); }
         public bool IsItemChecked(int position) => checkedItems.Contains(position);
         public int CheckedItemPosition => checkedItems.Count == 1 ? checkedItems.First() : -1;
