@@ -4,5 +4,8 @@ namespace SUR
 {
 	public partial class QuestionGroup : DbObject<QuestionGroup>
 	{
+		public long? IdQuestionGroup { get; set; }
+
+		public string DsQuestionGroup { get; set; }
 	}
 }

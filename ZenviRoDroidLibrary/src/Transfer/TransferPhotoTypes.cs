@@ -2,5 +2,8 @@ namespace ZenviRo.Droid.Library.Transfer
 {
 	public enum TransferPhotoTypes
 	{
+		ResultDetailPhoto,
+		AepPlanogramPhoto,
+		AEPPlanogram
 	}
 }

@@ -1,0 +1,7 @@
+namespace PDA
+{
+	public partial class Visit
+	{
+		public long? IdVisit { get; set; }
+	}
+}
