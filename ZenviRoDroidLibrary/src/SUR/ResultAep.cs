@@ -37,7 +37,7 @@ namespace SUR
 			set => resultAepDetails = value;
 		}
 
-		public static List<ResultAep> RetrieveByIdCustomerAndVisit(long? idCustomer, long idVisit)
+		public static List<ResultAep> RetrieveByIdCustomerAndVisit(long? idCustomer, long? idVisit)
 		{
 			return Retrieve("ID_CUSTOMER = @p0 AND ID_VISIT = @p1 ORDER BY ID_RESULT_AEP", idCustomer, idVisit);
 		}
@@ -52,7 +52,7 @@ namespace SUR
 			if (!mandatoryQuestions.Any())
 				return false;
 
-			List<ResultAepDetail> answers = RetrieveByIdCustomerAndVisit(customer.IdCustomer, Global.Visit?.IdVisit ?? 0)
+			List<ResultAepDetail> answers = RetrieveByIdCustomerAndVisit(customer.IdCustomer, Global.Visit?.IdVisit)
 				.SelectMany(r => r.ResultAepDetails)
 				.Where(d => d.Valid)
 				.ToList();

@@ -31,7 +31,7 @@ namespace SUR
 
 		public bool VrFlSent { get; set; }
 
-		public static List<ResultAepEquipment> RetrieveByIdCustomerAndVisit(long? idCustomer, long idVisit)
+		public static List<ResultAepEquipment> RetrieveByIdCustomerAndVisit(long? idCustomer, long? idVisit)
 		{
 			return Retrieve("ID_CUSTOMER = @p0 AND ID_VISIT = @p1 ORDER BY ID_RESULT_AEP_EQUIPMENT", idCustomer, idVisit);
 		}

@@ -8,7 +8,7 @@ namespace SUR
 	/// </summary>
 	public partial class SurveyAnswer : DbObject<SurveyAnswer>
 	{
-		public long? IdSurveyAnswer { get; set; }
+		public long IdSurveyAnswer { get; set; }
 
 		public long? IdQuestion { get; set; }
 
