@@ -65,24 +65,26 @@ namespace SUR
 		public SurveyQuestionTarget SurveyQestionTarget => SurveyQuestionTarget.RetrieveFirst("ID_QUESTION = @p0 AND ID_CUSTOMER = @p1", IdQuestion, IdCustomer)
 			?? new SurveyQuestionTarget { IdQuestion = IdQuestion, IdCustomer = IdCustomer };
 
-		/// <summary>The answers given to this question at the customer's last visit that answered the survey.</summary>
+		/// <summary>The answers given to this question at the customer's last visit, other than an audit, that answered the survey.</summary>
 		public List<ResultDetail> SurveyPreviousAnswers => PreviousAnswers(false);
 
-		/// <summary>The answers given to this question at the customer's last audit of the survey.</summary>
+		/// <summary>The answers given to this question at the customer's last audit visit that answered the survey.</summary>
 		public List<ResultDetail> AuditSurveyPreviousAnswers => PreviousAnswers(true);
 
 		/// <summary>
 		/// The valid answers to this question (for this copy's product) in the customer's latest finished result of the
-		/// survey, from an audit activity or from a visit; DsUser is who answered.
+		/// survey from an audit visit, or from another visit; DsUser is who answered.
 		/// </summary>
 		List<ResultDetail> PreviousAnswers(bool audit)
 		{
 			return ResultDetail.Query("SELECT d.*, u.DS_USER_DESCRIPTION AS DS_USER FROM SUR_RESULT_DETAIL d"
 				+ " JOIN SUR_RESULT r ON r.ID_RESULT = d.ID_RESULT LEFT JOIN SEC_USER u ON u.ID_USER = r.ID_USER"
-				+ " WHERE d.ID_RESULT = (SELECT ID_RESULT FROM SUR_RESULT WHERE ID_CUSTOMER = @p0 AND ID_SURVEY = @p1 AND VR_FL_ONGOING = 0"
-				+ (audit ? " AND ID_TSM_ACTIVITY IS NOT NULL" : " AND ID_TSM_ACTIVITY IS NULL") + " ORDER BY DT_ANSWER DESC LIMIT 1)"
-				+ " AND d.ID_QUESTION = @p2 AND d.VALID = 1 AND IFNULL(d.ID_PRODUCT, -1) = IFNULL(@p3, -1) ORDER BY d.ID_RESULT_DETAIL",
-				IdCustomer, IdSurvey, IdQuestion, SurveyProduct?.IdProduct);
+				+ " WHERE d.ID_RESULT = (SELECT pr.ID_RESULT FROM SUR_RESULT pr LEFT JOIN PDA_VISIT v ON v.ID_VISIT = pr.ID_VISIT"
+				+ " LEFT JOIN CUS_VISIT_TYPE vt ON vt.ID_VISIT_TYPE = v.ID_VISIT_TYPE"
+				+ " WHERE pr.ID_CUSTOMER = @p0 AND pr.ID_SURVEY = @p1 AND pr.VR_FL_ONGOING = 0 AND IFNULL(vt.FL_AUDIT_VISIT, 0) = @p2"
+				+ " ORDER BY pr.DT_ANSWER DESC LIMIT 1)"
+				+ " AND d.ID_QUESTION = @p3 AND d.VALID = 1 AND IFNULL(d.ID_PRODUCT, -1) = IFNULL(@p4, -1) ORDER BY d.ID_RESULT_DETAIL",
+				IdCustomer, IdSurvey, audit, IdQuestion, SurveyProduct?.IdProduct);
 		}
 
 		/// <summary>A copy that loads its own answers, so their Selected state is its own.</summary>
