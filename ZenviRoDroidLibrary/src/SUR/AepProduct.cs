@@ -13,6 +13,8 @@ namespace SUR
 		/// <summary>SUR_AEP.ID_AEP_TYPE of a promotion AEP.</summary>
 		const long PromotionAepType = 2;
 
+		const string SelectWithProductName = "SELECT ap.*, p.DS_PRODUCT FROM SUR_AEP_PRODUCT ap LEFT JOIN PRD_PRODUCT p ON p.ID_PRODUCT = ap.ID_PRODUCT";
+
 		public long? IdAepProduct { get; set; }
 
 		public long? IdAep { get; set; }
@@ -27,8 +29,6 @@ namespace SUR
 		public string DsProduct { get; set; }
 
 		public PRD.Product Product => PRD.Product.GetInstance(IdProduct);
-
-		const string SelectWithProductName = "SELECT ap.*, p.DS_PRODUCT FROM SUR_AEP_PRODUCT ap LEFT JOIN PRD_PRODUCT p ON p.ID_PRODUCT = ap.ID_PRODUCT";
 
 		public static List<AepProduct> RetrieveByIdAep(long idAep)
 		{

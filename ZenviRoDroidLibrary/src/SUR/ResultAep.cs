@@ -52,7 +52,7 @@ namespace SUR
 			if (!mandatoryQuestions.Any())
 				return false;
 
-			List<ResultAepDetail> answers = RetrieveByIdCustomerAndVisit(customer.IdCustomer, Global.Visit?.IdVisit)
+			List<ResultAepDetail> answers = RetrieveByIdCustomerAndVisit(customer.IdCustomer, Global.Visit.IdVisit)
 				.SelectMany(r => r.ResultAepDetails)
 				.Where(d => d.Valid)
 				.ToList();
