@@ -257,12 +257,12 @@ namespace CUS
 			IdCustomer, DateTime.Today);
 
 		/// <summary>The customer's AEPs (activation points).</summary>
-		public List<SUR.Aep> Aeps => SUR.Aep.Retrieve("ID_CUSTOMER = @p0", IdCustomer);
+		public List<SUR.Aep> Aeps => SUR.Aep.Query("SELECT DISTINCT a.* FROM SUR_AEP a JOIN SUR_AEP_CUSTOMER ac ON ac.ID_AEP = a.ID_AEP WHERE ac.ID_CUSTOMER = @p0 ORDER BY a.ID_AEP", IdCustomer);
 
 		/// <summary>The customer's AEPs that are shown to the rep.</summary>
-		public List<SUR.Aep> VisibleAeps => SUR.Aep.Retrieve("ID_CUSTOMER = @p0 AND FL_VISIBLE = 1", IdCustomer);
+		public List<SUR.Aep> VisibleAeps => Aeps.Where(a => (a.DtStart == null || a.DtStart <= DateTime.Now) && (a.DtEnd == null || a.DtEnd >= DateTime.Today)).ToList();
 
-		public List<SUR.AepEquipment> AepEquipments => SUR.AepEquipment.Retrieve("ID_CUSTOMER = @p0", IdCustomer);
+		public List<SUR.AepEquipment> AepEquipments => SUR.AepEquipment.Query("SELECT e.* FROM SUR_AEP_EQUIPMENT e JOIN SUR_AEP_CUSTOMER ac ON ac.ID_AEP = e.ID_AEP WHERE ac.ID_CUSTOMER = @p0", IdCustomer);
 
 		public List<SUR.AepPlanogram> AepPlanograms => SUR.AepPlanogram.Retrieve("ID_CUSTOMER = @p0", IdCustomer);
 
