@@ -49,6 +49,14 @@ namespace StandIn
             Android.Gms.Location.FusedLocationProvider.Deliver(location);
         }
 
+        static string barcode;
+
+        /// <summary>The device's user scans a barcode: the next scan answers with it.</summary>
+        public static void SetBarcode(string code) { lock (granted) barcode = code; }
+
+        /// <summary>The barcode given for the next scan, once; null (a user who cancelled) when none is given.</summary>
+        internal static string TakeBarcode() { lock (granted) { string code = barcode; barcode = null; return code; } }
+
         /// <summary>Permissions are granted when asked, as by a user who accepts.</summary>
         public static bool Grant(string permission) { lock (granted) return granted.Add(permission) || true; }
         public static bool IsGranted(string permission) { lock (granted) return granted.Contains(permission); }

@@ -13,12 +13,14 @@ using Android.Views;
 
 namespace Android.Support.V4.App
 {
+    using View = Android.Views.View;
+
     public partial class Fragment : Java.Lang.Object
     {
         public Fragment() { }
         protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public Android.App.Activity Activity { get; internal set; }
+        public FragmentActivity Activity { get; internal set; }
         public Context Context => Activity;
         public Resources Resources => Activity?.Resources ?? Resources.System;
         public Bundle Arguments { get; set; }
@@ -28,7 +30,12 @@ namespace Android.Support.V4.App
         public bool HasOptionsMenu { get; set; }
         public FragmentManager FragmentManager { get; internal set; }
 
+        public bool IsHidden { get; private set; }
+
         public string GetString(int resId) => Resources.GetString(resId);
+
+        public void StartActivity(Intent intent) => Activity.StartActivity(intent);
+        public void StartActivityForResult(Intent intent, int requestCode) => Activity.StartActivityFromFragment(this, intent, requestCode);
 
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
@@ -40,6 +47,21 @@ namespace Android.Support.V4.App
         public virtual void OnStop() { }
         public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
+        public virtual void OnHiddenChanged(bool hidden) { }
+        public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
+        public virtual void OnConfigurationChanged(Configuration newConfig) { }
+        public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
+        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
+
+        internal void SetHidden(bool hidden)
+        {
+            if (IsHidden == hidden)
+                return;
+            IsHidden = hidden;
+            if (View != null)
+                View.Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
+            OnHiddenChanged(hidden);
+        }
 
         /// <summary>Runs the fragment's creation as Android does when a transaction adds it.</summary>
         internal virtual void Attach(FragmentManager manager, string tag, ViewGroup container)
@@ -76,11 +98,16 @@ namespace Android.Support.V4.App
 
     public partial class DialogFragment : Fragment, IDialogInterfaceOnDismissListener
     {
+        public const int StyleNormal = 0;
         public const int StyleNoTitle = 1;
+        public const int StyleNoFrame = 2;
+        public const int StyleNoInput = 3;
 
         public enum DialogFragmentStyle
         {
             Normal = 0,
+            /// <summary>The name the project uses for Normal.</summary>
+            NormalTitle = Normal,
             NoTitle = 1,
             NoFrame = 2,
             NoInput = 3
@@ -128,9 +155,9 @@ namespace Android.Support.V4.App
     {
         readonly List<Fragment> fragments = new List<Fragment>();
 
-        internal FragmentManager(Android.App.Activity activity) { Activity = activity; }
+        internal FragmentManager(FragmentActivity activity) { Activity = activity; }
 
-        internal Android.App.Activity Activity { get; }
+        internal FragmentActivity Activity { get; }
         public bool IsDestroyed => Activity.IsDestroyed;
         public IList<Fragment> Fragments => fragments.ToList();
 
@@ -157,6 +184,13 @@ namespace Android.Support.V4.App
         }
 
         public FragmentTransaction Add(int containerViewId, Fragment fragment) => Add(containerViewId, fragment, null);
+
+        /// <summary>Adds into a container that may be outside the activity's views (a pager's page).</summary>
+        internal FragmentTransaction Add(ViewGroup container, Fragment fragment, string tag)
+        {
+            operations.Add(() => { manager.Added(fragment); fragment.Attach(manager, tag, container); });
+            return this;
+        }
 
         public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag)
         {
@@ -185,6 +219,21 @@ namespace Android.Support.V4.App
             return this;
         }
 
+        public FragmentTransaction Hide(Fragment fragment)
+        {
+            operations.Add(() => fragment.SetHidden(true));
+            return this;
+        }
+
+        public FragmentTransaction Show(Fragment fragment)
+        {
+            operations.Add(() => fragment.SetHidden(false));
+            return this;
+        }
+
+        public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
+        public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
+
         public int Commit()
         {
             foreach (Action operation in operations)
@@ -195,14 +244,71 @@ namespace Android.Support.V4.App
         public int CommitAllowingStateLoss() => Commit();
     }
 
+    /// <summary>
+    /// Hands its fragments their part: results of activities they started (request code tagged with the
+    /// fragment in its upper bits, as Android does), options menu items, and resuming.
+    /// </summary>
     public partial class FragmentActivity : Android.App.Activity
     {
         FragmentManager fragmentManager;
+        readonly Dictionary<int, Fragment> resultFragments = new Dictionary<int, Fragment>();
+        int nextResultFragment = 1;
 
         public FragmentActivity() { }
         protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public FragmentManager SupportFragmentManager => fragmentManager ??= new FragmentManager(this);
+
+        IEnumerable<Fragment> MenuFragments => fragmentManager?.Fragments.Where(f => f.IsAdded && !f.IsHidden && f.HasOptionsMenu) ?? Enumerable.Empty<Fragment>();
+
+        internal void StartActivityFromFragment(Fragment fragment, Intent intent, int requestCode)
+        {
+            if (requestCode == -1)
+            {
+                StartActivity(intent);
+                return;
+            }
+            if ((requestCode & unchecked((int)0xffff0000)) != 0)
+                throw new Java.Lang.RuntimeException("Can only use lower 16 bits for requestCode");
+            int index = nextResultFragment++;
+            resultFragments[index] = fragment;
+            StartActivityForResult(intent, (index << 16) + requestCode);
+        }
+
+        protected internal override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            int index = requestCode >> 16;
+            if (index != 0 && resultFragments.Remove(index, out Fragment fragment))
+            {
+                fragment.OnActivityResult(requestCode & 0xffff, (int)resultCode, data);
+                return;
+            }
+            base.OnActivityResult(requestCode, resultCode, data);
+        }
+
+        /// <summary>The fragments with an options menu add their items after the activity's own.</summary>
+        public override bool OnCreateOptionsMenu(IMenu menu)
+        {
+            bool show = base.OnCreateOptionsMenu(menu);
+            foreach (Fragment fragment in MenuFragments)
+            {
+                fragment.OnCreateOptionsMenu(menu, MenuInflater);
+                show = true;
+            }
+            return show;
+        }
+
+        /// <summary>An item the activity does not handle goes to its fragments.</summary>
+        public override bool OnMenuItemSelected(int featureId, IMenuItem item)
+            => base.OnMenuItemSelected(featureId, item) || MenuFragments.Any(f => f.OnOptionsItemSelected(item));
+
+        protected internal override void OnResume()
+        {
+            base.OnResume();
+            OnResumeFragments();
+        }
+
+        protected virtual void OnResumeFragments() { }
     }
 }
 
@@ -233,6 +339,7 @@ namespace Android.Support.V7.App
 
         public string Title { get => toolbar?.Title; set { if (toolbar != null) toolbar.Title = value; } }
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { }
+        public void SetHomeAsUpIndicator(int resId) { }
     }
 }
 
@@ -244,5 +351,13 @@ namespace Android.Support.V7.Widget
         public Toolbar(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
 
         public string Title { get; set; }
+        public string Subtitle { get; set; }
+        public Android.Graphics.Drawables.Drawable Logo { get; private set; }
+
+        public void SetTitle(int resId) { Title = Context.Resources.GetString(resId); }
+        public void SetSubtitle(int resId) { Subtitle = Context.Resources.GetString(resId); }
+        public void SetLogo(int resId) { Logo = Context.Resources.GetDrawable(resId); }
+        public void SetTitleTextAppearance(Context context, int resId) { }
+        public void SetSubtitleTextAppearance(Context context, int resId) { }
     }
 }

@@ -2,6 +2,7 @@
 // project uses. Permissions are granted on the stand-in device.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -22,8 +23,42 @@ namespace Android.Support.V4.Content
     }
 }
 
+namespace Android.Support.V4.Content
+{
+    /// <summary>A file's content URI under the provider's authority (content://authority/path).</summary>
+    public partial class FileProvider : Java.Lang.Object
+    {
+        public static Android.Net.Uri GetUriForFile(Context context, string authority, Java.IO.File file)
+            => Android.Net.Uri.Parse("content://" + authority + file.AbsolutePath);
+    }
+}
+
+namespace Android.Support.V4.Content.Res
+{
+    using Android.Content.Res;
+
+    public static partial class ResourcesCompat
+    {
+        public static Drawable GetDrawable(Resources res, int id, Resources.Theme theme) => res.GetDrawable(id, theme);
+        public static int GetColor(Resources res, int id, Resources.Theme theme) => res.GetColor(id, theme);
+    }
+}
+
+namespace Android.Support.V4.Graphics.Drawable
+{
+    using Drawable = Android.Graphics.Drawables.Drawable;
+
+    public static partial class DrawableCompat
+    {
+        public static Drawable Wrap(Drawable drawable) => drawable;
+        public static void SetTint(Drawable drawable, int tint) { }
+    }
+}
+
 namespace Android.Support.V4.App
 {
+    using View = Android.Views.View;
+
     public partial class ActivityCompat : Android.Support.V4.Content.ContextCompat
     {
         /// <summary>The stand-in device grants what is asked and answers at once.</summary>
@@ -33,6 +68,31 @@ namespace Android.Support.V4.App
             for (int i = 0; i < permissions.Length; i++)
                 results[i] = StandIn.Device.Grant(permissions[i]) ? Permission.Granted : Permission.Denied;
             activity.OnRequestPermissionsResult(requestCode, permissions, results);
+        }
+    }
+}
+
+namespace Android.Support.V4.App
+{
+    public partial class ShareCompat : Java.Lang.Object
+    {
+        /// <summary>Builds the send intent: subject and text as extras, the stream as its data.</summary>
+        public partial class IntentBuilder : Java.Lang.Object
+        {
+            readonly Intent intent = new Intent("android.intent.action.SEND");
+
+            IntentBuilder() { }
+
+            public static IntentBuilder From(Activity launchingActivity) => new IntentBuilder();
+
+            public string Type { get; private set; }
+
+            public IntentBuilder SetType(string mimeType) { Type = mimeType; return this; }
+            public IntentBuilder SetSubject(string subject) { intent.PutExtra("android.intent.extra.SUBJECT", subject); return this; }
+            public IntentBuilder SetText(string text) { intent.PutExtra("android.intent.extra.TEXT", text); return this; }
+            public IntentBuilder AddStream(Android.Net.Uri streamUri) { intent.Data = streamUri; return this; }
+            public Intent Intent => intent;
+            public Intent CreateChooserIntent() => intent;
         }
     }
 }
@@ -49,8 +109,14 @@ namespace Android.Support.V7.Widget
     /// <summary>A recycler view creates and binds a holder for every item of its adapter.</summary>
     public partial class RecyclerView : ViewGroup
     {
+        public const int ScrollStateIdle = 0;
+        public const int ScrollStateDragging = 1;
+        public const int ScrollStateSettling = 2;
+
         Adapter adapter;
         readonly List<ItemDecoration> decorations = new List<ItemDecoration>();
+        readonly List<OnScrollListener> scrollListeners = new List<OnScrollListener>();
+        readonly List<IOnItemTouchListener> itemTouchListeners = new List<IOnItemTouchListener>();
 
         public RecyclerView(Context context) : base(context) { }
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -58,21 +124,47 @@ namespace Android.Support.V7.Widget
 
         public LayoutManager GetLayoutManager() => layoutManager;
         LayoutManager layoutManager;
-        public void SetLayoutManager(LayoutManager layout) { layoutManager = layout; }
+        public void SetLayoutManager(LayoutManager layout) { layoutManager = layout; if (layout != null) layout.RecyclerView = this; }
+
+        public bool HasFixedSize { get; set; }
+        /// <summary>Items are bound at once: the layout is never being computed when the app asks.</summary>
+        public bool IsComputingLayout => false;
+        public int ScrollState { get; private set; }
 
         public Adapter GetAdapter() => adapter;
 
         public void SetAdapter(Adapter adapter)
         {
             if (this.adapter != null)
+            {
                 this.adapter.Changed -= Rebind;
+                this.adapter.OnDetachedFromRecyclerView(this);
+            }
             this.adapter = adapter;
             if (adapter != null)
+            {
                 adapter.Changed += Rebind;
+                adapter.OnAttachedToRecyclerView(this);
+            }
             Rebind();
         }
 
         public void AddItemDecoration(ItemDecoration decor) { decorations.Add(decor); Rebind(); }
+        public void RemoveItemDecoration(ItemDecoration decor) { if (decorations.Remove(decor)) Rebind(); }
+
+        public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
+        public void RemoveOnScrollListener(OnScrollListener listener) => scrollListeners.Remove(listener);
+        public void AddOnItemTouchListener(IOnItemTouchListener listener) => itemTouchListeners.Add(listener);
+        public void RemoveOnItemTouchListener(IOnItemTouchListener listener) => itemTouchListeners.Remove(listener);
+
+        /// <summary>Every item is laid out: scrolling to one only tells the scroll listeners.</summary>
+        public virtual void ScrollToPosition(int position)
+        {
+            foreach (OnScrollListener listener in scrollListeners.ToList())
+                listener.OnScrolled(this, 0, 0);
+        }
+
+        public void SmoothScrollToPosition(int position) => ScrollToPosition(position);
 
         void Rebind()
         {
@@ -100,6 +192,21 @@ namespace Android.Support.V7.Widget
             return -1;
         }
 
+        public int GetChildLayoutPosition(View child) => GetChildAdapterPosition(child);
+
+        public partial interface IOnItemTouchListener
+        {
+            bool OnInterceptTouchEvent(RecyclerView recyclerView, MotionEvent e);
+            void OnTouchEvent(RecyclerView recyclerView, MotionEvent e);
+            void OnRequestDisallowInterceptTouchEvent(bool disallowIntercept);
+        }
+
+        public abstract partial class OnScrollListener : Java.Lang.Object
+        {
+            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState) { }
+            public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy) { }
+        }
+
         public abstract partial class Adapter : Java.Lang.Object
         {
             internal event Action Changed;
@@ -109,12 +216,17 @@ namespace Android.Support.V7.Widget
             public virtual long GetItemId(int position) => -1;
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
+            public virtual void OnAttachedToRecyclerView(RecyclerView recyclerView) { }
+            public virtual void OnDetachedFromRecyclerView(RecyclerView recyclerView) { }
 
             public void NotifyDataSetChanged() => Changed?.Invoke();
             public void NotifyItemChanged(int position) => Changed?.Invoke();
             public void NotifyItemInserted(int position) => Changed?.Invoke();
             public void NotifyItemRemoved(int position) => Changed?.Invoke();
+            public void NotifyItemMoved(int fromPosition, int toPosition) => Changed?.Invoke();
             public void NotifyItemRangeChanged(int positionStart, int itemCount) => Changed?.Invoke();
+            public void NotifyItemRangeInserted(int positionStart, int itemCount) => Changed?.Invoke();
+            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => Changed?.Invoke();
         }
 
         public abstract partial class ViewHolder : Java.Lang.Object
@@ -129,6 +241,11 @@ namespace Android.Support.V7.Widget
 
         public abstract partial class LayoutManager : Java.Lang.Object
         {
+            internal RecyclerView RecyclerView { get; set; }
+
+            public virtual bool CanScrollHorizontally() => false;
+            public virtual bool CanScrollVertically() => false;
+            public virtual void ScrollToPosition(int position) => RecyclerView?.ScrollToPosition(position);
         }
 
         public partial class State : Java.Lang.Object
@@ -136,9 +253,12 @@ namespace Android.Support.V7.Widget
             public int ItemCount { get; internal set; }
         }
 
+        /// <summary>Offsets are asked for each item; nothing is drawn, so OnDraw and OnDrawOver are not called.</summary>
         public abstract partial class ItemDecoration : Java.Lang.Object
         {
             public virtual void GetItemOffsets(Rect outRect, View view, RecyclerView parent, State state) => outRect.Set(0, 0, 0, 0);
+            public virtual void OnDraw(Canvas c, RecyclerView parent, State state) { }
+            public virtual void OnDrawOver(Canvas c, RecyclerView parent, State state) { }
         }
     }
 
@@ -151,6 +271,9 @@ namespace Android.Support.V7.Widget
         public LinearLayoutManager(Context context, int orientation, bool reverseLayout) { Orientation = orientation; }
 
         public int Orientation { get; set; } = Vertical;
+
+        public override bool CanScrollHorizontally() => Orientation == Horizontal;
+        public override bool CanScrollVertically() => Orientation == Vertical;
     }
 
     public partial class GridLayoutManager : LinearLayoutManager
