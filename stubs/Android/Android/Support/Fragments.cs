@@ -31,6 +31,8 @@ namespace Android.Support.V4.App
         public FragmentManager FragmentManager { get; internal set; }
 
         public bool IsHidden { get; private set; }
+        public bool IsMenuVisible { get; private set; } = true;
+        public virtual bool UserVisibleHint { get; set; } = true;
 
         public string GetString(int resId) => Resources.GetString(resId);
 
@@ -48,6 +50,7 @@ namespace Android.Support.V4.App
         public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
         public virtual void OnHiddenChanged(bool hidden) { }
+        public virtual void SetMenuVisibility(bool menuVisible) { IsMenuVisible = menuVisible; }
         public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
         public virtual void OnConfigurationChanged(Configuration newConfig) { }
         public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
@@ -259,7 +262,7 @@ namespace Android.Support.V4.App
 
         public FragmentManager SupportFragmentManager => fragmentManager ??= new FragmentManager(this);
 
-        IEnumerable<Fragment> MenuFragments => fragmentManager?.Fragments.Where(f => f.IsAdded && !f.IsHidden && f.HasOptionsMenu) ?? Enumerable.Empty<Fragment>();
+        IEnumerable<Fragment> MenuFragments => fragmentManager?.Fragments.Where(f => f.IsAdded && !f.IsHidden && f.HasOptionsMenu && f.IsMenuVisible) ?? Enumerable.Empty<Fragment>();
 
         internal void StartActivityFromFragment(Fragment fragment, Intent intent, int requestCode)
         {

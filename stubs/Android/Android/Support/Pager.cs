@@ -156,7 +156,7 @@ namespace Android.Support.V4.View
         {
             if (item == null)
                 return null;
-            return actionViews.GetValue(item, i => new Android.Support.V7.Widget.SearchView(StandIn.Device.CurrentActivity ?? Android.App.Application.Context) { Id = i.ItemId });
+            return actionViews.GetValue(item, _ => new Android.Support.V7.Widget.SearchView(StandIn.Device.CurrentActivity ?? Android.App.Application.Context));
         }
 
         public static IMenuItem SetActionView(IMenuItem item, View view)
@@ -184,10 +184,14 @@ namespace Android.Support.V4.App
     using Android.Support.V4.View;
     using View = Android.Views.View;
 
-    /// <summary>Adds each page's fragment into the pager, tagged by the pager's id and the item id, as Android does.</summary>
+    /// <summary>
+    /// Adds each page's fragment into the pager, tagged by the pager's id and the item id, as Android does;
+    /// only the current page's fragment has its menu shown.
+    /// </summary>
     public abstract partial class FragmentPagerAdapter : PagerAdapter
     {
         readonly FragmentManager manager;
+        Fragment primary;
 
         protected FragmentPagerAdapter(FragmentManager fm) { manager = fm; }
         protected FragmentPagerAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -202,6 +206,11 @@ namespace Android.Support.V4.App
             if (fragment != null && fragment.IsAdded)
                 return fragment;
             fragment = GetItem(position);
+            if (fragment != primary)
+            {
+                fragment.SetMenuVisibility(false);
+                fragment.UserVisibleHint = false;
+            }
             manager.BeginTransaction().Add(container, fragment, name).CommitAllowingStateLoss();
             return fragment;
         }
@@ -209,12 +218,16 @@ namespace Android.Support.V4.App
         public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
             => manager.BeginTransaction().Remove((Fragment)@object).CommitAllowingStateLoss();
 
+        public override void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)
+            => primary = PagerFragments.SetPrimary(primary, (Fragment)@object);
+
         public override bool IsViewFromObject(View view, Java.Lang.Object @object) => ((Fragment)@object).View == view;
     }
 
     public abstract partial class FragmentStatePagerAdapter : PagerAdapter
     {
         readonly FragmentManager manager;
+        Fragment primary;
 
         protected FragmentStatePagerAdapter(FragmentManager fm) { manager = fm; }
         protected FragmentStatePagerAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -224,6 +237,8 @@ namespace Android.Support.V4.App
         public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
         {
             Fragment fragment = GetItem(position);
+            fragment.SetMenuVisibility(false);
+            fragment.UserVisibleHint = false;
             manager.BeginTransaction().Add(container, fragment, null).CommitAllowingStateLoss();
             return fragment;
         }
@@ -231,6 +246,30 @@ namespace Android.Support.V4.App
         public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
             => manager.BeginTransaction().Remove((Fragment)@object).CommitAllowingStateLoss();
 
+        public override void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)
+            => primary = PagerFragments.SetPrimary(primary, (Fragment)@object);
+
         public override bool IsViewFromObject(View view, Java.Lang.Object @object) => ((Fragment)@object).View == view;
+    }
+
+    static class PagerFragments
+    {
+        /// <summary>The current page's fragment becomes the visible one (its menu shown), the previous one not.</summary>
+        internal static Fragment SetPrimary(Fragment previous, Fragment current)
+        {
+            if (current == previous)
+                return current;
+            if (previous != null)
+            {
+                previous.SetMenuVisibility(false);
+                previous.UserVisibleHint = false;
+            }
+            if (current != null)
+            {
+                current.SetMenuVisibility(true);
+                current.UserVisibleHint = true;
+            }
+            return current;
+        }
     }
 }
