@@ -1,0 +1,7 @@
+namespace CUS
+{
+	public partial class Customer
+	{
+		public long? IdCustomer { get; set; }
+	}
+}
