@@ -21,6 +21,8 @@ namespace TSM
 		/// <summary>The author.</summary>
 		public long? IdUserInsert { get; set; }
 		public DateTime? DtInsert { get; set; }
+		/// <summary>Created at the back end; such tasks can't be deleted or edited on the device.</summary>
+		public bool FlWeb { get; set; }
 		public string DsUniqueKey { get; set; }
 		public bool VrFlSent { get; set; }
 
