@@ -29,6 +29,9 @@ namespace ZenviRo.Droid.Library
 		/// </summary>
 		internal static void Register<T>(string loadingText, Func<T> load) => loaders[loadingText] = () => load();
 
+		/// <summary>The session's user and visit; one object for the session, whose parts change.</summary>
+		public static UserInfo UserInfo { get; } = new UserInfo();
+
 		/// <summary>The customers read so far, by id (CUS.Customer.GetInstance answers from here).</summary>
 		public static ConcurrentDictionary<long, CUS.Customer> CachedCustomers => Get(nameof(CachedCustomers), () => new ConcurrentDictionary<long, CUS.Customer>());
 

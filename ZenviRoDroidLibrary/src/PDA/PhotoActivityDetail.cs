@@ -1,5 +1,6 @@
 using System.IO;
 using ZenviRo.Droid.Library;
+using ZenviRo.Droid.Library.Transfer;
 using ZenviRo.Droid.Library.ORM;
 
 namespace PDA
@@ -19,7 +20,7 @@ namespace PDA
 		public int? ItemIndex { get; set; }
 
 		/// <summary>The path of the photo's file.</summary>
-		public string GetFilePath => Path.Combine(FileUtils.PhotosFolderFullPath, DsUniqueKey + ".jpg");
+		public string GetFilePath => Utils.GetPhotoFilePath(TransferPhotoTypes.ActivityDetail, DsUniqueKey);
 
 		/// <summary>The stored photo with the id; a new, empty photo when there is none.</summary>
 		public static new PhotoActivityDetail GetInstance(object id) => DbObject<PhotoActivityDetail>.GetInstance(id) ?? new PhotoActivityDetail();

@@ -47,6 +47,9 @@ namespace PDA
 		/// <summary>The route the visit is made on.</summary>
 		public CUS.Route Route => CUS.Route.GetInstance(IdRoute);
 
+		/// <summary>The dealer of the visited customer.</summary>
+		public long? IdDealer => SelectedCustomer?.IdDealer;
+
 		/// <summary>The surveys finished in this visit.</summary>
 		public List<long> AnsweredSurveyIds => SurveyIds("SUR_RESULT", "ID_SURVEY", false);
 

@@ -1,5 +1,6 @@
 using System.IO;
 using ZenviRo.Droid.Library;
+using ZenviRo.Droid.Library.Transfer;
 using ZenviRo.Droid.Library.ORM;
 
 namespace TSM
@@ -13,7 +14,7 @@ namespace TSM
 		public bool VrFlSent { get; set; }
 
 		/// <summary>The path of the photo's file.</summary>
-		public string GetFilePath => Path.Combine(FileUtils.PhotosFolderFullPath, DsUniqueKey + ".jpg");
+		public string GetFilePath => Utils.GetPhotoFilePath(TransferPhotoTypes.Task, DsUniqueKey);
 
 		/// <summary>The stored photo with the id; a new, empty photo when there is none.</summary>
 		public static new TaskPhoto GetInstance(object id) => DbObject<TaskPhoto>.GetInstance(id) ?? new TaskPhoto();

@@ -1,5 +1,5 @@
 -- Business data of the app. A changed schema raises user_version, and the app creates the database again.
-PRAGMA user_version = 1;
+PRAGMA user_version = 2;
 
 CREATE TABLE SEC_USER (
 	ID_USER INTEGER PRIMARY KEY,

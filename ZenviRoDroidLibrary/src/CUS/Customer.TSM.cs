@@ -1,7 +1,0 @@
-namespace CUS
-{
-	public partial class Customer
-	{
-		public long? IdCustomer { get; set; }
-	}
-}

@@ -1,7 +1,0 @@
-namespace PDA
-{
-	public partial class Visit
-	{
-		public long? IdVisit { get; set; }
-	}
-}
