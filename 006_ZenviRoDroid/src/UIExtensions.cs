@@ -61,6 +61,16 @@ public static class UIExtensions
         }
     }
 
+    /// <summary>
+    /// The item at the spinner's selected position; default when nothing is selected.
+    /// </summary>
+    public static T SelectedItem<T>(this TELREVIOSpinner spinner)
+    {
+        GenericSpinnerAdapter<T> adapter = spinner.GetAdapter<T>();
+        int position = spinner.SelectedItemPosition;
+        return adapter == null || position < 0 || position >= adapter.Count ? default(T) : adapter[position];
+    }
+
     private static GenericSpinnerAdapter<T> GetAdapter<T>(this TELREVIOSpinner spinner)
     {
         // Throws InvalidCastException if the spinner holds an adapter of another item type; a null

@@ -330,7 +330,7 @@ namespace ZenviRo.Droid.Activities
                 ControlUtils.NotificationShow(this, Resource.String.YouMustSelectTheVisitType, Resource.String.Warning);
                 return;
             }
-            if (llNoSalesReason.Visibility == ViewStates.Visible && spnNoSalesReason.SelectedItem() == null)
+            if (llNoSalesReason.Visibility == ViewStates.Visible && spnNoSalesReason.SelectedItem<CUS.NoSalesReason>() == null)
             {
                 ControlUtils.NotificationShow(this, Resource.String.YouMustSelectTheReasonWhyNotSalesMade, Resource.String.Warning);
                 return;
@@ -359,7 +359,7 @@ namespace ZenviRo.Droid.Activities
             {
                 var visitCopy = Global.Visit.GetCopy();
                 visitCopy.IdVisitType = CurrentVisitType?.IdVisitType;
-                PDA.VisitManager.FinalizeVisit(visitCopy, LastReceivedLatitude, LastReceivedLongitude, spnNoSalesReason.SelectedItem()?.IdNoSalesReason, etCommentTemplate.Text, GpsOrServerTime);
+                PDA.VisitManager.FinalizeVisit(visitCopy, LastReceivedLatitude, LastReceivedLongitude, spnNoSalesReason.SelectedItem<CUS.NoSalesReason>()?.IdNoSalesReason, etCommentTemplate.Text, GpsOrServerTime);
 
                 Global.ClearVisitInfo();
 
