@@ -1,6 +1,10 @@
 namespace ZenviRo.Droid.Library
 {
-	public enum ProviderMapsId
+	/// <summary>
+	/// The map providers the parameter IdMapProvider names; any other value means Google Maps.
+	/// </summary>
+	public static class ProviderMapsId
 	{
+		public const long Yandex = 3;
 	}
 }

@@ -51,4 +51,9 @@ INSERT INTO SEC_USER (ID_USER, DS_USER, DS_PASSWORD, DS_USER_DESCRIPTION, DS_GPI
 
 
 -- Rows of ZenviRo.Droid.Library, Transfer, Reporting
+INSERT INTO PDA_PHOTO_TYPE (ID_PHOTO_TYPE, DS_PHOTO_TYPE, FL_DEFAULT) VALUES
+	(1, 'Shelf', 1),
+	(2, 'Display', 0),
+	(3, 'Cooler', 0),
+	(4, 'Point of sale material', 0);
 

@@ -1,6 +1,0 @@
-namespace ZenviRo.Droid.Library
-{
-	public enum ListItemType
-	{
-	}
-}

@@ -1,8 +1,0 @@
-using ZenviRo.Droid.Library.ORM;
-
-namespace ZenviRo.Droid.Library
-{
-	public partial class MapMarkerObject : DbObject<MapMarkerObject>
-	{
-	}
-}
