@@ -1,6 +1,0 @@
-namespace ACC
-{
-	public partial class CashOrderReportCriteria
-	{
-	}
-}
