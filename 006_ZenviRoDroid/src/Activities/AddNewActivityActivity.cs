@@ -676,7 +676,7 @@ namespace ZenviRo.Droid.Activities
         {
             // _mode chooses between creating a new activity and editing the loaded one. For any
             // other value the button does nothing.
-            if (_mode == ActivityModeEnum.Create)
+            if (_mode == ActivityModeEnum.New)
             {
                 SaveNewActivity();
             }
