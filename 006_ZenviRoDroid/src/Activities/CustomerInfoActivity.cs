@@ -348,7 +348,7 @@ namespace ZenviRo.Droid.Activities
             Finish();
             // The order screen is started after Finish is called, so it replaces this screen and
             // the caller receives Ok.
-            StartActivity(new Intent(this, typeof(OrderActivity)).PutExtra("KeyOrderActivityIdCustomer",
+            StartActivity(new Intent(this, typeof(UI.OrderActivity)).PutExtra("KeyOrderActivityIdCustomer",
                 Customer.IdCustomer.GetValueOrDefault()));
         }
 

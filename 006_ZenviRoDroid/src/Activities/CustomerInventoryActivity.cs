@@ -333,7 +333,7 @@ namespace ZenviRo.Droid.Activities
 
                     // The order screen takes the customer and visit from the global visit, not
                     // from this activity's extras.
-                    Intent orderIntent = new Intent(this, typeof(OrderActivity))
+                    Intent orderIntent = new Intent(this, typeof(UI.OrderActivity))
                                                       .PutExtra("KeyOrderActivityIdCustomer", Global.Visit.IdCustomer.GetValueOrDefault())
                                                       .PutExtra("KeyOrderActivityIdVisit", Global.Visit.IdVisit.GetValueOrDefault());
 

@@ -29,7 +29,7 @@ namespace ZenviRo.Droid.Activities
     /// are not recreated on rotation.
     /// </summary>
     [Activity(WindowSoftInputMode = SoftInput.StateHidden, ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation, Label = "@string/CustomerVisitsActivity_VisitPlanTitle")]
-    public class CustomerVisitsActivity : BaseActivity
+    public partial class CustomerVisitsActivity : BaseActivity
     {
         private RadioGroup rgVisitType;
         private RadioButton rbVP;

@@ -286,11 +286,11 @@ namespace ZenviRo.Droid.Activities
             if (Global.Parameters.IdMapProvider == 3)
             {
                 // With provider 3 the Yandex map is used. Every other value uses Google Maps.
-                mapFragmentBase = new YandexMapsFragment(editModeEnabled: false, createMarkersOnMapClick: true);
+                mapFragmentBase = new YandexMapsFragment(false, true);
             }
             else
             {
-                mapFragmentBase = new GoogleMapsFragment(editModeEnabled: false, createMarkersOnMapClick: true);
+                mapFragmentBase = new GoogleMapsFragment(false, true);
             }
             mapFragmentBase.MarkerClick += MapFragmentBase_MarkerClick;
             tsmActivityCustomerListFragment = new TsmActivityCustomerListFragment(FilteredCustomerList, didTsmActivityCustomerIdList, IdActivity, IdActivityDate, IdActivityType);

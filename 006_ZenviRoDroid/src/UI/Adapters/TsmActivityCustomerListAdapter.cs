@@ -341,7 +341,7 @@ namespace ZenviRo.Droid.UI.Adapters
                 this.ivNumber = itemView.FindViewById<ImageView>(Resource.Id.ivNumber);
                 // Every row gets the same round red "A" image; only its visibility is changed on
                 // bind.
-                this.ivNumber.SetImageDrawable(ZenviRo.Droid.Library.Root.TextDrawable.builder().BeginConfig().FontSize(35).Bold()
+                this.ivNumber.SetImageDrawable(ZenviRo.Droid.Library.TextDrawable.builder().BeginConfig().FontSize(35).Bold()
                     .EndConfig().BuildRound("A", (int)Color.Red));
 
                 this.ItemView.Click += (s, e) => this.ItemClick?.Invoke(s, this.AdapterPosition);

@@ -63,9 +63,9 @@ namespace ZenviRo.Droid.UI.PhotoReporting {
             get {
                 if (filterDialog == null) {
                     var filterOptions = new List<GenericFilterOption>();
-                    filterOptions.Add(new GenericFilterOption(FilterOptions.Driver, Adapters.FilterItemTypes.SingleSelect, Resource.String.GenericFilterDialog_DriverTitle));
-                    filterOptions.Add(new GenericFilterOption(FilterOptions.ChainAndFormat, Adapters.FilterItemTypes.SingleSelect, Resource.String.Generic_ChainAndFormat));
-                    filterOptions.Add(new GenericFilterOption(FilterOptions.Survey, Adapters.FilterItemTypes.SingleSelect, Resource.String.Generic_Surveys));
+                    filterOptions.Add(new GenericFilterOption(FilterOptions.Driver, Droid.Adapters.FilterItemTypes.SingleSelect, Resource.String.GenericFilterDialog_DriverTitle));
+                    filterOptions.Add(new GenericFilterOption(FilterOptions.ChainAndFormat, Droid.Adapters.FilterItemTypes.SingleSelect, Resource.String.Generic_ChainAndFormat));
+                    filterOptions.Add(new GenericFilterOption(FilterOptions.Survey, Droid.Adapters.FilterItemTypes.SingleSelect, Resource.String.Generic_Surveys));
 
                     filterDialog = new GenericFilterDialog(filterOptions.ToArray());
                     filterDialog.GetSurveys = () => GetSurveysForFilter(CustomerList);
@@ -292,13 +292,13 @@ namespace ZenviRo.Droid.UI.PhotoReporting {
             await FilterCustomersAsync();
         }
 
-        IEnumerable<Adapters.FilterSubItem> GetSurveysForFilter (List<CUS.VisitPlanAndListItem> customerList) {
-            var r = new List<Adapters.FilterSubItem>();
+        IEnumerable<Droid.Adapters.FilterSubItem> GetSurveysForFilter (List<CUS.VisitPlanAndListItem> customerList) {
+            var r = new List<Droid.Adapters.FilterSubItem>();
             // Offers only surveys that involve at least one customer on the loaded list, with one
             // entry per survey ID. The customer list must already be loaded when the dialog asks
             // for surveys.
             foreach ( var survey in InvolvedSurvey.RetrieveAll().Where( s => customerList.Any( c => c.IdCustomer == s.IdCustomer )).GroupBy( s => s.IdSurvey ) ) {
-                r.Add(new Adapters.FilterSubItem(survey.FirstOrDefault()?.IdSurvey, survey.FirstOrDefault()?.DsSurvey));
+                r.Add(new Droid.Adapters.FilterSubItem(survey.FirstOrDefault()?.IdSurvey, survey.FirstOrDefault()?.DsSurvey));
             }
             return r;
         }
