@@ -5,14 +5,24 @@ using Android.Content;
 namespace ZenviRo.Droid.Library
 {
 	/// <summary>
-	/// A screen's result, as GlobalEvents.GlobalActivityResult passes it on.
+	/// An activity result as a screen received it, passed on to whoever listens to GlobalEvents.GlobalActivityResult.
 	/// </summary>
 	public partial class ActivityResultEventArgs : EventArgs
 	{
-		public int RequestCode { get; set; }
+		public ActivityResultEventArgs(int requestCode, Result resultCode, Intent data)
+		{
+			RequestCode = requestCode;
+			ResultCode = resultCode;
+			Data = data;
+		}
 
-		public Result ResultCode { get; set; }
+		public int RequestCode { get; }
 
-		public Intent Data { get; set; }
+		public Result ResultCode { get; }
+
+		/// <summary>
+		/// The intent the finished screen returned; null when it set none.
+		/// </summary>
+		public Intent Data { get; }
 	}
 }

@@ -32,7 +32,7 @@ namespace ZenviRo.Droid.Library
 		public static int GetNextRequestCode() => Interlocked.Increment(ref lastRequestCode);
 
 		public static void OnGlobalActivityResult(object sender, int requestCode, Result resultCode, Intent data) =>
-			GlobalActivityResult?.Invoke(sender, new ActivityResultEventArgs { RequestCode = requestCode, ResultCode = resultCode, Data = data });
+			GlobalActivityResult?.Invoke(sender, new ActivityResultEventArgs(requestCode, resultCode, data));
 
 		public static void OnVisitStarted() => VisitStarted?.Invoke(null, EventArgs.Empty);
 

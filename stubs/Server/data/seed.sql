@@ -1036,4 +1036,9 @@ INSERT INTO VDO_ATTRIBUTE_VALUE (ID_ATTRIBUTE_VALUE, ID_ATTRIBUTE, DS_VALUE) VAL
 
 
 -- Rows of ZenviRo.Droid.Library, Transfer, Reporting
+INSERT INTO PDA_PHOTO_TYPE (ID_PHOTO_TYPE, DS_PHOTO_TYPE, FL_DEFAULT) VALUES
+	(1, 'Shelf', 1),
+	(2, 'Display', 0),
+	(3, 'Cooler', 0),
+	(4, 'Point of sale material', 0);
 
