@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using Microsoft.Data.Sqlite;
+using ZenviRo.Droid.Library.Diagnostics.UnexpectedResults;
 
 namespace ZenviRo.Droid.Library.ORM
 {
@@ -13,7 +14,7 @@ namespace ZenviRo.Droid.Library.ORM
 	/// each public read-write property whose upper-snake name (IdCustomer: ID_CUSTOMER) is a column of the table maps to
 	/// that column. The key is the property marked [Key], else Id&lt;TypeName&gt;.
 	/// </summary>
-	public abstract class DbObject<T> where T : DbObject<T>, new()
+	public abstract class DbObject<T> : CyrivexDbObject where T : DbObject<T>, new()
 	{
 		public static string TableName => DbMapper.TableOf(typeof(T));
 
@@ -47,12 +48,6 @@ namespace ZenviRo.Droid.Library.ORM
 					result.Add(DbMapper.Read<T>(reader));
 			return result;
 		}
-
-		public List<string> Errors { get; } = new List<string>();
-
-		public bool Valid { get; set; } = true;
-
-		public string GetErrorText() => string.Join(Environment.NewLine, Errors);
 
 		public T GetCopy() => (T)MemberwiseClone();
 

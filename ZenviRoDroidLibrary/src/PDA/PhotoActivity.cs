@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ZenviRo.Droid.Library.Diagnostics.UnexpectedResults;
 using ZenviRo.Droid.Library.ORM;
 
 namespace PDA
@@ -25,9 +24,6 @@ namespace PDA
 				return photoActivityDetails;
 			}
 		}
-
-		/// <summary>The photo activity as a record that could not be stored, with its errors.</summary>
-		public static explicit operator CyrivexDbObject(PhotoActivity photoActivity) => new CyrivexDbObject(photoActivity.Errors);
 
 		/// <summary>The photos of the customer's visit; a new, empty photo activity when there are none yet.</summary>
 		public static PhotoActivity RetrieveByIdCustomerAndVisit(long? idCustomer, long? idVisit)
