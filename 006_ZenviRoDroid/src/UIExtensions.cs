@@ -71,6 +71,16 @@ public static class UIExtensions
         return adapter == null || position < 0 || position >= adapter.Count ? default(T) : adapter[position];
     }
 
+    /// <summary>
+    /// Changes the view's layout params of the given kind and applies them.
+    /// </summary>
+    public static void SetLayoutParameters<T>(this View view, Action<T> change) where T : ViewGroup.LayoutParams
+    {
+        var layoutParams = (T)view.LayoutParameters;
+        change(layoutParams);
+        view.LayoutParameters = layoutParams;
+    }
+
     private static GenericSpinnerAdapter<T> GetAdapter<T>(this TELREVIOSpinner spinner)
     {
         // Throws InvalidCastException if the spinner holds an adapter of another item type; a null

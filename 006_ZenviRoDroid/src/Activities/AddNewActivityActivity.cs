@@ -16,7 +16,6 @@ using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
 
-using Brarerix.ZenviRo.Mobility.Common.Extensions;
 
 
 using ZenviRo.Droid.Dialogs;

@@ -14,6 +14,7 @@ using ORG;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Android.Runtime;
 
 namespace ZenviRo.Droid.Activities
 {

@@ -617,7 +617,7 @@ namespace ZenviRo.Droid.Activities
 				// true.
 				IsCanceledByUser = false;
 
-				SetResult(Result.OK);
+				SetResult(Result.Ok);
 				Finish();
 			}
 			else
@@ -627,7 +627,7 @@ namespace ZenviRo.Droid.Activities
 					if (forceClose)
 					{
 						IsCanceledByUser = true;
-						SetResult(Result.OK);
+						SetResult(Result.Ok);
 						Finish();
 					}
 				}));

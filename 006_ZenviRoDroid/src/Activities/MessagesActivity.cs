@@ -10,7 +10,6 @@ using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
 using System;
 using System.Collections.Generic;
-using LORMEZO.Droid.Session.Utils;
 
 namespace ZenviRo.Droid.Activities
 {

@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Widget;
 
 using CUS;
-using LORMEZO.Droid.Session.Utils;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
 

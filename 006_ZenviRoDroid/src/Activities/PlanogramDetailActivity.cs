@@ -16,6 +16,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SUR;
+using Result = Android.App.Result;
 
 namespace ZenviRo.Droid.Activities
 {

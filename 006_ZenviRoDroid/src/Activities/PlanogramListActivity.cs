@@ -9,6 +9,7 @@ using Android.Widget;
 using PDA;
 using ZenviRo.Droid.Adapters;
 using SUR;
+using Result = Android.App.Result;
 
 namespace ZenviRo.Droid.Activities
 {

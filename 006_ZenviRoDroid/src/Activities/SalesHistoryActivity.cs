@@ -8,6 +8,7 @@ using PDA;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.Library;
 using System.Collections.Generic;
+using Android.Views;
 
 namespace ZenviRo.Droid.Activities
 {

@@ -23,6 +23,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using SUR;
 using TSM;
+using Result = Android.App.Result;
+using Task = System.Threading.Tasks.Task;
+using Visit = PDA.Visit;
 
 namespace ZenviRo.Droid.Activities
 {

@@ -5,6 +5,7 @@ using System;
 using System.Threading.Tasks;
 using ZXing;
 using ZXing.Mobile;
+using Result = ZXing.Result;
 
 namespace ZenviRo.Droid.Adapters
 {

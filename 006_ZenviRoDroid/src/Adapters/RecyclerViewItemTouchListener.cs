@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
 using System;
-using Orientation = Android.Widget.Orientation;
 
 namespace ZenviRo.Droid.Adapters
 {

@@ -19,7 +19,6 @@ using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Dialogs;
 using ZenviRo.Droid.UI.Root;
-using Environment = Android.OS.Environment;
 using Exception = System.Exception;
 using Object = Java.Lang.Object;
 using Uri = Android.Net.Uri;

@@ -24,6 +24,7 @@ using PRM;
 using ZenviRo.Droid.UI.Vdoc;
 using ZenviRo.Droid.TradeEquipment;
 using MEM;
+using Task = System.Threading.Tasks.Task;
 
 namespace ZenviRo.Droid.Fragments
 {

@@ -15,6 +15,7 @@ namespace ZenviRo.Droid.Tsm
 	using SUR;
 
 	using Task = System.Threading.Tasks.Task;
+	using Result = SUR.Result;
 
 	/// <summary>
 	/// Handles screen size and orientation changes itself, so rotation keeps the activity and the

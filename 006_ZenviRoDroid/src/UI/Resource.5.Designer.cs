@@ -5044,6 +5044,15 @@ namespace ZenviRo.Droid {
 
 			// aapt resource value: 0x7F090880
 			public const int WorkWithSurveyActivity_SurveySavedSuccessfullyOngoingMessage = 2131298432;
+
+			// aapt resource value: 0x7F090881
+			public const int SyncActivity_StartProcessingData = 2131298433;
+
+			// aapt resource value: 0x7F090882
+			public const int TransferMessage_DataProcessError = 2131298434;
+
+			// aapt resource value: 0x7F090883
+			public const int strStockUpdated = 2131298435;
 		}
 	}
 }

@@ -120,6 +120,13 @@ namespace Android.Support.V7.Widget
 
         public RecyclerView(Context context) : base(context) { }
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+        /// <summary>An item's layout params, with its margins.</summary>
+        public new partial class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+            public LayoutParams(ViewGroup.LayoutParams source) : base(source.Width, source.Height) { }
+        }
         protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public LayoutManager GetLayoutManager() => layoutManager;

@@ -9,7 +9,6 @@ using ZenviRo.Droid.Views;
 using Android.Graphics;
 using Android.Content;
 using ZenviRo.Droid.ControlLibrary;
-using Orientation = Android.Widget.Orientation;
 using Android.Views;
 using ZenviRo.Droid.Dialogs;
 using Android.Util;
