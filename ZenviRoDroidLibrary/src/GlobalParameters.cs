@@ -54,7 +54,7 @@ namespace ZenviRo.Droid.Library
 
 		public int? MtMinCertifiedCustomer => Read<int?>("MT_MIN_CERTIFIED_CUSTOMER");
 
-		public decimal? MtCashOrderLimit => Read<decimal?>("MT_CASH_ORDER_LIMIT");
+		public long? MtCashOrderLimit => Read<long?>("MT_CASH_ORDER_LIMIT");
 
 		public bool FlShowStockCountingFirst => Read<bool?>("FL_SHOW_STOCK_COUNTING_FIRST") ?? false;
 

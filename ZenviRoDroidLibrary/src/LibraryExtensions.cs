@@ -33,13 +33,13 @@ public static class LibraryExtensions
 	}
 
 	/// <summary>
-	/// Replaces the list's items with the given ones; with addEmptyItem, an empty (default) item
+	/// Replaces the list's items with the given ones; with addNull, an empty (default) item
 	/// comes first.
 	/// </summary>
-	public static void ReplaceAllExistingItems<T>(this List<T> list, IEnumerable<T> items, bool addEmptyItem = false)
+	public static void ReplaceAllExistingItems<T>(this List<T> list, IEnumerable<T> items, bool addNull = false)
 	{
 		list.Clear();
-		if (addEmptyItem)
+		if (addNull)
 			list.Add(default(T));
 		if (items != null)
 			list.AddRange(items);

@@ -300,7 +300,7 @@ namespace ZenviRo.Droid.Activities
             // example, valid true answers worth 3 and 5 plus a false answer worth 4 give 8. Null
             // scores are skipped by Sum, and no details give 0.
             var PDVScore = CertificationAdapter.ResultDetails
-                 .Where(t => (t.Valid ?? false) && t.FlAnswer != null && (bool)t.FlAnswer)
+                 .Where(t => (t.Valid ?? false) && t.FlAnswer != null && t.FlAnswer.ToBoolean())
                  .Sum(s => s.MtScore);
 
             tvCertificationCustomerScore.Text = PDVScore.GetValueOrDefault().ToString();

@@ -17,6 +17,7 @@ using ZenviRo.Droid.ControlLibrary;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.UI.Order;
 using ZenviRo.Droid.UI.Root;
+using LocationManagerHelper = ZenviRo.Droid.ControlLibrary.LocationManagerHelper;
 
 namespace ZenviRo.Droid.Activities
 {

@@ -24,6 +24,8 @@ namespace ZenviRo.Droid.Adapters
         public const int TYPE_UNREAD_ITEM = 3;
         public const int TYPE_HEADER_DETAIL = 4;
         public const int TYPE_ITEM_DETAIL = 5;
+        public const int AepItem = TYPE_ITEM;
+        public const int AepItemDetail = TYPE_ITEM_DETAIL;
 
         public abstract int GetType();
     }
