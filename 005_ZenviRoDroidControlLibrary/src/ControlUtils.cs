@@ -44,6 +44,26 @@ namespace ZenviRo.Droid.ControlLibrary
         };
 
         /// <summary>
+        /// Shows a notification without a title using visual(user control) style
+        /// </summary>
+        /// <param name="context">activity as Android.Content.Context</param>
+        /// <param name="messageResourceId">Message for notification as resource id message</param>
+        public static void NotificationShow(Context context, int messageResourceId)
+        {
+            NotificationShow(context, context.GetString(messageResourceId));
+        }
+
+        /// <summary>
+        /// Shows a notification without a title using visual(user control) style
+        /// </summary>
+        /// <param name="context">activity as Android.Content.Context</param>
+        /// <param name="message">Message for notification</param>
+        public static void NotificationShow(Context context, string message)
+        {
+            NotificationShow(context, message, null, null);
+        }
+
+        /// <summary>
         /// Shows a notification using visual(user control) style
         /// </summary>
         /// <param name="context">activity as Android.Content.Context</param>

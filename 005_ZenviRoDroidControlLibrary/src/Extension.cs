@@ -1,9 +1,14 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using Android.App;
 using Android.Graphics;
 using Android.Graphics.Drawables;
+using Android.Locations;
+using Android.OS;
 using Android.Views.InputMethods;
 using Android.Content;
 using Android.Util;
@@ -136,7 +141,7 @@ public static class Extension
 		return string.IsNullOrEmpty(value);
 	}
 
-	public static bool IsNullOrEmpty(this IEnumerable values)
+	public static bool IsNullOrEmpty<T>(this IEnumerable<T> values)
 	{
 		return values == null || !values.GetEnumerator().MoveNext();
 	}
@@ -170,6 +175,72 @@ public static class Extension
 			fragment.View.HideKeyboard();
 	}
 
+	// The ControlUtils dialogs and toasts called on a context; ControlUtils keeps them plain static
+	// because files importing it with "using static" call them unqualified.
+	public static void ConfirmShow(this Context context, int messageResourceId, Action YesClicked)
+	{
+		ZenviRo.Droid.ControlLibrary.ControlUtils.ConfirmShow(context, messageResourceId, YesClicked);
+	}
+
+	public static void NotificationShow(this Context context, string message, int titleResourceId)
+	{
+		ZenviRo.Droid.ControlLibrary.ControlUtils.NotificationShow(context, message, titleResourceId);
+	}
+
+	public static void ShowToast(this Context context, string text)
+	{
+		ZenviRo.Droid.ControlLibrary.ControlUtils.ShowToast(context, text);
+	}
+
+	public static void ShowToast(this Context context, int stringResourceId, ToastLength toastLength)
+	{
+		ZenviRo.Droid.ControlLibrary.ControlUtils.ShowToast(context, stringResourceId, toastLength);
+	}
+
+	public static void HideKeyboard(this Context context, IBinder windowToken)
+	{
+		var inputMethodManager = (InputMethodManager)context.GetSystemService(Context.InputMethodService);
+		inputMethodManager.HideSoftInputFromWindow(windowToken, HideSoftInputFlags.None);
+	}
+
+	public static void ShowKeyboard(this Activity activity)
+	{
+		var inputMethodManager = (InputMethodManager)activity.GetSystemService(Context.InputMethodService);
+		inputMethodManager.ShowSoftInput(activity.CurrentFocus ?? new View(activity), ShowFlags.Implicit);
+	}
+
+	/// <summary>
+	/// Cuts the text back to maxLength characters, leaving the cursor at its end; shorter text stays.
+	/// </summary>
+	public static void MaxCharValidation(this EditText editText, int maxLength)
+	{
+		if (editText.Text?.Length > maxLength)
+		{
+			editText.Text = editText.Text.Substring(0, maxLength);
+			editText.SetSelection(maxLength);
+		}
+	}
+
+	/// <summary>
+	/// The number in the box, "." or "," as its decimal separator; null when the box holds no number.
+	/// </summary>
+	public static decimal? ReadDecimal(this EditText editText)
+	{
+		return decimal.TryParse(editText.Text?.Trim().Replace(".", ","), NumberStyles.Number, ZenviRo.Droid.ControlLibrary.ControlUtils.ApplicationDefaultNumberFormatter, out decimal value) ? value : (decimal?)null;
+	}
+
+	/// <summary>Runs the work on the activity's UI thread.</summary>
+	public static void InvokeWithinThread(this Activity activity, Action action)
+	{
+		activity.RunOnUiThread(action);
+	}
+
+	/// <summary>Queues the work on a pool thread, off the UI thread; its argument is the queued state (null).</summary>
+	public static void InvoikeInQueue(this Activity activity, WaitCallback callBack)
+	{
+		ThreadPool.QueueUserWorkItem(callBack);
+	}
+
 	/// <summary>
 	/// Shows a hidden view and hides a shown one; the arrow beside it turns to point the new way.
 	/// </summary>
@@ -180,6 +251,13 @@ public static class Extension
 
 		if (arrow != null)
 			arrow.Rotation = expand ? 180 : 0;
+	}
+
+	/// <summary>Tints the drawable with the colour and gives it back.</summary>
+	public static Drawable ApplyTintColor(this Drawable drawable, Color color)
+	{
+		drawable.SetColorFilter(color, PorterDuff.Mode.SrcAtop);
+		return drawable;
 	}
 
 	public static Bitmap ToBitmap(this Drawable drawable)
@@ -225,6 +303,12 @@ public static class Extension
 	public static int ConvertToDp(this int dp, Context context)
 	{
 		return (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, dp, context.Resources.DisplayMetrics);
+	}
+
+	/// <summary>The local time of the fix; null when the fix has no time.</summary>
+	public static DateTime? GetDateTime(this Location location)
+	{
+		return location.Time == 0 ? (DateTime?)null : DateTimeOffset.FromUnixTimeMilliseconds(location.Time).LocalDateTime;
 	}
 
 	public static Java.Lang.ICharSequence ToJavaString(this string value)

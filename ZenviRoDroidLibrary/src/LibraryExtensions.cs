@@ -5,6 +5,8 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 
@@ -15,22 +17,28 @@ using Newtonsoft.Json;
 public static class LibraryExtensions
 {
 	/// <summary>
-	/// The text as a T, or null when it is empty or not a T.
+	/// The text as a T (read in the culture given, else the invariant one), or null when it is empty
+	/// or not a T.
 	/// </summary>
-	public static T? ToNullable<T>(this string value) where T : struct
+	public static T? ToNullable<T>(this string value, CultureInfo culture = null) where T : struct
 	{
 		if (string.IsNullOrWhiteSpace(value))
 			return null;
 
 		try
 		{
-			return (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromInvariantString(value);
+			return (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromString(null, culture ?? CultureInfo.InvariantCulture, value);
 		}
 		catch (Exception ex) when (ex is FormatException || ex is NotSupportedException || ex.InnerException is FormatException || ex.InnerException is OverflowException)
 		{
 			return null;
 		}
 	}
+
+	/// <summary>
+	/// The value's text as a T, or null when it is null, empty or not a T.
+	/// </summary>
+	public static T? ToNullable<T>(this object value) where T : struct => value?.ToString().ToNullable<T>();
 
 	/// <summary>
 	/// Replaces the list's items with the given ones; with addEmptyItem, an empty (default) item
@@ -43,6 +51,15 @@ public static class LibraryExtensions
 			list.Add(default(T));
 		if (items != null)
 			list.AddRange(items);
+	}
+
+	/// <summary>
+	/// Copies the entries into the dictionary; an entry whose key is there already replaces its value.
+	/// </summary>
+	public static void AddRange<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IEnumerable<KeyValuePair<TKey, TValue>> items)
+	{
+		foreach (var item in items)
+			dictionary[item.Key] = item.Value;
 	}
 
 	public static string XmlSerialize<T>(this T value)
@@ -67,6 +84,11 @@ public static class LibraryExtensions
 	}
 
 	public static string ToJsonString(this object value) => JsonConvert.SerializeObject(value);
+
+	/// <summary>
+	/// A fingerprint of the object's values (the MD5 of its JSON): equal values give equal hashes.
+	/// </summary>
+	public static string ComputeHash(this object value) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(value.ToJsonString())));
 
 	public static T FromJsonString<T>(this string json) => string.IsNullOrEmpty(json) ? default(T) : JsonConvert.DeserializeObject<T>(json);
 
@@ -121,12 +143,12 @@ public static class LibraryExtensions
 	public static DateTime StartOfWeek(this DateTime date, DayOfWeek startOfWeek) => date.Date.AddDays(-(((int)date.DayOfWeek - (int)startOfWeek + 7) % 7));
 
 	/// <summary>
-	/// The week of the month the day falls in, weeks starting on Monday: 1 for the first week.
+	/// The week of the month the day falls in, weeks starting on startOfWeek: 1 for the first week.
 	/// </summary>
-	public static int GetWeekOfMonth(this DateTime date)
+	public static int GetWeekOfMonth(this DateTime date, DayOfWeek startOfWeek)
 	{
 		DateTime first = new DateTime(date.Year, date.Month, 1);
-		return (date.Date - first.StartOfWeek(DayOfWeek.Monday)).Days / 7 + 1;
+		return (date.Date - first.StartOfWeek(startOfWeek)).Days / 7 + 1;
 	}
 
 	/// <summary>True when both are the same day.</summary>
@@ -134,4 +156,7 @@ public static class LibraryExtensions
 
 	/// <summary>The amount with two decimals in the current culture.</summary>
 	public static string DecimalToString(this decimal value) => value.ToString("N2", CultureInfo.CurrentCulture);
+
+	/// <summary>The amount with its two decimal digits in the current culture, as DecimalToString.</summary>
+	public static string ToDecimalDigit(this decimal value) => value.DecimalToString();
 }

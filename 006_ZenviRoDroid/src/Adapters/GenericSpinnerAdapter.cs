@@ -68,7 +68,7 @@ namespace ZenviRo.Droid.Adapters
 		/// <param name="context">Context.</param>
 		/// <param name="idDelegate">Id delegate. Get id from object template</param>
 		/// <param name="textDelegate">Text delegate. Get text from object template</param>
-		public GenericSpinnerAdapter(Context context, IdDelegate idDelegate, TextDelegate textDelegate, String emptyItemText)
+		public GenericSpinnerAdapter(Context context, IdDelegate idDelegate, TextDelegate textDelegate, String derrivedHint)
 		{
 			// Both delegates are required because every id and text lookup goes through them.
 			if (idDelegate == null)
@@ -84,7 +84,7 @@ namespace ZenviRo.Droid.Adapters
 			Context = context;
 			GetIdDelegate = idDelegate;
 			GetTextDelegate = textDelegate;
-			EmptyItemText = emptyItemText;
+			EmptyItemText = derrivedHint;
 			// The inflater comes from the given context, so the context must not be null.
 			Inflater = (LayoutInflater)Context.GetSystemService(Context.LayoutInflaterService);
 		}

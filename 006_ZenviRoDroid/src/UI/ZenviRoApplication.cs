@@ -47,12 +47,12 @@ namespace ZenviRo.Droid.UI
 
 		private Waiter waiter;
 
-		public void RestartIfNotInitialized(bool restartDirectly = false)
+		public void RestartIfNotInitialized(bool restart = false)
 		{
 			// Local text data with no logged-in user means app state was lost, so the user is sent
 			// back to login.
 			bool forceRestart = DatabaseManager.DoesTextDataExist() && Global.UserInfo?.User?.IdUser == null;
-			if (forceRestart || restartDirectly)
+			if (forceRestart || restart)
 			{
 				var startupIntent = new Intent(Global.Context, typeof(LoginActivity));
 				// ClearTop with NewTask replaces the existing activity stack with the login

@@ -218,15 +218,16 @@ namespace CUS
 		/// <summary>The customer's links to contracts, valid or not.</summary>
 		public List<ContractCustomer> AllContractCustomers => ContractCustomer.Retrieve("ID_CUSTOMER = @p0", IdCustomer);
 
-		/// <summary>The customer's links to contracts that are active and valid on the date.</summary>
-		public List<ContractCustomer> GetValidContractCustomers(DateTime date)
+		/// <summary>The customer's links to contracts that are active and valid on the date (today when none).</summary>
+		public List<ContractCustomer> GetValidContractCustomers(DateTime? date)
 		{
+			DateTime day = (date ?? DateTime.Today).Date;
 			return AllContractCustomers.Where(cc =>
 			{
 				Contract contract = cc.Contract;
 				return contract != null && contract.FlActive
-					&& (contract.DtValidFrom == null || contract.DtValidFrom.Value.Date <= date.Date)
-					&& (contract.DtValidTo == null || contract.DtValidTo.Value.Date >= date.Date);
+					&& (contract.DtValidFrom == null || contract.DtValidFrom.Value.Date <= day)
+					&& (contract.DtValidTo == null || contract.DtValidTo.Value.Date >= day);
 			}).ToList();
 		}
 

@@ -37,7 +37,7 @@ namespace ZenviRo.Droid.UI.Reporting.ReportActivities
                 units.Add(new Unit() { IdUnit = 99, DsUnit = Parameters.DsCurrencyCode, DsUnitShort = Parameters.DsCurrencyCode });
 
                 unitSpinner.DataBind(v.Context, units.Where(u => u.IdUnit.In(99, 14, 4)), "DsUnit", "IdUnit", false, "Units");
-                unitSpinner.SetItemSelectedEvent(e =>
+                unitSpinner.SetItemSelectedEvent<Unit>(e =>
                 {
                     Criteria.IdUnit = e;
                 });
