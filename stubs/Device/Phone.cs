@@ -17,7 +17,7 @@ namespace ZenviRo.Device
 {
     public static class Phone
     {
-        const string Usage = "commands: screen | type <id> <text> | click <id> | item <id> <n> | menu <id> | back | gps <lat> <lon> | quit\n"
+        const string Usage = "commands: screen | type <id> <text> | click <id> | item <id> <n> | menu <id> | back | gps <lat> <lon> | scan <code> | quit\n"
             + "  in a dialog, <id> may also be positive, negative or neutral (its buttons) and `item dialog <n>` picks from its list";
 
         /// <summary>`dotnet run --project stubs/Device [--data folder] [--server url]`</summary>
@@ -159,7 +159,7 @@ namespace ZenviRo.Device
                 case "menu":
                     IMenuItem item = activity?.OptionsMenu?.FindItem(activity.Resources.GetIdentifier(parts[1], "id", activity.PackageName))
                         ?? throw new ArgumentException($"no menu item '{parts[1]}'");
-                    activity.OnOptionsItemSelected(item);
+                    activity.OnMenuItemSelected(0, item);
                     break;
                 case "back":
                     if (TopDialog != null && TopDialog.Cancelable)
@@ -170,6 +170,9 @@ namespace ZenviRo.Device
                 case "gps":
                     string[] coordinates = command.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                     StandIn.Device.SetLocation(double.Parse(coordinates[1], System.Globalization.CultureInfo.InvariantCulture), double.Parse(coordinates[2], System.Globalization.CultureInfo.InvariantCulture));
+                    break;
+                case "scan":
+                    StandIn.Device.SetBarcode(parts[1]);
                     break;
                 default:
                     output.WriteLine(Usage);
