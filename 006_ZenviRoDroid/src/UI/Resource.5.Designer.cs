@@ -5053,6 +5053,12 @@ namespace ZenviRo.Droid {
 
 			// aapt resource value: 0x7F090883
 			public const int strStockUpdated = 2131298435;
+
+			// aapt resource value: 0x7F090884
+			public const int audit_mem_partial_save = 2131298436;
+
+			// aapt resource value: 0x7F090885
+			public const int title_audit_mem_cancelled = 2131298437;
 		}
 	}
 }
