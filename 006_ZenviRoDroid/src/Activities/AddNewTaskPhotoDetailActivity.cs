@@ -137,7 +137,7 @@ namespace ZenviRo.Droid.Activities
         {
             // Initialize is called before photos are added, so the adapter exists when AddRange
             // runs.
-            psvTaskPhotos.Initialize(isDeleteImageButtonVisible: true);
+            psvTaskPhotos.Initialize();
 
             var taskPhotoList = Intent.GetStringExtra(PhotoListKey).FromJsonString<List<PhotoSliderItem>>();
 

@@ -132,7 +132,7 @@ namespace ZenviRo.Droid.Activities
 
         private void StartUp()
         {
-            psvPhotos.Initialize(showPhotoComment: true, showPhotoTime: true, allowAddComment: false, allowAddPhotoTime: false, allowAddPhotoType: false);
+            psvPhotos.Initialize(showFileName: true);
 
             string photoListJsonString = this.Intent.GetStringExtra(PhotoListKey);
             // The photo list arrives as JSON in the intent; the caller must supply it, since the

@@ -55,7 +55,7 @@ namespace ZenviRo.Droid.Fragments
             idCustomer = Arguments.GetLong(IdCustomerLongKey, 0);
 
             // Delete and pick are off, so the slider only views photos.
-            psvAepPlanogramPhotos.Initialize(enableDelete: false, pickPhoto: false, showHintWithSample: true, ShowViewPager: true, ShowThumbnail: true);
+            psvAepPlanogramPhotos.Initialize(showFileName: true);
 
             GetAndSetPhotos();
         }
