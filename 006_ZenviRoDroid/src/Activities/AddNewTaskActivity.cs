@@ -381,7 +381,7 @@ namespace ZenviRo.Droid.Activities {
                     }
                 }, (int)(photoQuality.MtWidth ?? PDA.PhotoQuality.PHOTO_QUALITY_DEFAULT_WIDTH),
                 (int)(photoQuality.MtHeight ?? PDA.PhotoQuality.PHOTO_QUALITY_DEFAULT_HEIGHT));
-            photoManager.TakePhoto(Transfer.TransferPhotoTypes.TASK);
+            photoManager.TakePhoto(Library.Transfer.TransferPhotoTypes.Task);
         }
 
         #endregion

@@ -16,7 +16,7 @@ namespace ZenviRo.Droid.Activities
     [Activity(Label = "@string/CertificationCustomerActivity_ActivityTitle",
         WindowSoftInputMode = SoftInput.StateHidden,
         ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
-    public class CertificationCustomerActivity : BaseActivity
+    public partial class CertificationCustomerActivity : BaseActivity
     #region Class Members
 
     #region Declaration

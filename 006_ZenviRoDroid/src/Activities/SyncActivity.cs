@@ -36,7 +36,7 @@ namespace ZenviRo.Droid.Activities
 	/// Toplu veri alma ve gönderme ekranı
 	/// </summary>
 	[Activity(WindowSoftInputMode = SoftInput.StateHidden, ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize, Label = "@string/SyncActivity_Title")]
-	public class SyncActivity : BaseActivity
+	public partial class SyncActivity : BaseActivity
 	{
 		#region Datamembers
 

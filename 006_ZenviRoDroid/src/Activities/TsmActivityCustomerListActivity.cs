@@ -27,7 +27,7 @@ using TSM;
 namespace ZenviRo.Droid.Activities
 {
     [Activity(Label = "@string/TsmActivityCustomerListActivity_Title", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize, WindowSoftInputMode = SoftInput.StateHidden)]
-    public class TsmActivityCustomerListActivity : BaseActivity
+    public partial class TsmActivityCustomerListActivity : BaseActivity
     {
         /// <summary>
         /// Each instance takes its own request code from the shared counter when it is constructed.

@@ -22,7 +22,7 @@ namespace ZenviRo.Droid.Activities
     /// rotation and the adapter keeps the unsaved answers held in memory.
     /// </summary>
     [Activity(Label = "@string/WorkWithSurveyActivity_ActivityTitle", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize, WindowSoftInputMode = SoftInput.StateAlwaysHidden)]
-    public class WorkWithSurveyActivity : BaseActivity
+    public partial class WorkWithSurveyActivity : BaseActivity
     {
         #region Controls
 

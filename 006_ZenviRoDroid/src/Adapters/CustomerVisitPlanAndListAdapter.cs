@@ -54,7 +54,7 @@ namespace ZenviRo.Droid.Adapters
         public CustomerVisitPlanAndListAdapter() : base()
         {
             this.customerPlanAndVisitItemList = new List<CUS.VisitPlanAndListItem>();
-			drawableHelper = ZenviRo.Droid.UI.MapsFragmentsHelper.CustomerDrawableHelper.GetInstance(ZenviRo.Droid.Library.Global.Context,
+			drawableHelper = (ListItemDrawableHelper)ZenviRo.Droid.UI.MapsFragmentsHelper.CustomerDrawableHelper.GetInstance(ZenviRo.Droid.Library.Global.Context,
 				MapTypes.List);
 		}
 

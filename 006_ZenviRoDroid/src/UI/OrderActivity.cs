@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
-using ControlLibrary;
 using CUS;
 using System;
 using System.Linq;
@@ -17,6 +16,7 @@ using ZenviRo.Droid.UI.Order;
 using Android.Support.Design.Widget;
 using ORD;
 using ZenviRo.Droid.ControlLibrary;
+using ZenviRo.Droid.Library;
 
 namespace ZenviRo.Droid.UI
 {
@@ -142,8 +142,8 @@ namespace ZenviRo.Droid.UI
         }
 
 
-        public override int? ToolbarTitleTextAppearanceResourceId { get { return ZenviRo.Droid.Resources.Resource.Style.ToolbarTitle; } }
-        public override int? ToolbarSubTitleTextAppearanceResourceId { get { return ZenviRo.Droid.Resources.Resource.Style.ToolbarSubTitle; } }
+        public override int? ToolbarTitleTextAppearanceResourceId { get { return ZenviRo.Droid.Resource.Style.ToolbarTitle; } }
+        public override int? ToolbarSubTitleTextAppearanceResourceId { get { return ZenviRo.Droid.Resource.Style.ToolbarSubTitle; } }
         public override int? ToolbarIconResourceId { get { return Resource.Drawable.icon_order; } }
         public override int? ToolbarBackgroundColorResourceId { get { return Resource.Color.ColorPrimary; } }
 
@@ -203,7 +203,7 @@ namespace ZenviRo.Droid.UI
                 }
                 else
                 {
-                    OrderTabViewPager.SetCurrentItem((int)OrderActivityPagerAdapter.OrderFragments.OrderCartListFragment, true);
+                    OrderTabViewPager.SetCurrentItem((int)OrderActivityPagerAdapter.OrderFragments.OrderBasket, true);
                 }
             };
 

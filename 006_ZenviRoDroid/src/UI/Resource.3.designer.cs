@@ -5192,6 +5192,9 @@ namespace ZenviRo.Droid
 
 			// aapt resource value: 0x7F0C06C0
 			public const int wvAepInfoSummary = 2131494592;
+
+			// aapt resource value: 0x7F0C06C1
+			public const int googleMapView = 2131494593;
 		}
 	}
 }

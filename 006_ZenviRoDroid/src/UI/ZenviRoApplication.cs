@@ -77,7 +77,7 @@ namespace ZenviRo.Droid.UI
 			Log.Write("Application Started.");
 			Log.GlobalContextProvider = () =>
 			{
-				return new[] { Global.User, ControlUtils.GetAppVersion() };
+				return new object[] { Global.User, ControlUtils.GetAppVersion() };
 			};
 
 			Global.Context = this;

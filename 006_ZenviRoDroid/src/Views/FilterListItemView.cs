@@ -153,20 +153,17 @@ namespace ZenviRo.Droid.Views
                     break;
 
                 case FilterItemTypes.DateSelect:
-                    // SelectedDate must have a value here. Android's date picker counts months
-                    // from zero, so March (3) is passed as 2, and the callback adds 1 back.
-                    var year = data.SelectedDate.Value.Year;
-                    var month = data.SelectedDate.Value.Month - 1;
-                    var day = data.SelectedDate.Value.Day;
-
-                    var dialog = new DatePickerDialog(Context, (y, m) =>
+                    // SelectedDate must have a value here; the picker opens on it.
+                    var dialog = new DatePickerDialog(Data.Title, data.SelectedDate.Value);
+                    dialog.OkClicked += (s, selectedDate) =>
                     {
-                        var selectedDate = new DateTime(m.Year, m.MonthOfYear + 1, m.DayOfMonth);
                         data.SelectedDate = selectedDate;
                         OnNeedNotifyDataset();
-                    }, year, month, day);
+                    };
 
-                    dialog.Show();
+                    // The hosting Context must be a BaseActivity to supply the support fragment
+                    // manager.
+                    dialog.Show((Context as BaseActivity).SupportFragmentManager, "DatePickerDialog");
                     break;
                 case FilterItemTypes.CustomerSearch:
                     var customerSelectDialog = new CustomerSelectDialog();

@@ -152,7 +152,7 @@ namespace ZenviRo.Droid.UI.Adapters
 
                     // Existing orders take priority over an ongoing visit when choosing the
                     // colour.
-                    if (Order.RetrieveByCustomer(idCustomer).Any())
+                    if (ORD.Order.RetrieveByCustomer(idCustomer).Any())
                         colorResourceId = Resource.Color.background_scheduled;
                     else if (isVisitStarted)
                         colorResourceId = Resource.Color.background_did_tsm_activity;

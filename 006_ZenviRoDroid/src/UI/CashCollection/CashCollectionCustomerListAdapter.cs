@@ -123,7 +123,7 @@ namespace ZenviRo.Droid.UI.CashCollection
 				case OpenItemPointFilters.PointOfSalesLinkedForToday:
 					// Only customers on today's visit list are kept; a HashSet keeps each lookup
 					// constant time.
-					var todaysCustomerIds = VisitListDetail.RetrieveCustomerIdsWithDate(DateTime.Now).ToHashSet();
+					var todaysCustomerIds = TSM.VisitListDetail.RetrieveCustomerIdsWithDate(DateTime.Now).ToHashSet();
 					filteredList = filteredList.Where(fcg => todaysCustomerIds.Contains(fcg.IdCustomer));
 					break;
 				case OpenItemPointFilters.PointOfSalesWithDebitAndOverdue:

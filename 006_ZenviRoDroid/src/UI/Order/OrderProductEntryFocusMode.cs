@@ -13,6 +13,10 @@ namespace ZenviRo.Droid.UI.Order
         None,
         OrderTaking,
         StockCounting,
-        Vdoc
+        Vdoc,
+        /// <summary>
+        /// No price for ordering: only the stock count is offered.
+        /// </summary>
+        OrderTakingDisabled = StockCounting
     }
 }

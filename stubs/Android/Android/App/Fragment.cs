@@ -23,6 +23,8 @@ namespace Android.App
         public Bundle Arguments { get; set; }
         public View View { get; private set; }
         public bool IsAdded { get; private set; }
+        /// <summary>Added, with its view shown.</summary>
+        public bool IsVisible => IsAdded && View != null && View.Parent != null && View.Visibility == ViewStates.Visible;
         public string Tag { get; private set; }
         public FragmentManager FragmentManager { get; private set; }
 
@@ -38,6 +40,7 @@ namespace Android.App
         public virtual void OnStop() { }
         public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
+        public virtual void OnLowMemory() { }
         public virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
 
         public void StartActivity(Intent intent) => Activity.StartActivity(intent);

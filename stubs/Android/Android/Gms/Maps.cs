@@ -214,6 +214,8 @@ namespace Android.Gms.Maps
         public CameraPosition CameraPosition { get; private set; } = new CameraPosition(new LatLng(0, 0), 2, 0, 0);
         public int MapType { get; set; } = MapTypeNormal;
         public bool MyLocationEnabled { get; set; }
+        /// <summary>The device's fix while the my-location layer is on; null without one.</summary>
+        public Android.Locations.Location MyLocation => MyLocationEnabled ? StandIn.Device.Location : null;
         public bool TrafficEnabled { get; set; }
         public UiSettings UiSettings { get; } = new UiSettings();
         /// <summary>The markers on the map (what a user would see).</summary>

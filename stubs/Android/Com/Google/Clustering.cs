@@ -32,6 +32,7 @@ namespace Com.Google.Maps.Android.Clustering
         readonly List<Java.Lang.Object> items = new List<Java.Lang.Object>();
         readonly GoogleMap map;
         IClusterRenderer renderer;
+        IOnClusterItemInfoWindowClickListener clusterItemInfoWindowClickListener;
 
         public ClusterManager(Context context, GoogleMap map)
         {
@@ -65,7 +66,20 @@ namespace Com.Google.Maps.Android.Clustering
 
         public bool OnMarkerClick(Marker marker) => false;
 
-        public void OnInfoWindowClick(Marker marker) { }
+        public void SetOnClusterItemInfoWindowClickListener(IOnClusterItemInfoWindowClickListener listener) { clusterItemInfoWindowClickListener = listener; }
+
+        /// <summary>A tap on the info window of an item's marker goes to the item listener.</summary>
+        public void OnInfoWindowClick(Marker marker)
+        {
+            Java.Lang.Object item = (renderer as DefaultClusterRenderer)?.GetClusterItem(marker);
+            if (item != null)
+                clusterItemInfoWindowClickListener?.OnClusterItemInfoWindowClick(item);
+        }
+
+        public partial interface IOnClusterItemInfoWindowClickListener
+        {
+            void OnClusterItemInfoWindowClick(Java.Lang.Object item);
+        }
 
         sealed class StaticCluster : Java.Lang.Object, ICluster
         {

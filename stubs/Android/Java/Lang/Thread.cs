@@ -32,7 +32,20 @@ namespace Java.Lang
         /// <summary>The Thread object of a .NET thread.</summary>
         internal static Thread Of(System.Threading.Thread thread) => threads.GetValue(thread, t => new Thread { thread = t });
 
-        public static void Sleep(long millis) => System.Threading.Thread.Sleep((int)millis);
+        /// <summary>Wakes the thread from a sleep (or its next one) with an InterruptedException.</summary>
+        public void Interrupt() => thread?.Interrupt();
+
+        public static void Sleep(long millis)
+        {
+            try
+            {
+                System.Threading.Thread.Sleep((int)millis);
+            }
+            catch (System.Threading.ThreadInterruptedException)
+            {
+                throw new InterruptedException();
+            }
+        }
     }
 
     public partial class IllegalThreadStateException : RuntimeException

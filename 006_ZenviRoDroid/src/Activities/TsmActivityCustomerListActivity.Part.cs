@@ -1,0 +1,12 @@
+namespace ZenviRo.Droid.Activities
+{
+    public partial class TsmActivityCustomerListActivity
+    {
+        /// <summary>
+        /// The extras (long) the screen reads when it starts, under the names the home screen uses.
+        /// </summary>
+        public const string ActivityInputParam_IdActivity = IdActivityLong;
+        public const string ActivityInputParam_IdActivityType = IdActivityTypeLong;
+        public const string ActivityInputParam_IdActivityDate = IdActivityDateLong;
+    }
+}
