@@ -8,6 +8,7 @@ using Xunit;
 using ZenviRo.Droid;
 using ZenviRo.Droid.Dialogs;
 using ZenviRo.Droid.Library;
+using Resource = ZenviRo.Droid.Resource;
 
 namespace ZenviRo.Tests.App
 {

@@ -11,6 +11,7 @@ using ZenviRo.Droid;
 using ZenviRo.Droid.Dialogs;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.UI.Dialogs;
+using Resource = ZenviRo.Droid.Resource;
 
 namespace ZenviRo.Tests.App
 {
