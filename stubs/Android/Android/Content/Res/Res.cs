@@ -199,7 +199,8 @@ namespace Android.Content.Res
             throw new NotFoundException($"{name.Kind}/{name.Name}");
         }
 
-        public Drawable GetDrawable(int id) => DrawableInflater.Inflate(this, FileOf(id));
+        /// <summary>A drawable file, or a colour resource as a colour drawable.</summary>
+        public Drawable GetDrawable(int id) => NameOf(id).Kind == "color" ? new ColorDrawable(GetColor(id)) : DrawableInflater.Inflate(this, FileOf(id));
         public Drawable GetDrawable(int id, Theme theme) => GetDrawable(id);
 
         public void UpdateConfiguration(Configuration config, DisplayMetrics metrics) { }
