@@ -51,6 +51,8 @@ namespace ZenviRo.Device
                         continue;
                     if (command == "quit")
                         break;
+                    if (command.StartsWith("click ") || command.StartsWith("item ") || command.StartsWith("menu "))
+                        Pace();
                     using (var done = new ManualResetEventSlim())
                     {
                         new Handler().Post(() =>
@@ -127,6 +129,20 @@ namespace ZenviRo.Device
                 for (int i = 0; i < group.ChildCount; i++)
                     foreach (View child in Descendants(group.GetChildAt(i)))
                         yield return child;
+        }
+
+        static DateTime lastTouch;
+
+        /// <summary>
+        /// A person taps at most about twice a second: the app takes quicker taps for a double click
+        /// and ignores them, so each tap waits until the previous one is that old.
+        /// </summary>
+        static void Pace()
+        {
+            TimeSpan wait = lastTouch.AddMilliseconds(600) - DateTime.UtcNow;
+            if (wait > TimeSpan.Zero)
+                System.Threading.Thread.Sleep(wait);
+            lastTouch = DateTime.UtcNow;
         }
 
         static void Execute(string command, TextWriter output)
