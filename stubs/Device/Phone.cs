@@ -28,13 +28,14 @@ namespace ZenviRo.Device
                 if (args[i] == "--data")
                     StandIn.Device.DataDirectory = Path.GetFullPath(args[i + 1]);
                 else if (args[i] == "--server")
-                    server = args[i + 1];
+                    ServerUrl = args[i + 1];
             }
             Run(Console.In, Console.Out);
             return 0;
         }
 
-        static string server;
+        /// <summary>The back end the app is pointed at when it starts (its web-service URL setting).</summary>
+        public static string ServerUrl { get; set; }
 
         /// <summary>Starts the app and runs the commands read from input until quit or the end of input.</summary>
         public static void Run(TextReader input, TextWriter output)
@@ -43,6 +44,8 @@ namespace ZenviRo.Device
             Looper looper = Looper.MainLooper;
             var reader = new Thread(() =>
             {
+                // Work the start set off (loading, awaits, posts) settles before the first command.
+                Thread.Sleep(300);
                 string line;
                 while ((line = input.ReadLine()) != null)
                 {
@@ -76,6 +79,8 @@ namespace ZenviRo.Device
                 reader.Start();
             });
             Looper.Loop();
+            // The session ends as the app's process does: its screens, dialogs and services are gone.
+            Android.OS.Process.KillProcess(Android.OS.Process.MyPid());
         }
 
         static Assembly AppAssembly() => Assembly.Load("ZenviRo.Droid");
@@ -90,8 +95,8 @@ namespace ZenviRo.Device
             Application application = applicationType == null
                 ? new Application()
                 : (Application)Activator.CreateInstance(applicationType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
-            if (server != null)
-                ZenviRo.Droid.Library.Global.Parameters.WebServiceUrl = server;
+            if (ServerUrl != null)
+                ZenviRo.Droid.Library.Global.Parameters.WebServiceUrl = ServerUrl;
             application.OnCreate();
 
             Type launcher = types.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);

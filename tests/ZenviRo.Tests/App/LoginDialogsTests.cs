@@ -100,7 +100,7 @@ namespace ZenviRo.Tests.App
         }
 
         [Fact]
-        public void ServerRefusesUnknownAndBlockedUsers()
+        public void ServerRefusesUnknownAndBlockedUsersAndUnknownTokens()
         {
             using (var client = new HttpClient())
             {
@@ -122,6 +122,10 @@ namespace ZenviRo.Tests.App
                 LoginResult mustChange = Post("deniz", "temp");
                 Assert.False(mustChange.IsLoginSucceeded);
                 Assert.True(mustChange.IsPasswordChangeRequired);
+
+                var transfer = new HttpRequestMessage(HttpMethod.Post, server.Url + "TransferToMobileDevice") { Content = new StringContent("{}", Encoding.UTF8, "application/json") };
+                transfer.Headers.Add("Token", "not-a-token");
+                Assert.Equal(System.Net.HttpStatusCode.Unauthorized, client.SendAsync(transfer).Result.StatusCode);
             }
         }
     }

@@ -33,10 +33,14 @@ namespace Android.OS
                 looper.queue.Add(action);
         }
 
-        /// <summary>Runs queued work until Quit; the calling thread must be the one that prepared the looper.</summary>
+        /// <summary>
+        /// Runs queued work until Quit; the calling thread must be the one that prepared the looper. Then the
+        /// UI thread has ended: work posted later runs at once, as with no device.
+        /// </summary>
         public static void Loop()
         {
-            foreach (Action action in MainLooper.queue.GetConsumingEnumerable())
+            Looper looper = MainLooper;
+            foreach (Action action in looper.queue.GetConsumingEnumerable())
             {
                 try
                 {
@@ -46,6 +50,9 @@ namespace Android.OS
                 {
                 }
             }
+            if (MainLooper == looper)
+                MainLooper = null;
+            SynchronizationContext.SetSynchronizationContext(null);
         }
 
         public void Quit() => queue.CompleteAdding();

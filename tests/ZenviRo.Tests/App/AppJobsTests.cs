@@ -1,0 +1,153 @@
+using System;
+using System.IO;
+using Microsoft.Data.Sqlite;
+using Xunit;
+using ZenviRo.Droid.Library.ORM;
+
+namespace ZenviRo.Tests.App
+{
+    /// <summary>
+    /// The app's jobs as its user does them on the device console, against the back end started in-process.
+    /// </summary>
+    [Collection("device")]
+    public class AppJobsTests : IClassFixture<BackEndServer>
+    {
+        readonly BackEndServer server;
+
+        public AppJobsTests(BackEndServer server) => this.server = server;
+
+        static readonly string[] LogIn = { "type txtUsername ahmet", "type txtPassword 1234", "click btnLogin" };
+
+        static readonly string[] Receive = { "click rdbGetData", "click btnSync" };
+
+        static readonly string[] Send = { "click rdbSendData", "click btnSync" };
+
+        static long LocalCount(string sql)
+        {
+            using (SqliteCommand command = DbUtils.SfaDb.GetSqlStringCommand(sql))
+                return (long)command.ExecuteScalar();
+        }
+
+        static object ServerValue(BackEndServer server, string sql)
+        {
+            using (var connection = new SqliteConnection("Data Source=" + server.DatabasePath))
+            {
+                connection.Open();
+                using (SqliteCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = sql;
+                    return command.ExecuteScalar();
+                }
+            }
+        }
+
+        /// <summary>A device whose user has logged in once and received the data, back on the home screen.</summary>
+        DeviceSession DeviceWithData(BackEndServer backEnd)
+        {
+            var device = new DeviceSession(backEnd.Url);
+            device.Run(LogIn, Receive, "back");
+            return device;
+        }
+
+        [Fact]
+        public void StartShowsTheLoginFormOverNewDatabases()
+        {
+            string screen = new DeviceSession(server.Url).Run("screen");
+
+            Assert.Contains("activity: LoginActivity", screen);
+            Assert.Contains("txtUsername EditText", screen);
+            Assert.Contains("txtPassword EditText", screen);
+            Assert.Contains("btnLogin Button \"Log in\"", screen);
+            Assert.Contains("txvAppVersion TextView \"v1.0.0\"", screen);
+            Assert.True(File.Exists(DbUtils.SfaDb.FilePath));
+            Assert.True(File.Exists(DbUtils.PhotoDb.FilePath));
+        }
+
+        [Fact]
+        public void ClearingTheUserDataEmptiesTheDatabase()
+        {
+            DeviceSession device = DeviceWithData(server);
+            Assert.True(DatabaseManager.DoesTextDataExist());
+
+            device.Run("menu ClearDatabaseMenu", "click positive");
+
+            Assert.False(DatabaseManager.DoesTextDataExist());
+            Assert.Equal(0, LocalCount("SELECT COUNT(*) FROM CUS_CUSTOMER"));
+        }
+
+        [Fact]
+        public void TheSavedWebServiceUrlIsReadBackAfterARestart()
+        {
+            var device = new DeviceSession(null);
+            device.Run("menu WebServiceUrlMenu", "type txtWebServiceUrl " + server.Url, "click btnSaveWebServiceUrl");
+
+            string screen = device.Run("menu WebServiceUrlMenu", "screen");
+
+            Assert.Contains($"txtWebServiceUrl EditText \"{server.Url}\"", screen);
+        }
+
+        [Fact]
+        public void LoginRefusesAWrongPasswordAndTakesANewUserToTheFirstReceive()
+        {
+            string screen = new DeviceSession(server.Url).Run(
+                "type txtUsername ahmet", "type txtPassword bad", "click btnLogin",
+                "type txtPassword 1234", "click btnLogin", "screen");
+
+            Assert.Contains("toast: Wrong password.", screen);
+            Assert.Contains("activity: SyncActivity", screen);
+        }
+
+        [Fact]
+        public void TheFirstReceiveFillsTheLocalTablesAndLeadsHome()
+        {
+            string screen = new DeviceSession(server.Url).Run(LogIn, Receive, "screen", "back", "screen");
+
+            Assert.Contains("txtDetail TextView \"Data received.\"", screen);
+            Assert.Equal((long)ServerValue(server, "SELECT COUNT(*) FROM CUS_CUSTOMER"), LocalCount("SELECT COUNT(*) FROM CUS_CUSTOMER"));
+            Assert.Equal(1, LocalCount("SELECT COUNT(*) FROM SEC_USER WHERE DS_USER = 'ahmet'"));
+            Assert.StartsWith("activity: MainActivity", screen.Substring(screen.LastIndexOf("activity: ", StringComparison.Ordinal)));
+        }
+
+        [Fact]
+        public void ASendTakesTheChangedNoteToTheBackEnd()
+        {
+            DeviceSession device = DeviceWithData(server);
+
+            device.Run(LogIn, "item rcvDashboardItem 0", "item rcvCustomerVisitsList 0", "click llCustomerNotes",
+                "type edtCustomerNote Shelf moved to aisle 3.", "click btnCustomerNotesSave", "back", "back",
+                "item recyclerViewLeft 1", Send);
+
+            Assert.Equal("Shelf moved to aisle 3.", ServerValue(server, "SELECT DS_NOTE FROM CUS_CUSTOMER_NOTE WHERE ID_CUSTOMER = 1"));
+            Assert.Equal(0, LocalCount("SELECT COUNT(*) FROM CUS_CUSTOMER_NOTE WHERE VR_FL_SENT = 0"));
+        }
+
+        [Fact]
+        public void AStoppedBackEndGivesTheConnectionErrorItem()
+        {
+            var backEnd = new BackEndServer();
+            DeviceSession device = DeviceWithData(backEnd);
+
+            string screen = device.Run(LogIn, "item recyclerViewLeft 1", (Action)backEnd.Dispose, Receive, "screen");
+
+            Assert.Contains("txtDetail TextView \"Error in the connection to the server:", screen);
+            Assert.Contains("activity: SyncActivity", screen);
+            Assert.True(DatabaseManager.DoesTextDataExist());
+        }
+
+        [Fact]
+        public void TheHomeScreenShowsTheUserTilesAboutAndLogsOut()
+        {
+            DeviceSession device = DeviceWithData(server);
+
+            string screen = device.Run(LogIn, "screen", "item rcvDashboardItem 11", "screen", "back",
+                "item recyclerViewLeft 2", "click positive", "screen");
+
+            Assert.Contains("txvItem TextView \"Visits\"", screen);
+            Assert.Contains("txvItem TextView \"Tasks\"", screen);
+            Assert.Contains("\"Log out\"", screen);
+            Assert.Contains("version 1.0.0", screen);
+            Assert.Contains("activity: (none)", screen);
+            Assert.Contains("activity: LoginActivity", device.Run("screen"));
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using ZenviRo.Device;
+using ZenviRo.Droid.Library;
+using ZenviRo.Droid.Library.ORM;
+
+namespace ZenviRo.Tests
+{
+    /// <summary>
+    /// Runs the app on the stand-in device as `stubs/Device` does: the commands are typed at the device's
+    /// console and its answers come back as text. Each session is a fresh start of the app's process over the
+    /// device's data folder.
+    /// </summary>
+    sealed class DeviceSession
+    {
+        public DeviceSession(string serverUrl)
+        {
+            DataDirectory = Path.Combine(Path.GetTempPath(), "zenviro-device-" + Guid.NewGuid().ToString("N"));
+            ServerUrl = serverUrl;
+        }
+
+        public string DataDirectory { get; }
+
+        public string ServerUrl { get; set; }
+
+        /// <summary>Runs the steps: a text (or texts) is a console command, an action runs between two commands.</summary>
+        public string Run(params object[] steps)
+        {
+            // What a new process would not have: screens and dialogs left open, open databases, caches and
+            // the session's token.
+            Android.OS.Process.KillProcess(Android.OS.Process.MyPid());
+            DbUtils.SfaDb.CloseConnection();
+            DbUtils.PhotoDb.CloseConnection();
+            AppCache.ClearAllCachedObjects();
+            Global.Parameters.LoggedInToken = null;
+            Global.OnGoingActivityDate = null;
+
+            StandIn.Device.DataDirectory = DataDirectory;
+            Phone.ServerUrl = ServerUrl;
+            var output = new StringWriter();
+            Phone.Run(new Script(steps), output);
+            return output.ToString();
+        }
+
+        /// <summary>The console's input: the commands, with the actions run when the device reads past them.</summary>
+        sealed class Script : TextReader
+        {
+            readonly Queue<object> steps;
+
+            public Script(object[] steps) =>
+                this.steps = new Queue<object>(steps.SelectMany(s => s is string[] commands ? commands : new[] { s }).Append("quit"));
+
+            public override string ReadLine()
+            {
+                while (steps.Count > 0)
+                {
+                    object step = steps.Dequeue();
+                    if (step is Action action)
+                        action();
+                    else
+                        return (string)step;
+                }
+                return null;
+            }
+        }
+    }
+}
