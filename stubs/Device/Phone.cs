@@ -61,7 +61,7 @@ namespace ZenviRo.Device
                         new Handler().Post(() =>
                         {
                             try { Execute(command, output); }
-                            catch (Exception e) { output.WriteLine("error: " + e.GetBaseException().Message); }
+                            catch (Exception e) { output.WriteLine("error: " + e.GetBaseException().Message); if (Environment.GetEnvironmentVariable("ZENVIRO_TRACE") != null) output.WriteLine(e); }
                             finally { done.Set(); }
                         });
                         done.Wait();
@@ -75,7 +75,7 @@ namespace ZenviRo.Device
             new Handler().Post(() =>
             {
                 try { Start(output); }
-                catch (Exception e) { output.WriteLine("error: " + e.GetBaseException().Message); }
+                catch (Exception e) { output.WriteLine("error: " + e.GetBaseException().Message); if (Environment.GetEnvironmentVariable("ZENVIRO_TRACE") != null) output.WriteLine(e); }
                 reader.Start();
             });
             Looper.Loop();

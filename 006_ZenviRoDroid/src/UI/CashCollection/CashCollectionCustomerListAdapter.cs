@@ -36,7 +36,7 @@ namespace ZenviRo.Droid.UI.CashCollection
 			cd?.Invoke(this, EventArgs.Empty);
 		}
 
-		List<OpenItem> OpenItems { get; set; }
+		List<OpenItem> OpenItems { get; set; } = new List<OpenItem>();
 
 		List<OpenItemCustomerGroup> OpenItemCustomerGroups { get; set; } = new List<OpenItemCustomerGroup>();
 
@@ -82,9 +82,7 @@ namespace ZenviRo.Droid.UI.CashCollection
 		}
 
 		/// <summary>
-		/// OpenItems is never assigned in this class, so it must be set before this call or
-		/// ReplaceAllExistingItems is called on null. Groups are built first, then both lists are
-		/// replaced and the view is refreshed.
+		/// Groups are built first, then both lists are replaced and the view is refreshed.
 		/// </summary>
 		public void ReloadData(List<OpenItem> openItems)
 		{

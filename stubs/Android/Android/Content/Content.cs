@@ -51,7 +51,9 @@ namespace Android.Content
             var values = new Dictionary<int, string>();
             for (int i = 0; set != null && i < attrs.Length; i++)
             {
-                string value = set.GetAttributeValue(null, Resources.NameOf(attrs[i]).Name);
+                // An attribute the app's resources do not name has no value here.
+                string name = Resources.TryNameOf(attrs[i])?.Name;
+                string value = name == null ? null : set.GetAttributeValue(null, name);
                 if (value != null)
                     values[i] = value;
             }

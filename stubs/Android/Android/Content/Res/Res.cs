@@ -85,16 +85,16 @@ namespace Android.Content.Res
                     Register(assembly);
         }
 
-        internal (string Kind, string Name) NameOf(int id)
+        internal (string Kind, string Name) NameOf(int id) => TryNameOf(id) ?? throw new NotFoundException($"Resource ID #0x{id:x}");
+
+        internal (string Kind, string Name)? TryNameOf(int id)
         {
             lock (ids)
             {
                 if (!ids.ContainsKey(id))
                     RegisterLoaded();
-                if (ids.TryGetValue(id, out var name))
-                    return name;
+                return ids.TryGetValue(id, out var name) ? name : ((string, string)?)null;
             }
-            throw new NotFoundException($"Resource ID #0x{id:x}");
         }
 
         internal int IdOf(string kind, string name)
