@@ -59,8 +59,20 @@ namespace StandIn
         /// <summary>The barcode given for the next scan, once; null (a user who cancelled) when none is given.</summary>
         internal static string TakeBarcode() { lock (granted) { string code = barcode; barcode = null; return code; } }
 
-        /// <summary>Permissions are granted when asked, as by a user who accepts.</summary>
-        public static bool Grant(string permission) { lock (granted) return granted.Add(permission) || true; }
+        /// <summary>
+        /// Permissions are granted when asked, as by a user who accepts; the precise location brings the
+        /// approximate one with it, as on Android.
+        /// </summary>
+        public static bool Grant(string permission)
+        {
+            lock (granted)
+            {
+                granted.Add(permission);
+                if (permission == Android.Manifest.Permission.AccessFineLocation)
+                    granted.Add(Android.Manifest.Permission.AccessCoarseLocation);
+                return true;
+            }
+        }
         public static bool IsGranted(string permission) { lock (granted) return granted.Contains(permission); }
 
         internal static void StartActivity(Context from, Intent intent, int? requestCode)

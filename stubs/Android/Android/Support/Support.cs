@@ -61,13 +61,14 @@ namespace Android.Support.V4.App
 
     public partial class ActivityCompat : Android.Support.V4.Content.ContextCompat
     {
-        /// <summary>The stand-in device grants what is asked and answers at once.</summary>
+        /// <summary>The stand-in device grants what is asked; the answer comes as posted work.</summary>
         public static void RequestPermissions(Activity activity, string[] permissions, int requestCode)
         {
             var results = new Permission[permissions.Length];
             for (int i = 0; i < permissions.Length; i++)
                 results[i] = StandIn.Device.Grant(permissions[i]) ? Permission.Granted : Permission.Denied;
-            activity.OnRequestPermissionsResult(requestCode, permissions, results);
+            // The user answers the system's dialog later: the result comes back as posted work.
+            Android.OS.Looper.Post(() => activity.OnRequestPermissionsResult(requestCode, permissions, results));
         }
     }
 }
