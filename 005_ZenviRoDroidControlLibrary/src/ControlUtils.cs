@@ -71,7 +71,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="titleResourceId">Title for notification as resource id title</param>
         public static void NotificationShow(Context context, int messageResourceId, int titleResourceId)
         {
-            NotificationShow(context, context.GetString(messageResourceId), context.GetString(titleResourceId), null);
+            NotificationShow(context, context.GetString(messageResourceId), TitleOf(context, titleResourceId), null);
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="titleResourceId">Title for notification as resource id title</param>
         public static void NotificationShow(Context context, string message, int titleResourceId)
         {
-            NotificationShow(context, message, context.GetString(titleResourceId), null);
+            NotificationShow(context, message, TitleOf(context, titleResourceId), null);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="callBack">Accept Call back for callers</param>
         public static void NotificationShow(Context context, int messageResourceId, int titleResourceId, Action callBack)
         {
-            NotificationShow(context, context.GetString(messageResourceId), context.GetString(titleResourceId), callBack);
+            NotificationShow(context, context.GetString(messageResourceId), TitleOf(context, titleResourceId), callBack);
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="callBack">Accept Call back for callers</param>
         public static void NotificationShow(Context context, string message, int titleResourceId, Action callBack)
         {
-            NotificationShow(context, message, context.GetString(titleResourceId), callBack);
+            NotificationShow(context, message, TitleOf(context, titleResourceId), callBack);
         }
 
         /// <summary>
@@ -150,6 +150,15 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="message">Message for notification</param>
         /// <param name="title">Title for notification</param>
         /// <param name="callBack">Accept Call back for callers</param>
+        /// <summary>
+        /// The title a resource id gives: the text of a string resource; an icon's id (drawable, mipmap...)
+        /// gives no title text.
+        /// </summary>
+        static string TitleOf(Context context, int titleResourceId)
+        {
+            return context.Resources.GetResourceTypeName(titleResourceId) == "string" ? context.GetString(titleResourceId) : null;
+        }
+
         public static void NotificationShow(Context context, string message, string title, Action callBack)
         {
             if ((context as Activity)?.IsFinishing == true)
@@ -202,7 +211,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="YesClicked">Accept Call back for callers</param>
         public static void ConfirmShow(Context context, int messageResourceId, int titleResourceId, Action YesClicked)
         {
-            ConfirmShow(context, context.GetString(messageResourceId), context.GetString(titleResourceId), YesClicked, null);
+            ConfirmShow(context, context.GetString(messageResourceId), TitleOf(context, titleResourceId), YesClicked, null);
         }
 
         /// <summary>
@@ -214,7 +223,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="YesClicked">Accept Call back for callers</param>
         public static void ConfirmShow(Context context, string message, int titleResourceId, Action YesClicked)
         {
-            ConfirmShow(context, message, context.GetString(titleResourceId), YesClicked, null);
+            ConfirmShow(context, message, TitleOf(context, titleResourceId), YesClicked, null);
         }
 
         /// <summary>
@@ -228,7 +237,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="YesClicked">Accept Call back for callers</param>
         public static void ConfirmShow(Context context, string message, int titleResourceId, int yesResourceId, int noResourceId, Action YesClicked)
         {
-            ConfirmShow(context, message, context.GetString(titleResourceId), yesResourceId, noResourceId, YesClicked, null);
+            ConfirmShow(context, message, TitleOf(context, titleResourceId), yesResourceId, noResourceId, YesClicked, null);
         }
 
         /// <summary>
@@ -242,7 +251,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="YesClicked">Accept Call back for callers</param>
         public static void ConfirmShow(Context context, string message, int titleResourceId, int yesResourceId, int noResourceId, Action YesClicked, Action NoClicked)
         {
-            ConfirmShow(context, message, context.GetString(titleResourceId), yesResourceId, noResourceId, YesClicked, NoClicked);
+            ConfirmShow(context, message, TitleOf(context, titleResourceId), yesResourceId, noResourceId, YesClicked, NoClicked);
         }
 
         /// <summary>
@@ -303,7 +312,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="NoClicked">Accept Call back for Negative</param>
         public static void ConfirmShow(Context context, int messageResourceId, int titleResourceId, Action YesClicked, Action NoClicked)
         {
-            ConfirmShow(context, context.GetString(messageResourceId), context.GetString(titleResourceId), YesClicked, NoClicked);
+            ConfirmShow(context, context.GetString(messageResourceId), TitleOf(context, titleResourceId), YesClicked, NoClicked);
         }
 
         /// <summary>
@@ -316,7 +325,7 @@ namespace ZenviRo.Droid.ControlLibrary
         /// <param name="NoClicked">Accept Call back for Negative</param>
         public static void ConfirmShow(Context context, string message, int titleResourceId, Action YesClicked, Action NoClicked)
         {
-            ConfirmShow(context, message, context.GetString(titleResourceId), YesClicked, NoClicked);
+            ConfirmShow(context, message, TitleOf(context, titleResourceId), YesClicked, NoClicked);
         }
 
         /// <summary>

@@ -108,6 +108,7 @@ namespace Android.Content.Res
         }
 
         public string GetResourceEntryName(int resid) => NameOf(resid).Name;
+        public string GetResourceTypeName(int resid) => NameOf(resid).Kind;
         public int GetIdentifier(string name, string defType, string defPackage) => IdOf(defType, name);
 
         XElement Value(int id, string kind)
