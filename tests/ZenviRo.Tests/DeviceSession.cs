@@ -36,6 +36,7 @@ namespace ZenviRo.Tests
             AppCache.ClearAllCachedObjects();
             Global.Parameters.LoggedInToken = null;
             Global.OnGoingActivityDate = null;
+            Global.ClearVisitInfo();
 
             StandIn.Device.DataDirectory = DataDirectory;
             Phone.ServerUrl = ServerUrl;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Microsoft.Data.Sqlite;
 using Xunit;
 using ZenviRo.Droid.Library.ORM;
@@ -139,8 +140,11 @@ namespace ZenviRo.Tests.App
         {
             DeviceSession device = DeviceWithData(server);
 
-            string screen = device.Run(LogIn, "screen", "item rcvDashboardItem 11", "screen", "back",
-                "item recyclerViewLeft 2", "click positive", "screen");
+            string[] services = null;
+            string screen = device.Run(LogIn, (Action)(() => services = StandIn.Device.Services.Select(s => s.GetType().Name).ToArray()),
+                "screen", "item rcvDashboardItem 11", "screen", "back", "item recyclerViewLeft 2", "click positive", "screen");
+
+            Assert.Contains("KeepAliveService", services);
 
             Assert.Contains("txvItem TextView \"Visits\"", screen);
             Assert.Contains("txvItem TextView \"Tasks\"", screen);
@@ -148,6 +152,20 @@ namespace ZenviRo.Tests.App
             Assert.Contains("version 1.0.0", screen);
             Assert.Contains("activity: (none)", screen);
             Assert.Contains("activity: LoginActivity", device.Run("screen"));
+        }
+    
+        [Fact]
+        public void AStartedVisitTurnsTheHomeScreenToTheCustomerTiles()
+        {
+            DeviceSession device = DeviceWithData(server);
+
+            string screen = device.Run(LogIn, "item rcvDashboardItem 0", "item rcvCustomerVisitsList 0",
+                "gps 41.043 29.007", "click btnStartVisit", "screen");
+
+            Assert.StartsWith("activity: MainActivity", screen.Substring(screen.LastIndexOf("activity: ", StringComparison.Ordinal)));
+            Assert.Contains("txvItem TextView \"Finish visit\"", screen);
+            Assert.Contains("txvItem TextView \"Order\"", screen);
+            Assert.Equal(1, LocalCount("SELECT COUNT(*) FROM PDA_VISIT WHERE ID_CUSTOMER = 1 AND DT_VISIT_END IS NULL"));
         }
     }
 }
