@@ -11,32 +11,6 @@ namespace CUS
 	/// </summary>
 	internal static class CusDb
 	{
-		public static object Scalar(string sql, params object[] values)
-		{
-			using (SqliteCommand command = DbMapper.Command(DbUtils.SfaDb, sql, values))
-			{
-				object value = command.ExecuteScalar();
-				return value is DBNull ? null : value;
-			}
-		}
-
-		public static int Execute(string sql, params object[] values)
-		{
-			using (SqliteCommand command = DbMapper.Command(DbUtils.SfaDb, sql, values))
-				return command.ExecuteNonQuery();
-		}
-
-		/// <summary>The first column of each row, as long? (null stays null).</summary>
-		public static List<long?> Ids(string sql, params object[] values)
-		{
-			var ids = new List<long?>();
-			using (SqliteCommand command = DbMapper.Command(DbUtils.SfaDb, sql, values))
-			using (IDataReader reader = command.ExecuteReader())
-				while (reader.Read())
-					ids.Add(reader.IsDBNull(0) ? (long?)null : reader.GetInt64(0));
-			return ids;
-		}
-
 		/// <summary>The rows of a select, read as T by the mapping rules (T need not be a table).</summary>
 		public static List<T> Rows<T>(string sql, params object[] values) where T : new()
 		{

@@ -124,12 +124,12 @@ namespace CUS
 
 		public static bool IsCustomerVisited(long? idCustomer)
 		{
-			return Convert.ToInt64(CusDb.Scalar("SELECT VR_FL_VISITED FROM CUS_CUSTOMER WHERE ID_CUSTOMER = @p0", idCustomer) ?? 0L) == 1;
+			return Convert.ToInt64(DbMapper.Scalar("SELECT VR_FL_VISITED FROM CUS_CUSTOMER WHERE ID_CUSTOMER = @p0", idCustomer) ?? 0L) == 1;
 		}
 
 		public static void SetCustomerAsVisited(long? idCustomer)
 		{
-			CusDb.Execute("UPDATE CUS_CUSTOMER SET VR_FL_VISITED = 1 WHERE ID_CUSTOMER = @p0", idCustomer);
+			DbMapper.Execute("UPDATE CUS_CUSTOMER SET VR_FL_VISITED = 1 WHERE ID_CUSTOMER = @p0", idCustomer);
 			if (idCustomer != null)
 				Cache.TryRemove(idCustomer.Value, out _);
 		}
@@ -137,7 +137,7 @@ namespace CUS
 		/// <summary>Whether the customer is on the visit plan (calendar) of the logged-in agent.</summary>
 		public static bool IsCustomerBelongsToZCalendar(long? idCustomer)
 		{
-			return CusDb.Scalar("SELECT 1 FROM CUS_VISIT_PLAN_DETAIL WHERE ID_CUSTOMER = @p0 AND ID_VISIT_PLAN = @p1", idCustomer, Global.Agent?.IdVisitPlan) != null;
+			return DbMapper.Scalar("SELECT 1 FROM CUS_VISIT_PLAN_DETAIL WHERE ID_CUSTOMER = @p0 AND ID_VISIT_PLAN = @p1", idCustomer, Global.Agent?.IdVisitPlan) != null;
 		}
 
 		/// <summary>The customers on the visit plan (calendar) of the logged-in agent.</summary>
@@ -182,7 +182,7 @@ namespace CUS
 		{
 			get
 			{
-				object postponed = CusDb.Scalar("SELECT MAX(IFNULL(FL_POSTPONED, 0)) FROM ORD_ORDER WHERE ID_CUSTOMER_DELIVERY = @p0 AND ID_VISIT IS NULL", IdCustomer);
+				object postponed = DbMapper.Scalar("SELECT MAX(IFNULL(FL_POSTPONED, 0)) FROM ORD_ORDER WHERE ID_CUSTOMER_DELIVERY = @p0 AND ID_VISIT IS NULL", IdCustomer);
 				return postponed == null ? (bool?)null : Convert.ToInt64(postponed) == 1;
 			}
 		}
@@ -190,7 +190,7 @@ namespace CUS
 		/// <summary>Whether an equipment (MEM) audit of the customer is recorded on the route.</summary>
 		public bool IsMemAuditFound(long? idRoute)
 		{
-			return CusDb.Scalar("SELECT 1 FROM MEM_AUDIT WHERE ID_CUSTOMER = @p0 AND ID_ROUTE = @p1", IdCustomer, idRoute) != null;
+			return DbMapper.Scalar("SELECT 1 FROM MEM_AUDIT WHERE ID_CUSTOMER = @p0 AND ID_ROUTE = @p1", IdCustomer, idRoute) != null;
 		}
 
 		#endregion
@@ -253,7 +253,7 @@ namespace CUS
 		public List<SUR.Survey> Surveys => SUR.Survey.Retrieve("ID_SURVEY IN (SELECT ID_SURVEY FROM SUR_INVOLVED_SURVEY WHERE ID_CUSTOMER = @p0)", IdCustomer);
 
 		/// <summary>The surveys answered (not left ongoing) for the customer today.</summary>
-		public List<long?> AnsweredSurveyIDs => CusDb.Ids(
+		public List<long?> AnsweredSurveyIDs => DbMapper.Ids(
 			"SELECT DISTINCT ID_SURVEY FROM SUR_RESULT WHERE ID_CUSTOMER = @p0 AND IFNULL(VR_FL_ONGOING, 0) = 0 AND date(DT_ANSWER) = date(@p1)",
 			IdCustomer, DateTime.Today);
 
@@ -277,7 +277,7 @@ namespace CUS
 		/// <summary>The favourite products already ordered for the customer on the route.</summary>
 		public List<long?> GetFavoriteHighlights(long? idRoute)
 		{
-			return CusDb.Ids(
+			return DbMapper.Ids(
 				"SELECT DISTINCT d.ID_PRODUCT FROM ORD_ORDER_DETAIL d JOIN ORD_ORDER o ON o.ID_ORDER = d.ID_ORDER " +
 				"WHERE o.ID_CUSTOMER_DELIVERY = @p0 AND o.ID_ROUTE = @p1 AND d.ID_PRODUCT IN (SELECT ID_PRODUCT FROM PRD_FAVORITE_DETAIL_SUMMARY WHERE ID_CUSTOMER = @p0)",
 				IdCustomer, idRoute);

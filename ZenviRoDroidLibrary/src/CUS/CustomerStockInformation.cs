@@ -29,7 +29,7 @@ namespace CUS
 				if (details == null)
 				{
 					const string from = " FROM STO_CUSTOMER_STOCK_STATISTIC_DETAIL WHERE ID_CUSTOMER = @p0 ORDER BY ID_PRODUCT, ROWID";
-					List<long?> products = CusDb.Ids("SELECT ID_PRODUCT" + from, IdCustomer);
+					List<long?> products = DbMapper.Ids("SELECT ID_PRODUCT" + from, IdCustomer);
 					List<STO.CustomerStockStatisticDetail> rows = STO.CustomerStockStatisticDetail.Query("SELECT *" + from, IdCustomer);
 					details = new Dictionary<long?, STO.CustomerStockStatisticDetail>();
 					for (int i = 0; i < rows.Count; i++)

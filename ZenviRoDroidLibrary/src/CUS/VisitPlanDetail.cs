@@ -76,7 +76,7 @@ namespace CUS
 		/// <summary>The customers on the visit plans of the user's agents.</summary>
 		public static List<long?> RetrieveCustomerIdsAcordingToUser(long? idUser)
 		{
-			return CusDb.Ids(
+			return DbMapper.Ids(
 				"SELECT DISTINCT d.ID_CUSTOMER FROM CUS_VISIT_PLAN_DETAIL d JOIN CUS_VISIT_PLAN p ON p.ID_VISIT_PLAN = d.ID_VISIT_PLAN " +
 				"JOIN CUS_AGENT a ON a.ID_AGENT = p.ID_AGENT WHERE a.ID_USER = @p0", idUser);
 		}

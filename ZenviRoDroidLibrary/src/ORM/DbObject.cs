@@ -148,6 +148,33 @@ namespace ZenviRo.Droid.Library.ORM
 			}
 		}
 
+		/// <summary>The first column of the first row; null for none or NULL.</summary>
+		public static object Scalar(string sql, params object[] values)
+		{
+			using (SqliteCommand command = Command(DbUtils.SfaDb, sql, values))
+			{
+				object value = command.ExecuteScalar();
+				return value is DBNull ? null : value;
+			}
+		}
+
+		public static int Execute(string sql, params object[] values)
+		{
+			using (SqliteCommand command = Command(DbUtils.SfaDb, sql, values))
+				return command.ExecuteNonQuery();
+		}
+
+		/// <summary>The first column of each row, as long? (null stays null).</summary>
+		public static List<long?> Ids(string sql, params object[] values)
+		{
+			var ids = new List<long?>();
+			using (SqliteCommand command = Command(DbUtils.SfaDb, sql, values))
+			using (IDataReader reader = command.ExecuteReader())
+				while (reader.Read())
+					ids.Add(reader.IsDBNull(0) ? (long?)null : Convert.ToInt64(reader.GetValue(0)));
+			return ids;
+		}
+
 		public static object FromDb(object value, Type type)
 		{
 			if (value == null || value is DBNull)

@@ -67,7 +67,7 @@ namespace PDA
 
 		List<long> SurveyIds(string table, string idColumn, bool onGoing)
 		{
-			return TsmDb.Ids("SELECT DISTINCT " + idColumn + " FROM " + table + " WHERE ID_VISIT = @p0 AND VR_FL_ONGOING = @p1 AND " + idColumn + " IS NOT NULL", IdVisit, onGoing)
+			return DbMapper.Ids("SELECT DISTINCT " + idColumn + " FROM " + table + " WHERE ID_VISIT = @p0 AND VR_FL_ONGOING = @p1 AND " + idColumn + " IS NOT NULL", IdVisit, onGoing)
 				.Select(id => id.Value)
 				.ToList();
 		}

@@ -45,7 +45,7 @@ namespace PDA
 					DsUniqueKey = Guid.NewGuid().ToString(),
 					VrFlSent = false
 				};
-				visit.IdRoute = TsmDb.Ids(
+				visit.IdRoute = DbMapper.Ids(
 					"SELECT p.ID_ROUTE FROM CUS_VISIT_PLAN_DETAIL d JOIN CUS_VISIT_PLAN p ON p.ID_VISIT_PLAN = d.ID_VISIT_PLAN WHERE d.ID_CUSTOMER = @p0 " +
 					"ORDER BY p.ID_VISIT_PLAN IN (SELECT l.ID_VISIT_PLAN FROM CUS_VISIT_LIST l WHERE l.ID_VISIT_LIST = @p1) DESC, p.ID_VISIT_PLAN LIMIT 1",
 					visit.IdCustomer, visit.IdVisitList).FirstOrDefault();
@@ -73,7 +73,7 @@ namespace PDA
 				visit.VrFlSent = false;
 				// Only the columns of the finish change: what was stored during the visit (such as the
 				// customer's position taken on site) stays.
-				TsmDb.Execute(
+				DbMapper.Execute(
 					"UPDATE PDA_VISIT SET ID_VISIT_TYPE = @p1, DT_VISIT_END = @p2, MT_LATITUDE_END = @p3, MT_LONGITUDE_END = @p4, ID_NO_SALES_REASON = @p5, VR_FL_SENT = @p6 WHERE ID_VISIT = @p0",
 					visit.IdVisit, visit.IdVisitType, visit.DtVisitEnd, visit.MtLatitudeEnd, visit.MtLongitudeEnd, visit.IdNoSalesReason, visit.VrFlSent);
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using ZenviRo.Droid.Library;
+using ZenviRo.Droid.Library.ORM;
 
 namespace SEC
 {
@@ -12,7 +13,7 @@ namespace SEC
 		/// <summary>The rights of the logged-in user.</summary>
 		public static List<UserRights> RetrieveRightsAsEnum()
 		{
-			return CUS.CusDb.Ids("SELECT DISTINCT ID_RIGHT FROM SEC_USER_RIGHT WHERE ID_USER = @p0 AND ID_RIGHT IS NOT NULL", Global.User?.IdUser)
+			return DbMapper.Ids("SELECT DISTINCT ID_RIGHT FROM SEC_USER_RIGHT WHERE ID_USER = @p0 AND ID_RIGHT IS NOT NULL", Global.User?.IdUser)
 				.Select(id => (UserRights)id.Value)
 				.ToList();
 		}

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using ZenviRo.Droid.Library.ORM;
 
 namespace TSM
 {
@@ -13,7 +14,7 @@ namespace TSM
 		/// <summary>The customers of the finished visits of the activity day, each once, in visit order.</summary>
 		public static List<ActivityDateCustomer> RetriveByActivityDate(long? idActivityDate)
 		{
-			return TsmDb.Ids(
+			return DbMapper.Ids(
 					"SELECT ID_CUSTOMER FROM PDA_VISIT WHERE ID_ACTIVITY_DATE = @p0 AND DT_VISIT_END IS NOT NULL GROUP BY ID_CUSTOMER ORDER BY MIN(ID_VISIT)",
 					idActivityDate)
 				.Select(idCustomer => new ActivityDateCustomer { IdActivityDate = idActivityDate, IdCustomer = idCustomer })

@@ -14,32 +14,6 @@ namespace TSM
 	/// </summary>
 	internal static class TsmDb
 	{
-		public static object Scalar(string sql, params object[] values)
-		{
-			using (SqliteCommand command = DbMapper.Command(DbUtils.SfaDb, sql, values))
-			{
-				object value = command.ExecuteScalar();
-				return value is DBNull ? null : value;
-			}
-		}
-
-		public static int Execute(string sql, params object[] values)
-		{
-			using (SqliteCommand command = DbMapper.Command(DbUtils.SfaDb, sql, values))
-				return command.ExecuteNonQuery();
-		}
-
-		/// <summary>The first column of each row, as long? (null stays null).</summary>
-		public static List<long?> Ids(string sql, params object[] values)
-		{
-			var ids = new List<long?>();
-			using (SqliteCommand command = DbMapper.Command(DbUtils.SfaDb, sql, values))
-			using (IDataReader reader = command.ExecuteReader())
-				while (reader.Read())
-					ids.Add(reader.IsDBNull(0) ? (long?)null : Convert.ToInt64(reader.GetValue(0)));
-			return ids;
-		}
-
 		/// <summary>
 		/// Copies the column values of the stored row with the key id into target; target keeps its
 		/// values when there is no such row.
