@@ -87,6 +87,8 @@ namespace ZenviRo.Device
 
         static void Start(TextWriter output)
         {
+            if (Environment.GetEnvironmentVariable("ZENVIRO_TRACE") != null)
+                AndroidEnvironment.UnhandledExceptionRaiser += (s, e) => output.WriteLine("unhandled: " + e.Exception);
             Assembly app = AppAssembly();
             StandIn.Device.ApplicationAssembly = app;
             Type[] types = app.GetTypes();
@@ -109,7 +111,10 @@ namespace ZenviRo.Device
             output.WriteLine("started " + launcher.Name);
         }
 
-        static Dialog TopDialog => StandIn.Device.Dialogs.LastOrDefault();
+        /// <summary>The dialogs over the current screen: a dialog of a screen that another one now covers is behind it.</summary>
+        static IEnumerable<Dialog> VisibleDialogs => StandIn.Device.Dialogs.Where(d => !(d.Context is Activity owner) || owner == StandIn.Device.CurrentActivity);
+
+        static Dialog TopDialog => VisibleDialogs.LastOrDefault();
 
         static string NameOf(View view)
         {
@@ -214,7 +219,7 @@ namespace ZenviRo.Device
                     if (item.IsVisible)
                         output.WriteLine($"  menu {activity.Resources.GetResourceEntryName(item.ItemId)}: {item.Title}");
                 }
-            foreach (Dialog dialog in StandIn.Device.Dialogs)
+            foreach (Dialog dialog in VisibleDialogs)
             {
                 output.WriteLine($"dialog: {dialog.Title}");
                 if (dialog is AlertDialog alert)
