@@ -23,8 +23,11 @@ namespace Android.Content.Res
         public static Resources System => Instance;
 
         readonly Dictionary<int, (string Kind, string Name)> ids = new Dictionary<int, (string, string)>();
+        /// <summary>Ids by exact name, and by lower-case name for the lookups that differ only in case.</summary>
         readonly Dictionary<(string Kind, string Name), int> idsByName = new Dictionary<(string, string), int>();
+        readonly Dictionary<(string Kind, string Name), int> idsByLowerName = new Dictionary<(string, string), int>();
         readonly Dictionary<(string Kind, string Name), XElement> values = new Dictionary<(string, string), XElement>();
+        readonly Dictionary<(string Kind, string Name), XElement> valuesByLowerName = new Dictionary<(string, string), XElement>();
         readonly Dictionary<(string Folder, string Name), string> files = new Dictionary<(string, string), string>();
         readonly HashSet<Assembly> scanned = new HashSet<Assembly>();
 
@@ -45,7 +48,9 @@ namespace Android.Content.Res
                         string kind = element.Name.LocalName == "item" ? (string)element.Attribute("type") : element.Name.LocalName;
                         if (kind == "string-array" || kind == "integer-array" || kind == "array") kind = "array";
                         if (kind == "dimen") kind = "dimension";
-                        values[(kind, ((string)element.Attribute("name")).Replace('.', '_').ToLowerInvariant())] = element;
+                        string valueName = ((string)element.Attribute("name")).Replace('.', '_');
+                        values[(kind, valueName)] = element;
+                        valuesByLowerName[(kind, valueName.ToLowerInvariant())] = element;
                     }
                 }
                 else
@@ -73,7 +78,8 @@ namespace Android.Content.Res
                             if (kindName == "styleable")
                                 continue;
                             ids[id] = (kindName, field.Name);
-                            idsByName[(kindName, field.Name.ToLowerInvariant())] = id;
+                            idsByName[(kindName, field.Name)] = id;
+                            idsByLowerName[(kindName, field.Name.ToLowerInvariant())] = id;
                         }
             }
         }
@@ -101,9 +107,9 @@ namespace Android.Content.Res
         {
             lock (ids)
             {
-                if (!idsByName.ContainsKey((kind, name.ToLowerInvariant())))
+                if (!idsByName.ContainsKey((kind, name)) && !idsByLowerName.ContainsKey((kind, name.ToLowerInvariant())))
                     RegisterLoaded();
-                return idsByName.TryGetValue((kind, name.ToLowerInvariant()), out int id) ? id : 0;
+                return idsByName.TryGetValue((kind, name), out int id) || idsByLowerName.TryGetValue((kind, name.ToLowerInvariant()), out id) ? id : 0;
             }
         }
 
@@ -111,10 +117,14 @@ namespace Android.Content.Res
         public string GetResourceTypeName(int resid) => NameOf(resid).Kind;
         public int GetIdentifier(string name, string defType, string defPackage) => IdOf(defType, name);
 
+        /// <summary>The value of the name; one that differs only in case is taken when there is no exact one.</summary>
+        bool TryValue(string kind, string name, out XElement element) =>
+            values.TryGetValue((kind, name), out element) || valuesByLowerName.TryGetValue((kind, name.ToLowerInvariant()), out element);
+
         XElement Value(int id, string kind)
         {
             var name = NameOf(id);
-            if (values.TryGetValue((kind, name.Name.ToLowerInvariant()), out XElement element))
+            if (TryValue(kind, name.Name, out XElement element))
                 return element;
             throw new NotFoundException($"{kind}/{name.Name}");
         }
@@ -126,7 +136,7 @@ namespace Android.Content.Res
             {
                 string[] parts = text.TrimStart('@', '+').Replace("android:", "").Split('/');
                 string kind = parts[0] == "dimen" ? "dimension" : parts[0];
-                if (!values.TryGetValue((kind, parts[1].ToLowerInvariant()), out XElement element))
+                if (!TryValue(kind, parts[1], out XElement element))
                     break;
                 text = element.Value;
             }
