@@ -1,7 +1,7 @@
 // Replacement of the app's back end: the data transfer. The server keeps the app's own tables (the library's
 // SfaDb script) beside its own; the data set of a user is every row of those tables, a table with an ID_USER
-// column giving only the user's rows (but for the users and the activity members). What the device sends is
-// stored in the same tables.
+// column giving only the user's rows, the days and members of activities those of the user's activities. What
+// the device sends is stored in the same tables.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -105,9 +105,10 @@ namespace ZenviRo.Server
                 foreach (KeyValuePair<string, List<string>> table in clientTables.Value)
                 {
                     List<string> columns = ColumnsOf(connection, table.Key).Intersect(table.Value, StringComparer.OrdinalIgnoreCase).ToList();
-                    bool perUser = table.Key != "SEC_USER" && table.Key != "TSM_ACTIVITY_MEMBER" && columns.Contains("ID_USER", StringComparer.OrdinalIgnoreCase);
+                    string where = table.Key == "TSM_ACTIVITY_DATE" || table.Key == "TSM_ACTIVITY_MEMBER" ? " WHERE ID_ACTIVITY IN (SELECT ID_ACTIVITY FROM TSM_ACTIVITY WHERE ID_USER = @user)"
+                        : table.Key != "SEC_USER" && columns.Contains("ID_USER", StringComparer.OrdinalIgnoreCase) ? " WHERE ID_USER = @user" : "";
                     var rows = new List<Dictionary<string, object>>();
-                    using (SqliteCommand command = Command(connection, $"SELECT {string.Join(", ", columns)} FROM {table.Key}" + (perUser ? " WHERE ID_USER = @user" : ""), ("@user", idUser)))
+                    using (SqliteCommand command = Command(connection, $"SELECT {string.Join(", ", columns)} FROM {table.Key}" + where, ("@user", idUser)))
                     using (SqliteDataReader reader = command.ExecuteReader())
                         while (reader.Read())
                         {

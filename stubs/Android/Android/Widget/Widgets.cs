@@ -393,7 +393,7 @@ namespace Android.Widget
 
         public Java.Lang.Object GetItemAtPosition(int position) => adapter?.GetItem(position);
 
-        public bool PerformItemClick(View view, int position, long id)
+        public virtual bool PerformItemClick(View view, int position, long id)
         {
             (Context as Android.App.Activity)?.OnUserInteraction();
             if (ItemClick == null)
@@ -478,6 +478,13 @@ namespace Android.Widget
 
         public virtual void SetSelection(int position) => Select(position);
         public virtual void SetSelection(int position, bool animate) => Select(position);
+
+        /// <summary>A tap on an item of the open drop-down selects it, as the drop-down does.</summary>
+        public override bool PerformItemClick(View view, int position, long id)
+        {
+            SetSelection(position);
+            return base.PerformItemClick(view, position, id);
+        }
 
         void Select(int position)
         {
