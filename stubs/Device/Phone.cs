@@ -178,7 +178,11 @@ namespace ZenviRo.Device
                     if (parts[1] == "dialog")
                         ((AlertDialog)TopDialog).ListView.PerformItemClick(position);
                     else if (Find(parts[1]) is AdapterView list)
-                        list.PerformItemClick(position);
+                    {
+                        // A row (or its layout) that handles its own taps gets the tap; else the list's item click.
+                        if (!Descendants(list.GetChildAt(position)).OfType<ViewGroup>().Any(v => v.PerformClick()))
+                            list.PerformItemClick(position);
+                    }
                     else
                         ((ViewGroup)Find(parts[1])).GetChildAt(position).PerformClick();
                     break;
