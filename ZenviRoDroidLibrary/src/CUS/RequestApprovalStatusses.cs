@@ -2,7 +2,7 @@ namespace CUS
 {
 	/// <summary>
 	/// Approval states of a customer update request, overall and per approving level. The request list
-	/// filters by the first four values in their order (waiting, approved, rejected, dropped).
+	/// filters by the first three values in their order (waiting, approved, rejected), a fourth choice showing all.
 	/// </summary>
 	public enum RequestApprovalStatusses
 	{
@@ -10,8 +10,8 @@ namespace CUS
 		Wait = Pending,
 		Approved = 1,
 		Rejected = 2,
-		Reverted = 3,
-		Confirmed = 4,
+		Reverted = Rejected,
+		Confirmed = Approved,
 		/// <summary>The level's approval is not needed.</summary>
 		None = 5
 	}
