@@ -183,6 +183,8 @@ namespace ZenviRo.Device
                         if (!Descendants(list.GetChildAt(position)).OfType<ViewGroup>().Any(v => v.PerformClick()))
                             list.PerformItemClick(position);
                     }
+                    else if (Find(parts[1]) is Android.Support.Design.Widget.TabLayout tabs)
+                        tabs.GetTabAt(position).Select();
                     else
                         ((ViewGroup)Find(parts[1])).GetChildAt(position).PerformClick();
                     break;

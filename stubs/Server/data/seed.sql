@@ -582,7 +582,7 @@ INSERT INTO TSM_TASK (ID_TASK, ID_TASK_TYPE, DS_TASK, DS_DESCRIPTION, DT_DEADLIN
 	(1, 1, 'Set up the summer display', 'Put the summer stand at the entrance, next to the cold drinks.', date('now', '+7 day'), 1, 1003, date('now', '-3 day'), 1, 'f4a0d6c3-0001-4d91-8c43-8d4100000001', 1, 1),
 	(2, 2, 'Check shelf prices', 'Compare the shelf prices of the 1 l range with the price list.', date('now', '+3 day'), 0, 1003, date('now', '-2 day'), 1, 'f4a0d6c3-0002-4d91-8c43-8d4100000002', 1, 1),
 	(3, 3, 'Ask for the new opening hours', 'The store changes its opening hours; note them.', date('now', '-1 day'), 0, 1003, date('now', '-10 day'), 1, 'f4a0d6c3-0003-4d91-8c43-8d4100000003', 1, 1),
-	(4, 1, 'Refresh the window poster', 'Replace the faded poster with the new campaign one.', date('now', '+5 day'), 1, 1003, date('now', '-1 day'), 1, 'f4a0d6c3-0004-4d91-8c43-8d4100000004', 1, 1);
+	(4, 1, 'Refresh the window poster', 'Replace the faded poster with the new campaign one.', date('now', '-2 day'), 1, 1003, date('now', '-6 day'), 1, 'f4a0d6c3-0004-4d91-8c43-8d4100000004', 1, 1);
 
 INSERT INTO TSM_TASK_CUSTOMER (ID_TASK_CUSTOMER, ID_TASK, ID_CUSTOMER, ID_TASK_EXECUTION_STATUS, DS_COMMENT, DT_COMPLETED, ID_USER_COMPLETED, DT_APPROVED, ID_USER_APPROVED, FL_WEB, DS_UNIQUE_KEY, VALID, VR_FL_SENT) VALUES
 	(1, 1, 1, 1, NULL, NULL, NULL, NULL, NULL, 1, 'a5b1e7d4-0001-4ea2-9d54-9e5200000001', 1, 1),
