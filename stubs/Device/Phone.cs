@@ -177,6 +177,8 @@ namespace ZenviRo.Device
                     int position = int.Parse(parts[2]);
                     if (parts[1] == "dialog")
                         ((AlertDialog)TopDialog).ListView.PerformItemClick(position);
+                    else if (Find(parts[1]) is Spinner spinner)
+                        spinner.SetSelection(position);
                     else if (Find(parts[1]) is AdapterView list)
                         list.PerformItemClick(position);
                     else

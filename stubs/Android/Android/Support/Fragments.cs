@@ -130,10 +130,11 @@ namespace Android.Support.V4.App
 
         internal override void Attach(FragmentManager manager, string tag, ViewGroup container)
         {
+            // The dialog exists before the view, as Android's onCreateDialog, so OnActivityCreated can use it.
+            Dialog = ShowsDialog ? new Dialog(manager.Activity) : null;
             base.Attach(manager, tag, null);
             if (!ShowsDialog)
                 return;
-            Dialog = new Dialog(Activity);
             Dialog.SetCancelable(Cancelable);
             if (View != null)
                 Dialog.SetContentView(View);
