@@ -265,7 +265,8 @@ namespace CUS
 
 		public List<SUR.AepEquipment> AepEquipments => SUR.AepEquipment.Query("SELECT e.* FROM SUR_AEP_EQUIPMENT e JOIN SUR_AEP_CUSTOMER ac ON ac.ID_AEP = e.ID_AEP WHERE ac.ID_CUSTOMER = @p0", IdCustomer);
 
-		public List<SUR.AepPlanogram> AepPlanograms => SUR.AepPlanogram.Retrieve("ID_CUSTOMER = @p0", IdCustomer);
+		/// <summary>The planograms made for the customer, and those of the customer's AEPs that are made for no one customer.</summary>
+		public List<SUR.AepPlanogram> AepPlanograms => SUR.AepPlanogram.Retrieve("ID_CUSTOMER = @p0 OR (ID_CUSTOMER IS NULL AND ID_AEP IN (SELECT ID_AEP FROM SUR_AEP_CUSTOMER WHERE ID_CUSTOMER = @p0))", IdCustomer);
 
 		/// <summary>The promotions valid today.</summary>
 		public List<PRM.Promotion> SuitablePromotions => PRM.Promotion.Retrieve(
