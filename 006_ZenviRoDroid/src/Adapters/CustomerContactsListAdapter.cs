@@ -65,8 +65,8 @@ namespace ZenviRo.Droid.Adapters
         public override void OnAttachedToRecyclerView(RecyclerView recyclerView)
         {
             base.OnAttachedToRecyclerView(recyclerView);
-            // Only the view with id llSwipeable inside each row is moved by swiping.
-            TouchListener = new RecyclerViewItemTouchListener(recyclerView, Resource.Id.llSwipeable);
+            // A swipe moves the row by the width of its edit and delete buttons.
+            TouchListener = new RecyclerViewItemTouchListener(recyclerView, Resource.Dimension.customer_contact_buttons_width);
             recyclerView.AddOnItemTouchListener(TouchListener);
             // Row clicks come from the touch listener rather than the holder's ItemClick, which
             // nothing here subscribes to.

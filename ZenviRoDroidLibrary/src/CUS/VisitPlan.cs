@@ -19,10 +19,10 @@ namespace CUS
 
 		public static List<VisitPlan> RetriveAll() => RetrieveAll();
 
-		/// <summary>The visit plans the customer is on.</summary>
+		/// <summary>The visit plans of the user's agents that the customer is on (the plans of others are its other routes).</summary>
 		public static List<VisitPlan> RetriveByIdCustomer(long? idCustomer)
 		{
-			return Retrieve("ID_VISIT_PLAN IN (SELECT ID_VISIT_PLAN FROM CUS_VISIT_PLAN_DETAIL WHERE ID_CUSTOMER = @p0) ORDER BY ID_VISIT_PLAN", idCustomer);
+			return Retrieve("ID_VISIT_PLAN IN (SELECT ID_VISIT_PLAN FROM CUS_VISIT_PLAN_DETAIL WHERE ID_CUSTOMER = @p0) AND ID_AGENT IN (SELECT ID_AGENT FROM CUS_AGENT) ORDER BY ID_VISIT_PLAN", idCustomer);
 		}
 	}
 }

@@ -153,7 +153,9 @@ INSERT INTO CUS_VISIT_PLAN_DETAIL (ID_VISIT_PLAN_DETAIL, ID_VISIT_PLAN, ID_CUSTO
 	(9, 2, 9, 3, '1,3,5', '1,3', 4),
 	(10, 2, 10, 4, '2', '1,2,3,4', 4),
 	(11, 2, 11, 5, '3', '1,2,3,4', 4),
-	(12, 2, 12, 6, '4,1', '1,3', 4);
+	(12, 2, 12, 6, '4,1', '1,3', 4),
+	(13, 2, 1, 7, '3', '2,4', 4),
+	(14, 1, 7, 7, '5', '2,4', 4);
 
 -- Today's visit lists (the day the back end's database is built).
 
