@@ -9,7 +9,7 @@ namespace ZenviRo.Droid.Library.ORM
 	/// <summary>
 	/// Writes the data set the back end sent into the local tables: each table's rows, in one
 	/// transaction. Columns the local table does not have are left out; tables it does not know are
-	/// skipped.
+	/// skipped. A row the device changed and has not sent yet stays as the device has it.
 	/// </summary>
 	public class DataProcessor
 	{
@@ -51,7 +51,7 @@ namespace ZenviRo.Droid.Library.ORM
 					foreach (Dictionary<string, object> row in table.Value)
 					{
 						List<string> names = row.Keys.Where(columns.Contains).ToList();
-						string sql = "INSERT OR REPLACE INTO " + table.Key + " (" + string.Join(", ", names) + ") VALUES ("
+						string sql = "INSERT OR IGNORE INTO " + table.Key + " (" + string.Join(", ", names) + ") VALUES ("
 							+ string.Join(", ", names.Select((n, i) => "@p" + i)) + ")";
 						using (SqliteCommand command = DbMapper.Command(db, sql, names.Select(n => row[n]).ToArray()))
 							command.ExecuteNonQuery();
