@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using ZenviRo.Device;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Library.ORM;
+using ZenviRo.Droid.Library.Transfer;
 
 namespace ZenviRo.Tests
 {
@@ -37,6 +39,10 @@ namespace ZenviRo.Tests
             Global.Parameters.LoggedInToken = null;
             Global.OnGoingActivityDate = null;
             Global.ClearVisitInfo();
+            // ...nor the handlers that the last run's app and screens added to the library's static events.
+            foreach (Type type in new[] { typeof(DataTransferService), typeof(GlobalEvents), typeof(AppCache) })
+                foreach (FieldInfo field in type.GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                    field.SetValue(null, null);
 
             StandIn.Device.DataDirectory = DataDirectory;
             Phone.ServerUrl = ServerUrl;

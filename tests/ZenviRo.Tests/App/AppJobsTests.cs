@@ -167,5 +167,18 @@ namespace ZenviRo.Tests.App
             Assert.Contains("txvItem TextView \"Order\"", screen);
             Assert.Equal(1, LocalCount("SELECT COUNT(*) FROM PDA_VISIT WHERE ID_CUSTOMER = 1 AND DT_VISIT_END IS NULL"));
         }
+    
+        [Fact]
+        public void ARefusedTokenAsksForTheLoginAgain()
+        {
+            DeviceSession device = DeviceWithData(server);
+
+            string screen = device.Run(LogIn, "item recyclerViewLeft 1",
+                (Action)(() => ZenviRo.Droid.Library.Global.Parameters.LoggedInToken = "expired"), Receive, "screen",
+                "click positive", "type edtPassword 1234", "click btnLogin", Receive, "screen");
+
+            Assert.Contains("edtUsername EditText \"ahmet\"", screen);
+            Assert.Contains("txtDetail TextView \"Data received.\"", screen);
+        }
     }
 }
