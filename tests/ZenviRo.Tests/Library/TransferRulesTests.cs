@@ -93,5 +93,27 @@ namespace ZenviRo.Tests.Library
                 Assert.Null(other.ResponseData);
             }
         }
+    
+        [Fact]
+        public void AnEntityIsStoredUnderItsColumnsAndReadBackWithItsTypes()
+        {
+            DatabaseManager.CreateDatabase(DbUtils.SfaDb, DatabaseManager.DatabaseCreationType.Clear);
+            Assert.Equal("ID_CATEGORY3", DbMapper.ColumnOf("IdCategory3"));
+            Assert.Equal("PDA_VISIT", PDA.Visit.TableName);
+
+            var start = new System.DateTime(2026, 3, 4, 9, 15, 30);
+            var visit = new PDA.Visit { IdCustomer = 3, DtVisitStart = start, MtLatitudeStart = 41.043m, FlExclusiveGps = true, VrFlSent = false, DsUniqueKey = "v-1" };
+            Assert.True(visit.Save());
+            Assert.NotNull(visit.IdVisit);
+
+            PDA.Visit read = PDA.Visit.GetInstance(visit.IdVisit);
+            Assert.Equal(3, read.IdCustomer);
+            Assert.Equal(start, read.DtVisitStart);
+            Assert.Equal(41.043m, read.MtLatitudeStart);
+            Assert.True(read.FlExclusiveGps);
+            Assert.False(read.VrFlSent);
+            Assert.Null(read.DtVisitEnd);
+            Assert.Equal(1L, Value("SELECT COUNT(*) FROM PDA_VISIT WHERE VR_FL_SENT = 0 AND ID_CUSTOMER = 3"));
+        }
     }
 }
