@@ -17,7 +17,7 @@ namespace ZenviRo.Device
 {
     public static class Phone
     {
-        const string Usage = "commands: screen | type <id> <text> | click <id> | item <id> <n> | menu <id> | back | gps <lat> <lon> | scan <code> | quit\n"
+        const string Usage = "commands: screen | type <id> <text> | click <id> | item <id> <n> | menu <id> | back | gps <lat> <lon> | scan <code> | photo | quit\n"
             + "  in a dialog, <id> may also be positive, negative or neutral (its buttons) and `item dialog <n>` picks from its list";
 
         /// <summary>`dotnet run --project stubs/Device [--data folder] [--server url]`</summary>
@@ -207,6 +207,9 @@ namespace ZenviRo.Device
                     break;
                 case "scan":
                     StandIn.Device.SetBarcode(parts[1]);
+                    break;
+                case "photo":
+                    StandIn.Device.SetPhoto();
                     break;
                 default:
                     output.WriteLine(Usage);

@@ -1,5 +1,6 @@
 // Stand-in for the Android platform: the device itself. It keeps the activity stack and the open dialogs,
-// the data folder of the app, the granted permissions and the GPS fix that the device's user gives.
+// the data folder of the app, the granted permissions and what the device's user gives: the GPS fix, a barcode,
+// a photo.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -59,6 +60,31 @@ namespace StandIn
         /// <summary>The barcode given for the next scan, once; null (a user who cancelled) when none is given.</summary>
         internal static string TakeBarcode() { lock (granted) { string code = barcode; barcode = null; return code; } }
 
+        static bool photo;
+
+        /// <summary>The device's user will take a photo: the next camera capture answers with one (a blank picture).</summary>
+        public static void SetPhoto() { lock (granted) photo = true; }
+
+        /// <summary>
+        /// The camera app the capture intent opens: with a photo given, it writes the picture where the intent
+        /// asks (EXTRA_OUTPUT) and answers Ok; else its user backs out.
+        /// </summary>
+        static Result Capture(Intent intent)
+        {
+            var output = intent.Extra(Android.Provider.MediaStore.ExtraOutput) as Android.Net.Uri;
+            lock (granted)
+            {
+                if (!photo || output == null)
+                    return Result.Canceled;
+                photo = false;
+            }
+            string path = output.ToString().StartsWith("file://") ? output.ToString().Substring("file://".Length) : output.ToString();
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (FileStream file = File.Create(path))
+                Android.Graphics.Bitmap.CreateBitmap(1600, 1200, Android.Graphics.Bitmap.Config.Argb8888).Compress(Android.Graphics.Bitmap.CompressFormat.Jpeg, 90, file);
+            return Result.Ok;
+        }
+
         /// <summary>
         /// Permissions are granted when asked, as by a user who accepts; the precise location brings the
         /// approximate one with it, as on Android.
@@ -85,9 +111,11 @@ namespace StandIn
                 StartedIntents.Add(intent);
             if (intent.Component == null || !typeof(Activity).IsAssignableFrom(intent.Component))
             {
-                // Another app's screen (camera, dialer, settings...): its user backs out of it.
+                // Another app's screen (camera, dialer, settings...): its user backs out of it, but for a
+                // photo the device's user takes.
+                Result answer = intent.Action == Android.Provider.MediaStore.ActionImageCapture ? Capture(intent) : Result.Canceled;
                 if (requestCode.HasValue && deliver != null && from is Activity asking)
-                    Android.OS.Looper.Post(() => { if (!asking.IsFinishing) deliver(requestCode.Value, Result.Canceled, null); });
+                    Android.OS.Looper.Post(() => { if (!asking.IsFinishing) deliver(requestCode.Value, answer, null); });
                 return;
             }
             var activity = (Activity)Activator.CreateInstance(intent.Component);

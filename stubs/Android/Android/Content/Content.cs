@@ -157,6 +157,7 @@ namespace Android.Content
         public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
 
         public bool HasExtra(string name) => extras.ContainsKey(name);
+        internal object Extra(string name) => extras.TryGetValue(name, out object value) ? value : null;
         T Get<T>(string name, T defaultValue) => extras.TryGetValue(name, out object value) && value is T t ? t : defaultValue;
         public string GetStringExtra(string name) => Get<string>(name, null);
         public int GetIntExtra(string name, int defaultValue) => Get(name, defaultValue);
