@@ -26,7 +26,7 @@ namespace ZenviRo.Droid.UI.CashCollection
     [Activity(WindowSoftInputMode = SoftInput.StateHidden | SoftInput.AdjustPan,
         ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize,
         Label = "@string/CashCollectionActivity_Title")]
-    public class CashCollectionActivity : BaseActivity
+    public partial class CashCollectionActivity : BaseActivity
     {
         public const string IdOpenItemLongArrayKey = "IdOpenItemLongArrayKey";
         public const string IdCustomerKey = "IdCustomerKey";
