@@ -131,11 +131,8 @@ public static class LibraryExtensions
 	/// </summary>
 	public static T GetValue<T>(this IDataReader reader, string column)
 	{
-		object value = reader[column];
-		if (value == null || value is DBNull)
-			return default(T);
-		Type type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
-		return (T)(type.IsEnum ? Enum.ToObject(type, value) : Convert.ChangeType(value, type, CultureInfo.InvariantCulture));
+		object value = ZenviRo.Droid.Library.ORM.DbMapper.FromDb(reader[column], typeof(T));
+		return value == null ? default(T) : (T)value;
 	}
 
 	public static string GetValue(this IDataReader reader, string column) => reader.GetValue<string>(column);

@@ -290,7 +290,7 @@ namespace CUS
 			get
 			{
 				var balances = new Dictionary<string, decimal?>();
-				foreach (StockBalanceRow row in CusDb.Rows<StockBalanceRow>("SELECT ID_PRODUCT, ID_UNIT, MT_QUANTITY FROM STO_STOCK_BALANCE WHERE ID_WAREHOUSE = @p0", IdWarehouse))
+				foreach (StockBalanceRow row in DbMapper.Rows<StockBalanceRow>("SELECT ID_PRODUCT, ID_UNIT, MT_QUANTITY FROM STO_STOCK_BALANCE WHERE ID_WAREHOUSE = @p0", IdWarehouse))
 					balances[$"{row.IdProduct}-{row.IdUnit}"] = row.MtQuantity;
 				return balances;
 			}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ZenviRo.Droid.Library.ORM;
 
 namespace CUS
 {
@@ -41,7 +42,7 @@ namespace CUS
 		/// </summary>
 		public static List<VisitPlanAndListItem> RetrieveOnVisitList(long? idVisitPlan, DateTime date)
 		{
-			return CusDb.Rows<VisitPlanAndListItem>(
+			return DbMapper.Rows<VisitPlanAndListItem>(
 				"SELECT l.ID_VISIT_PLAN, ld.ID_VISIT_LIST, ld.ID_VISIT_LIST_DETAIL, ld.ID_CUSTOMER, ld.ID_VISIT_TYPE, 1 AS FL_PLANNED, ld.MT_SEQUENCE, " +
 				"IFNULL((SELECT MAX(v.ID_VISIT) FROM PDA_VISIT v WHERE v.ID_VISIT_LIST_DETAIL = ld.ID_VISIT_LIST_DETAIL), 0) AS ID_VISIT, " +
 				"(SELECT pd.DS_DAYS FROM CUS_VISIT_PLAN_DETAIL pd WHERE pd.ID_VISIT_PLAN = l.ID_VISIT_PLAN AND pd.ID_CUSTOMER = ld.ID_CUSTOMER) AS DS_DAYS, 0 AS SORT " +
@@ -58,7 +59,7 @@ namespace CUS
 		public static List<VisitPlanAndListItem> RetrieveOnVisitPlan(List<long?> idVisitPlans, bool orderBySequence)
 		{
 			List<long?> ids = idVisitPlans.Where(id => id != null).Distinct().ToList();
-			List<VisitPlanAndListItem> items = CusDb.Rows<VisitPlanAndListItem>(
+			List<VisitPlanAndListItem> items = DbMapper.Rows<VisitPlanAndListItem>(
 				PlanColumns + "WHERE d.ID_VISIT_PLAN IN (" + CusDb.InList(0, ids.Count) + ") ORDER BY d.ID_VISIT_PLAN, d.MT_SEQUENCE",
 				ids.Cast<object>().ToArray());
 			return orderBySequence ? items : items.OrderBy(i => i.Customer?.DsCustomer).ToList();
@@ -67,7 +68,7 @@ namespace CUS
 		/// <summary>The customers of the plans of other agents on routes that let others see them.</summary>
 		public static List<VisitPlanAndListItem> RetrieveVisitPlansOfOtherRoutes(long? idAgent)
 		{
-			return CusDb.Rows<VisitPlanAndListItem>(
+			return DbMapper.Rows<VisitPlanAndListItem>(
 				PlanColumns + "JOIN CUS_VISIT_PLAN p ON p.ID_VISIT_PLAN = d.ID_VISIT_PLAN JOIN CUS_ROUTE r ON r.ID_ROUTE = p.ID_ROUTE " +
 				"WHERE r.FL_OTHERS_CAN_SEE = 1 AND (@p0 IS NULL OR p.ID_AGENT IS NULL OR p.ID_AGENT <> @p0) ORDER BY d.ID_VISIT_PLAN, d.MT_SEQUENCE",
 				idAgent);
@@ -80,7 +81,7 @@ namespace CUS
 		public static List<VisitPlanAndListItem> RetrieveOnVisitPlanForPhotoReporting(List<long?> idVisitPlans)
 		{
 			List<long?> ids = idVisitPlans.Where(id => id != null).Distinct().ToList();
-			List<VisitPlanAndListItem> items = CusDb.Rows<VisitPlanAndListItem>(
+			List<VisitPlanAndListItem> items = DbMapper.Rows<VisitPlanAndListItem>(
 				PlanColumns + (ids.Any() ? "WHERE d.ID_VISIT_PLAN IN (" + CusDb.InList(0, ids.Count) + ") " : "") + "ORDER BY d.ID_VISIT_PLAN, d.MT_SEQUENCE",
 				ids.Cast<object>().ToArray());
 			return items.GroupBy(i => i.IdCustomer).Select(g => g.First()).ToList();

@@ -51,10 +51,7 @@ namespace ZenviRo.Droid.Library.ORM
 					foreach (Dictionary<string, object> row in table.Value)
 					{
 						List<string> names = row.Keys.Where(columns.Contains).ToList();
-						string sql = "INSERT OR IGNORE INTO " + table.Key + " (" + string.Join(", ", names) + ") VALUES ("
-							+ string.Join(", ", names.Select((n, i) => "@p" + i)) + ")";
-						using (SqliteCommand command = DbMapper.Command(db, sql, names.Select(n => row[n]).ToArray()))
-							command.ExecuteNonQuery();
+						DbMapper.Insert(db, "IGNORE", table.Key, names, names.Select(n => row[n]).ToArray());
 					}
 				}
 				transaction.Commit();

@@ -89,11 +89,7 @@ namespace ZenviRo.Droid.Library.ORM
 		public static void ExecuteSfaDbDeleteTableScripts(bool deleteUnsentData)
 		{
 			SqliteDbHelper dbHelper = DbUtils.SfaDb;
-			var tables = new List<string>();
-			using (SqliteCommand command = dbHelper.GetSqlStringCommand("SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%'"))
-			using (SqliteDataReader reader = command.ExecuteReader())
-				while (reader.Read())
-					tables.Add(reader.GetString(0));
+			List<string> tables = DbMapper.TablesOf(dbHelper);
 
 			using (SqliteTransaction transaction = dbHelper.BeginTransaction())
 			{
@@ -126,11 +122,7 @@ namespace ZenviRo.Droid.Library.ORM
 
 		static void DeleteAllRows(SqliteDbHelper dbHelper)
 		{
-			var tables = new List<string>();
-			using (SqliteCommand command = dbHelper.GetSqlStringCommand("SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%'"))
-			using (SqliteDataReader reader = command.ExecuteReader())
-				while (reader.Read())
-					tables.Add(reader.GetString(0));
+			List<string> tables = DbMapper.TablesOf(dbHelper);
 
 			using (SqliteTransaction transaction = dbHelper.BeginTransaction())
 			{

@@ -39,15 +39,7 @@ namespace ZenviRo.Droid.Library.ORM
 		public static T RetrieveFirst(string where, params object[] values) => Retrieve(where, values).FirstOrDefault();
 
 		/// <summary>Rows of any select over this type's columns.</summary>
-		public static List<T> Query(string sql, params object[] values)
-		{
-			var result = new List<T>();
-			using (SqliteCommand command = DbMapper.Command(Db, sql, values))
-			using (IDataReader reader = command.ExecuteReader())
-				while (reader.Read())
-					result.Add(DbMapper.Read<T>(reader));
-			return result;
-		}
+		public static List<T> Query(string sql, params object[] values) => DbMapper.Rows<T>(sql, values);
 
 		public T GetCopy() => (T)MemberwiseClone();
 
@@ -148,6 +140,17 @@ namespace ZenviRo.Droid.Library.ORM
 			}
 		}
 
+		/// <summary>The rows of a select, read as T by the mapping rules (T need not be a table).</summary>
+		public static List<T> Rows<T>(string sql, params object[] values) where T : new()
+		{
+			var rows = new List<T>();
+			using (SqliteCommand command = Command(DbUtils.SfaDb, sql, values))
+			using (IDataReader reader = command.ExecuteReader())
+				while (reader.Read())
+					rows.Add(Read<T>(reader));
+			return rows;
+		}
+
 		/// <summary>The first column of the first row; null for none or NULL.</summary>
 		public static object Scalar(string sql, params object[] values)
 		{
@@ -205,6 +208,26 @@ namespace ZenviRo.Droid.Library.ORM
 				.GroupBy(p => ColumnOf(p.Name))
 				.ToDictionary(g => g.Key, g => g.First(), StringComparer.OrdinalIgnoreCase);
 
+		/// <summary>The database's tables (its own sqlite_ tables left out), by name.</summary>
+		public static List<string> TablesOf(SqliteDbHelper db)
+		{
+			var tables = new List<string>();
+			using (SqliteCommand command = db.GetSqlStringCommand("SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%' ORDER BY name"))
+			using (SqliteDataReader reader = command.ExecuteReader())
+				while (reader.Read())
+					tables.Add(reader.GetString(0));
+			return tables;
+		}
+
+		/// <summary>Inserts one row; onConflict (REPLACE, IGNORE) says what a row with the same key does.</summary>
+		public static void Insert(SqliteDbHelper db, string onConflict, string table, IList<string> columns, object[] values)
+		{
+			string sql = "INSERT OR " + onConflict + " INTO " + table + " (" + string.Join(", ", columns) + ") VALUES ("
+				+ string.Join(", ", columns.Select((c, i) => "@p" + i)) + ")";
+			using (SqliteCommand command = Command(db, sql, values))
+				command.ExecuteNonQuery();
+		}
+
 		public static void Save(SqliteDbHelper db, object item, string table)
 		{
 			HashSet<string> columns = ColumnsOf(db, table);
@@ -212,10 +235,7 @@ namespace ZenviRo.Droid.Library.ORM
 			List<KeyValuePair<string, PropertyInfo>> mapped = WritableProperties(item.GetType())
 				.Where(p => columns.Contains(p.Key) && !(p.Value == key && key.GetValue(item) == null))
 				.ToList();
-			string sql = "INSERT OR REPLACE INTO " + table + " (" + string.Join(", ", mapped.Select(p => p.Key)) + ") VALUES ("
-				+ string.Join(", ", mapped.Select((p, i) => "@p" + i)) + ")";
-			using (SqliteCommand command = Command(db, sql, mapped.Select(p => p.Value.GetValue(item)).ToArray()))
-				command.ExecuteNonQuery();
+			Insert(db, "REPLACE", table, mapped.Select(p => p.Key).ToList(), mapped.Select(p => p.Value.GetValue(item)).ToArray());
 			if (key.GetValue(item) == null)
 				using (SqliteCommand command = db.GetSqlStringCommand("SELECT last_insert_rowid()"))
 					key.SetValue(item, FromDb(command.ExecuteScalar(), key.PropertyType));

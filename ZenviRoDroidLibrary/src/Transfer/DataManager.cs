@@ -20,12 +20,7 @@ namespace ZenviRo.Droid.Library.Transfer
 		/// <summary>The tables of the business database whose rows the device sends.</summary>
 		static List<string> SentTables()
 		{
-			var tables = new List<string>();
-			using (SqliteCommand command = Db.GetSqlStringCommand("SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%' ORDER BY name"))
-			using (SqliteDataReader reader = command.ExecuteReader())
-				while (reader.Read())
-					tables.Add(reader.GetString(0));
-			return tables.Where(t => DbMapper.ColumnsOf(Db, t).Contains(SentColumn)).ToList();
+			return DbMapper.TablesOf(Db).Where(t => DbMapper.ColumnsOf(Db, t).Contains(SentColumn)).ToList();
 		}
 
 		/// <summary>The column that tells the rows of the table apart.</summary>
