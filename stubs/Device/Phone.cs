@@ -17,8 +17,9 @@ namespace ZenviRo.Device
 {
     public static class Phone
     {
-        const string Usage = "commands: screen | type <id> <text> | click <id> | item <id> <n> | menu <id> | back | gps <lat> <lon> | scan <code> | photo | quit\n"
-            + "  in a dialog, <id> may also be positive, negative or neutral (its buttons) and `item dialog <n>` picks from its list";
+        const string Usage = "commands: screen | type <id> <text> | click <id> | item <id> <n> | long <id> [<n>] | swipe <id> <n> left|right | menu <id> | back | gps <lat> <lon> | scan <code> | photo | wait <seconds> | quit\n"
+            + "  <id>:<k> is the k-th (from 0) of the views that share the id; in a dialog, <id> may also be positive, negative or neutral (its buttons),\n"
+            + "  `item dialog <n>` picks from its list and `item menu <n>` from the open context menu";
 
         /// <summary>`dotnet run --project stubs/Device [--data folder] [--server url]`</summary>
         public static int Main(string[] args)
@@ -45,7 +46,7 @@ namespace ZenviRo.Device
             var reader = new Thread(() =>
             {
                 // Work the start set off (loading, awaits, posts) settles before the first command.
-                Thread.Sleep(300);
+                Settle(looper);
                 string line;
                 while ((line = input.ReadLine()) != null)
                 {
@@ -54,7 +55,7 @@ namespace ZenviRo.Device
                         continue;
                     if (command == "quit")
                         break;
-                    if (command.StartsWith("click ") || command.StartsWith("item ") || command.StartsWith("menu "))
+                    if (command.StartsWith("click ") || command.StartsWith("item ") || command.StartsWith("menu ") || command.StartsWith("long ") || command.StartsWith("swipe "))
                         Pace();
                     using (var done = new ManualResetEventSlim())
                     {
@@ -66,8 +67,7 @@ namespace ZenviRo.Device
                         });
                         done.Wait();
                     }
-                    // Work the command started (awaits, posts) settles before the next one.
-                    Thread.Sleep(300);
+                    Settle(looper);
                 }
                 new Handler().Post(looper.Quit);
             }) { IsBackground = true };
@@ -83,6 +83,18 @@ namespace ZenviRo.Device
             Android.OS.Process.KillProcess(Android.OS.Process.MyPid());
         }
 
+        /// <summary>
+        /// Waits, as a person waits for the screen to settle, until the work the command set off has ended:
+        /// the looper has stayed idle for a while (nothing queued or running, no `async void` handler still
+        /// awaiting); a minute at most.
+        /// </summary>
+        static void Settle(Looper looper)
+        {
+            DateTime limit = DateTime.UtcNow.AddMinutes(1);
+            for (int quiet = 0; quiet < 6 && DateTime.UtcNow < limit; Thread.Sleep(50))
+                quiet = looper.IsIdle ? quiet + 1 : 0;
+        }
+
         static Assembly AppAssembly() => Assembly.Load("ZenviRo.Droid");
 
         static void Start(TextWriter output)
@@ -91,6 +103,7 @@ namespace ZenviRo.Device
                 AndroidEnvironment.UnhandledExceptionRaiser += (s, e) => output.WriteLine("unhandled: " + e.Exception);
             Assembly app = AppAssembly();
             StandIn.Device.ApplicationAssembly = app;
+            Directory.CreateDirectory(StandIn.Device.DataDirectory);
             Type[] types = app.GetTypes();
 
             Type applicationType = types.FirstOrDefault(t => typeof(Application).IsAssignableFrom(t) && !t.IsAbstract);
@@ -124,12 +137,32 @@ namespace ZenviRo.Device
             catch (Android.Content.Res.Resources.NotFoundException) { return null; }
         }
 
-        /// <summary>The view with the id name in the top dialog, else in the current activity.</summary>
-        static View Find(string name)
+        /// <summary>
+        /// The view with the id name in the top dialog, else in the current activity; `name:k` is the k-th
+        /// (from 0) of the visible views that share the id.
+        /// </summary>
+        static View Find(string name) => TryFind(name) ?? throw new ArgumentException($"no view '{name}' on the screen");
+
+        static View TryFind(string name)
         {
+            int colon = name.LastIndexOf(':');
+            int index = colon > 0 && int.TryParse(name.Substring(colon + 1), out int k) ? k : 0;
+            if (colon > 0 && index.ToString() == name.Substring(colon + 1))
+                name = name.Substring(0, colon);
             View root = TopDialog?.ContentView ?? StandIn.Device.CurrentActivity?.ContentView;
-            View found = root == null ? null : Descendants(root).FirstOrDefault(v => string.Equals(NameOf(v), name, StringComparison.OrdinalIgnoreCase));
-            return found ?? throw new ArgumentException($"no view '{name}' on the screen");
+            return root == null ? null : Visible(root).Where(v => string.Equals(NameOf(v), name, StringComparison.OrdinalIgnoreCase)).Skip(index).FirstOrDefault();
+        }
+
+        /// <summary>The views that show, in layout order (the ones `screen` prints).</summary>
+        static IEnumerable<View> Visible(View view)
+        {
+            if (view.Visibility != ViewStates.Visible)
+                yield break;
+            yield return view;
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    foreach (View child in Visible(group.GetChildAt(i)))
+                        yield return child;
         }
 
         static IEnumerable<View> Descendants(View view)
@@ -165,7 +198,7 @@ namespace ZenviRo.Device
                     Screen(output);
                     break;
                 case "type":
-                    ((TextView)Find(parts[1])).Text = parts.Length > 2 ? parts[2] : string.Empty;
+                    Type(parts[1], parts.Length > 2 ? parts[2] : string.Empty);
                     break;
                 case "click":
                     View button = TopDialog is AlertDialog alert && Enum.TryParse(parts[1], true, out DialogButtonType which)
@@ -177,6 +210,12 @@ namespace ZenviRo.Device
                     int position = int.Parse(parts[2]);
                     if (parts[1] == "dialog")
                         ((AlertDialog)TopDialog).ListView.PerformItemClick(position);
+                    else if (parts[1] == "menu")
+                    {
+                        IMenu context = StandIn.Device.ContextMenu ?? throw new ArgumentException("no context menu is open");
+                        IMenuItem chosen = Items(context).ElementAt(position);
+                        context.PerformIdentifierAction(chosen.ItemId, 0);
+                    }
                     else if (Find(parts[1]) is Spinner spinner)
                         spinner.SetSelection(position);
                     else if (Find(parts[1]) is AdapterView list)
@@ -189,6 +228,23 @@ namespace ZenviRo.Device
                         tabs.GetTabAt(position).Select();
                     else
                         ((ViewGroup)Find(parts[1])).GetChildAt(position).PerformClick();
+                    break;
+                case "long":
+                    View pressed = Find(parts[1]);
+                    if (parts.Length > 2 && pressed is AdapterView adapterView)
+                        adapterView.PerformItemLongClick(int.Parse(parts[2]));
+                    else if (parts.Length > 2)
+                        ((ViewGroup)pressed).GetChildAt(int.Parse(parts[2])).PerformLongClick();
+                    else
+                        pressed.PerformLongClick();
+                    break;
+                case "swipe":
+                    string[] swipe = command.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    ((Android.Support.V7.Widget.RecyclerView)Find(swipe[1])).Swipe(int.Parse(swipe[2]), swipe.Length > 3 && swipe[3] == "right");
+                    break;
+                case "wait":
+                    // Real time passes: the app's timers read the machine's clock.
+                    Thread.Sleep(TimeSpan.FromSeconds(double.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture)));
                     break;
                 case "menu":
                     IMenuItem item = activity?.OptionsMenu?.FindItem(activity.Resources.GetIdentifier(parts[1], "id", activity.PackageName))
@@ -217,12 +273,46 @@ namespace ZenviRo.Device
             }
         }
 
+        /// <summary>
+        /// A person's typing: the view takes the focus, gets the text, and the focus moves on. A date picker
+        /// takes yyyy-MM-dd, a time picker HH:mm; an id that no view has may be a menu item's search view.
+        /// </summary>
+        static void Type(string name, string text)
+        {
+            View view = TryFind(name);
+            Activity activity = StandIn.Device.CurrentActivity;
+            if (view == null && activity?.OptionsMenu?.FindItem(activity.Resources.GetIdentifier(name, "id", activity.PackageName)) is IMenuItem item
+                && Android.Support.V4.View.MenuItemCompat.GetActionView(item) is Android.Support.V7.Widget.SearchView search)
+            {
+                search.SetQuery(text, false);
+                return;
+            }
+            switch (view ?? Find(name))
+            {
+                case DatePicker date:
+                    date.DateTime = DateTime.ParseExact(text, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case TimePicker time:
+                    DateTime at = DateTime.ParseExact(text, "HH:mm", System.Globalization.CultureInfo.InvariantCulture);
+                    time.Hour = at.Hour;
+                    time.Minute = at.Minute;
+                    break;
+                case View field:
+                    field.RequestFocus();
+                    ((TextView)field).Text = text;
+                    field.ClearFocus();
+                    break;
+            }
+        }
+
+        static IEnumerable<IMenuItem> Items(IMenu menu) => Enumerable.Range(0, menu.Size()).Select(menu.GetItem).Where(i => i.IsVisible);
+
         static void Screen(TextWriter output)
         {
             Activity activity = StandIn.Device.CurrentActivity;
             output.WriteLine($"activity: {activity?.GetType().Name ?? "(none)"}");
             if (activity?.ContentView != null)
-                Print(activity.ContentView, output, "  ");
+                Print(activity.ContentView, output, "  ", new Dictionary<string, int>());
             if (activity?.OptionsMenu != null)
                 for (int i = 0; i < activity.OptionsMenu.Size(); i++)
                 {
@@ -241,33 +331,52 @@ namespace ZenviRo.Device
                         if (alert.GetButton((int)which) is Button button)
                             output.WriteLine($"  {which.ToString().ToLowerInvariant()}: {button.Text}");
                     if (alert.ListView != null)
-                        Print(alert.ListView, output, "  ");
+                        Print(alert.ListView, output, "  ", new Dictionary<string, int>());
                 }
                 if (dialog.ContentView != null)
-                    Print(dialog.ContentView, output, "  ");
+                    Print(dialog.ContentView, output, "  ", new Dictionary<string, int>());
             }
+            if (StandIn.Device.ContextMenu is IContextMenu contextMenu)
+            {
+                output.WriteLine($"context menu: {StandIn.Device.ContextMenuTitle}");
+                int n = 0;
+                foreach (IMenuItem item in Items(contextMenu))
+                    output.WriteLine($"  {n++}: {item.Title}");
+            }
+            foreach (Notification notification in StandIn.Device.Notifications)
+                output.WriteLine($"notification: {notification.ContentTitle}: {notification.ContentText}");
             if (Toast.LastShown != null)
                 output.WriteLine($"toast: {Toast.LastShown.Text}");
         }
 
-        static void Print(View view, TextWriter output, string indent)
+        /// <summary>Prints the visible views; the second and later views of an id show as `name:k`, as `type` and `click` take them.</summary>
+        static void Print(View view, TextWriter output, string indent, Dictionary<string, int> seen)
         {
             if (view.Visibility != ViewStates.Visible)
                 return;
             string name = NameOf(view);
+            if (name != null)
+            {
+                seen.TryGetValue(name.ToLowerInvariant(), out int k);
+                seen[name.ToLowerInvariant()] = k + 1;
+                if (k > 0)
+                    name += ":" + k;
+            }
             string state = view switch
             {
                 CompoundButton check => $" \"{check.Text}\" checked={check.Checked.ToString().ToLowerInvariant()}",
                 TextView text => $" \"{text.Text}\"" + (string.IsNullOrEmpty(text.Text) && text.Hint != null ? $" (hint \"{text.Hint}\")" : string.Empty),
+                DatePicker date => $" {date.DateTime:yyyy-MM-dd}",
+                TimePicker time => $" {time.Hour:00}:{time.Minute:00}",
                 _ => string.Empty
             };
             if (name != null || state.Length > 0)
                 output.WriteLine($"{indent}{name ?? "-"} {view.GetType().Name}{state}{(view.Enabled ? string.Empty : " disabled")}");
             if (view is AdapterView list)
-                output.WriteLine($"{indent}  {list.Count} items");
+                output.WriteLine($"{indent}  {list.Count} items" + (view is Spinner spinner ? $", item {spinner.SelectedItemPosition} selected" : string.Empty));
             if (view is ViewGroup group)
                 for (int i = 0; i < group.ChildCount; i++)
-                    Print(group.GetChildAt(i), output, indent + "  ");
+                    Print(group.GetChildAt(i), output, indent + "  ", seen);
         }
     }
 }

@@ -19,9 +19,32 @@ namespace StandIn
         static readonly Dictionary<Activity, (Activity Caller, int RequestCode, Action<int, Result, Intent> Deliver)> callers = new Dictionary<Activity, (Activity, int, Action<int, Result, Intent>)>();
         static readonly HashSet<string> granted = new HashSet<string>();
 
-        /// <summary>The app's private data folder; ZENVIRO_DATA sets it, else a folder under the user's data.</summary>
-        public static string DataDirectory { get; set; } = Environment.GetEnvironmentVariable("ZENVIRO_DATA")
-            ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "zenviro-device");
+        static string dataDirectory;
+
+        /// <summary>
+        /// The app's private data folder; ZENVIRO_DATA sets it, else a folder under the user's data. As on
+        /// Android, the process's own folders (Environment.SpecialFolder: Personal, ApplicationData,
+        /// LocalApplicationData) lie in its files folder.
+        /// </summary>
+        public static string DataDirectory
+        {
+            get
+            {
+                if (dataDirectory == null)
+                    DataDirectory = Environment.GetEnvironmentVariable("ZENVIRO_DATA")
+                        ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "zenviro-device");
+                return dataDirectory;
+            }
+            set
+            {
+                dataDirectory = value;
+                // (.NET answers no folder for one that does not exist.)
+                string files = Path.Combine(value, "files");
+                Environment.SetEnvironmentVariable("HOME", files);
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Directory.CreateDirectory(Path.Combine(files, ".config")).FullName);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(files, ".local", "share")).FullName);
+            }
+        }
 
         /// <summary>The assembly of the app (its version is the package version).</summary>
         public static Assembly ApplicationAssembly { get; set; }
@@ -188,11 +211,19 @@ namespace StandIn
             activity.CreateOptionsMenu();
         }
 
+        /// <summary>As on Android, the finishing screen goes (and the one below comes back) after the finishing code has returned.</summary>
         internal static void Finish(Activity activity)
         {
             if (activity.IsFinishing)
                 return;
             activity.IsFinishing = true;
+            Android.OS.Looper.Post(() => Close(activity));
+        }
+
+        static void Close(Activity activity)
+        {
+            if (activity.IsDestroyed)
+                return;
             (Activity Caller, int RequestCode, Action<int, Result, Intent> Deliver) caller;
             bool hasCaller;
             Activity revealed = null;
@@ -294,7 +325,10 @@ namespace StandIn
             }
         }
 
-        internal static void ContextMenuShown(Android.Views.IContextMenu menu) { ContextMenu = menu; }
+        /// <summary>The open context menu's header.</summary>
+        public static string ContextMenuTitle { get; private set; }
+
+        internal static void ContextMenuShown(Android.Views.IContextMenu menu, string title) { ContextMenu = menu; ContextMenuTitle = title; }
         internal static void ContextMenuClosed(Android.Views.IContextMenu menu) { if (ContextMenu == menu) ContextMenu = null; }
 
         internal static void DialogShown(Dialog dialog) { lock (dialogs) dialogs.Add(dialog); }

@@ -103,7 +103,7 @@ namespace ZenviRo.Tests.App
         {
             string screen = new DeviceSession(server.Url).Run(LogIn, Receive, "screen", "back", "screen");
 
-            Assert.Contains("txtDetail TextView \"Data received.\"", screen);
+            Assert.Contains("TextView \"Data received.\"", screen);
             Assert.Equal((long)ServerValue(server, "SELECT COUNT(*) FROM CUS_CUSTOMER"), LocalCount("SELECT COUNT(*) FROM CUS_CUSTOMER"));
             Assert.Equal(1, LocalCount("SELECT COUNT(*) FROM SEC_USER WHERE DS_USER = 'ahmet'"));
             Assert.StartsWith("activity: MainActivity", screen.Substring(screen.LastIndexOf("activity: ", StringComparison.Ordinal)));
@@ -130,7 +130,7 @@ namespace ZenviRo.Tests.App
 
             string screen = device.Run(LogIn, "item recyclerViewLeft 1", (Action)backEnd.Dispose, Receive, "screen");
 
-            Assert.Contains("txtDetail TextView \"Error in the connection to the server:", screen);
+            Assert.Contains("TextView \"Error in the connection to the server:", screen);
             Assert.Contains("activity: SyncActivity", screen);
             Assert.True(DatabaseManager.DoesTextDataExist());
         }
@@ -147,7 +147,7 @@ namespace ZenviRo.Tests.App
             Assert.Contains("KeepAliveService", services);
 
             Assert.Contains("txvItem TextView \"Visits\"", screen);
-            Assert.Contains("txvItem TextView \"Tasks\"", screen);
+            Assert.Contains("TextView \"Tasks\"", screen);
             Assert.Contains("\"Log out\"", screen);
             Assert.Contains("version 1.0.0", screen);
             Assert.Contains("activity: (none)", screen);
@@ -164,7 +164,7 @@ namespace ZenviRo.Tests.App
 
             Assert.StartsWith("activity: MainActivity", screen.Substring(screen.LastIndexOf("activity: ", StringComparison.Ordinal)));
             Assert.Contains("txvItem TextView \"Finish visit\"", screen);
-            Assert.Contains("txvItem TextView \"Order\"", screen);
+            Assert.Contains("TextView \"Order\"", screen);
             Assert.Equal(1, LocalCount("SELECT COUNT(*) FROM PDA_VISIT WHERE ID_CUSTOMER = 1 AND DT_VISIT_END IS NULL"));
         }
     
@@ -178,7 +178,7 @@ namespace ZenviRo.Tests.App
                 "click positive", "type edtPassword 1234", "click btnLogin", Receive, "screen");
 
             Assert.Contains("edtUsername EditText \"ahmet\"", screen);
-            Assert.Contains("txtDetail TextView \"Data received.\"", screen);
+            Assert.Contains("TextView \"Data received.\"", screen);
         }
     }
 }

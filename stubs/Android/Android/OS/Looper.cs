@@ -1,6 +1,7 @@
 // Stand-in for the Android platform (Mono.Android): the main looper is the thread that prepared it (the
 // device's UI thread); it runs posted work in order, and is that thread's SynchronizationContext, so
-// `await` continuations come back to it.
+// `await` continuations come back to it. It knows when it is idle: nothing queued, nothing running and no
+// `async void` handler still awaiting.
 using System;
 using System.Collections.Concurrent;
 using System.Threading;
@@ -11,6 +12,8 @@ namespace Android.OS
     {
         System.Threading.Thread thread;
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        int running;
+        int operations;
 
         public static Looper MainLooper { get; private set; }
 
@@ -42,12 +45,17 @@ namespace Android.OS
             Looper looper = MainLooper;
             foreach (Action action in looper.queue.GetConsumingEnumerable())
             {
+                looper.running = 1;
                 try
                 {
                     action();
                 }
                 catch (Exception e) when (Android.Runtime.AndroidEnvironment.Raise(e))
                 {
+                }
+                finally
+                {
+                    Volatile.Write(ref looper.running, 0);
                 }
             }
             if (MainLooper == looper)
@@ -56,6 +64,9 @@ namespace Android.OS
         }
 
         public void Quit() => queue.CompleteAdding();
+
+        /// <summary>No work is queued or running, and every `async void` method started on the thread has ended.</summary>
+        public bool IsIdle => queue.Count == 0 && Volatile.Read(ref running) == 0 && Volatile.Read(ref operations) == 0;
 
         sealed class LooperSynchronizationContext : SynchronizationContext
         {
@@ -77,6 +88,9 @@ namespace Android.OS
             }
 
             public override SynchronizationContext CreateCopy() => this;
+
+            public override void OperationStarted() => Interlocked.Increment(ref looper.operations);
+            public override void OperationCompleted() => Interlocked.Decrement(ref looper.operations);
         }
     }
 }

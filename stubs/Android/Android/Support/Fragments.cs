@@ -1,6 +1,7 @@
-// Stand-in for the Android support library (v4 fragments, v7 AppCompat): a fragment added through a
-// transaction is created at once (OnCreate, OnCreateView, OnResume); a dialog fragment shows its view in a
-// dialog on the stand-in device until it is dismissed.
+// Stand-in for the Android support library (v4 fragments, v7 AppCompat): as on Android, a committed
+// transaction runs after the current call has returned (or when its activity starts), and the fragments it
+// adds are created then (OnCreate, OnCreateView, OnResume); a dialog fragment shows its view in a dialog on
+// the stand-in device until it is dismissed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -169,6 +170,26 @@ namespace Android.Support.V4.App
 
         public Fragment FindFragmentByTag(string tag) => fragments.LastOrDefault(f => f.Tag == tag);
 
+        readonly List<Action> pending = new List<Action>();
+
+        internal void Enqueue(IEnumerable<Action> operations)
+        {
+            pending.AddRange(operations);
+            Looper.Post(() => ExecutePendingTransactions());
+        }
+
+        /// <summary>Runs the committed transactions that have not run yet (none once the activity is destroyed).</summary>
+        public bool ExecutePendingTransactions()
+        {
+            List<Action> operations = pending.ToList();
+            pending.Clear();
+            if (Activity.IsDestroyed)
+                return false;
+            foreach (Action operation in operations)
+                operation();
+            return operations.Count > 0;
+        }
+
         internal void Added(Fragment fragment) => fragments.Add(fragment);
         internal void Removed(Fragment fragment) => fragments.Remove(fragment);
     }
@@ -240,12 +261,18 @@ namespace Android.Support.V4.App
 
         public int Commit()
         {
-            foreach (Action operation in operations)
-                operation();
+            manager.Enqueue(operations);
             return 0;
         }
 
         public int CommitAllowingStateLoss() => Commit();
+
+        /// <summary>Runs the transaction at once.</summary>
+        public void CommitNowAllowingStateLoss()
+        {
+            foreach (Action operation in operations)
+                operation();
+        }
     }
 
     /// <summary>
@@ -305,6 +332,13 @@ namespace Android.Support.V4.App
         /// <summary>An item the activity does not handle goes to its fragments.</summary>
         public override bool OnMenuItemSelected(int featureId, IMenuItem item)
             => base.OnMenuItemSelected(featureId, item) || MenuFragments.Any(f => f.OnOptionsItemSelected(item));
+
+        /// <summary>The transactions committed while the activity was created run as it starts.</summary>
+        protected internal override void OnStart()
+        {
+            base.OnStart();
+            fragmentManager?.ExecutePendingTransactions();
+        }
 
         protected internal override void OnResume()
         {

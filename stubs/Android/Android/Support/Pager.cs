@@ -211,12 +211,12 @@ namespace Android.Support.V4.App
                 fragment.SetMenuVisibility(false);
                 fragment.UserVisibleHint = false;
             }
-            manager.BeginTransaction().Add(container, fragment, name).CommitAllowingStateLoss();
+            manager.BeginTransaction().Add(container, fragment, name).CommitNowAllowingStateLoss();
             return fragment;
         }
 
         public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
-            => manager.BeginTransaction().Remove((Fragment)@object).CommitAllowingStateLoss();
+            => manager.BeginTransaction().Remove((Fragment)@object).CommitNowAllowingStateLoss();
 
         public override void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)
             => primary = PagerFragments.SetPrimary(primary, (Fragment)@object);
@@ -239,12 +239,12 @@ namespace Android.Support.V4.App
             Fragment fragment = GetItem(position);
             fragment.SetMenuVisibility(false);
             fragment.UserVisibleHint = false;
-            manager.BeginTransaction().Add(container, fragment, null).CommitAllowingStateLoss();
+            manager.BeginTransaction().Add(container, fragment, null).CommitNowAllowingStateLoss();
             return fragment;
         }
 
         public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
-            => manager.BeginTransaction().Remove((Fragment)@object).CommitAllowingStateLoss();
+            => manager.BeginTransaction().Remove((Fragment)@object).CommitNowAllowingStateLoss();
 
         public override void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)
             => primary = PagerFragments.SetPrimary(primary, (Fragment)@object);

@@ -184,12 +184,35 @@ namespace Android.Support.V7.Widget
                 ViewHolder holder = adapter.OnCreateViewHolder(this, adapter.GetItemViewType(i));
                 holder.Position = i;
                 adapter.OnBindViewHolder(holder, i);
+                // Rows lie one under the other, a screen's width wide.
+                holder.ItemView.Layout(0, i * RowHeight, ScreenWidth, (i + 1) * RowHeight);
                 AddView(holder.ItemView);
             }
             var state = new State { ItemCount = adapter.ItemCount };
             for (int i = 0; i < ChildCount; i++)
                 foreach (ItemDecoration decoration in decorations)
                     decoration.GetItemOffsets(new Rect(), GetChildAt(i), this, state);
+        }
+
+        const int RowHeight = 100, ScreenWidth = 1080;
+
+        /// <summary>
+        /// A person's finger across a row, to the left or the right: down, moves and up. As on Android, the
+        /// item touch listeners see each event until one intercepts, which then gets the rest.
+        /// </summary>
+        public void Swipe(int position, bool right)
+        {
+            View row = GetChildAt(position);
+            float y = row.Top + RowHeight / 2, from = right ? ScreenWidth / 4 : ScreenWidth * 3 / 4, to = ScreenWidth - from;
+            IOnItemTouchListener taking = null;
+            foreach ((MotionEventActions action, float x) in new[] { (MotionEventActions.Down, from), (MotionEventActions.Move, (from + to) / 2), (MotionEventActions.Move, to), (MotionEventActions.Up, to) })
+            {
+                MotionEvent e = MotionEvent.Obtain(0, 0, action, x, y, 0);
+                if (taking != null)
+                    taking.OnTouchEvent(this, e);
+                else
+                    taking = itemTouchListeners.ToList().FirstOrDefault(listener => listener.OnInterceptTouchEvent(this, e));
+            }
         }
 
         public int GetChildAdapterPosition(View child)

@@ -50,7 +50,7 @@ namespace Android.Views
             ContextMenuOwner.OnCreateContextMenu(menu, this, ContextMenuInfo);
             if (menu.Size() == 0)
                 return false;
-            StandIn.Device.ContextMenuShown(menu);
+            StandIn.Device.ContextMenuShown(menu, menu.HeaderTitle);
             return true;
         }
     }

@@ -154,6 +154,9 @@ namespace Android.Views
 
         public void GetHitRect(Rect outRect) => outRect.Set(Left, Top, Right, Bottom);
 
+        /// <summary>The parent gives the view its bounds (nothing is measured or drawn).</summary>
+        public void Layout(int l, int t, int r, int b) { Left = l; Top = t; Right = r; Bottom = b; Width = r - l; Height = b - t; }
+
         public void GetLocationOnScreen(int[] location)
         {
             location[0] = Left;

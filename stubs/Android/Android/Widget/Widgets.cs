@@ -463,10 +463,15 @@ namespace Android.Widget
         public int CheckedItemPosition => checkedItems.Count == 1 ? checkedItems.First() : -1;
     }
 
-    /// <summary>A spinner selects its first item when an adapter with items is set, and raises ItemSelected when the selection changes.</summary>
+    /// <summary>
+    /// A spinner selects its first item when an adapter with items is set. As on Android, ItemSelected comes
+    /// at the next layout, after the code that set the adapter or the selection has returned, and only when the
+    /// selection differs from the one last told (a new adapter tells its selection again).
+    /// </summary>
     public partial class Spinner : AdapterView
     {
         int selected = -1;
+        int told = -1;
 
         public Spinner(Context context) : base(context) { }
         public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -491,16 +496,28 @@ namespace Android.Widget
             if (position < 0 || position >= Count || position == selected)
                 return;
             selected = position;
-            RaiseItemSelected(position);
+            Android.OS.Looper.Post(TellSelection);
+        }
+
+        void TellSelection()
+        {
+            if (selected == told || selected < 0)
+                return;
+            told = selected;
+            RaiseItemSelected(selected);
         }
 
         protected override void OnAdapterChanged(object sender, EventArgs e)
         {
             base.OnAdapterChanged(sender, e);
+            if (sender == this)
+                told = -1;
             if (selected >= Count)
                 selected = -1;
             if (selected < 0 && Count > 0)
                 Select(0);
+            else if (selected >= 0 && sender == this)
+                Android.OS.Looper.Post(TellSelection);
         }
     }
 }
