@@ -86,13 +86,13 @@ namespace ZenviRo.Droid.Activities
             };
 
 
-            // The search box opens pre-filled with this customer's id only when some contract
+            // The search box opens pre-filled with this customer's name only when some contract
             // holds open items posted to this customer itself. Submitting the query runs the
             // filter at once, so the list starts narrowed to that customer.
             if (Customer.AllContractCustomers.Any(cc => cc.Contract.OpenItems.Any(o => o.IdCustomer.Equals(Customer.IdCustomer))))
             {
                 item.ExpandActionView();
-                mnuSvHistorySearch.SetQuery(Customer.IdCustomer.ToString(), true);
+                mnuSvHistorySearch.SetQuery(Customer.DsCustomer, true);
             }
 
             return base.OnCreateOptionsMenu(menu);

@@ -588,7 +588,7 @@ namespace ZenviRo.Droid.Activities
 				{
 					if ((spnSerial.SelectedItem != null))
 					{
-						DsSerial = spnSerial.SelectedItem<string>();
+						DsSerial = spnSerial.SelectedItem<SerialItem>().Serial;
 					}
 				}
 				else

@@ -331,9 +331,9 @@ namespace ZenviRo.Droid.UI.CashCollection
                 if (cashCollectionSortingByList == null)
                 {
                     cashCollectionSortingByList = new List<string>();
-                    cashCollectionSortingByList.Add(this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_OrderBy_CustomerName));
-                    cashCollectionSortingByList.Add(this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_OrderBy_TotalDebitAscending));
-                    cashCollectionSortingByList.Add(this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_OrderBy_TotalDebitDescending));
+                    cashCollectionSortingByList.Add(this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_By_Amount_Of_Debt));
+                    cashCollectionSortingByList.Add(this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_By_Date_Of_Postponement));
+                    cashCollectionSortingByList.Add(this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_By_Name));
                 }
                 return cashCollectionSortingByList;
             }
@@ -366,9 +366,9 @@ namespace ZenviRo.Droid.UI.CashCollection
                 if (cashCollectionFilteringByList == null)
                 {
                     cashCollectionFilteringByList = new List<CashCollectionFilterItem>();
-                    cashCollectionFilteringByList.Add(new CashCollectionFilterItem(0, this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_FilterByType_All)));
-                    cashCollectionFilteringByList.Add(new CashCollectionFilterItem(1, this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_FilterByType_Debtors)));
-                    cashCollectionFilteringByList.Add(new CashCollectionFilterItem(2, this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_FilterByType_DelayedPayment)));
+                    cashCollectionFilteringByList.Add(new CashCollectionFilterItem(0, this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_Linked_For_Today)));
+                    cashCollectionFilteringByList.Add(new CashCollectionFilterItem(1, this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_All_Point_Of_Sales)));
+                    cashCollectionFilteringByList.Add(new CashCollectionFilterItem(2, this.Resources.GetString(Resource.String.CashCollectionCustomerListActivity_Debt_And_Overdue)));
                 }
                 return cashCollectionFilteringByList;
             }
@@ -396,7 +396,7 @@ namespace ZenviRo.Droid.UI.CashCollection
             }
         }
         /// <summary>
-        /// On first show the filter spinner jumps to position 1, the debtors entry; hiding the
+        /// On first show the filter spinner jumps to position 1, all points of sale; hiding the
         /// panel leaves the current filter in place.
         /// </summary>
         private void OnToggle()
