@@ -1,7 +1,9 @@
 // Replacement of the app's back end: the data transfer. The server keeps the app's own tables (the library's
 // SfaDb script) beside its own; the data set of a user is every row of those tables, a table with an ID_USER
-// column giving only the user's rows, the days and members of activities those of the user's activities. What
-// the device sends is stored in the same tables.
+// column giving only the rows of the user and of the users under them in the hierarchy (PDA_VISIT: the user's
+// own), the days and members of activities those of these users' activities. What the device sends is stored
+// in the same tables: a row the device had replaces the server's, a row it made gets a new id of the server,
+// and the rows that refer to it follow that id.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -90,6 +92,27 @@ namespace ZenviRo.Server
                 return Convert.ToInt64(command.ExecuteScalar() ?? 0L) == 1;
         }
 
+        /// <summary>The user and the users under them: those of the user's hierarchy and the ones below it, and the agents of their routes.</summary>
+        const string Team = "SELECT @user UNION SELECT * FROM (WITH RECURSIVE UNDER (ID_HIERARCHY) AS (SELECT ID_HIERARCHY FROM SEC_USER WHERE ID_USER = @user"
+            + " UNION SELECT h.ID_HIERARCHY FROM ORG_HIERARCHY h JOIN UNDER u ON h.ID_PARENT = u.ID_HIERARCHY)"
+            + " SELECT ID_USER FROM SEC_USER WHERE ID_HIERARCHY IN UNDER UNION SELECT a.ID_USER FROM CUS_AGENT a JOIN CUS_ROUTE r ON r.ID_ROUTE = a.ID_ROUTE WHERE r.ID_HIERARCHY IN UNDER)";
+
+        /// <summary>The condition of the table's rows that the user's data set holds.</summary>
+        static string DataSetRows(string table, List<string> columns)
+        {
+            if (table == "TSM_ACTIVITY_DATE" || table == "TSM_ACTIVITY_MEMBER")
+                return $"ID_ACTIVITY IN (SELECT ID_ACTIVITY FROM TSM_ACTIVITY WHERE ID_USER IN ({Team}))";
+            if (table == "SEC_USER" || !columns.Contains("ID_USER", StringComparer.OrdinalIgnoreCase))
+                return "1 = 1";
+            return table == "PDA_VISIT" ? "ID_USER = @user" : $"ID_USER IN ({Team})";
+        }
+
+        static string KeyColumn(SqliteConnection connection, string table)
+        {
+            using (SqliteCommand command = Command(connection, "SELECT name FROM pragma_table_info(@table) WHERE pk = 1", ("@table", table)))
+                return command.ExecuteScalar() as string;
+        }
+
         public TransferToMobileDeviceResult TransferToMobileDevice(TransferToMobileDeviceRequest request, long idUser)
         {
             using (SqliteConnection connection = Open())
@@ -105,10 +128,8 @@ namespace ZenviRo.Server
                 foreach (KeyValuePair<string, List<string>> table in clientTables.Value)
                 {
                     List<string> columns = ColumnsOf(connection, table.Key).Intersect(table.Value, StringComparer.OrdinalIgnoreCase).ToList();
-                    string where = table.Key == "TSM_ACTIVITY_DATE" || table.Key == "TSM_ACTIVITY_MEMBER" ? " WHERE ID_ACTIVITY IN (SELECT ID_ACTIVITY FROM TSM_ACTIVITY WHERE ID_USER = @user)"
-                        : table.Key != "SEC_USER" && columns.Contains("ID_USER", StringComparer.OrdinalIgnoreCase) ? " WHERE ID_USER = @user" : "";
                     var rows = new List<Dictionary<string, object>>();
-                    using (SqliteCommand command = Command(connection, $"SELECT {string.Join(", ", columns)} FROM {table.Key}" + where, ("@user", idUser)))
+                    using (SqliteCommand command = Command(connection, $"SELECT {string.Join(", ", columns)} FROM {table.Key} WHERE " + DataSetRows(table.Key, columns), ("@user", idUser)))
                     using (SqliteDataReader reader = command.ExecuteReader())
                         while (reader.Read())
                         {
@@ -119,46 +140,99 @@ namespace ZenviRo.Server
                         }
                     data[table.Key] = rows;
                 }
+                // The rows up to each table's highest id are on the device after this receive (see Had).
+                List<(string Table, string Key)> keyed = clientTables.Value.Keys.Select(t => (t, KeyColumn(connection, t))).Where(t => t.Item2 != null).ToList();
+                lock (writeLock)
+                    using (SqliteCommand command = Command(connection, "BEGIN; " + string.Concat(keyed.Select((t, i) => $"INSERT OR REPLACE INTO SRV_RECEIVED (ID_USER, DS_TABLE, ID_MAX) SELECT @user, @t{i}, MAX({t.Key}) FROM {t.Table}; ")) + "COMMIT;",
+                        keyed.Select((t, i) => ("@t" + i, (object)t.Table)).Append(("@user", idUser)).ToArray()))
+                        command.ExecuteNonQuery();
                 return new TransferToMobileDeviceResult { ResponseData = data, IsFreshData = true, DataPreparationDateDescription = DateTime.Now.ToString("g", CultureInfo.InvariantCulture) };
             }
         }
 
-        /// <summary>Stores the rows the device sent, as sent; one result per row.</summary>
+        /// <summary>
+        /// Stores the rows the device sent, as sent; one result per row. The first pass gives the rows the device
+        /// made their ids of the server, the second stores every row again with the ids it refers to mapped.
+        /// </summary>
         public List<TransferToBackEndResult> TransferToBackEnd(TransferToBackEndRequest request, long idUser)
         {
             var results = new List<TransferToBackEndResult>();
             lock (writeLock)
                 using (SqliteConnection connection = Open())
+                using (SqliteTransaction transaction = connection.BeginTransaction())
                 {
                     bool deleteUserData = DeletesUserData(connection, idUser);
-                    foreach (KeyValuePair<string, List<Dictionary<string, object>>> table in request.Tables ?? new Dictionary<string, List<Dictionary<string, object>>>())
+                    Dictionary<string, string> keys = clientTables.Value.Keys.ToDictionary(t => t, t => KeyColumn(connection, t), StringComparer.OrdinalIgnoreCase);
+                    for (int pass = 0; pass < 2; pass++)
                     {
-                        bool known = clientTables.Value.ContainsKey(table.Key);
-                        List<string> columns = known ? ColumnsOf(connection, table.Key) : new List<string>();
-                        foreach (Dictionary<string, object> row in table.Value)
+                        results.Clear();
+                        foreach (KeyValuePair<string, List<Dictionary<string, object>>> table in request.Tables ?? new Dictionary<string, List<Dictionary<string, object>>>())
                         {
-                            var result = new TransferToBackEndResult { TableName = table.Key, FriendlyName = table.Key, UniqueKey = RowKey(connection, table.Key, row), IsDeleteUserDataNow = deleteUserData };
-                            try
+                            bool known = clientTables.Value.ContainsKey(table.Key);
+                            List<string> columns = known ? ColumnsOf(connection, table.Key) : new List<string>();
+                            string key = known ? keys[table.Key] : null;
+                            foreach (Dictionary<string, object> row in table.Value)
                             {
-                                if (!known)
-                                    throw new InvalidOperationException($"Unknown table {table.Key}.");
-                                row["VR_FL_SENT"] = 1;
-                                List<string> names = row.Keys.Where(k => columns.Contains(k, StringComparer.OrdinalIgnoreCase)).ToList();
-                                using (SqliteCommand command = Command(connection,
-                                    $"INSERT OR REPLACE INTO {table.Key} ({string.Join(", ", names)}) VALUES ({string.Join(", ", names.Select((n, i) => "@p" + i))})",
-                                    names.Select((n, i) => ("@p" + i, row[n])).ToArray()))
-                                    command.ExecuteNonQuery();
-                                result.IsSuccess = !deleteUserData;
+                                var result = new TransferToBackEndResult { TableName = table.Key, FriendlyName = table.Key, UniqueKey = RowKey(connection, table.Key, row), IsDeleteUserDataNow = deleteUserData };
+                                try
+                                {
+                                    if (!known)
+                                        throw new InvalidOperationException($"Unknown table {table.Key}.");
+                                    var stored = new Dictionary<string, object>(row) { ["VR_FL_SENT"] = 1 };
+                                    foreach (string column in row.Keys.Where(c => c != key && row[c] != null))
+                                        if (ParentOf(keys, table.Key, column) is string parent)
+                                            stored[column] = ServerId(connection, idUser, parent, row[column]) ?? row[column];
+                                    object deviceId = key != null && row.TryGetValue(key, out object id) ? id : null;
+                                    object serverId = deviceId == null ? null : ServerId(connection, idUser, table.Key, deviceId);
+                                    bool made = deviceId != null && serverId == null && !Had(connection, idUser, table.Key, key, deviceId);
+                                    if (key != null && deviceId != null)
+                                        stored[key] = made ? null : serverId ?? deviceId;
+                                    List<string> names = stored.Keys.Where(k => columns.Contains(k, StringComparer.OrdinalIgnoreCase)).ToList();
+                                    using (SqliteCommand command = Command(connection,
+                                        $"INSERT OR REPLACE INTO {table.Key} ({string.Join(", ", names)}) VALUES ({string.Join(", ", names.Select((n, i) => "@p" + i))})",
+                                        names.Select((n, i) => ("@p" + i, stored[n])).ToArray()))
+                                        command.ExecuteNonQuery();
+                                    if (made)
+                                        using (SqliteCommand command = Command(connection, "INSERT INTO SRV_ROW_MAP (ID_USER, DS_TABLE, ID_DEVICE, ID_SERVER) VALUES (@user, @table, @device, last_insert_rowid())",
+                                            ("@user", idUser), ("@table", table.Key), ("@device", deviceId)))
+                                            command.ExecuteNonQuery();
+                                    result.IsSuccess = !deleteUserData;
+                                }
+                                catch (Exception ex) when (ex is SqliteException || ex is InvalidOperationException)
+                                {
+                                    result.ErrorMessage = ex.Message;
+                                }
+                                results.Add(result);
                             }
-                            catch (Exception ex) when (ex is SqliteException || ex is InvalidOperationException)
-                            {
-                                result.ErrorMessage = ex.Message;
-                            }
-                            results.Add(result);
                         }
                     }
+                    transaction.Commit();
                 }
             return results;
+        }
+
+        /// <summary>The table a column refers to: the one whose key it is, of the same prefix when there are more.</summary>
+        static string ParentOf(Dictionary<string, string> keys, string table, string column)
+        {
+            List<string> parents = keys.Where(k => k.Key != table && column.Equals(k.Value, StringComparison.OrdinalIgnoreCase)).Select(k => k.Key).ToList();
+            return parents.FirstOrDefault(p => p.Split('_')[0] == table.Split('_')[0]) ?? parents.FirstOrDefault();
+        }
+
+        /// <summary>The id the server gave a row the user's device made; null when the device did not make it.</summary>
+        static object ServerId(SqliteConnection connection, long idUser, string table, object deviceId)
+        {
+            using (SqliteCommand command = Command(connection, "SELECT ID_SERVER FROM SRV_ROW_MAP WHERE ID_USER = @user AND DS_TABLE = @table AND ID_DEVICE = @device",
+                ("@user", idUser), ("@table", table), ("@device", deviceId)))
+                return command.ExecuteScalar();
+        }
+
+        /// <summary>Whether the row was on the user's device: in the user's data set and there at the last receive.</summary>
+        static bool Had(SqliteConnection connection, long idUser, string table, string key, object id)
+        {
+            using (SqliteCommand command = Command(connection,
+                $"SELECT EXISTS (SELECT 1 FROM {table} WHERE {key} = @id AND {key} <= (SELECT ID_MAX FROM SRV_RECEIVED WHERE ID_USER = @user AND DS_TABLE = @table) AND {DataSetRows(table, ColumnsOf(connection, table))})",
+                ("@id", id), ("@user", idUser), ("@table", table)))
+                return Convert.ToInt64(command.ExecuteScalar()) == 1;
         }
 
         /// <summary>The row's DS_UNIQUE_KEY, else the value of the table's key column.</summary>
@@ -166,8 +240,7 @@ namespace ZenviRo.Server
         {
             if (row.TryGetValue("DS_UNIQUE_KEY", out object key) && key != null)
                 return Convert.ToString(key, CultureInfo.InvariantCulture);
-            using (SqliteCommand command = Command(connection, "SELECT name FROM pragma_table_info(@table) WHERE pk = 1", ("@table", table)))
-                return command.ExecuteScalar() is string column && row.TryGetValue(column, out key) ? Convert.ToString(key, CultureInfo.InvariantCulture) : null;
+            return KeyColumn(connection, table) is string column && row.TryGetValue(column, out key) ? Convert.ToString(key, CultureInfo.InvariantCulture) : null;
         }
 
         public string GetServerTime() => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);

@@ -22,6 +22,7 @@ namespace CUS
 		/// <summary>The day of the last visit list is finished; null before any visit.</summary>
 		public bool? FlDayFinished { get; set; }
 		public DateTime? DtLastVisitListDay { get; set; }
+		public bool VrFlSent { get; set; }
 
 		public Route Route => Route.GetInstance(IdRoute);
 
@@ -30,6 +31,13 @@ namespace CUS
 		public static Agent RetrieveByIdUser(long? idUser)
 		{
 			return RetrieveFirst("ID_USER = @p0", idUser);
+		}
+
+		/// <summary>Saves the agent as changed, so that the next send delivers its day.</summary>
+		public override bool Save()
+		{
+			VrFlSent = false;
+			return base.Save();
 		}
 
 		/// <summary>Saves the agent; inside an open transaction (the one given) the save is part of it.</summary>

@@ -45,6 +45,11 @@ namespace ORD
 		public string DsUniqueKey { get; set; }
 		public bool VrFlSent { get; set; }
 
+		public OrderDetail()
+		{
+			DsUniqueKey = System.Guid.NewGuid().ToString();
+		}
+
 		public OrderDetailTypes? OrderDetailType
 		{
 			get { return (OrderDetailTypes?)IdOrderDetailType; }

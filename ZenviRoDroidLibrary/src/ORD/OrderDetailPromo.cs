@@ -22,5 +22,10 @@ namespace ORD
 		public bool FlFree { get; set; }
 		public string DsUniqueKey { get; set; }
 		public bool VrFlSent { get; set; }
+
+		public OrderDetailPromo()
+		{
+			DsUniqueKey = System.Guid.NewGuid().ToString();
+		}
 	}
 }

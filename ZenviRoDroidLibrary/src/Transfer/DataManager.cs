@@ -17,17 +17,37 @@ namespace ZenviRo.Droid.Library.Transfer
 
 		static SqliteDbHelper Db => DbUtils.SfaDb;
 
+		/// <summary>The lines of documents, which have no sent flag: they go with their unsent document.</summary>
+		static readonly (string Document, string Lines)[] DocumentLines =
+		{
+			("MEM_ORDER_HEADER", "MEM_ORDER_DETAIL"), ("MEM_AUDIT", "MEM_AUDIT_DETAIL"), ("POS_TRANSACTION", "POS_TRANSACTION_DETAIL"),
+			("ACC_CASH_ORDER", "ACC_CASH_ORDER_DETAIL"), ("VDO_TRANSACTION", "VDO_TRANSACTION_PRODUCT"), ("VDO_TRANSACTION", "VDO_TRANSACTION_ATTRIBUTE"),
+			("STO_CUSTOMER_BALANCE", "STO_CUSTOMER_BALANCE_DETAIL")
+		};
+
+		/// <summary>Postponed orders, their lines and promotions stay on the device until they are released.</summary>
+		static readonly Dictionary<string, string> HeldRows = new Dictionary<string, string>
+		{
+			["ORD_ORDER"] = "FL_POSTPONED = 1",
+			["ORD_ORDER_DETAIL"] = "ID_ORDER IN (SELECT ID_ORDER FROM ORD_ORDER WHERE FL_POSTPONED = 1)",
+			["ORD_ORDER_DETAIL_PROMO"] = "ID_ORDER_DETAIL IN (SELECT ID_ORDER_DETAIL FROM ORD_ORDER_DETAIL WHERE ID_ORDER IN (SELECT ID_ORDER FROM ORD_ORDER WHERE FL_POSTPONED = 1))"
+		};
+
 		/// <summary>The tables of the business database whose rows the device sends.</summary>
 		static List<string> SentTables()
 		{
 			return DbMapper.TablesOf(Db).Where(t => DbMapper.ColumnsOf(Db, t).Contains(SentColumn)).ToList();
 		}
 
-		/// <summary>The column that tells the rows of the table apart.</summary>
-		static string RowKeyColumn(string table)
+		/// <summary>The condition of the table's rows that go at the next send.</summary>
+		static string Unsent(string table)
 		{
-			if (DbMapper.ColumnsOf(Db, table).Contains("DS_UNIQUE_KEY"))
-				return "DS_UNIQUE_KEY";
+			return SentColumn + " = 0" + (HeldRows.TryGetValue(table, out string held) ? " AND NOT (" + held + ")" : "");
+		}
+
+		/// <summary>The table's key column.</summary>
+		static string KeyColumn(string table)
+		{
 			using (SqliteCommand command = Db.GetSqlStringCommand("SELECT name FROM pragma_table_info(@table) WHERE pk = 1"))
 			{
 				command.Parameters.AddWithValue("@table", table);
@@ -35,33 +55,47 @@ namespace ZenviRo.Droid.Library.Transfer
 			}
 		}
 
+		/// <summary>The column that tells the rows of the table apart.</summary>
+		static string RowKeyColumn(string table)
+		{
+			return DbMapper.ColumnsOf(Db, table).Contains("DS_UNIQUE_KEY") ? "DS_UNIQUE_KEY" : KeyColumn(table);
+		}
+
 		public static bool IsDatabaseContainsUnsentData()
 		{
 			foreach (string table in SentTables())
-				using (SqliteCommand command = Db.GetSqlStringCommand("SELECT EXISTS (SELECT 1 FROM " + table + " WHERE " + SentColumn + " = 0)"))
+				using (SqliteCommand command = Db.GetSqlStringCommand("SELECT EXISTS (SELECT 1 FROM " + table + " WHERE " + Unsent(table) + ")"))
 					if (Convert.ToInt64(command.ExecuteScalar()) == 1)
 						return true;
 			return false;
 		}
 
-		/// <summary>The rows not yet sent, per table, as column-value pairs.</summary>
+		/// <summary>Adds the rows the query reads to the data, under the table, when there are any.</summary>
+		static void AddRows(Dictionary<string, List<Dictionary<string, object>>> data, string table, string sql)
+		{
+			var rows = new List<Dictionary<string, object>>();
+			using (SqliteCommand command = Db.GetSqlStringCommand(sql))
+			using (IDataReader reader = command.ExecuteReader())
+				while (reader.Read())
+				{
+					var row = new Dictionary<string, object>();
+					for (int i = 0; i < reader.FieldCount; i++)
+						row[reader.GetName(i)] = reader.IsDBNull(i) ? null : reader.GetValue(i);
+					rows.Add(row);
+				}
+			if (rows.Count > 0)
+				data[table] = rows;
+		}
+
+		/// <summary>The rows not yet sent, per table, as column-value pairs; a document's lines follow it.</summary>
 		internal static Dictionary<string, List<Dictionary<string, object>>> GetUnsentData()
 		{
 			var data = new Dictionary<string, List<Dictionary<string, object>>>();
 			foreach (string table in SentTables())
 			{
-				var rows = new List<Dictionary<string, object>>();
-				using (SqliteCommand command = Db.GetSqlStringCommand("SELECT * FROM " + table + " WHERE " + SentColumn + " = 0"))
-				using (IDataReader reader = command.ExecuteReader())
-					while (reader.Read())
-					{
-						var row = new Dictionary<string, object>();
-						for (int i = 0; i < reader.FieldCount; i++)
-							row[reader.GetName(i)] = reader.IsDBNull(i) ? null : reader.GetValue(i);
-						rows.Add(row);
-					}
-				if (rows.Count > 0)
-					data[table] = rows;
+				AddRows(data, table, "SELECT * FROM " + table + " WHERE " + Unsent(table));
+				foreach (var document in DocumentLines.Where(d => d.Document == table))
+					AddRows(data, document.Lines, "SELECT * FROM " + document.Lines + " WHERE " + KeyColumn(table) + " IN (SELECT " + KeyColumn(table) + " FROM " + table + " WHERE " + Unsent(table) + ")");
 			}
 			return data;
 		}
@@ -80,7 +114,8 @@ namespace ZenviRo.Droid.Library.Transfer
 				return;
 			using (SqliteTransaction transaction = Db.BeginTransaction())
 			{
-				foreach (TransferToBackEndResult result in results.Where(r => r.IsSuccess && r.TableName != null))
+				List<string> sentTables = SentTables();
+				foreach (TransferToBackEndResult result in results.Where(r => r.IsSuccess && sentTables.Contains(r.TableName)))
 					MarkAsSent(result.TableName, result.UniqueKey, true);
 				transaction.Commit();
 			}

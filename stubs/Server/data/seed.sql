@@ -31,7 +31,8 @@ INSERT INTO SEC_USER (ID_USER, DS_USER, DS_PASSWORD, DS_USER_DESCRIPTION, DS_GPI
 	(1001, 'ahmet', '1234', 'Ahmet Yilmaz', 'GP1001', 'tr-TR', 0, 0, 0),
 	(1002, 'maria', 'pass', 'Maria Rossi', 'GP1002', 'en-US', 0, 0, 0),
 	(1003, 'deniz', 'temp', 'Deniz Kaya', 'GP1003', 'tr-TR', 0, 0, 1),
-	(1004, 'omer', 'old', 'Omer Demir', 'GP1004', 'tr-TR', 1, 0, 0);
+	(1004, 'omer', 'old', 'Omer Demir', 'GP1004', 'tr-TR', 1, 0, 0),
+	(1005, 'selin', 'boss', 'Selin Aydin', 'GP1005', 'tr-TR', 0, 0, 0);
 
 -- Photos the devices sent, and the ones the devices download, by their unique key.
 CREATE TABLE SRV_PHOTO (
@@ -58,6 +59,23 @@ CREATE TABLE SRV_DATA_FILE (
 	DS_FILE_NAME TEXT,
 	BL_DATA BLOB,
 	DT_RECEIVED TEXT NOT NULL
+);
+
+-- The rows each device made: the device's id and the id the server gave the row.
+CREATE TABLE SRV_ROW_MAP (
+	ID_USER INTEGER NOT NULL,
+	DS_TABLE TEXT NOT NULL,
+	ID_DEVICE INTEGER NOT NULL,
+	ID_SERVER INTEGER NOT NULL,
+	PRIMARY KEY (ID_USER, DS_TABLE, ID_DEVICE)
+);
+
+-- The highest id of each table at a user's last receive: the rows of the user's data set up to it are on the device.
+CREATE TABLE SRV_RECEIVED (
+	ID_USER INTEGER NOT NULL,
+	DS_TABLE TEXT NOT NULL,
+	ID_MAX INTEGER,
+	PRIMARY KEY (ID_USER, DS_TABLE)
 );
 
 -- The planogram photos the devices download (blank placeholders).
@@ -361,7 +379,25 @@ INSERT INTO SEC_USER_RIGHT (ID_USER_RIGHT, ID_USER, ID_RIGHT) VALUES
 	(43, 1002, 24),
 	(44, 1002, 25),
 	(45, 1002, 26),
-	(46, 1002, 27);
+	(46, 1002, 27),
+	(47, 1005, 1),
+	(48, 1005, 2),
+	(49, 1005, 3),
+	(50, 1005, 4),
+	(51, 1005, 5),
+	(52, 1005, 7),
+	(53, 1005, 8),
+	(54, 1005, 9);
+
+-- Selin supervises the routes of the Istanbul promoters (ahmet's and maria's) as a territory sales manager, and stands in
+-- for Deniz as regional sales manager and manager; the team members take part in the hierarchy; maria works for a distributor.
+UPDATE SEC_USER SET ID_HIERARCHY = 4, FL_HIERARCHY = 1, ID_USER_ROLE = 3 WHERE ID_USER = 1005;
+UPDATE SEC_USER SET FL_HIERARCHY = 1 WHERE ID_USER = 1001;
+UPDATE SEC_USER SET FL_HIERARCHY = 1, ID_COMPANY = 6 WHERE ID_USER = 1002;
+
+INSERT INTO SEC_REPLACED_USER (ID_REPLACED_USER, ID_USER, ID_USER_REPLACED, ID_USER_ROLE) VALUES
+	(1, 1005, 1003, 4),
+	(2, 1005, 1003, 9);
 
 INSERT INTO ORG_HIERARCHY (ID_HIERARCHY, DS_HIERARCHY, ID_PARENT, ID_LEVEL, DS_HIERARCHY_TYPE) VALUES
 	(1, 'Turkey', NULL, 1, 'S'),
@@ -554,18 +590,28 @@ INSERT INTO TSM_ACTIVITY (ID_ACTIVITY, ID_ACTIVITY_TYPE, ID_ACTIVITY_STATUS, ID_
 	(1, 1, 1, 1, 1001, NULL, NULL, NULL, 4, 5, NULL, date('now'), date('now'), 'Work with Maria on route 2', 'c1d7a3f0-0001-4a6e-9f10-5a1e00000001', 1, 1, 1),
 	(2, 2, 1, NULL, 1001, NULL, NULL, NULL, NULL, NULL, NULL, date('now', '+1 day'), date('now', '+1 day'), 'Audit of the route 2 customers', 'c1d7a3f0-0002-4a6e-9f10-5a1e00000002', 1, 1, 1),
 	(3, 5, 1, NULL, 1001, NULL, NULL, NULL, NULL, NULL, NULL, date('now', '+2 day'), date('now', '+2 day'), 'Monthly team meeting', 'c1d7a3f0-0003-4a6e-9f10-5a1e00000003', 1, 1, 1),
-	(4, 3, 1, NULL, 1002, 1, 1, 2, NULL, NULL, NULL, date('now'), date('now'), 'Certification of Ahmet', 'c1d7a3f0-0004-4a6e-9f10-5a1e00000004', 1, 1, 1);
+	(4, 3, 1, NULL, 1002, 1, 1, 2, NULL, NULL, NULL, date('now'), date('now'), 'Certification of Ahmet', 'c1d7a3f0-0004-4a6e-9f10-5a1e00000004', 1, 1, 1),
+	(5, 1, 1, 2, 1005, NULL, NULL, NULL, 5, 1, NULL, date('now'), date('now'), 'Work with Ahmet on route 1', 'c1d7a3f0-0005-4a6e-9f10-5a1e00000005', 1, 1, 1),
+	(6, 3, 1, NULL, 1005, 1, 3, 4, NULL, NULL, NULL, date('now'), date('now'), 'Certification of Maria', 'c1d7a3f0-0006-4a6e-9f10-5a1e00000006', 1, 1, 1),
+	(7, 2, 1, NULL, 1005, NULL, NULL, 2, NULL, NULL, NULL, date('now'), date('now'), 'Audit of the team''s customers', 'c1d7a3f0-0007-4a6e-9f10-5a1e00000007', 1, 1, 1);
 
 INSERT INTO TSM_ACTIVITY_DATE (ID_ACTIVITY_DATE, ID_ACTIVITY, DT_ACTIVITY, DT_DAY_START, DT_DAY_END, DS_UNIQUE_KEY, DS_ACTIVITY_UNIQUE_KEY, VALID, VR_FL_SENT) VALUES
 	(1, 1, date('now'), NULL, NULL, 'd2e8b4a1-0001-4b7f-8a21-6b2f00000001', 'c1d7a3f0-0001-4a6e-9f10-5a1e00000001', 1, 1),
 	(2, 2, date('now', '+1 day'), NULL, NULL, 'd2e8b4a1-0002-4b7f-8a21-6b2f00000002', 'c1d7a3f0-0002-4a6e-9f10-5a1e00000002', 1, 1),
 	(3, 3, date('now', '+2 day'), NULL, NULL, 'd2e8b4a1-0003-4b7f-8a21-6b2f00000003', 'c1d7a3f0-0003-4a6e-9f10-5a1e00000003', 1, 1),
-	(4, 4, date('now'), NULL, NULL, 'd2e8b4a1-0004-4b7f-8a21-6b2f00000004', 'c1d7a3f0-0004-4a6e-9f10-5a1e00000004', 1, 1);
+	(4, 4, date('now'), NULL, NULL, 'd2e8b4a1-0004-4b7f-8a21-6b2f00000004', 'c1d7a3f0-0004-4a6e-9f10-5a1e00000004', 1, 1),
+	(5, 5, date('now'), NULL, NULL, 'd2e8b4a1-0005-4b7f-8a21-6b2f00000005', 'c1d7a3f0-0005-4a6e-9f10-5a1e00000005', 1, 1),
+	(6, 6, date('now'), NULL, NULL, 'd2e8b4a1-0006-4b7f-8a21-6b2f00000006', 'c1d7a3f0-0006-4a6e-9f10-5a1e00000006', 1, 1),
+	(7, 7, date('now'), NULL, NULL, 'd2e8b4a1-0007-4b7f-8a21-6b2f00000007', 'c1d7a3f0-0007-4a6e-9f10-5a1e00000007', 1, 1);
 
 INSERT INTO TSM_ACTIVITY_MEMBER (ID_ACTIVITY_MEMBER, ID_ACTIVITY, ID_USER, DS_UNIQUE_KEY, DS_ACTIVITY_UNIQUE_KEY, VALID, VR_FL_SENT) VALUES
 	(1, 1, 1002, 'e3f9c5b2-0001-4c80-9b32-7c3000000001', 'c1d7a3f0-0001-4a6e-9f10-5a1e00000001', 1, 1),
 	(2, 2, 1002, 'e3f9c5b2-0002-4c80-9b32-7c3000000002', 'c1d7a3f0-0002-4a6e-9f10-5a1e00000002', 1, 1),
-	(3, 4, 1001, 'e3f9c5b2-0003-4c80-9b32-7c3000000003', 'c1d7a3f0-0004-4a6e-9f10-5a1e00000004', 1, 1);
+	(3, 4, 1001, 'e3f9c5b2-0003-4c80-9b32-7c3000000003', 'c1d7a3f0-0004-4a6e-9f10-5a1e00000004', 1, 1),
+	(4, 5, 1001, 'e3f9c5b2-0004-4c80-9b32-7c3000000004', 'c1d7a3f0-0005-4a6e-9f10-5a1e00000005', 1, 1),
+	(5, 6, 1002, 'e3f9c5b2-0005-4c80-9b32-7c3000000005', 'c1d7a3f0-0006-4a6e-9f10-5a1e00000006', 1, 1),
+	(6, 7, 1001, 'e3f9c5b2-0006-4c80-9b32-7c3000000006', 'c1d7a3f0-0007-4a6e-9f10-5a1e00000007', 1, 1),
+	(7, 7, 1002, 'e3f9c5b2-0007-4c80-9b32-7c3000000007', 'c1d7a3f0-0007-4a6e-9f10-5a1e00000007', 1, 1);
 
 INSERT INTO TSM_TASK_TYPE (ID_TASK_TYPE, DS_TASK_TYPE) VALUES
 	(1, 'Display'),
@@ -584,7 +630,9 @@ INSERT INTO TSM_TASK (ID_TASK, ID_TASK_TYPE, DS_TASK, DS_DESCRIPTION, DT_DEADLIN
 	(1, 1, 'Set up the summer display', 'Put the summer stand at the entrance, next to the cold drinks.', date('now', '+7 day'), 1, 1003, date('now', '-3 day'), 1, 'f4a0d6c3-0001-4d91-8c43-8d4100000001', 1, 1),
 	(2, 2, 'Check shelf prices', 'Compare the shelf prices of the 1 l range with the price list.', date('now', '+3 day'), 0, 1003, date('now', '-2 day'), 1, 'f4a0d6c3-0002-4d91-8c43-8d4100000002', 1, 1),
 	(3, 3, 'Ask for the new opening hours', 'The store changes its opening hours; note them.', date('now', '-1 day'), 0, 1003, date('now', '-10 day'), 1, 'f4a0d6c3-0003-4d91-8c43-8d4100000003', 1, 1),
-	(4, 1, 'Refresh the window poster', 'Replace the faded poster with the new campaign one.', date('now', '-2 day'), 1, 1003, date('now', '-6 day'), 1, 'f4a0d6c3-0004-4d91-8c43-8d4100000004', 1, 1);
+	(4, 1, 'Refresh the window poster', 'Replace the faded poster with the new campaign one.', date('now', '-2 day'), 1, 1003, date('now', '-6 day'), 1, 'f4a0d6c3-0004-4d91-8c43-8d4100000004', 1, 1),
+	(5, 2, 'Check the cooler prices', 'Compare the prices in the cooler with the price list.', date('now', '+2 day'), 0, 1005, date('now', '-4 day'), 0, 'f4a0d6c3-0005-4d91-8c43-8d4100000005', 1, 1),
+	(6, 1, 'Build the end-of-aisle display', 'Put the snacks on the end-of-aisle stand.', date('now', '+1 day'), 0, 1005, date('now', '-5 day'), 0, 'f4a0d6c3-0006-4d91-8c43-8d4100000006', 1, 1);
 
 INSERT INTO TSM_TASK_CUSTOMER (ID_TASK_CUSTOMER, ID_TASK, ID_CUSTOMER, ID_TASK_EXECUTION_STATUS, DS_COMMENT, DT_COMPLETED, ID_USER_COMPLETED, DT_APPROVED, ID_USER_APPROVED, FL_WEB, DS_UNIQUE_KEY, VALID, VR_FL_SENT) VALUES
 	(1, 1, 1, 1, NULL, NULL, NULL, NULL, NULL, 1, 'a5b1e7d4-0001-4ea2-9d54-9e5200000001', 1, 1),
@@ -592,7 +640,10 @@ INSERT INTO TSM_TASK_CUSTOMER (ID_TASK_CUSTOMER, ID_TASK, ID_CUSTOMER, ID_TASK_E
 	(3, 3, 3, 3, 'New hours: 08:00-21:00', date('now', '-1 day'), 1001, NULL, NULL, 1, 'a5b1e7d4-0003-4ea2-9d54-9e5200000003', 1, 1),
 	(4, 1, 7, 1, NULL, NULL, NULL, NULL, NULL, 1, 'a5b1e7d4-0004-4ea2-9d54-9e5200000004', 1, 1),
 	(5, 4, 8, 2, NULL, NULL, NULL, NULL, NULL, 1, 'a5b1e7d4-0005-4ea2-9d54-9e5200000005', 1, 1),
-	(6, 2, 9, 5, 'Prices match the list', date('now', '-2 day'), 1002, date('now', '-1 day'), 1003, 1, 'a5b1e7d4-0006-4ea2-9d54-9e5200000006', 1, 1);
+	(6, 2, 9, 5, 'Prices match the list', date('now', '-2 day'), 1002, date('now', '-1 day'), 1003, 1, 'a5b1e7d4-0006-4ea2-9d54-9e5200000006', 1, 1),
+	(7, 5, 1, 3, 'Prices match the list', date('now', '-1 day'), 1001, NULL, NULL, 0, 'a5b1e7d4-0007-4ea2-9d54-9e5200000007', 1, 1),
+	(8, 5, 7, 4, 'The cooler was locked', date('now', '-1 day'), 1002, NULL, NULL, 0, 'a5b1e7d4-0008-4ea2-9d54-9e5200000008', 1, 1),
+	(9, 6, 2, 1, NULL, NULL, NULL, NULL, NULL, 0, 'a5b1e7d4-0009-4ea2-9d54-9e5200000009', 1, 1);
 
 INSERT INTO TSM_TASK_EXTERNAL_CUSTOMER_ACTIVITY (ID_TASK_EXTERNAL_CUSTOMER_ACTIVITY, ID_TASK_CUSTOMER) VALUES
 	(1, 6);
@@ -1061,5 +1112,5 @@ INSERT INTO PDA_PHOTO_TYPE (ID_PHOTO_TYPE, DS_PHOTO_TYPE, FL_DEFAULT) VALUES
 	(4, 'Point of sale material', 0);
 
 INSERT INTO APP_PARAMETER (ID_MAP_PROVIDER, MT_VISIT_DISTANCE_LIMITATION, MT_MIN_CERTIFIED_CUSTOMER, MT_CASH_ORDER_LIMIT, FL_SHOW_STOCK_COUNTING_FIRST, DS_CURRENCY_CODE, DS_HOME_CURRENCY) VALUES
-	(1, 500, 3, 10000, 0, 'TL', 'TRY');
+	(1, 500, 3, 10000, 1, 'TL', 'TRY');
 

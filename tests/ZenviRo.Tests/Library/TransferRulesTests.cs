@@ -9,6 +9,7 @@ using Xunit;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Library.ORM;
 using ZenviRo.Droid.Library.Transfer;
+using ZenviRo.Server;
 
 namespace ZenviRo.Tests.Library
 {
@@ -28,6 +29,66 @@ namespace ZenviRo.Tests.Library
         {
             using (SqliteCommand command = DbUtils.SfaDb.GetSqlStringCommand(sql))
                 return command.ExecuteScalar();
+        }
+
+        object ServerValue(string sql)
+        {
+            using (var connection = new SqliteConnection("Data Source=" + server.DatabasePath))
+            using (SqliteCommand command = connection.CreateCommand())
+            {
+                connection.Open();
+                command.CommandText = sql;
+                return command.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void ADocumentsLinesGoWithIt()
+        {
+            DatabaseManager.CreateDatabase(DbUtils.SfaDb, DatabaseManager.DatabaseCreationType.Clear);
+            Value("INSERT INTO ACC_CASH_ORDER (ID_CASH_ORDER, MT_AMOUNT_RECEIVED, VR_FL_SENT) VALUES (1, 600, 0)");
+            Value("INSERT INTO ACC_CASH_ORDER_DETAIL (ID_CASH_ORDER_DETAIL, ID_CASH_ORDER, DS_INVOICE_NUMBER) VALUES (1, 1, 'INV-600')");
+            Global.Parameters.WebServiceUrl = server.Url;
+            Global.Parameters.LoggedInToken = new Store(server.DatabasePath).Login(new LoginRequest { Username = "ahmet", Password = "1234" }).Token;
+
+            DataManager.UpdateSentData(DataTransferService.TransferToBackEnd().Result);
+
+            Assert.False(DataManager.IsDatabaseContainsUnsentData());
+            Assert.Equal(600.0, ServerValue("SELECT o.MT_AMOUNT_RECEIVED FROM ACC_CASH_ORDER_DETAIL d JOIN ACC_CASH_ORDER o ON o.ID_CASH_ORDER = d.ID_CASH_ORDER WHERE d.DS_INVOICE_NUMBER = 'INV-600'"));
+        }
+
+        [Fact]
+        public void APostponedOrderStaysUntilItIsReleased()
+        {
+            DatabaseManager.CreateDatabase(DbUtils.SfaDb, DatabaseManager.DatabaseCreationType.Clear);
+            Value("INSERT INTO ORD_ORDER (ID_ORDER, DS_UNIQUE_KEY, FL_POSTPONED, VR_FL_SENT) VALUES (1, 'o-1', 1, 0)");
+            Value("INSERT INTO ORD_ORDER_DETAIL (ID_ORDER_DETAIL, ID_ORDER, DS_UNIQUE_KEY, VR_FL_SENT) VALUES (1, 1, 'od-1', 0)");
+            Assert.False(DataManager.IsDatabaseContainsUnsentData());
+
+            Value("UPDATE ORD_ORDER SET FL_POSTPONED = 0");
+            Assert.True(DataManager.IsDatabaseContainsUnsentData());
+        }
+
+        [Fact]
+        public void ANewDeviceRowNeverReplacesAnother()
+        {
+            // ahmet's device numbers its new activity 4, maria's certification on the server; its day follows it.
+            var activity = new Dictionary<string, object> { ["ID_ACTIVITY"] = 4L, ["ID_USER"] = 1001L, ["DS_COMMENT"] = "Made by ahmet", ["DS_UNIQUE_KEY"] = "a-new" };
+            var date = new Dictionary<string, object> { ["ID_ACTIVITY_DATE"] = 4L, ["ID_ACTIVITY"] = 4L, ["DS_UNIQUE_KEY"] = "d-new" };
+            var request = new TransferToBackEndRequest { Tables = new() { ["TSM_ACTIVITY_DATE"] = new() { date }, ["TSM_ACTIVITY"] = new() { activity } } };
+            var store = new Store(server.DatabasePath);
+            Assert.All(store.TransferToBackEnd(request, 1001), r => Assert.True(r.IsSuccess));
+            store.TransferToBackEnd(request, 1001);
+
+            Assert.Equal("Certification of Ahmet", ServerValue("SELECT DS_COMMENT FROM TSM_ACTIVITY WHERE ID_ACTIVITY = 4"));
+            Assert.Equal(1L, ServerValue("SELECT COUNT(*) FROM TSM_ACTIVITY a JOIN TSM_ACTIVITY_DATE d ON d.ID_ACTIVITY = a.ID_ACTIVITY WHERE a.DS_UNIQUE_KEY = 'a-new' AND d.DS_UNIQUE_KEY = 'd-new'"));
+        }
+
+        [Fact]
+        public void ASupervisorsDataSetHoldsTheTeamsRows()
+        {
+            TransferToMobileDeviceResult result = new Store(server.DatabasePath).TransferToMobileDevice(new TransferToMobileDeviceRequest { IdUser = 1005, AppVersion = "1.0.0" }, 1005);
+            Assert.Equal(new object[] { 1001L, 1002L }, result.ResponseData["CUS_AGENT"].Select(a => a["ID_USER"]).OrderBy(u => u));
         }
 
         [Fact]

@@ -1,5 +1,5 @@
 -- Business data of the app. A changed schema raises user_version, and the app creates the database again.
-PRAGMA user_version = 2;
+PRAGMA user_version = 3;
 
 CREATE TABLE SEC_USER (
 	ID_USER INTEGER PRIMARY KEY,
@@ -170,7 +170,8 @@ CREATE TABLE CUS_AGENT (
 	ID_SALES_ORG INTEGER,
 	FL_GPS_ENABLED INTEGER,
 	FL_DAY_FINISHED INTEGER,
-	DT_LAST_VISIT_LIST_DAY TEXT
+	DT_LAST_VISIT_LIST_DAY TEXT,
+	VR_FL_SENT INTEGER NOT NULL DEFAULT 1
 );
 
 CREATE TABLE CUS_ROUTE (
