@@ -84,7 +84,7 @@ namespace ZenviRo.Droid.Library.ORM
 
 		/// <summary>
 		/// Empties the business tables before a new data set is written; rows the device has not sent
-		/// yet stay unless deleteUnsentData.
+		/// yet, and the lines of such documents, stay unless deleteUnsentData.
 		/// </summary>
 		public static void ExecuteSfaDbDeleteTableScripts(bool deleteUnsentData)
 		{
@@ -96,7 +96,8 @@ namespace ZenviRo.Droid.Library.ORM
 				foreach (string table in tables)
 				{
 					bool keepsUnsent = !deleteUnsentData && DbMapper.ColumnsOf(dbHelper, table).Contains("VR_FL_SENT");
-					using (SqliteCommand command = dbHelper.GetSqlStringCommand($"DELETE FROM \"{table}\"" + (keepsUnsent ? " WHERE VR_FL_SENT = 1" : "")))
+					string unsentLines = deleteUnsentData ? null : Transfer.DataManager.OfUnsentDocument(table);
+					using (SqliteCommand command = dbHelper.GetSqlStringCommand($"DELETE FROM \"{table}\"" + (keepsUnsent ? " WHERE VR_FL_SENT = 1" : unsentLines != null ? " WHERE NOT (" + unsentLines + ")" : "")))
 						command.ExecuteNonQuery();
 				}
 				transaction.Commit();

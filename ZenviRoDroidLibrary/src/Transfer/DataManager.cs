@@ -61,6 +61,13 @@ namespace ZenviRo.Droid.Library.Transfer
 			return DbMapper.ColumnsOf(Db, table).Contains("DS_UNIQUE_KEY") ? "DS_UNIQUE_KEY" : KeyColumn(table);
 		}
 
+		/// <summary>The condition of the lines of unsent documents; null for a table that holds no document's lines.</summary>
+		internal static string OfUnsentDocument(string lines)
+		{
+			string document = DocumentLines.FirstOrDefault(d => d.Lines == lines).Document;
+			return document == null ? null : KeyColumn(document) + " IN (SELECT " + KeyColumn(document) + " FROM " + document + " WHERE " + Unsent(document) + ")";
+		}
+
 		public static bool IsDatabaseContainsUnsentData()
 		{
 			foreach (string table in SentTables())
@@ -95,7 +102,7 @@ namespace ZenviRo.Droid.Library.Transfer
 			{
 				AddRows(data, table, "SELECT * FROM " + table + " WHERE " + Unsent(table));
 				foreach (var document in DocumentLines.Where(d => d.Document == table))
-					AddRows(data, document.Lines, "SELECT * FROM " + document.Lines + " WHERE " + KeyColumn(table) + " IN (SELECT " + KeyColumn(table) + " FROM " + table + " WHERE " + Unsent(table) + ")");
+					AddRows(data, document.Lines, "SELECT * FROM " + document.Lines + " WHERE " + OfUnsentDocument(document.Lines));
 			}
 			return data;
 		}

@@ -48,6 +48,7 @@ namespace ZenviRo.Tests.Library
             DatabaseManager.CreateDatabase(DbUtils.SfaDb, DatabaseManager.DatabaseCreationType.Clear);
             Value("INSERT INTO ACC_CASH_ORDER (ID_CASH_ORDER, MT_AMOUNT_RECEIVED, VR_FL_SENT) VALUES (1, 600, 0)");
             Value("INSERT INTO ACC_CASH_ORDER_DETAIL (ID_CASH_ORDER_DETAIL, ID_CASH_ORDER, DS_INVOICE_NUMBER) VALUES (1, 1, 'INV-600')");
+            DatabaseManager.ExecuteSfaDbDeleteTableScripts(false);
             Global.Parameters.WebServiceUrl = server.Url;
             Global.Parameters.LoggedInToken = new Store(server.DatabasePath).Login(new LoginRequest { Username = "ahmet", Password = "1234" }).Token;
 
