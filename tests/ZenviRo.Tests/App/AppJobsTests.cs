@@ -29,7 +29,7 @@ namespace ZenviRo.Tests.App
                 return (long)command.ExecuteScalar();
         }
 
-        static object ServerValue(BackEndServer server, string sql)
+        internal static object ServerValue(BackEndServer server, string sql)
         {
             using (var connection = new SqliteConnection("Data Source=" + server.DatabasePath))
             {
