@@ -172,12 +172,8 @@ namespace ZenviRo.Droid.Adapters
                                     previousAnswerValue = answer?.FlAnswer?.ToString();
                                     break;
                                 case SUR.AnswerTypes.SingleChoice:
-                                    previousAnswerValue = answer?.SurveyAnswer?.DsAnswer;
-                                    break;
                                 case SUR.AnswerTypes.MultiChoice:
-                                    // For multi choice, each line lists the texts of all previous
-                                    // answers, not only the current one.
-                                    previousAnswerValue = string.Join(", ", previousAnswers.Select(x => x.SurveyAnswer)?.Select(y => y.DsAnswer)?.ToList());
+                                    previousAnswerValue = answer?.SurveyAnswer?.DsAnswer;
                                     break;
                                 case SUR.AnswerTypes.Wholenumber:
                                 case SUR.AnswerTypes.Decimal:

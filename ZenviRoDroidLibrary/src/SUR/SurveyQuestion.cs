@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
+using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Library.ORM;
 
 namespace SUR
@@ -73,7 +74,7 @@ namespace SUR
 
 		/// <summary>
 		/// The valid answers to this question (for this copy's product) in the customer's latest finished result of the
-		/// survey from an audit visit, or from another visit; DsUser is who answered.
+		/// survey from an earlier audit visit, or from another earlier visit; DsUser is who answered.
 		/// </summary>
 		List<ResultDetail> PreviousAnswers(bool audit)
 		{
@@ -81,10 +82,10 @@ namespace SUR
 				+ " JOIN SUR_RESULT r ON r.ID_RESULT = d.ID_RESULT LEFT JOIN SEC_USER u ON u.ID_USER = r.ID_USER"
 				+ " WHERE d.ID_RESULT = (SELECT pr.ID_RESULT FROM SUR_RESULT pr LEFT JOIN PDA_VISIT v ON v.ID_VISIT = pr.ID_VISIT"
 				+ " LEFT JOIN CUS_VISIT_TYPE vt ON vt.ID_VISIT_TYPE = v.ID_VISIT_TYPE"
-				+ " WHERE pr.ID_CUSTOMER = @p0 AND pr.ID_SURVEY = @p1 AND pr.VR_FL_ONGOING = 0 AND IFNULL(vt.FL_AUDIT_VISIT, 0) = @p2"
+				+ " WHERE pr.ID_CUSTOMER = @p0 AND pr.ID_SURVEY = @p1 AND pr.VR_FL_ONGOING = 0 AND IFNULL(vt.FL_AUDIT_VISIT, 0) = @p2 AND pr.ID_VISIT IS NOT @p5"
 				+ " ORDER BY pr.DT_ANSWER DESC LIMIT 1)"
 				+ " AND d.ID_QUESTION = @p3 AND d.VALID = 1 AND IFNULL(d.ID_PRODUCT, -1) = IFNULL(@p4, -1) ORDER BY d.ID_RESULT_DETAIL",
-				IdCustomer, IdSurvey, audit, IdQuestion, SurveyProduct?.IdProduct);
+				IdCustomer, IdSurvey, audit, IdQuestion, SurveyProduct?.IdProduct, Global.Visit?.IdVisit);
 		}
 
 		/// <summary>A copy that loads its own answers, so their Selected state is its own.</summary>
