@@ -53,6 +53,7 @@ namespace ZenviRo.Server
                 using (var reader = new StreamReader(context.Request.Body))
                     store.SaveLogPackage(await reader.ReadToEndAsync());
             });
+            Reports.Map(app, store, (path, handle) => app.MapPost(path, (HttpContext context) => Answer<Newtonsoft.Json.Linq.JObject, object>(context, store, handle)));
             return app;
         }
 

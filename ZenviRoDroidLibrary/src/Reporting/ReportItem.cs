@@ -35,11 +35,13 @@ namespace ZenviRo.Droid.Reporting
 		}
 
 		/// <summary>
-		/// The summary pairs shown under the table; a report without a summary gives none.
+		/// The summary pairs shown under the table, which the back end computes from the report's rows
+		/// (the report's call followed by "Info").
 		/// </summary>
 		public virtual Task<Dictionary<string, string>> Info(T2 criteria)
 		{
-			return Task.FromResult(new Dictionary<string, string>());
+			string name = typeof(T1).Name;
+			return DataTransferService.GetOnlineReportInfo((name.EndsWith("Item") ? name.Substring(0, name.Length - "Item".Length) : name) + "Info", criteria);
 		}
 	}
 }

@@ -13,5 +13,13 @@ namespace ZenviRo.Droid.Library.Transfer
 		{
 			return Call<List<TItem>>(report, criteria);
 		}
+
+		/// <summary>
+		/// The summary pairs of an online report, computed by the back end from the report's rows.
+		/// </summary>
+		public static Task<Dictionary<string, string>> GetOnlineReportInfo(string call, object criteria)
+		{
+			return Call<Dictionary<string, string>>(call, criteria);
+		}
 	}
 }

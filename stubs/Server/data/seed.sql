@@ -1063,3 +1063,133 @@ INSERT INTO PDA_PHOTO_TYPE (ID_PHOTO_TYPE, DS_PHOTO_TYPE, FL_DEFAULT) VALUES
 INSERT INTO APP_PARAMETER (ID_MAP_PROVIDER, MT_VISIT_DISTANCE_LIMITATION, MT_MIN_CERTIFIED_CUSTOMER, MT_CASH_ORDER_LIMIT, FL_SHOW_STOCK_COUNTING_FIRST, DS_CURRENCY_CODE, DS_HOME_CURRENCY) VALUES
 	(1, 500, 3, 10000, 0, 'TL', 'TRY');
 
+-- Past sales for the reports
+-- Ahmet's earlier visits (days before the database is built), their orders, invoices,
+-- documents, cash orders, equipment transactions and photos; the route's plan of the month (units 4, 14 and 99
+-- the currency). Server-own tables: SRV_ORDER_INVOICE, SRV_SALES_PLAN.
+CREATE TABLE SRV_ORDER_INVOICE (
+	ID_INVOICE INTEGER PRIMARY KEY,
+	ID_ORDER INTEGER NOT NULL,
+	DS_INVOICE_NO TEXT NOT NULL,
+	DT_INVOICE TEXT NOT NULL
+);
+
+CREATE TABLE SRV_SALES_PLAN (
+	ID_ROUTE INTEGER NOT NULL,
+	ID_CATEGORY INTEGER NOT NULL,
+	ID_UNIT INTEGER NOT NULL,
+	MT_PLAN REAL NOT NULL,
+	MT_PLAN_WITH_TAX REAL NOT NULL
+);
+
+INSERT INTO CUS_VISIT_LIST (ID_VISIT_LIST, ID_VISIT_PLAN, ID_AGENT, DT_VISIT_LIST) VALUES
+	(9001, 1, 1, date('now', 'localtime', '-2 day')),
+	(9002, 1, 1, date('now', 'localtime', '-5 day'));
+
+INSERT INTO CUS_VISIT_LIST_DETAIL (ID_VISIT_LIST_DETAIL, ID_VISIT_LIST, ID_CUSTOMER, ID_VISIT_TYPE, MT_SEQUENCE) VALUES
+	(9001, 9001, 1, 1, 1),
+	(9002, 9001, 3, 1, 2),
+	(9003, 9001, 6, 1, 3),
+	(9004, 9002, 2, 1, 1),
+	(9005, 9002, 4, 2, 2);
+
+INSERT INTO PDA_VISIT (ID_VISIT, ID_USER, ID_CUSTOMER, ID_ROUTE, ID_VISIT_TYPE, ID_VISIT_LIST, ID_VISIT_LIST_DETAIL, DT_VISIT_START, DT_VISIT_END, ID_NO_SALES_REASON, DS_UNIQUE_KEY, VR_FL_SENT) VALUES
+	(9001, 1001, 1, 1, 1, 9001, 9001, date('now', 'localtime', '-2 day') || ' 10:00:00', date('now', 'localtime', '-2 day') || ' 10:40:00', NULL, 'past-visit-9001', 1),
+	(9002, 1001, 3, 1, 1, 9001, 9002, date('now', 'localtime', '-2 day') || ' 11:00:00', date('now', 'localtime', '-2 day') || ' 11:20:00', NULL, 'past-visit-9002', 1),
+	(9003, 1001, 1, 1, 2, NULL, NULL, date('now', 'localtime', '-9 day') || ' 10:00:00', date('now', 'localtime', '-9 day') || ' 10:30:00', NULL, 'past-visit-9003', 1),
+	(9004, 1001, 2, 1, 1, 9002, 9004, date('now', 'localtime', '-5 day') || ' 09:30:00', date('now', 'localtime', '-5 day') || ' 10:00:00', NULL, 'past-visit-9004', 1),
+	(9005, 1001, 5, 1, 1, NULL, NULL, date('now', 'localtime', '-20 day') || ' 15:00:00', date('now', 'localtime', '-20 day') || ' 15:05:00', 1, 'past-visit-9005', 1),
+	(9006, 1002, 1, 2, 2, NULL, NULL, date('now', 'localtime', '-3 day') || ' 14:00:00', date('now', 'localtime', '-3 day') || ' 14:25:00', NULL, 'past-visit-9006', 1);
+
+INSERT INTO ORD_ORDER (ID_ORDER, DS_UNIQUE_KEY, ID_AGENT, ID_ROUTE, ID_SALES_ORG, ID_DEALER, ID_CUSTOMER, ID_VISIT, ID_CONTRACT, ID_PAYMENT_TYPE, ID_ORDER_TYPE, ID_ORDER_STATUS, DT_ORDER, DT_SHIPMENT, MT_AMOUNT_GROSS, MT_AMOUNT_GROSS_WITH_VAT, MT_DISCOUNT_TOTAL, MT_DISCOUNT_TOTAL_WITH_VAT, MT_NET_AMOUNT, MT_TAX_AMOUNT, MT_TOTAL_AMOUNT, VALID, VR_FL_SENT) VALUES
+	(9001, 'past-order-9001', 1, 1, 1, 1, 1, 9001, 1, 2, 1, 1, date('now', 'localtime', '-2 day') || ' 10:20:00', date('now', 'localtime', '-1 day'), 1014, 1216.8, 40.5, 48.6, 973.5, 194.7, 1168.2, 1, 1),
+	(9002, 'past-order-9002', 1, 1, 1, 1, 3, 9002, NULL, 1, 1, 1, date('now', 'localtime', '-2 day') || ' 11:10:00', date('now', 'localtime', '-1 day'), 622.5, 747, 0, 0, 622.5, 124.5, 747, 1, 1),
+	(9003, 'past-order-9003', 1, 1, 1, 1, 1, 9003, 1, 2, 1, 1, date('now', 'localtime', '-9 day') || ' 10:15:00', date('now', 'localtime', '-8 day'), 990, 1188, 0, 0, 990, 198, 1188, 1, 1),
+	(9004, 'past-order-9004', 1, 1, 1, 1, 2, 9004, 1, 2, 1, 1, date('now', 'localtime', '-5 day') || ' 09:45:00', date('now', 'localtime', '-4 day'), 846, 1015.2, 18.72, 22.46, 827.28, 165.46, 992.74, 1, 1),
+	(9005, 'past-order-9005', 1, 1, 1, 1, 6, NULL, NULL, 1, 1, 5, date('now', 'localtime', '-20 day') || ' 16:00:00', date('now', 'localtime', '-19 day'), 61.5, 73.8, 0, 0, 61.5, 12.3, 73.8, 1, 1);
+
+INSERT INTO ORD_ORDER_DETAIL (ID_ORDER_DETAIL, ID_ORDER, DS_UNIQUE_KEY, ID_PRODUCT, ID_UNIT, MT_QUANTITY, ID_ORDER_DETAIL_TYPE, ID_ORDER_DETAIL_STATUS, MT_LINE_NUMBER, VR_DS_PRODUCT, VR_DS_PRODUCT_NO, MT_QUANTITY_BILLED, MT_QUANTITY_SHIPPED, MT_PRICE_UNIT, MT_PRICE_UNIT_WITH_VAT, MT_PRICE_GROSS, MT_PRICE_GROSS_WITH_VAT, MT_DISCOUNT_TOTAL, MT_DISCOUNT_TOTAL_WITH_VAT, MT_PRICE_NET, MT_TAX_RATE, MT_TAX_AMOUNT, VALID, VR_FL_SENT) VALUES
+	(9001, 9001, 'past-line-9001', 1, 14, 5, 1, 1, 1, 'Fizz Cola 0.33 L', 'P-0001', NULL, 5, 162, 194.4, 810, 972, 40.5, 48.6, 769.5, 20, 153.9, 1, 1),
+	(9002, 9001, 'past-line-9002', 2, 14, 2, 1, 1, 2, 'Fizz Cola 1 L', 'P-0002', NULL, 2, 102, 122.4, 204, 244.8, 0, 0, 204, 20, 40.8, 1, 1),
+	(9003, 9002, 'past-line-9003', 9, 4, 30, 1, 1, 1, 'Crunchy Chips Salt 40 g', 'P-0009', NULL, 30, 20.75, 24.9, 622.5, 747, 0, 0, 622.5, 20, 124.5, 1, 1),
+	(9004, 9002, 'past-line-9004', 9, 4, 10, 2, 1, 2, 'Crunchy Chips Salt 40 g', 'P-0009', NULL, 10, 0, 0, 0, 0, 0, 0, 0, 20, 0, 1, 1),
+	(9005, 9003, 'past-line-9005', 5, 14, 3, 1, 1, 1, 'Clear Spring Water 0.5 L', 'P-0005', 3, 3, 330, 396, 990, 1188, 0, 0, 990, 20, 198, 1, 1),
+	(9006, 9004, 'past-line-9006', 12, 14, 2, 1, 1, 1, 'Alpen Milk 1 L', 'P-0012', 2, 2, 312, 374.4, 624, 748.8, 18.72, 22.46, 605.28, 20, 121.06, 1, 1),
+	(9007, 9004, 'past-line-9007', 13, 14, 1, 1, 1, 2, 'Alpen Yoghurt 500 g', 'P-0013', 0, 0, 222, 266.4, 222, 266.4, 0, 0, 222, 20, 44.4, 1, 1),
+	(9008, 9005, 'past-line-9008', 3, 14, 1, 1, 5, 1, 'Fizz Cola 1.5 L', 'P-0003', NULL, NULL, 61.5, 73.8, 61.5, 73.8, 0, 0, 61.5, 20, 12.3, 1, 1);
+
+INSERT INTO ORD_ORDER_DETAIL_PROMO (ID_ORDER_DETAIL_PROMO, ID_ORDER_DETAIL, DS_UNIQUE_KEY, ID_PROMOTION, ID_PROMOTION_RULE, ID_PROMOTION_REWARD, ID_PROMOTION_TYPE, MT_PROMOTION_RATE, MT_PROMOTION_AMOUNT, MT_PROMOTION_AMOUNT_WITH_VAT, MT_COMPANY_SHARE, FL_FREE, VALID, VR_FL_SENT) VALUES
+	(9001, 9001, 'past-promo-9001', 1, 1, 1, 1, 5, 40.5, 48.6, 50, 0, 1, 1),
+	(9002, 9004, 'past-promo-9002', 2, 2, 2, 2, 0, 0, 0, 100, 1, 1, 1),
+	(9003, 9006, 'past-promo-9003', 4, 4, 4, 4, 3, 18.72, 22.46, 50, 0, 1, 1);
+
+INSERT INTO SRV_ORDER_INVOICE (ID_INVOICE, ID_ORDER, DS_INVOICE_NO, DT_INVOICE) VALUES
+	(9001, 9003, 'INV-9003', date('now', 'localtime', '-8 day')),
+	(9002, 9004, 'INV-9004', date('now', 'localtime', '-4 day'));
+
+INSERT INTO SRV_SALES_PLAN (ID_ROUTE, ID_CATEGORY, ID_UNIT, MT_PLAN, MT_PLAN_WITH_TAX) VALUES
+	(1, 1, 4, 2400, 2400),
+	(1, 1, 14, 100, 100),
+	(1, 1, 99, 16000, 19200),
+	(1, 2, 4, 600, 600),
+	(1, 2, 14, 20, 20),
+	(1, 2, 99, 12000, 14400),
+	(1, 3, 4, 480, 480),
+	(1, 3, 14, 40, 40),
+	(1, 3, 99, 12000, 14400);
+
+INSERT INTO VDO_TRANSACTION (ID_TRANSACTION, ID_DOCUMENT_TYPE, ID_STATUS, DS_UNIQUE_KEY, ID_AGENT, ID_DEALER, ID_ROUTE, ID_VISIT, ID_CUSTOMER, ID_DELIVERY_CUSTOMER, DT_TRANSACTION, VALID, VR_FL_SENT) VALUES
+	(9001, 1, 1, 'past-vdoc-9001', 1, 1, 1, 9001, 1, 1, date('now', 'localtime', '-2 day') || ' 10:30:00', 1, 1),
+	(9002, 2, 1, 'past-vdoc-9002', 1, 1, 1, 9004, 2, 2, date('now', 'localtime', '-5 day') || ' 09:50:00', 1, 1),
+	(9003, 3, 3, 'past-vdoc-9003', 1, 1, 1, 9003, 1, 1, date('now', 'localtime', '-9 day') || ' 10:25:00', 1, 1);
+
+INSERT INTO VDO_TRANSACTION_PRODUCT (ID_TRANSACTION_PRODUCT, ID_TRANSACTION, DS_UNIQUE_KEY, ID_PRODUCT, ID_UNIT, MT_QUANTITY, VALID) VALUES
+	(9001, 9001, 'past-vdoc-line-9001', 1, 14, 2, 1),
+	(9002, 9001, 'past-vdoc-line-9002', 4, 4, 12, 1),
+	(9003, 9002, 'past-vdoc-line-9003', 7, 4, 3, 1);
+
+INSERT INTO VDO_TRANSACTION_ATTRIBUTE (ID_TRANSACTION_ATTRIBUTE, ID_TRANSACTION, ID_ATTRIBUTE, DS_UNIQUE_KEY, DS_ANSWER, ID_VALUE, VALID) VALUES
+	(9001, 9001, 1, 'past-vdoc-attribute-9001', 'Mr. Aksoy', NULL, 1),
+	(9002, 9001, 3, 'past-vdoc-attribute-9002', NULL, 1, 1),
+	(9003, 9002, 6, 'past-vdoc-attribute-9003', NULL, 4, 1),
+	(9004, 9003, 8, 'past-vdoc-attribute-9004', 'Shelf put in order', NULL, 1);
+
+INSERT INTO ACC_CASH_ORDER (ID_CASH_ORDER, ID_AGENT, DT_CASH_ORDER, VR_DT_CASH_ORDER, CASH_ORDER_STATUS, CASH_ORDER_OWNER, MT_AMOUNT_RECEIVED, VALID, VR_FL_SENT) VALUES
+	(9001, 1, date('now', 'localtime', '-3 day'), date('now', 'localtime', '-3 day'), 1, 1, 600, 1, 1),
+	(9002, 1, date('now', 'localtime', '-10 day'), date('now', 'localtime', '-10 day'), 1, 2, 280.5, 1, 1);
+
+INSERT INTO ACC_CASH_ORDER_DETAIL (ID_CASH_ORDER_DETAIL, ID_CASH_ORDER, ID_OPEN_ITEM, ID_SALES_ORG, DS_DOCUMENT_NUMBER, DS_INVOICE_NUMBER, MT_PREVIOUS_AMOUNT, MT_PREVIOUS_UNCLOSED_AMOUNT, MT_PAID_AMOUNT, VALID) VALUES
+	(9001, 9001, 2, 1, 'DOC-1002', 'INV-1002', 2400, 1500, 600, 1),
+	(9002, 9002, 3, 1, 'DOC-1003', 'INV-1003', 780.5, 780.5, 280.5, 1);
+
+INSERT INTO POS_TRANSACTION (ID_TRANSACTION, ID_TRANSACTION_TYPE, DS_UNIQUE_KEY, ID_VISIT, ID_CUSTOMER, ID_MAIN_CUSTOMER, ID_WAREHOUSE, ID_CUSTOMER_TO, ID_MAIN_CUSTOMER_TO, ID_WAREHOUSE_TO, DT_TRANSACTION, DT_INSERT, VALID, VR_FL_SENT) VALUES
+	(9001, 1, 'past-pos-9001', 9001, NULL, NULL, 1, 1, 1, NULL, date('now', 'localtime', '-1 day'), date('now', 'localtime', '-2 day') || ' 10:35:00', 1, 1),
+	(9002, 2, 'past-pos-9002', 9002, 3, 3, NULL, NULL, NULL, 1, date('now', 'localtime', '-1 day'), date('now', 'localtime', '-2 day') || ' 11:15:00', 1, 1),
+	(9003, 3, 'past-pos-9003', 9004, 2, 1, NULL, 1, 1, NULL, date('now', 'localtime', '-3 day'), date('now', 'localtime', '-5 day') || ' 09:55:00', 1, 1);
+
+INSERT INTO POS_TRANSACTION_DETAIL (ID_TRANSACTION_DETAIL, ID_TRANSACTION, DS_UNIQUE_KEY, ID_PRODUCT, MT_QUANTITY, VALID) VALUES
+	(9001, 9001, 'past-pos-line-9001', 13, 1, 1),
+	(9002, 9002, 'past-pos-line-9002', 15, 1, 1),
+	(9003, 9003, 'past-pos-line-9003', 14, 1, 1);
+
+INSERT INTO SUR_RESULT (ID_RESULT, ID_SURVEY, ID_CUSTOMER, ID_USER, ID_VISIT, DS_UNIQUE_KEY, DT_ANSWER, VR_FL_ONGOING, VR_FL_SENT) VALUES
+	(9001, 1, 1, 1001, 9001, 'past-result-9001', date('now', 'localtime', '-2 day') || ' 10:10:00', 0, 1),
+	(9002, 1, 1, 1001, 9003, 'past-result-9002', date('now', 'localtime', '-9 day') || ' 10:10:00', 0, 1),
+	(9003, 2, 1, 1002, 9006, 'past-result-9003', date('now', 'localtime', '-3 day') || ' 14:10:00', 0, 1);
+
+INSERT INTO SUR_RESULT_DETAIL (ID_RESULT_DETAIL, ID_RESULT, ID_SURVEY, ID_QUESTION, DS_UNIQUE_KEY, VALID, VR_FL_SENT) VALUES
+	(9001, 9001, 1, 108, 'past-result-detail-9001', 1, 1),
+	(9002, 9002, 1, 108, 'past-result-detail-9002', 1, 1),
+	(9003, 9003, 2, 203, 'past-result-detail-9003', 1, 1);
+
+INSERT INTO SUR_RESULT_DETAIL_PHOTO (ID_RESULT_DETAIL_PHOTO, ID_RESULT_DETAIL, DS_UNIQUE_KEY, VALID, VR_FL_SENT) VALUES
+	(9001, 9001, 'past-photo-9001', 1, 1),
+	(9002, 9001, 'past-photo-9002', 1, 1),
+	(9003, 9002, 'past-photo-9003', 1, 1),
+	(9004, 9003, 'past-photo-9004', 1, 1);
+
+INSERT INTO SRV_PHOTO (DS_UNIQUE_KEY, ID_PHOTO_TYPE, BL_PHOTO, DT_RECEIVED) VALUES
+	('past-photo-9001', 8, X'89504E470D0A1A0A0000000D49484452000000010000000108060000001F15C4890000000B49444154789C6360000200000500017A5EAB3F0000000049454E44AE426082', date('now', 'localtime', '-2 day')),
+	('past-photo-9002', 8, X'89504E470D0A1A0A0000000D49484452000000010000000108060000001F15C4890000000B49444154789C6360000200000500017A5EAB3F0000000049454E44AE426082', date('now', 'localtime', '-2 day')),
+	('past-photo-9003', 8, X'89504E470D0A1A0A0000000D49484452000000010000000108060000001F15C4890000000B49444154789C6360000200000500017A5EAB3F0000000049454E44AE426082', date('now', 'localtime', '-9 day')),
+	('past-photo-9004', 8, X'89504E470D0A1A0A0000000D49484452000000010000000108060000001F15C4890000000B49444154789C6360000200000500017A5EAB3F0000000049454E44AE426082', date('now', 'localtime', '-3 day'));

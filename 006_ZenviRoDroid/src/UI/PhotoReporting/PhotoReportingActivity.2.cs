@@ -259,7 +259,7 @@ namespace ZenviRo.Droid.UI.PhotoReporting {
                 }
 
                 if ( Filter.IdFormat.HasValue )
-                    r = r.Where(fi => fi.Customer.IdFormat.Equals(Filter.IdFormat));
+                    r = r.Where(fi => fi.Customer.IdChain.Equals(Filter.IdFormat));
 
                 if ( Filter.IdSurvey.HasValue ) {
                     var customerIds = InvolvedSurvey.RetrieveInvolvedCustomersToSurvey(Filter.IdSurvey);

@@ -157,6 +157,8 @@ namespace Android.Support.V7.Widget
             Rebind();
         }
 
+        bool layoutPassPosted;
+
         public void AddItemDecoration(ItemDecoration decor) { decorations.Add(decor); Rebind(); }
         public void RemoveItemDecoration(ItemDecoration decor) { if (decorations.Remove(decor)) Rebind(); }
 
@@ -174,7 +176,21 @@ namespace Android.Support.V7.Widget
 
         public void SmoothScrollToPosition(int position) => ScrollToPosition(position);
 
+        /// <summary>
+        /// Binds the items now and, as Android's layout pass does, once more after the code that changed the list has
+        /// returned, so what that code changed after (a table's columns) shows.
+        /// </summary>
         void Rebind()
+        {
+            if (!layoutPassPosted && Android.OS.Looper.MainLooper != null)
+            {
+                layoutPassPosted = true;
+                Android.OS.Looper.Post(() => { layoutPassPosted = false; Bind(); });
+            }
+            Bind();
+        }
+
+        void Bind()
         {
             RemoveAllViews();
             if (adapter == null)

@@ -31,9 +31,9 @@ namespace ZenviRo.Droid.UI.Reporting.ReportActivities
             this.Criteria.IdCustomers = CUS.Customer.RetrieveCustomersFromZCalendar()?.Select(x => x.IdCustomer.GetValueOrDefault()).ToList();
             this.Criteria.DsCulture = CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
 
-            // This toast is shown every time the screen opens, whether or not the calendar
-            // returned customers.
-            this.RunOnUiThread(() =>
+            // The toast tells that the calendar returned no customers.
+            if (this.Criteria.IdCustomers == null || !this.Criteria.IdCustomers.Any())
+                this.RunOnUiThread(() =>
             {
                 ControlUtils.ShowToast(this, Resource.String.app_reports_pos_transaction_no_customer_calendar);
             });
