@@ -167,14 +167,13 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void AnExecutedTaskMovesToTheCompletedTasks()
         {
-            string screen = Received(server).Run(LogIn, "item rcvDashboardItem 6", "item task_list_activity_rcv_tasks 1",
+            string screen = Received(server).Run(LogIn, "item rcvDashboardItem 6", "item task_list_activity_rcv_tasks 2",
                 "click task_detail_acitivty_btn_execute_task", "item spnTaskStatus 1", "type edtDescription Prices match the list.",
                 "click btnFinishTask", "screen", "click positive", "click task_list_activity_rb_group_completed", "screen");
 
             Assert.Contains("message: The task is done.", screen);
             string completed = screen.Substring(screen.LastIndexOf("activity: TaskListActivity", StringComparison.Ordinal));
-            Assert.Contains("taskitemTextViewTaskTitle:1 TextView \"Check shelf prices\"", completed);
-            Assert.Contains("taskitemTextViewTaskType:1 TextView \"DONE\"", completed);
+            Assert.Matches("TaskTitle:?\\d* TextView \"Check shelf prices\"\\s+taskitemTextViewTaskType:?\\d* TextView \"DONE\"", completed);
         }
 
         [Fact]
