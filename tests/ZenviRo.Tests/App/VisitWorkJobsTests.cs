@@ -36,18 +36,7 @@ namespace ZenviRo.Tests.App
                 return command.ExecuteScalar();
         }
 
-        static object ServerValue(BackEndServer backEnd, string sql)
-        {
-            using (var connection = new SqliteConnection("Data Source=" + backEnd.DatabasePath))
-            {
-                connection.Open();
-                using (SqliteCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = sql;
-                    return command.ExecuteScalar();
-                }
-            }
-        }
+        static object ServerValue(BackEndServer backEnd, string sql) => AppJobsTests.ServerValue(backEnd, sql);
 
         [Fact]
         public void TheSurveyListShowsTheCustomersSurveys()
@@ -174,6 +163,21 @@ namespace ZenviRo.Tests.App
             Assert.Contains("message: The task is done.", screen);
             string completed = screen.Substring(screen.LastIndexOf("activity: TaskListActivity", StringComparison.Ordinal));
             Assert.Matches("TaskTitle:?\\d* TextView \"Check shelf prices\"\\s+taskitemTextViewTaskType:?\\d* TextView \"DONE\"", completed);
+        }
+
+        [Fact]
+        public void ASupervisorApprovesOneCompletedTaskAndRejectsAnotherAndTheBackEndHasBoth()
+        {
+            var device = new DeviceSession(server.Url);
+            device.Run("type txtUsername selin", "type txtPassword boss", "click btnLogin", "click rdbGetData", "click btnSync", "back");
+            string[] completedTask = { "click task_list_activity_rb_group_completed", "item task_list_activity_rcv_tasks 1" };
+
+            string screen = device.Run("type txtPassword boss", "click btnLogin", "item rcvDashboardItem 5", completedTask, "click btnApproveTask",
+                completedTask, "click btnRejectTask", "screen", "back", Send);
+
+            Assert.Contains("TextView \"APPROVED\"", screen);
+            Assert.Contains("TextView \"REJECTED\"", screen);
+            Assert.Equal(2L, ServerValue(server, "SELECT COUNT(*) FROM TSM_TASK_CUSTOMER WHERE ID_TASK = 5 AND ID_USER_APPROVED = 1005 AND ID_TASK_EXECUTION_STATUS IN (5, 6)"));
         }
 
         [Fact]
