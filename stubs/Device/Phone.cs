@@ -374,6 +374,9 @@ namespace ZenviRo.Device
                 output.WriteLine($"{indent}{name ?? "-"} {view.GetType().Name}{state}{(view.Enabled ? string.Empty : " disabled")}");
             if (view is AdapterView list)
                 output.WriteLine($"{indent}  {list.Count} items" + (view is Spinner spinner ? $", item {spinner.SelectedItemPosition} selected" : string.Empty));
+            if (view is Android.Gms.Maps.MapView map)
+                foreach (Android.Gms.Maps.Model.Marker marker in map.Map.Markers.Where(m => m.Visible))
+                    output.WriteLine(FormattableString.Invariant($"{indent}  marker \"{marker.Title}\" {marker.Position.Latitude},{marker.Position.Longitude}"));
             if (view is ViewGroup group)
                 for (int i = 0; i < group.ChildCount; i++)
                     Print(group.GetChildAt(i), output, indent + "  ", seen);

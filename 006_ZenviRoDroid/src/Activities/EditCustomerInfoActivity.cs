@@ -494,7 +494,7 @@ namespace ZenviRo.Droid.Activities
                 }
             }
 
-            // A changed detail is always kept. An unchanged detail that already has a stored id is
+            // A changed detail is always kept, unsent. An unchanged detail that already has a stored id is
             // kept and marked sent, which cancels the earlier change. An unchanged detail without
             // an id is dropped.
             foreach (CustomerRequestDetail customerRequestDetail in requestDetailList)
@@ -506,6 +506,7 @@ namespace ZenviRo.Droid.Activities
                 }
                 else if (!customerRequestDetail.DsOldValue.Equals(customerRequestDetail.DsNewValue))
                 {
+                    customerRequestDetail.VrFlSent = false;
                     modifyableRequestDetailList.Add(customerRequestDetail);
                 }
             }

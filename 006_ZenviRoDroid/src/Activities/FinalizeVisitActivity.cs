@@ -300,7 +300,7 @@ namespace ZenviRo.Droid.Activities
                 // A null reason id maps to 0 in the spinner. The placeholder entry leaves
                 // SelectedItem() null, and FinalizeVisit rejects that while the panel is visible.
                 NoSalesReasonAdapter = new GenericSpinnerAdapter<CUS.NoSalesReason>(this, m => m.IdNoSalesReason ?? 0, n => n.DsNoSalesReason, GetString(Resource.String.SelectOption));
-                NoSalesReasonAdapter.Items.ReplaceAllExistingItems(CUS.NoSalesReason.RetrieveAll());
+                NoSalesReasonAdapter.Items.ReplaceAllExistingItems(CUS.NoSalesReason.RetrieveAll(), addNull: true);
                 spnNoSalesReason.Adapter = NoSalesReasonAdapter;
             }
             else

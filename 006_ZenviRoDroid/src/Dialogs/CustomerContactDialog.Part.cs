@@ -19,6 +19,8 @@ namespace ZenviRo.Droid.Dialogs
             customerContact.DsTelephone = edtPhone.Text.Trim();
             customerContact.DsComment = edtComment.Text.Trim();
             customerContact.Valid = true;
+            // A new contact gets the key that its send is marked by.
+            customerContact.DsUniqueKey = customerContact.DsUniqueKey ?? Guid.NewGuid().ToString();
             // Clearing the sent flag queues the change for the next sync.
             customerContact.VrFlSent = false;
 

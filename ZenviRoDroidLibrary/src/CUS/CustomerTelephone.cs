@@ -18,5 +18,8 @@ namespace CUS
 		public bool FlWeb { get; set; }
 		public string DsUniqueKey { get; set; }
 		public bool VrFlSent { get; set; }
+
+		/// <summary>The stored contact with the id; without an id, a new one.</summary>
+		public static new CustomerTelephone GetInstance(object id) => id == null ? new CustomerTelephone() : DbObject<CustomerTelephone>.GetInstance(id);
 	}
 }

@@ -19,6 +19,9 @@ namespace CUS
 		public bool FlCertificationVisit { get; set; }
 		public bool FlWorkwithVisit { get; set; }
 
+		/// <summary>The stored type with the id; without an id, a new, empty one.</summary>
+		public static new VisitType GetInstance(object id) => id == null ? new VisitType() : DbObject<VisitType>.GetInstance(id);
+
 		const string ForRoute = "(ID_ROUTE_CHANNEL_TYPE IS NULL OR ID_ROUTE_CHANNEL_TYPE = @p0) AND (ID_FACE_CALL IS NULL OR ID_FACE_CALL = @p1)";
 
 		/// <summary>The visit types of a route's channel type and face-call kind.</summary>

@@ -315,6 +315,8 @@ namespace Android.Gms.Maps
         protected MapView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public void GetMapAsync(IOnMapReadyCallback callback) => callback.OnMapReady(map);
+        /// <summary>The map the view shows (what the device's screen prints).</summary>
+        public GoogleMap Map => map;
 
         public void OnCreate(Bundle savedInstanceState) { }
         public void OnStart() { }

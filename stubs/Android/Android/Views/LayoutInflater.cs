@@ -1,6 +1,6 @@
 // Stand-in for the Android platform (Mono.Android): builds views from the project's layout XML. A tag is a
 // widget of Android.Widget/Android.Views, or a project class named by its namespace (lower case, as
-// Xamarin writes it) and class name; `android:id="@+id/name"` gives the view the id of Resource.Id.name;
+// Xamarin writes it, or a Java package ending in it: com.google.android.gms.maps) and class name; `android:id="@+id/name"` gives the view the id of Resource.Id.name;
 // text, hint, checked, enabled and visibility are read; <include layout> and <merge> are followed.
 using System;
 using System.Collections.Generic;
@@ -119,7 +119,7 @@ namespace Android.Views
                 Type found = StandIn.LoadedTypes.All()
                     .Where(t => typeof(View).IsAssignableFrom(t) && t.Name == simple && !t.IsAbstract)
                     .OrderBy(t => ns == null ? (t.Namespace == "Android.Widget" ? 0 : t.Namespace == "Android.Views" ? 1 : 2)
-                                  : string.Equals(t.Namespace, ns, StringComparison.OrdinalIgnoreCase) ? 0 : 1)
+                                  : string.Equals(t.Namespace, ns, StringComparison.OrdinalIgnoreCase) || ns.EndsWith("." + t.Namespace, StringComparison.OrdinalIgnoreCase) ? 0 : 1)
                     .FirstOrDefault();
                 if (found == null)
                     throw new InflateException($"Binary XML file: Error inflating class {tag}");
