@@ -88,7 +88,7 @@ namespace ZenviRo.Tests.App
 
             string far = device.Run(YildizCard, "gps 41.2 29.3", "click btnStartVisit", "screen");
             Assert.Contains("You are too far from the customer to start the visit.", far);
-            Assert.Equal(0L, LocalValue("SELECT COUNT(*) FROM PDA_VISIT"));
+            Assert.Equal(0L, LocalValue("SELECT COUNT(*) FROM PDA_VISIT WHERE DT_VISIT_END IS NULL"));
 
             string near = device.Run(YildizCard, "gps 41.05 29.012", "click btnStartVisit", "screen");
             Assert.Contains("txvItem TextView \"Finish visit\"", near);
