@@ -1085,7 +1085,7 @@ INSERT INTO VDO_TRANSACTION_STATUS (ID_TRANSACTION_STATUS, DS_TRANSACTION_STATUS
 	(3, 'Cancelled');
 
 INSERT INTO VDO_ATTRIBUTE (ID_ATTRIBUTE, ID_DOCUMENT_TYPE, ID_DEALER, DS_ATTRIBUTE, FL_MANDATORY, ID_DATA_TYPE) VALUES
-	(1, 1, NULL, 'Contact person', 1, 1),
+	(1, 1, NULL, 'Contact person', 1, 2),
 	(2, 1, NULL, 'Delivery note', 0, 2),
 	(3, 1, 1, 'Cases on display', 1, 3),
 	(4, 1, NULL, 'Delivery date', 1, 4),
