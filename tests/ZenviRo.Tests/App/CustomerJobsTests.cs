@@ -41,17 +41,39 @@ namespace ZenviRo.Tests.App
                 return command.ExecuteScalar();
         }
 
-        object ServerValue(string sql)
+        object ServerValue(string sql) => AppJobsTests.ServerValue(server, sql);
+
+        /// <summary>A device of the user that has received its data; the commands that log in again come back.</summary>
+        DeviceSession DeviceOf(string user, string password, out string[] logIn)
         {
-            using (var connection = new SqliteConnection("Data Source=" + server.DatabasePath))
-            {
-                connection.Open();
-                using (SqliteCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = sql;
-                    return command.ExecuteScalar();
-                }
-            }
+            var device = new DeviceSession(server.Url);
+            logIn = new[] { $"type txtPassword {password}", "click btnLogin" };
+            device.Run($"type txtUsername {user}", logIn, "click rdbGetData", "click btnSync", "back");
+            return device;
+        }
+
+        [Fact]
+        public void ADistributorsUserEditsTheCustomerCardIntoARequestThatReachesTheBackEnd()
+        {
+            DeviceSession device = DeviceOf("maria", "pass", out string[] logIn);
+
+            device.Run(logIn, "item rcvDashboardItem 0", "item rcvCustomerVisitsList 0", "menu CI_Mn_EditCustomerInfo",
+                "type edtCustomerAddressNote Entrance from the park", "click llWorkFrom", "type tpPicker 07:30", "click btnOk", "click btnSaveInfo");
+            device.Run(logIn, Send);
+
+            Assert.Equal("07:30", ServerValue("SELECT d.DS_NEW_VALUE FROM CUS_CUSTOMER_REQUEST_DETAIL d JOIN CUS_CUSTOMER_REQUEST r ON r.ID_CUSTOMER_REQUEST = d.ID_CUSTOMER_REQUEST WHERE r.ID_CUSTOMER = 7 AND d.DS_OLD_VALUE = '08:00'"));
+        }
+
+        [Fact]
+        public void ASupervisorApprovesAChangeRequestAndTheBackEndHasTheApproval()
+        {
+            DeviceSession device = DeviceOf("selin", "boss", out string[] logIn);
+
+            string screen = device.Run(logIn, "item rcvDashboardItem 4", "item rcvCustomerUpdateRequest 0", "click btnApprove", "screen");
+            device.Run(logIn, Send);
+
+            Assert.Contains("toast: The request is approved.", screen);
+            Assert.Equal(1005L, ServerValue("SELECT ID_TSM FROM CUS_CUSTOMER_REQUEST WHERE ID_CUSTOMER_REQUEST = 1 AND ID_TSM_APPROVAL_STATUS = 1"));
         }
 
         /// <summary>The part of the screen text from the last `screen` on.</summary>
