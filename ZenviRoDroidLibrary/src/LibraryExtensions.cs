@@ -17,8 +17,8 @@ using Newtonsoft.Json;
 public static class LibraryExtensions
 {
 	/// <summary>
-	/// The text as a T (read in the culture given, else the invariant one), or null when it is empty
-	/// or not a T.
+	/// The text as a T (read in the culture given, else the current one, as the app shows its numbers),
+	/// or null when it is empty or not a T.
 	/// </summary>
 	public static T? ToNullable<T>(this string value, CultureInfo culture = null) where T : struct
 	{
@@ -27,7 +27,7 @@ public static class LibraryExtensions
 
 		try
 		{
-			return (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromString(null, culture ?? CultureInfo.InvariantCulture, value);
+			return (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromString(null, culture ?? CultureInfo.CurrentCulture, value);
 		}
 		catch (Exception ex) when (ex is FormatException || ex is NotSupportedException || ex.InnerException is FormatException || ex.InnerException is OverflowException)
 		{

@@ -162,7 +162,7 @@ namespace ZenviRo.Droid.Activities
                     var pIntent = new Intent();
                     // The caller receives "latitude:longitude" as one string built from the
                     // unrounded decimals, so it must split on the colon.
-                    pIntent.PutExtra(DsLatLongStringKey, FormattableString.Invariant($"{latitude}:{longtitude}"));
+                    pIntent.PutExtra(DsLatLongStringKey, $"{latitude}:{longtitude}");
                     SetResult(Result.Ok, pIntent);
                     Finish();
                 });

@@ -44,9 +44,9 @@ namespace ZenviRo.Tests.App
         object ServerValue(string sql) => AppJobsTests.ServerValue(server, sql);
 
         /// <summary>A device of the user that has received its data; the commands that log in again come back.</summary>
-        DeviceSession DeviceOf(string user, string password, out string[] logIn)
+        DeviceSession DeviceOf(string user, string password, out string[] logIn, BackEndServer backEnd = null)
         {
-            var device = new DeviceSession(server.Url);
+            var device = new DeviceSession((backEnd ?? server).Url);
             logIn = new[] { $"type txtPassword {password}", "click btnLogin" };
             device.Run($"type txtUsername {user}", logIn, "click rdbGetData", "click btnSync", "back");
             return device;
@@ -67,13 +67,17 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void ASupervisorApprovesAChangeRequestAndTheBackEndHasTheApproval()
         {
-            DeviceSession device = DeviceOf("selin", "boss", out string[] logIn);
+            // A back end of its own: the approval takes the request out of the other tests' lists.
+            using (var backEnd = new BackEndServer())
+            {
+                DeviceSession device = DeviceOf("selin", "boss", out string[] logIn, backEnd);
 
-            string screen = device.Run(logIn, "item rcvDashboardItem 4", "item rcvCustomerUpdateRequest 0", "click btnApprove", "screen");
-            device.Run(logIn, Send);
+                string screen = device.Run(logIn, "item rcvDashboardItem 4", "item rcvCustomerUpdateRequest 0", "click btnApprove", "screen");
+                device.Run(logIn, Send);
 
-            Assert.Contains("toast: The request is approved.", screen);
-            Assert.Equal(1005L, ServerValue("SELECT ID_TSM FROM CUS_CUSTOMER_REQUEST WHERE ID_CUSTOMER_REQUEST = 1 AND ID_TSM_APPROVAL_STATUS = 1"));
+                Assert.Contains("toast: The request is approved.", screen);
+                Assert.Equal(1005L, AppJobsTests.ServerValue(backEnd, "SELECT ID_TSM FROM CUS_CUSTOMER_REQUEST WHERE ID_CUSTOMER_REQUEST = 1 AND ID_TSM_APPROVAL_STATUS = 1"));
+            }
         }
 
         /// <summary>The part of the screen text from the last `screen` on.</summary>
