@@ -86,14 +86,15 @@ namespace ZenviRo.Tests.App
         }
 
         [Fact]
-        public void ThePhotoReportShowsTheMonthsVisitPhotosAndOpensThemInTheSlider()
+        public void ThePhotoReportShowsTheMonthsVisitPhotosAndItsSliderSavesOneToTheGallery()
         {
             string screen = Run("item rcv_ReportList 7", "item rcvCustomerVisitsList 0", "click UICustomerTaskIntervalReportActivity_Interval_Month_RadioButton",
-                "screen", "item rcv_report_item_photos 1");
+                "screen", "item rcv_report_item_photos 1", "menu save_picture");
 
             Assert.Contains("tv_report_item_driver_name:1 TextView \"Maria Rossi (1002)\"", screen);
             Assert.Contains("activity: PhotoReportingPhotoDetailActivity", screen);
             Assert.Contains("tvPhotoFileName:1 TextView \"Photo of the shelf\"", screen);
+            Assert.Contains("toast: The image saved to the gallery", screen);
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Glide image-loading binding: the request, target and listener types the project uses.
-// A request loads an existing image file (a path or a file: URI) into its target and tells its listener;
-// for anything else (a missing file, another scheme) it does nothing. The project also names the package
+// A request loads an existing image file (a path or a file: URI) or a web image into its target and tells its
+// listener; for anything else (a missing file, another scheme) it does nothing. The project also names the package
 // in the wrong case (Com.BumpTech.Glide): those namespaces are here too.
 using System;
 using System.IO;
@@ -134,19 +134,41 @@ namespace Com.Bumptech.Glide
 
         public ViewTarget Into(ImageView view) { var target = new ViewTarget(view); Into((ITarget)target); return target; }
 
-        /// <summary>Loads an existing image file into the target (the listener first, as Glide does); otherwise nothing.</summary>
+        /// <summary>
+        /// Loads an existing image file into the target (the listener first, as Glide does); otherwise nothing. A web
+        /// image is downloaded off the UI thread and handed over on it; a failed download is the target's load failure.
+        /// </summary>
         public ITarget Into(ITarget target)
         {
+            if (Uri.TryCreate(model, UriKind.Absolute, out Uri web) && (web.Scheme == Uri.UriSchemeHttp || web.Scheme == Uri.UriSchemeHttps))
+            {
+                System.Threading.Tasks.Task.Run(async () =>
+                {
+                    Bitmap downloaded = null;
+                    try
+                    {
+                        using (var client = new System.Net.Http.HttpClient())
+                            downloaded = BitmapFactory.DecodeStream(new MemoryStream(await client.GetByteArrayAsync(web)), null, null);
+                    }
+                    catch (Exception) { }
+                    Android.OS.Looper.Post(() => { if (downloaded == null) target.OnLoadFailed(null); else Deliver(downloaded, target, DataSource.Remote); });
+                });
+                return target;
+            }
             string path = model != null && model.StartsWith("file:", StringComparison.OrdinalIgnoreCase) ? new Uri(model).LocalPath : model;
             if (string.IsNullOrEmpty(path) || path.Contains("://") || !File.Exists(path))
                 return target;
             Bitmap bitmap = BitmapFactory.DecodeFile(path);
-            if (bitmap == null)
-                return target;
-            Java.Lang.Object resource = asBitmap ? bitmap : new BitmapDrawable(context?.Resources, bitmap);
-            if (listener == null || !listener.OnResourceReady(resource, new Java.Lang.String(model), target, DataSource.Local, true))
-                target.OnResourceReady(resource, null);
+            if (bitmap != null)
+                Deliver(bitmap, target, DataSource.Local);
             return target;
+        }
+
+        void Deliver(Bitmap bitmap, ITarget target, DataSource source)
+        {
+            Java.Lang.Object resource = asBitmap ? bitmap : new BitmapDrawable(context?.Resources, bitmap);
+            if (listener == null || !listener.OnResourceReady(resource, new Java.Lang.String(model), target, source, true))
+                target.OnResourceReady(resource, null);
         }
     }
 }
