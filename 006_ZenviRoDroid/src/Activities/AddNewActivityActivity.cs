@@ -582,10 +582,9 @@ namespace ZenviRo.Droid.Activities
 
             var currentTempDate = _startDate;
 
-            // AddDays(1) combined with <= makes the loop run one day past the end date. For
-            // example, start Mon and end Wed give a Days value of 3, so Mon through Thu (4 days)
-            // are checked. Times of day also shift the whole-day count.
-            var diffBetweenStartAndEndDates = _endDate.AddDays(1) - _startDate;
+            // With <= the loop checks every day from the start date to the end date. For example,
+            // start Mon and end Wed give a Days value of 2, so Mon through Wed (3 days) are checked.
+            var diffBetweenStartAndEndDates = _endDate.Date - _startDate.Date;
 
             for (var index = 0; index <= diffBetweenStartAndEndDates.Days; index++)
             {

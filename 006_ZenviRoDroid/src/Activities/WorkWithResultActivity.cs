@@ -249,7 +249,7 @@ namespace ZenviRo.Droid.Activities
                 ActivityDate = Activity.ActivityDates.First(ad => ad.IdActivityDate.Equals(IdActivityDate));
                 SurveyEmployeeAssessment = Survey.GetInstance(Activity.IdSurveyEmployeeAssessment);
                 SurveyCrPerformance = Survey.GetInstance(Activity.IdSurveyCrPerformance);
-                SurveyHealthSecurity = Survey.GetInstance(Activity.IdSurveyHealthSecurity);
+                SurveyHealthSecurity = Survey.GetInstance(Activity.IdSurveyHealthSecurity) ?? new Survey();
 
                 // The answer date filter is applied only while executing the visit. Confirm and
                 // PreviousResult pass null to the result queries.

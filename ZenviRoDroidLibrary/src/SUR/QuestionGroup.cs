@@ -7,5 +7,9 @@ namespace SUR
 		public long? IdQuestionGroup { get; set; }
 
 		public string DsQuestionGroup { get; set; }
+
+		public override bool Equals(object obj) => obj is QuestionGroup other && IdQuestionGroup.Equals(other.IdQuestionGroup);
+
+		public override int GetHashCode() => IdQuestionGroup.GetHashCode();
 	}
 }

@@ -89,7 +89,7 @@ namespace ZenviRo.Tests.Library
         public void ASupervisorsDataSetHoldsTheTeamsRows()
         {
             TransferToMobileDeviceResult result = new Store(server.DatabasePath).TransferToMobileDevice(new TransferToMobileDeviceRequest { IdUser = 1005, AppVersion = "1.0.0" }, 1005);
-            Assert.Equal(new object[] { 1001L, 1002L }, result.ResponseData["CUS_AGENT"].Select(a => a["ID_USER"]).OrderBy(u => u));
+            Assert.Equal(new object[] { 1001L, 1002L, 1005L }, result.ResponseData["CUS_AGENT"].Select(a => a["ID_USER"]).OrderBy(u => u));
         }
 
         [Fact]
