@@ -387,7 +387,8 @@ INSERT INTO SEC_USER_RIGHT (ID_USER_RIGHT, ID_USER, ID_RIGHT) VALUES
 	(51, 1005, 5),
 	(52, 1005, 7),
 	(53, 1005, 8),
-	(54, 1005, 9);
+	(54, 1005, 9),
+	(55, 1005, 10);
 
 -- Selin supervises the routes of the Istanbul promoters (ahmet's and maria's) as a territory sales manager, and stands in
 -- for Deniz as regional sales manager and manager; the team members take part in the hierarchy; maria works for a distributor.
