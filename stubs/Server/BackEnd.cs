@@ -48,6 +48,7 @@ namespace ZenviRo.Server
             app.MapPost("/TransferPhotoToMobileDevice", (HttpContext context) => Answer<TransferPhotoToMobileDeviceRequest, TransferPhotoToMobileDeviceResult>(context, store, (request, user) => store.TransferPhotoToMobileDevice(request)));
             app.MapPost("/GetNewVersionInfo", (HttpContext context) => Answer<object, NewVersionInfo>(context, store, (request, user) => store.GetNewVersionInfo()));
             app.MapPost("/UploadDataFile", (HttpContext context) => Answer<UploadDataFileRequest, bool>(context, store, store.UploadDataFile));
+            app.MapPost("/GetCustomerStockUpdate", (HttpContext context) => Answer<CustomerStockUpdateRequest, List<CustomerStockUpdateResponse>>(context, store, store.GetCustomerStockUpdate));
             app.MapPost("/UploadLog", async (HttpContext context) =>
             {
                 using (var reader = new StreamReader(context.Request.Body))

@@ -31,7 +31,7 @@ namespace ZenviRo.Tests
         public string Run(params object[] steps)
         {
             // What a new process would not have: screens and dialogs left open, open databases, caches and
-            // the session's token.
+            // the session's token, the product filter's last choice.
             Android.OS.Process.KillProcess(Android.OS.Process.MyPid());
             DbUtils.SfaDb.CloseConnection();
             DbUtils.PhotoDb.CloseConnection();
@@ -39,6 +39,7 @@ namespace ZenviRo.Tests
             Global.Parameters.LoggedInToken = null;
             Global.OnGoingActivityDate = null;
             Global.ClearVisitInfo();
+            typeof(ZenviRo.Droid.Views.ProductFilterView).GetProperty(nameof(ZenviRo.Droid.Views.ProductFilterView.ChkOnlyExistingState)).SetValue(null, ZenviRo.Droid.Views.ProductFilterView.CheckBoxState.None);
             // ...nor the handlers that the last run's app and screens added to the library's static events.
             foreach (Type type in new[] { typeof(DataTransferService), typeof(GlobalEvents), typeof(AppCache) })
                 foreach (FieldInfo field in type.GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))

@@ -38,7 +38,8 @@ namespace PRM
 			if (!IdUnit.HasValue || IdUnit.Equals(orderDetail.IdUnit))
 				return orderDetail.MtQuantity.GetValueOrDefault();
 			decimal? multiplier = PRD.ProductCache.GetInstance(orderDetail.IdProduct)?.UnitMultiplier(orderDetail.IdUnit, IdUnit);
-			return orderDetail.MtQuantity.GetValueOrDefault() * multiplier.GetValueOrDefault();
+			// The factor is a rounded decimal (1/30); rounding the product back gives whole units for whole quantities.
+			return decimal.Round(orderDetail.MtQuantity.GetValueOrDefault() * multiplier.GetValueOrDefault(), 10);
 		}
 	}
 }
