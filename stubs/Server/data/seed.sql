@@ -1252,3 +1252,28 @@ INSERT INTO CUS_AGENT (ID_AGENT, DS_AGENT, ID_USER, ID_ROUTE, ID_VISIT_PLAN, ID_
 	(3, 'Selin Aydin', 1005, NULL, NULL, 1, 1, 0, NULL, NULL);
 -- The work-with day's customer visits are answered with a work-with survey (check questions), as the app offers.
 UPDATE TSM_ACTIVITY SET ID_SURVEY_CR_PERFORMANCE = 5 WHERE ID_ACTIVITY = 5;
+
+-- Customer stock for the stock update
+-- The back end's stock of each warehouse now, in pieces (server-own table): the order screen's stock update gives it
+-- for the customer's warehouse in place of the STO_STOCK_BALANCE rows the device received.
+CREATE TABLE SRV_WAREHOUSE_STOCK (
+	ID_WAREHOUSE INTEGER NOT NULL,
+	ID_PRODUCT INTEGER NOT NULL,
+	ID_UNIT INTEGER NOT NULL,
+	MT_QUANTITY REAL NOT NULL
+);
+
+INSERT INTO SRV_WAREHOUSE_STOCK (ID_WAREHOUSE, ID_PRODUCT, ID_UNIT, MT_QUANTITY) VALUES
+	(1, 1, 4, 216),
+	(1, 2, 4, 96),
+	(1, 3, 4, 24),
+	(1, 4, 4, 36),
+	(1, 5, 4, 276),
+	(1, 6, 4, 48),
+	(1, 9, 4, 90),
+	(2, 1, 4, 156),
+	(2, 2, 4, 60),
+	(2, 3, 4, 90),
+	(2, 7, 4, 24),
+	(2, 8, 4, 12),
+	(2, 9, 4, 60);
