@@ -15,7 +15,8 @@ namespace PDA
 		/// visit is made on the route of the customer's visit plan (the plan of the visit list when
 		/// there is one) and keeps where it started: the position, the reason for a missing or bad
 		/// fix, the distance to the customer, and the GPS or server time (else the device's).
-		/// An unplanned visit belongs to no visit list.
+		/// An unplanned visit belongs to no visit list. The first visit of an activity day not started
+		/// yet (an audit's) starts that day: it is then the day in progress.
 		/// </summary>
 		public static Visit CreateVisit(CUS.Customer customer, long? idVisitList, long? idVisitListDetail, long? idVisitType, decimal? latitude, decimal? longitude,
 			NoGpsReasons noGpsReason, decimal? distanceToCustomer, long? idActivity, long? idActivityDate, bool isNewUnplannedVisit, DateTime? gpsOrServerTime, long? idVisit)
@@ -53,6 +54,15 @@ namespace PDA
 
 			if (!visit.Save())
 				throw new InvalidOperationException(visit.GetErrorText());
+
+			var activityDate = new ActivityDate(idActivityDate);
+			if (idActivityDate != null && activityDate.IdActivityDate != null && activityDate.DtDayStart == null)
+			{
+				activityDate.DtDayStart = visit.DtVisitStart;
+				activityDate.VrFlSent = false;
+				activityDate.Save();
+				Global.OnGoingActivityDate = null;
+			}
 			return visit;
 		}
 

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ZenviRo.Tests.App
 {
-    /// <summary>The supervisor's activities on the device: planning with team members, the work-with day and the certification.</summary>
+    /// <summary>The supervisor's activities on the device: planning with team members, the work-with day, the certification and the audit.</summary>
     [Collection("device")]
     public class SupervisorJobsTests : IClassFixture<BackEndServer>
     {
@@ -95,6 +95,27 @@ namespace ZenviRo.Tests.App
             Assert.Contains("tvSurveyQuestion:4 TextView \"Checked the customer's history before the visit\"", screen);
             Assert.Equal(8, ServerCount(server, "SELECT COUNT(*) FROM TSM_CERTIFICATION_POINT WHERE ID_ACTIVITY_DATE = 6"));
             Assert.Equal(60, ServerCount(server, "SELECT SUM(MT_POINT) FROM TSM_CERTIFICATION_POINT WHERE ID_ACTIVITY_DATE = 6"));
+        }
+
+        [Fact]
+        public void TheAuditVisitsACustomerFromTheFilteredListAndFinishesWithACommentAndTheCustomersAnswers()
+        {
+            DeviceSession device = Calendar(out string calendar);
+
+            string screen = device.Run(Open, Row(calendar, "Audit of the team's customers"), "click btn_activity_detail_complete",
+                "menu mnuSvFilterData", "item spnAgent 1", "click btnApplyFilter", "screen", "item rcvTsmActivityCustomerList 2", "gps 41.05 29.012",
+                "click btnStartVisit", "item rcvDashboardItem 2", "item rcvSurveyList 1", "click chkAnswer", "item rg_Answers 1", "click btn_save",
+                "click positive", "back", "item rcvDashboardItem 0", "click FinalizeVisitActivity_btnFinalizeVisit", "click positive", "click positive",
+                "click btnFinishAuditActivity", "item rcvAuditedCustomers 1", "item menu 0", "screen", "back",
+                "item rcvAuditedCustomers 1", "item menu 1", "type tvwComment Shelf cleaned with the owner", "click btnApplyFilter",
+                "click btnFinishAuditActivity", "click positive", Send);
+
+            string filtered = screen.Substring(0, screen.IndexOf("activity: ActivityFinalizeDetailActivity", StringComparison.Ordinal));
+            Assert.Contains("Yildiz Bakkal", filtered);
+            Assert.DoesNotContain("Uskudar Market", filtered);
+            Assert.Contains("tvQestionCRAnswer:1 TextView \"Selin Aydin : Needs cleaning", screen);
+            Assert.Equal("Shelf cleaned with the owner", AppJobsTests.ServerValue(server, "SELECT DS_COMMENT FROM TSM_ACTIVITY_COMMENT WHERE ID_ACTIVITY = 7 AND ID_COMMENT_TARGET = 3"));
+            Assert.Equal(1, ServerCount(server, "SELECT COUNT(*) FROM TSM_ACTIVITY_DATE WHERE ID_ACTIVITY_DATE = 7 AND DT_DAY_START IS NOT NULL AND DT_DAY_END IS NOT NULL"));
         }
     }
 }
