@@ -156,16 +156,18 @@ namespace ZenviRo.Tests.App
         }
 
         [Fact]
-        public void TheStockCountComesBeforeTheOrderAndItsCountsAreSaved()
+        public void TheStockCountComesBeforeTheOrderAndItsCountsReachTheBackEnd()
         {
             string screen = Device("maria", "pass").Run("type txtPassword pass", "click btnLogin", "item rcvDashboardItem 0", "item rcvCustomerVisitsList 5",
                 "gps 41.022 29.044", "click btnStartVisit", "item rcvDashboardItem 1", "screen",
                 "click box_Order_OneOrder_Counted", "type edtStockQuantity 12", "click btnOk",
-                "click box_Order_OneOrder_Counted:1", "type edtStockQuantity 7", "click btnOk", "click btn_save", "click positive", "item dialog 0", "screen");
+                "click box_Order_OneOrder_Counted:1", "type edtStockQuantity 7", "click btnOk", "click btn_save", "click positive", "item dialog 0", "screen",
+                "back", "click positive", "item rcvDashboardItem 0", "click FinalizeVisitActivity_btnFinalizeVisit", "click positive",
+                "item recyclerViewLeft 1", "click rdbSendData", "click btnSync");
 
             Assert.Contains("activity: CustomerInventoryActivity", screen);
             Assert.StartsWith("activity: OrderActivity", LastScreen(screen));
-            Assert.Equal(2L, Local("SELECT COUNT(*) FROM STO_CUSTOMER_BALANCE_DETAIL d JOIN STO_CUSTOMER_BALANCE b ON b.ID_CUSTOMER_BALANCE = d.ID_CUSTOMER_BALANCE WHERE b.ID_CUSTOMER = 12 AND b.VR_FL_SENT = 0"));
+            Assert.Equal(19.0, AppJobsTests.ServerValue(server, "SELECT SUM(d.MT_SHELF_QUANTITY) FROM STO_CUSTOMER_BALANCE_DETAIL d JOIN STO_CUSTOMER_BALANCE b ON b.ID_CUSTOMER_BALANCE = d.ID_CUSTOMER_BALANCE WHERE b.ID_CUSTOMER = 12"));
         }
     }
 }
