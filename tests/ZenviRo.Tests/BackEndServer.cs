@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Data.Sqlite;
 using ZenviRo.Server;
 
 namespace ZenviRo.Tests
@@ -25,6 +26,18 @@ namespace ZenviRo.Tests
         public int Port { get; }
         public string DatabasePath { get; }
         public string Url => $"http://127.0.0.1:{Port}/";
+
+        /// <summary>The first value that the query answers from the back end's database.</summary>
+        public object Value(string sql)
+        {
+            using (var connection = new SqliteConnection("Data Source=" + DatabasePath))
+            using (SqliteCommand command = connection.CreateCommand())
+            {
+                connection.Open();
+                command.CommandText = sql;
+                return command.ExecuteScalar();
+            }
+        }
 
         public static int FreePort()
         {

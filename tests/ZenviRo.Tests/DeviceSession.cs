@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Microsoft.Data.Sqlite;
 using ZenviRo.Device;
 using ZenviRo.Droid.Library;
 using ZenviRo.Droid.Library.ORM;
@@ -50,6 +51,21 @@ namespace ZenviRo.Tests
             var output = new StringWriter();
             Phone.Run(new Script(steps), output);
             return output.ToString();
+        }
+
+        /// <summary>A device whose user has logged in once and received the data, back on the home screen.</summary>
+        public static DeviceSession Received(BackEndServer backEnd, string user, string password)
+        {
+            var device = new DeviceSession(backEnd.Url);
+            device.Run($"type txtUsername {user}", $"type txtPassword {password}", "click btnLogin", "click rdbGetData", "click btnSync", "back");
+            return device;
+        }
+
+        /// <summary>The first value that the query answers from the device's business database.</summary>
+        public static object Local(string sql)
+        {
+            using (SqliteCommand command = DbUtils.SfaDb.GetSqlStringCommand(sql))
+                return command.ExecuteScalar();
         }
 
         /// <summary>The console's input: the commands, with the actions run when the device reads past them.</summary>

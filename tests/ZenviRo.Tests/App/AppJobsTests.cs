@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using Microsoft.Data.Sqlite;
 using Xunit;
 using ZenviRo.Droid.Library.ORM;
 
@@ -23,32 +22,7 @@ namespace ZenviRo.Tests.App
 
         static readonly string[] Send = { "click rdbSendData", "click btnSync" };
 
-        static long LocalCount(string sql)
-        {
-            using (SqliteCommand command = DbUtils.SfaDb.GetSqlStringCommand(sql))
-                return (long)command.ExecuteScalar();
-        }
-
-        internal static object ServerValue(BackEndServer server, string sql)
-        {
-            using (var connection = new SqliteConnection("Data Source=" + server.DatabasePath))
-            {
-                connection.Open();
-                using (SqliteCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = sql;
-                    return command.ExecuteScalar();
-                }
-            }
-        }
-
-        /// <summary>A device whose user has logged in once and received the data, back on the home screen.</summary>
-        DeviceSession DeviceWithData(BackEndServer backEnd)
-        {
-            var device = new DeviceSession(backEnd.Url);
-            device.Run(LogIn, Receive, "back");
-            return device;
-        }
+        static long LocalCount(string sql) => (long)DeviceSession.Local(sql);
 
         [Fact]
         public void StartShowsTheLoginFormOverNewDatabases()
@@ -67,7 +41,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void ClearingTheUserDataEmptiesTheDatabase()
         {
-            DeviceSession device = DeviceWithData(server);
+            DeviceSession device = DeviceSession.Received(server, "ahmet", "1234");
             Assert.True(DatabaseManager.DoesTextDataExist());
 
             device.Run("menu ClearDatabaseMenu", "click positive");
@@ -104,7 +78,7 @@ namespace ZenviRo.Tests.App
             string screen = new DeviceSession(server.Url).Run(LogIn, Receive, "screen", "back", "screen");
 
             Assert.Contains("TextView \"Data received.\"", screen);
-            Assert.Equal((long)ServerValue(server, "SELECT COUNT(*) FROM CUS_CUSTOMER"), LocalCount("SELECT COUNT(*) FROM CUS_CUSTOMER"));
+            Assert.Equal((long)server.Value("SELECT COUNT(*) FROM CUS_CUSTOMER"), LocalCount("SELECT COUNT(*) FROM CUS_CUSTOMER"));
             Assert.Equal(1, LocalCount("SELECT COUNT(*) FROM SEC_USER WHERE DS_USER = 'ahmet'"));
             Assert.StartsWith("activity: MainActivity", screen.Substring(screen.LastIndexOf("activity: ", StringComparison.Ordinal)));
         }
@@ -112,13 +86,13 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void ASendTakesTheChangedNoteToTheBackEnd()
         {
-            DeviceSession device = DeviceWithData(server);
+            DeviceSession device = DeviceSession.Received(server, "ahmet", "1234");
 
             device.Run(LogIn, "item rcvDashboardItem 0", "item rcvCustomerVisitsList 0", "click llCustomerNotes",
                 "type edtCustomerNote Shelf moved to aisle 3.", "click btnCustomerNotesSave", "back", "back",
                 "item recyclerViewLeft 1", Send);
 
-            Assert.Equal("Shelf moved to aisle 3.", ServerValue(server, "SELECT DS_NOTE FROM CUS_CUSTOMER_NOTE WHERE ID_CUSTOMER = 1"));
+            Assert.Equal("Shelf moved to aisle 3.", server.Value("SELECT DS_NOTE FROM CUS_CUSTOMER_NOTE WHERE ID_CUSTOMER = 1"));
             Assert.Equal(0, LocalCount("SELECT COUNT(*) FROM CUS_CUSTOMER_NOTE WHERE VR_FL_SENT = 0"));
         }
 
@@ -126,7 +100,7 @@ namespace ZenviRo.Tests.App
         public void AStoppedBackEndGivesTheConnectionErrorItem()
         {
             var backEnd = new BackEndServer();
-            DeviceSession device = DeviceWithData(backEnd);
+            DeviceSession device = DeviceSession.Received(backEnd, "ahmet", "1234");
 
             string screen = device.Run(LogIn, "item recyclerViewLeft 1", (Action)backEnd.Dispose, Receive, "screen");
 
@@ -138,7 +112,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void TheHomeScreenShowsTheUserTilesAboutAndLogsOut()
         {
-            DeviceSession device = DeviceWithData(server);
+            DeviceSession device = DeviceSession.Received(server, "ahmet", "1234");
 
             string[] services = null;
             string screen = device.Run(LogIn, (Action)(() => services = StandIn.Device.Services.Select(s => s.GetType().Name).ToArray()),
@@ -157,7 +131,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void AStartedVisitTurnsTheHomeScreenToTheCustomerTiles()
         {
-            DeviceSession device = DeviceWithData(server);
+            DeviceSession device = DeviceSession.Received(server, "ahmet", "1234");
 
             string screen = device.Run(LogIn, "item rcvDashboardItem 0", "item rcvCustomerVisitsList 0",
                 "gps 41.043 29.007", "click btnStartVisit", "screen");
@@ -171,7 +145,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void ARefusedTokenAsksForTheLoginAgain()
         {
-            DeviceSession device = DeviceWithData(server);
+            DeviceSession device = DeviceSession.Received(server, "ahmet", "1234");
 
             string screen = device.Run(LogIn, "item recyclerViewLeft 1",
                 (Action)(() => ZenviRo.Droid.Library.Global.Parameters.LoggedInToken = "expired"), Receive, "screen",

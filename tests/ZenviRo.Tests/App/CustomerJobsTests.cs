@@ -1,7 +1,5 @@
 using System;
-using Microsoft.Data.Sqlite;
 using Xunit;
-using ZenviRo.Droid.Library.ORM;
 
 namespace ZenviRo.Tests.App
 {
@@ -27,29 +25,11 @@ namespace ZenviRo.Tests.App
         static readonly string[] SurveyAndFinishScreen = { "item rcvDashboardItem 2", "item rcvSurveyList 2", "click chkAnswer",
             "item rg_Answers 0", "click btn_save", "click positive", "back", "item rcvDashboardItem 0" };
 
-        /// <summary>A device whose user has logged in once and received the data.</summary>
-        DeviceSession DeviceWithData()
-        {
-            var device = new DeviceSession(server.Url);
-            device.Run("type txtUsername ahmet", LogIn, "click rdbGetData", "click btnSync", "back");
-            return device;
-        }
-
-        static object LocalValue(string sql)
-        {
-            using (SqliteCommand command = DbUtils.SfaDb.GetSqlStringCommand(sql))
-                return command.ExecuteScalar();
-        }
-
-        object ServerValue(string sql) => AppJobsTests.ServerValue(server, sql);
-
         /// <summary>A device of the user that has received its data; the commands that log in again come back.</summary>
         DeviceSession DeviceOf(string user, string password, out string[] logIn, BackEndServer backEnd = null)
         {
-            var device = new DeviceSession((backEnd ?? server).Url);
             logIn = new[] { $"type txtPassword {password}", "click btnLogin" };
-            device.Run($"type txtUsername {user}", logIn, "click rdbGetData", "click btnSync", "back");
-            return device;
+            return DeviceSession.Received(backEnd ?? server, user, password);
         }
 
         [Fact]
@@ -61,7 +41,7 @@ namespace ZenviRo.Tests.App
                 "type edtCustomerAddressNote Entrance from the park", "click llWorkFrom", "type tpPicker 07:30", "click btnOk", "click btnSaveInfo");
             device.Run(logIn, Send);
 
-            Assert.Equal("07:30", ServerValue("SELECT d.DS_NEW_VALUE FROM CUS_CUSTOMER_REQUEST_DETAIL d JOIN CUS_CUSTOMER_REQUEST r ON r.ID_CUSTOMER_REQUEST = d.ID_CUSTOMER_REQUEST WHERE r.ID_CUSTOMER = 7 AND d.DS_OLD_VALUE = '08:00'"));
+            Assert.Equal("07:30", server.Value("SELECT d.DS_NEW_VALUE FROM CUS_CUSTOMER_REQUEST_DETAIL d JOIN CUS_CUSTOMER_REQUEST r ON r.ID_CUSTOMER_REQUEST = d.ID_CUSTOMER_REQUEST WHERE r.ID_CUSTOMER = 7 AND d.DS_OLD_VALUE = '08:00'"));
         }
 
         [Fact]
@@ -76,7 +56,7 @@ namespace ZenviRo.Tests.App
                 device.Run(logIn, Send);
 
                 Assert.Contains("toast: The request is approved.", screen);
-                Assert.Equal(1005L, AppJobsTests.ServerValue(backEnd, "SELECT ID_TSM FROM CUS_CUSTOMER_REQUEST WHERE ID_CUSTOMER_REQUEST = 1 AND ID_TSM_APPROVAL_STATUS = 1"));
+                Assert.Equal(1005L, backEnd.Value("SELECT ID_TSM FROM CUS_CUSTOMER_REQUEST WHERE ID_CUSTOMER_REQUEST = 1 AND ID_TSM_APPROVAL_STATUS = 1"));
             }
         }
 
@@ -86,7 +66,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void TheVisitListShowsTheCustomersOfTheChosenDayAndList()
         {
-            string screen = DeviceWithData().Run(LogIn, "item rcvDashboardItem 0", "item spCustomerVisitDay 2", "screen",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 0", "item spCustomerVisitDay 2", "screen",
                 "click rbManager", "screen");
 
             string tuesday = screen.Substring(0, screen.LastIndexOf("activity: ", StringComparison.Ordinal));
@@ -99,7 +79,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void TheCustomerCardShowsTheCustomerAndItsVisitButtons()
         {
-            string screen = DeviceWithData().Run(YildizCard, "screen");
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(YildizCard, "screen");
 
             Assert.Contains("activity: CustomerInfoActivity", screen);
             Assert.Contains("tvCustomerId TextView \"3 \\ ERP-0003\"", screen);
@@ -110,36 +90,36 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void AVisitStartsOnlyNearTheCustomer()
         {
-            DeviceSession device = DeviceWithData();
+            DeviceSession device = DeviceSession.Received(server, "ahmet", "1234");
 
             string far = device.Run(YildizCard, "gps 41.2 29.3", "click btnStartVisit", "screen");
             Assert.Contains("You are too far from the customer to start the visit.", far);
-            Assert.Equal(0L, LocalValue("SELECT COUNT(*) FROM PDA_VISIT WHERE DT_VISIT_END IS NULL"));
+            Assert.Equal(0L, DeviceSession.Local("SELECT COUNT(*) FROM PDA_VISIT WHERE DT_VISIT_END IS NULL"));
 
             string near = device.Run(YildizCard, "gps 41.05 29.012", "click btnStartVisit", "screen");
             Assert.Contains("txvItem TextView \"Finish visit\"", near);
-            Assert.Equal(1L, LocalValue("SELECT COUNT(*) FROM PDA_VISIT WHERE ID_CUSTOMER = 3 AND DT_VISIT_END IS NULL"));
+            Assert.Equal(1L, DeviceSession.Local("SELECT COUNT(*) FROM PDA_VISIT WHERE ID_CUSTOMER = 3 AND DT_VISIT_END IS NULL"));
         }
 
         [Fact]
         public void AContactIsAddedEditedDeletedAndSent()
         {
-            string screen = DeviceWithData().Run(YildizCard, "click llCustomerContacts", "menu action_add",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(YildizCard, "click llCustomerContacts", "menu action_add",
                 "type edt_Phone +90 212 555 7777", "type edt_Comment Warehouse", "click btnSave",
                 "click btnEditContact:1", "type edt_Comment Warehouse desk", "click btnSave",
                 "click btnDeleteContact", "click positive", "screen", "back", "back", "back", Send);
 
             Assert.Contains("tvComment TextView \"Warehouse desk\"", screen);
             Assert.DoesNotContain("\"Owner\"", screen);
-            Assert.Equal("Warehouse desk", ServerValue("SELECT DS_COMMENT FROM CUS_CUSTOMER_TELEPHONE WHERE DS_TELEPHONE = '+90 212 555 7777' AND VALID = 1"));
-            Assert.Equal(0L, ServerValue("SELECT VALID FROM CUS_CUSTOMER_TELEPHONE WHERE ID_CUSTOMER_TELEPHONE = 4"));
-            Assert.Equal(0L, LocalValue("SELECT COUNT(*) FROM CUS_CUSTOMER_TELEPHONE WHERE VR_FL_SENT = 0"));
+            Assert.Equal("Warehouse desk", server.Value("SELECT DS_COMMENT FROM CUS_CUSTOMER_TELEPHONE WHERE DS_TELEPHONE = '+90 212 555 7777' AND VALID = 1"));
+            Assert.Equal(0L, server.Value("SELECT VALID FROM CUS_CUSTOMER_TELEPHONE WHERE ID_CUSTOMER_TELEPHONE = 4"));
+            Assert.Equal(0L, DeviceSession.Local("SELECT COUNT(*) FROM CUS_CUSTOMER_TELEPHONE WHERE VR_FL_SENT = 0"));
         }
 
         [Fact]
         public void ASavedNoteShowsOnTheCustomerCard()
         {
-            string screen = DeviceWithData().Run(YildizCard, "click llCustomerNotes", "type edtCustomerNote Closed on Sundays.",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(YildizCard, "click llCustomerNotes", "type edtCustomerNote Closed on Sundays.",
                 "click btnCustomerNotesSave", "screen");
 
             Assert.Contains("activity: CustomerInfoActivity", LastScreen(screen));
@@ -149,7 +129,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void TheRoutesOfTheCustomerShowTheirScheduleAndDriver()
         {
-            string screen = DeviceWithData().Run(YildizCard, "click llCustomerRoutes", "screen");
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(YildizCard, "click llCustomerRoutes", "screen");
 
             Assert.Contains("activity: RoutesActivity", screen);
             Assert.Contains("text_view_route TextView \"R01 Besiktas\"", screen);
@@ -159,31 +139,31 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void AChangedRequestIsShownInItsDetailAndSent()
         {
-            string screen = DeviceWithData().Run(LogIn, "item rcvDashboardItem 4", "item rcvCustomerUpdateRequest 0", "click btnEdit",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 4", "item rcvCustomerUpdateRequest 0", "click btnEdit",
                 "type edtCustomerTitle Yildiz Gida Ticaret Ltd.", "click btnSaveInfo", "screen", "back", "back", Send);
 
             Assert.Contains("tvNewValue TextView \"Yildiz Gida Ticaret Ltd.\"", screen);
-            Assert.Equal("Yildiz Gida Ticaret Ltd.", ServerValue("SELECT DS_NEW_VALUE FROM CUS_CUSTOMER_REQUEST_DETAIL WHERE ID_CUSTOMER_REQUEST = 1 AND ID_REQUEST_ATTRIBUTE = 1"));
-            Assert.Equal(1L, ServerValue("SELECT VALID FROM CUS_CUSTOMER_REQUEST WHERE ID_CUSTOMER_REQUEST = 1"));
+            Assert.Equal("Yildiz Gida Ticaret Ltd.", server.Value("SELECT DS_NEW_VALUE FROM CUS_CUSTOMER_REQUEST_DETAIL WHERE ID_CUSTOMER_REQUEST = 1 AND ID_REQUEST_ATTRIBUTE = 1"));
+            Assert.Equal(1L, server.Value("SELECT VALID FROM CUS_CUSTOMER_REQUEST WHERE ID_CUSTOMER_REQUEST = 1"));
         }
 
         [Fact]
         public void AVisitFromTheVisitPlanFinishesWithTheChosenNoSaleReason()
         {
-            string screen = DeviceWithData().Run(LogIn, "item rcvDashboardItem 0", "click rbVP", "item rcvCustomerVisitsList 2",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 0", "click rbVP", "item rcvCustomerVisitsList 2",
                 "gps 41.05 29.012", "click btnStartVisit", SurveyAndFinishScreen, "click FinalizeVisitActivity_btnFinalizeVisit", "screen",
                 "click positive", "item FinalizeVisitActivity_spnNoSalesReason 3", "click FinalizeVisitActivity_btnFinalizeVisit",
                 "click positive", "screen", Send);
 
             Assert.Contains("message: Select the reason why there was no sale.", screen);
             Assert.Contains("toast: The visit is finished.", screen);
-            Assert.Equal(3L, ServerValue("SELECT ID_NO_SALES_REASON FROM PDA_VISIT WHERE ID_CUSTOMER = 3 AND DT_VISIT_END IS NOT NULL ORDER BY DT_VISIT_END DESC"));
+            Assert.Equal(3L, server.Value("SELECT ID_NO_SALES_REASON FROM PDA_VISIT WHERE ID_CUSTOMER = 3 AND DT_VISIT_END IS NOT NULL ORDER BY DT_VISIT_END DESC"));
         }
 
         [Fact]
         public void APostponedVisitFromOtherRoutesStaysOpen()
         {
-            string screen = DeviceWithData().Run(LogIn, "item rcvDashboardItem 0", "click rbManager", "item rcvCustomerVisitsList 1",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 0", "click rbManager", "item rcvCustomerVisitsList 1",
                 "gps 40.985 29.027", "click btnStartVisit", "item rcvDashboardItem 0", "screen", "click positive",
                 "click FinalizeVisitActivity_btnPostponeVisit", "click rbManager", "item rcvCustomerVisitsList 1", "click positive", "screen");
 
@@ -191,37 +171,37 @@ namespace ZenviRo.Tests.App
             Assert.Contains("6 items, item 0 selected", screen);
             Assert.StartsWith("activity: MainActivity", LastScreen(screen));
             Assert.Contains("txvItem TextView \"Finish visit\"", LastScreen(screen));
-            Assert.Equal(1L, LocalValue("SELECT COUNT(*) FROM PDA_VISIT WHERE ID_CUSTOMER = 8 AND DT_VISIT_END IS NULL"));
+            Assert.Equal(1L, DeviceSession.Local("SELECT COUNT(*) FROM PDA_VISIT WHERE ID_CUSTOMER = 8 AND DT_VISIT_END IS NULL"));
         }
 
         [Fact]
         public void FinishingTheDayMarksTheAgentAndHidesTheMenu()
         {
-            string screen = DeviceWithData().Run(LogIn, "item rcvDashboardItem 0", "menu mnuFinishDay", "click positive", "screen",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 0", "menu mnuFinishDay", "click positive", "screen",
                 "click positive", "item rcvDashboardItem 0", "screen");
 
             Assert.Contains("message: The day is finished.", screen);
             Assert.DoesNotContain("mnuFinishDay", LastScreen(screen));
-            Assert.Equal(1L, LocalValue("SELECT FL_DAY_FINISHED FROM CUS_AGENT"));
+            Assert.Equal(1L, DeviceSession.Local("SELECT FL_DAY_FINISHED FROM CUS_AGENT"));
         }
 
         [Fact]
         public void ThePickedLocationGoesIntoTheChangeRequest()
         {
-            string screen = DeviceWithData().Run(LogIn, "item rcvDashboardItem 4", "item rcvCustomerUpdateRequest 0", "click btnEdit",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 4", "item rcvCustomerUpdateRequest 0", "click btnEdit",
                 "click llCustomerLocation", "gps 0 0", "click btnSave", "screen", "gps 41.0521 29.0141", "click btnSave", "click positive",
                 "click btnSaveInfo", "screen");
 
             Assert.Contains("marker \"Customer location\" 41.05,29.012", screen);
             Assert.Contains("toast: The location is not changed.", screen);
             Assert.Contains("TextView \"41,0521 / 29,0141\"", LastScreen(screen));
-            Assert.Equal("41,0521", LocalValue("SELECT DS_NEW_VALUE FROM CUS_CUSTOMER_REQUEST_DETAIL WHERE ID_CUSTOMER_REQUEST = 1 AND ID_REQUEST_ATTRIBUTE = 15"));
+            Assert.Equal("41,0521", DeviceSession.Local("SELECT DS_NEW_VALUE FROM CUS_CUSTOMER_REQUEST_DETAIL WHERE ID_CUSTOMER_REQUEST = 1 AND ID_REQUEST_ATTRIBUTE = 15"));
         }
 
         [Fact]
         public void TheVisitMapShowsTheCustomersOfTheListAsMarkers()
         {
-            string screen = DeviceWithData().Run(LogIn, "item rcvDashboardItem 0", "click ibSwitchMap", "screen");
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 0", "click ibSwitchMap", "screen");
 
             Assert.Contains("googleMapView MapView", screen);
             Assert.Contains("marker \"Yildiz Bakkal\" 41.05,29.012", screen);

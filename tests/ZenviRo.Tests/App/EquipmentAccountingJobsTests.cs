@@ -16,15 +16,11 @@ namespace ZenviRo.Tests.App
         /// <summary>A device of the user that has received its data; the commands that log in again come back.</summary>
         DeviceSession Device(string user, string password, out string[] logIn)
         {
-            var device = new DeviceSession(server.Url);
-            device.Run($"type txtUsername {user}", $"type txtPassword {password}", "click btnLogin", "click rdbGetData", "click btnSync", "back");
             logIn = new[] { $"type txtPassword {password}", "click btnLogin" };
-            return device;
+            return DeviceSession.Received(server, user, password);
         }
 
         static readonly string[] VisitMigrosJet = { "item rcvDashboardItem 0", "item rcvCustomerVisitsList 0", "gps 41.043 29.007", "click btnStartVisit" };
-
-        static long ServerCount(BackEndServer server, string sql) => (long)AppJobsTests.ServerValue(server, sql);
 
         [Fact]
         public void AnEquipmentOrderIsOfferedForEditInTheRequestsAndReachesTheBackEndWithItsLine()
@@ -40,7 +36,7 @@ namespace ZenviRo.Tests.App
 
             Assert.Contains("activity: MemOrderActivity", screen);
             Assert.Contains("txtType:1 TextView \"Single door\"", screen);
-            Assert.Equal(1, ServerCount(server, "SELECT COUNT(*) FROM MEM_ORDER_DETAIL d JOIN MEM_ORDER_HEADER h ON h.ID_ORDER = d.ID_ORDER WHERE h.ID_CUSTOMER = 3"));
+            Assert.Equal(1, (long)server.Value("SELECT COUNT(*) FROM MEM_ORDER_DETAIL d JOIN MEM_ORDER_HEADER h ON h.ID_ORDER = d.ID_ORDER WHERE h.ID_CUSTOMER = 3"));
         }
 
         [Fact]
@@ -71,7 +67,7 @@ namespace ZenviRo.Tests.App
 
             Assert.Contains("tvTaskType:1 TextView \"Pickup\"", screen);
             Assert.DoesNotContain("\"Pickup\"", screen.Substring(screen.LastIndexOf("activity: ", StringComparison.Ordinal)));
-            Assert.Equal(1, ServerCount(server, "SELECT COUNT(*) FROM MEM_REQUEST_HEADER WHERE ID_PK = 3 AND ID_APPROVAL_STATUS_NEW IS NOT NULL"));
+            Assert.Equal(1, (long)server.Value("SELECT COUNT(*) FROM MEM_REQUEST_HEADER WHERE ID_PK = 3 AND ID_APPROVAL_STATUS_NEW IS NOT NULL"));
         }
 
         [Fact]

@@ -3,7 +3,6 @@ using System.Threading;
 using Android.Support.V7.App;
 using Android.Widget;
 using meltenex.pep.stdlib.Logger;
-using Microsoft.Data.Sqlite;
 using Xunit;
 using ZenviRo.Droid;
 using ZenviRo.Droid.Dialogs;
@@ -40,13 +39,7 @@ namespace ZenviRo.Tests.App
             Common.Http.SendAsync().Wait();
 
             Assert.Equal(0, Log.GetDirtyEntriesCount);
-            using (var connection = new SqliteConnection("Data Source=" + server.DatabasePath))
-            {
-                connection.Open();
-                var command = connection.CreateCommand();
-                command.CommandText = "SELECT DS_PAYLOAD FROM LOG_PACKAGE ORDER BY ID_PACKAGE DESC LIMIT 1";
-                Assert.Contains("User logged in.", (string)command.ExecuteScalar());
-            }
+            Assert.Contains("User logged in.", (string)server.Value("SELECT DS_PAYLOAD FROM LOG_PACKAGE ORDER BY ID_PACKAGE DESC LIMIT 1"));
             Common.Http.LogUrl = null;
         }
     }

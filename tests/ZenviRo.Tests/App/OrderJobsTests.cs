@@ -1,7 +1,5 @@
 using System;
-using Microsoft.Data.Sqlite;
 using Xunit;
-using ZenviRo.Droid.Library.ORM;
 
 namespace ZenviRo.Tests.App
 {
@@ -33,28 +31,12 @@ namespace ZenviRo.Tests.App
 
         static readonly string[] Send = { "item recyclerViewLeft 1", "click rdbSendData", "click btnSync" };
 
-        /// <summary>A device of the user that has received its data, on the home screen.</summary>
-        DeviceSession Device(string user = "ahmet", string password = "1234")
-        {
-            var device = new DeviceSession(server.Url);
-            device.Run($"type txtUsername {user}", $"type txtPassword {password}", "click btnLogin", "click rdbGetData", "click btnSync", "back");
-            return device;
-        }
-
-        static object Local(string sql)
-        {
-            using (SqliteCommand command = DbUtils.SfaDb.GetSqlStringCommand(sql))
-                return command.ExecuteScalar();
-        }
-
-        long ServerCount(string sql) => (long)AppJobsTests.ServerValue(server, sql);
-
         static string LastScreen(string output) => output.Substring(output.LastIndexOf("activity: ", StringComparison.Ordinal));
 
         [Fact]
         public void AnOrderOpensFromTheVisitsTileAndWithoutAVisit()
         {
-            DeviceSession device = Device();
+            DeviceSession device = DeviceSession.Received(server, "ahmet", "1234");
 
             string withoutVisit = device.Run(LogIn, "item rcvDashboardItem 0", "item rcvCustomerVisitsList 0", "click btnTakeOrderWithoutVisit", "screen");
             string fromTile = device.Run(LogIn, VisitMigrosJet, OpenOrder, "screen");
@@ -68,7 +50,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void TheSearchFiltersTheProductsAndTheEntryRefusesAQuantityOffTheDivisor()
         {
-            string screen = Device().Run(LogIn, VisitYildizBakkal, OpenOrder, "item OrderTabLayout 1", "click chkOnlyExisting",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, VisitYildizBakkal, OpenOrder, "item OrderTabLayout 1", "click chkOnlyExisting",
                 "type mnuProductSearch Salt 40", "item rcvProduct 0", "type edtOrderQuantity 55", "click btnOk", "screen", "click positive",
                 "type edtOrderQuantity 50", "click btnOk", "item OrderTabLayout 3", "screen");
 
@@ -81,7 +63,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void TheBasketTotalsAddUpItsLines()
         {
-            string screen = Device().Run(LogIn, VisitMigrosJet, OpenOrder, "item OrderTabLayout 1", "type mnuProductSearch Fizz",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, VisitMigrosJet, OpenOrder, "item OrderTabLayout 1", "type mnuProductSearch Fizz",
                 "item rcvProduct 1", "type edtOrderQuantity 1", "click btnOk", "item rcvProduct 2", "type edtOrderQuantity 2", "click btnOk",
                 "item OrderTabLayout 3", "screen");
 
@@ -95,7 +77,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void AnAutomaticDiscountIsUsedAndFreeGoodsAreOfferedAtExactlyTwoCases()
         {
-            string screen = Device().Run(LogIn, VisitMigrosJet, OpenOrder, OrderFizzCola, "click chkOnlyExisting",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, VisitMigrosJet, OpenOrder, OrderFizzCola, "click chkOnlyExisting",
                 "type mnuProductSearch Salt 40", "item rcvProduct 0", "type edtOrderQuantity 60", "click btnOk", "item OrderTabLayout 2", "screen");
 
             Assert.Contains("txvPromotionRate TextView \"% 5,00\"", LastScreen(screen));
@@ -106,37 +88,37 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void TheInfoTabShowsTheContractAndTheSavedOrderKeepsTheComment()
         {
-            string screen = Device().Run(LogIn, VisitMigrosJet, OpenOrder, "type etComment Ring at the back door.", "screen", OrderFizzCola, "click btnSaveOrder");
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, VisitMigrosJet, OpenOrder, "type etComment Ring at the back door.", "screen", OrderFizzCola, "click btnSaveOrder");
 
             Assert.Contains("tvContract TextView \"C-2024-001\"", screen);
-            Assert.Equal(1L, Local("SELECT COUNT(*) FROM ORD_ORDER WHERE VR_FL_SENT = 0 AND ID_CONTRACT = 1 AND DS_NOTE = 'Ring at the back door.'"));
+            Assert.Equal(1L, DeviceSession.Local("SELECT COUNT(*) FROM ORD_ORDER WHERE VR_FL_SENT = 0 AND ID_CONTRACT = 1 AND DS_NOTE = 'Ring at the back door.'"));
         }
 
         [Fact]
         public void ASavedOrderReachesTheBackEndWithTheNextSend()
         {
-            Device().Run(LogIn, VisitYildizBakkal, OpenOrder, "item OrderTabLayout 1", "type mnuProductSearch Fizz", "item rcvProduct 0",
+            DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, VisitYildizBakkal, OpenOrder, "item OrderTabLayout 1", "type mnuProductSearch Fizz", "item rcvProduct 0",
                 "type edtOrderQuantity 7", "click btnOk", "click btnSaveOrder", FinishYildizBakkal, LogIn, Send);
 
-            Assert.Equal(1, ServerCount("SELECT COUNT(*) FROM ORD_ORDER o JOIN ORD_ORDER_DETAIL d ON d.ID_ORDER = o.ID_ORDER WHERE o.ID_CUSTOMER = 3 AND d.MT_QUANTITY = 7"));
+            Assert.Equal(1, (long)server.Value("SELECT COUNT(*) FROM ORD_ORDER o JOIN ORD_ORDER_DETAIL d ON d.ID_ORDER = o.ID_ORDER WHERE o.ID_CUSTOMER = 3 AND d.MT_QUANTITY = 7"));
         }
 
         [Fact]
         public void APostponedOrderIsReleasedAfterASwipeAndReachesTheBackEnd()
         {
-            string screen = Device().Run(LogIn, VisitYildizBakkal, OpenOrder, OrderFizzCola, "click btnPostponeOrder", FinishYildizBakkal,
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, VisitYildizBakkal, OpenOrder, OrderFizzCola, "click btnPostponeOrder", FinishYildizBakkal,
                 LogIn, "item rcvDashboardItem 7", "swipe rcvPostponedOrders 0 left", "click PostponedOrderSaveOrderButton",
                 "screen", "click positive", "screen", "back", Send);
 
             Assert.Contains("message: Send this order?", screen);
             Assert.Contains("TextView \"No data.\"", LastScreen(screen));
-            Assert.Equal(1, ServerCount("SELECT COUNT(*) FROM ORD_ORDER o JOIN ORD_ORDER_DETAIL d ON d.ID_ORDER = o.ID_ORDER WHERE o.ID_CUSTOMER = 3 AND o.FL_POSTPONED = 0 AND d.MT_QUANTITY = 5"));
+            Assert.Equal(1, (long)server.Value("SELECT COUNT(*) FROM ORD_ORDER o JOIN ORD_ORDER_DETAIL d ON d.ID_ORDER = o.ID_ORDER WHERE o.ID_CUSTOMER = 3 AND o.FL_POSTPONED = 0 AND d.MT_QUANTITY = 5"));
         }
 
         [Fact]
         public void AnEarlierOrderIsCopiedIntoTheBasket()
         {
-            string screen = Device().Run(LogIn, VisitMigrosJet, OpenOrder, "menu mnuCopyOrder", "item rcvCopiedOrder 0", "item OrderTabLayout 3", "screen");
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, VisitMigrosJet, OpenOrder, "menu mnuCopyOrder", "item rcvCopiedOrder 0", "item OrderTabLayout 3", "screen");
 
             Assert.Contains("message: The order 900002", screen);
             Assert.Contains("txvProductName TextView \"Fizz Cola 1 L\"", LastScreen(screen));
@@ -146,7 +128,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void TheCustomersStockComesFromTheBackEnd()
         {
-            string screen = Device().Run(LogIn, VisitMigrosJet, OpenOrder, "item OrderTabLayout 1", "type mnuProductSearch Crunchy", "screen",
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, VisitMigrosJet, OpenOrder, "item OrderTabLayout 1", "type mnuProductSearch Crunchy", "screen",
                 "menu mnuUpdateCustomerStock", "type mnuProductSearch Crunchy Chips", "screen");
 
             Assert.Contains("toast: 0 products", screen);
@@ -158,7 +140,7 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void TheStockCountComesBeforeTheOrderAndItsCountsReachTheBackEnd()
         {
-            string screen = Device("maria", "pass").Run("type txtPassword pass", "click btnLogin", "item rcvDashboardItem 0", "item rcvCustomerVisitsList 5",
+            string screen = DeviceSession.Received(server, "maria", "pass").Run("type txtPassword pass", "click btnLogin", "item rcvDashboardItem 0", "item rcvCustomerVisitsList 5",
                 "gps 41.022 29.044", "click btnStartVisit", "item rcvDashboardItem 1", "screen",
                 "click box_Order_OneOrder_Counted", "type edtStockQuantity 12", "click btnOk",
                 "click box_Order_OneOrder_Counted:1", "type edtStockQuantity 7", "click btnOk", "click btn_save", "click positive", "item dialog 0", "screen",
@@ -167,7 +149,7 @@ namespace ZenviRo.Tests.App
 
             Assert.Contains("activity: CustomerInventoryActivity", screen);
             Assert.StartsWith("activity: OrderActivity", LastScreen(screen));
-            Assert.Equal(19.0, AppJobsTests.ServerValue(server, "SELECT SUM(d.MT_SHELF_QUANTITY) FROM STO_CUSTOMER_BALANCE_DETAIL d JOIN STO_CUSTOMER_BALANCE b ON b.ID_CUSTOMER_BALANCE = d.ID_CUSTOMER_BALANCE WHERE b.ID_CUSTOMER = 12"));
+            Assert.Equal(19.0, server.Value("SELECT SUM(d.MT_SHELF_QUANTITY) FROM STO_CUSTOMER_BALANCE_DETAIL d JOIN STO_CUSTOMER_BALANCE b ON b.ID_CUSTOMER_BALANCE = d.ID_CUSTOMER_BALANCE WHERE b.ID_CUSTOMER = 12"));
         }
     }
 }

@@ -31,8 +31,6 @@ namespace ZenviRo.Tests.App
         static string Row(string screen, string description) =>
             "item rcvActivities " + (Regex.Match(screen, "TextViewActivityDescription(?::(\\d+))? TextView \"" + Regex.Escape(description) + "\"").Groups[1].Value is var k && k.Length > 0 ? k : "0");
 
-        static long ServerCount(BackEndServer server, string sql) => (long)AppJobsTests.ServerValue(server, sql);
-
         [Fact]
         public void AWorkWithAndACertificationArePlannedWithTeamMembersAndTheCertificationTypeIsAskedFor()
         {
@@ -46,8 +44,8 @@ namespace ZenviRo.Tests.App
 
             Assert.Contains("* Select the certification type.", screen);
             Assert.Contains("TextView \"Certifying Maria\"", screen);
-            Assert.Equal(1001, ServerCount(server, "SELECT m.ID_USER FROM TSM_ACTIVITY_MEMBER m JOIN TSM_ACTIVITY a ON a.ID_ACTIVITY = m.ID_ACTIVITY WHERE a.DS_COMMENT = 'Coaching Ahmet'"));
-            Assert.Equal(1002, ServerCount(server, "SELECT m.ID_USER FROM TSM_ACTIVITY_MEMBER m JOIN TSM_ACTIVITY a ON a.ID_ACTIVITY = m.ID_ACTIVITY WHERE a.DS_COMMENT = 'Certifying Maria' AND a.ID_CERTIFICATION_TYPE = 1"));
+            Assert.Equal(1001, (long)server.Value("SELECT m.ID_USER FROM TSM_ACTIVITY_MEMBER m JOIN TSM_ACTIVITY a ON a.ID_ACTIVITY = m.ID_ACTIVITY WHERE a.DS_COMMENT = 'Coaching Ahmet'"));
+            Assert.Equal(1002, (long)server.Value("SELECT m.ID_USER FROM TSM_ACTIVITY_MEMBER m JOIN TSM_ACTIVITY a ON a.ID_ACTIVITY = m.ID_ACTIVITY WHERE a.DS_COMMENT = 'Certifying Maria' AND a.ID_CERTIFICATION_TYPE = 1"));
         }
 
         [Fact]
@@ -59,7 +57,7 @@ namespace ZenviRo.Tests.App
             device.Run(Open, "menu action_add", "item spnActivityType 2", "type edtActivityDescription Weekly audit", "click rbSpecificDaysOfWeek",
                 $"item rcvWeekDays {tomorrow}", "click btnCreateNewActivity", "back", Send);
 
-            Assert.Equal(1, ServerCount(server, "SELECT COUNT(*) FROM TSM_ACTIVITY_DATE d JOIN TSM_ACTIVITY a ON a.ID_ACTIVITY = d.ID_ACTIVITY WHERE a.DS_COMMENT = 'Weekly audit'"));
+            Assert.Equal(1, (long)server.Value("SELECT COUNT(*) FROM TSM_ACTIVITY_DATE d JOIN TSM_ACTIVITY a ON a.ID_ACTIVITY = d.ID_ACTIVITY WHERE a.DS_COMMENT = 'Weekly audit'"));
         }
 
         [Fact]
@@ -76,8 +74,8 @@ namespace ZenviRo.Tests.App
 
             Assert.Contains("activity: WorkWithResultActivity", screen);
             Assert.Contains("tvStrongSkillValue TextView \"Plans the day\"", screen);
-            Assert.Equal(2, ServerCount(server, "SELECT COUNT(*) FROM SUR_RESULT WHERE ID_SURVEY = 5 AND ID_TSM_ACTIVITY_DATE = 5"));
-            Assert.Equal(1, ServerCount(server, "SELECT COUNT(*) FROM TSM_ACTIVITY_DATE WHERE ID_ACTIVITY_DATE = 5 AND DT_DAY_END IS NOT NULL"));
+            Assert.Equal(2, (long)server.Value("SELECT COUNT(*) FROM SUR_RESULT WHERE ID_SURVEY = 5 AND ID_TSM_ACTIVITY_DATE = 5"));
+            Assert.Equal(1, (long)server.Value("SELECT COUNT(*) FROM TSM_ACTIVITY_DATE WHERE ID_ACTIVITY_DATE = 5 AND DT_DAY_END IS NOT NULL"));
         }
 
         [Fact]
@@ -93,8 +91,8 @@ namespace ZenviRo.Tests.App
                 "click btnCertificationFinish", "click positive", "screen", "click btnFinish", "click positive", Send);
 
             Assert.Contains("tvSurveyQuestion:4 TextView \"Checked the customer's history before the visit\"", screen);
-            Assert.Equal(8, ServerCount(server, "SELECT COUNT(*) FROM TSM_CERTIFICATION_POINT WHERE ID_ACTIVITY_DATE = 6"));
-            Assert.Equal(60, ServerCount(server, "SELECT SUM(MT_POINT) FROM TSM_CERTIFICATION_POINT WHERE ID_ACTIVITY_DATE = 6"));
+            Assert.Equal(8, (long)server.Value("SELECT COUNT(*) FROM TSM_CERTIFICATION_POINT WHERE ID_ACTIVITY_DATE = 6"));
+            Assert.Equal(60, (long)server.Value("SELECT SUM(MT_POINT) FROM TSM_CERTIFICATION_POINT WHERE ID_ACTIVITY_DATE = 6"));
         }
 
         [Fact]
@@ -114,8 +112,8 @@ namespace ZenviRo.Tests.App
             Assert.Contains("Yildiz Bakkal", filtered);
             Assert.DoesNotContain("Uskudar Market", filtered);
             Assert.Contains("tvQestionCRAnswer:1 TextView \"Selin Aydin : Needs cleaning", screen);
-            Assert.Equal("Shelf cleaned with the owner", AppJobsTests.ServerValue(server, "SELECT DS_COMMENT FROM TSM_ACTIVITY_COMMENT WHERE ID_ACTIVITY = 7 AND ID_COMMENT_TARGET = 3"));
-            Assert.Equal(1, ServerCount(server, "SELECT COUNT(*) FROM TSM_ACTIVITY_DATE WHERE ID_ACTIVITY_DATE = 7 AND DT_DAY_START IS NOT NULL AND DT_DAY_END IS NOT NULL"));
+            Assert.Equal("Shelf cleaned with the owner", server.Value("SELECT DS_COMMENT FROM TSM_ACTIVITY_COMMENT WHERE ID_ACTIVITY = 7 AND ID_COMMENT_TARGET = 3"));
+            Assert.Equal(1, (long)server.Value("SELECT COUNT(*) FROM TSM_ACTIVITY_DATE WHERE ID_ACTIVITY_DATE = 7 AND DT_DAY_START IS NOT NULL AND DT_DAY_END IS NOT NULL"));
         }
     }
 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
-using Microsoft.Data.Sqlite;
 using Newtonsoft.Json;
 using SEC;
 using Xunit;
@@ -25,29 +24,12 @@ namespace ZenviRo.Tests.Library
             Global.Context = new Android.App.Activity();
         }
 
-        static object Value(string sql)
-        {
-            using (SqliteCommand command = DbUtils.SfaDb.GetSqlStringCommand(sql))
-                return command.ExecuteScalar();
-        }
-
-        object ServerValue(string sql)
-        {
-            using (var connection = new SqliteConnection("Data Source=" + server.DatabasePath))
-            using (SqliteCommand command = connection.CreateCommand())
-            {
-                connection.Open();
-                command.CommandText = sql;
-                return command.ExecuteScalar();
-            }
-        }
-
         [Fact]
         public void ADocumentsLinesGoWithIt()
         {
             DatabaseManager.CreateDatabase(DbUtils.SfaDb, DatabaseManager.DatabaseCreationType.Clear);
-            Value("INSERT INTO ACC_CASH_ORDER (ID_CASH_ORDER, MT_AMOUNT_RECEIVED, VR_FL_SENT) VALUES (1, 600, 0)");
-            Value("INSERT INTO ACC_CASH_ORDER_DETAIL (ID_CASH_ORDER_DETAIL, ID_CASH_ORDER, DS_INVOICE_NUMBER) VALUES (1, 1, 'INV-600')");
+            DeviceSession.Local("INSERT INTO ACC_CASH_ORDER (ID_CASH_ORDER, MT_AMOUNT_RECEIVED, VR_FL_SENT) VALUES (1, 600, 0)");
+            DeviceSession.Local("INSERT INTO ACC_CASH_ORDER_DETAIL (ID_CASH_ORDER_DETAIL, ID_CASH_ORDER, DS_INVOICE_NUMBER) VALUES (1, 1, 'INV-600')");
             DatabaseManager.ExecuteSfaDbDeleteTableScripts(false);
             Global.Parameters.WebServiceUrl = server.Url;
             Global.Parameters.LoggedInToken = new Store(server.DatabasePath).Login(new LoginRequest { Username = "ahmet", Password = "1234" }).Token;
@@ -55,18 +37,18 @@ namespace ZenviRo.Tests.Library
             DataManager.UpdateSentData(DataTransferService.TransferToBackEnd().Result);
 
             Assert.False(DataManager.IsDatabaseContainsUnsentData());
-            Assert.Equal(600.0, ServerValue("SELECT o.MT_AMOUNT_RECEIVED FROM ACC_CASH_ORDER_DETAIL d JOIN ACC_CASH_ORDER o ON o.ID_CASH_ORDER = d.ID_CASH_ORDER WHERE d.DS_INVOICE_NUMBER = 'INV-600'"));
+            Assert.Equal(600.0, server.Value("SELECT o.MT_AMOUNT_RECEIVED FROM ACC_CASH_ORDER_DETAIL d JOIN ACC_CASH_ORDER o ON o.ID_CASH_ORDER = d.ID_CASH_ORDER WHERE d.DS_INVOICE_NUMBER = 'INV-600'"));
         }
 
         [Fact]
         public void APostponedOrderStaysUntilItIsReleased()
         {
             DatabaseManager.CreateDatabase(DbUtils.SfaDb, DatabaseManager.DatabaseCreationType.Clear);
-            Value("INSERT INTO ORD_ORDER (ID_ORDER, DS_UNIQUE_KEY, FL_POSTPONED, VR_FL_SENT) VALUES (1, 'o-1', 1, 0)");
-            Value("INSERT INTO ORD_ORDER_DETAIL (ID_ORDER_DETAIL, ID_ORDER, DS_UNIQUE_KEY, VR_FL_SENT) VALUES (1, 1, 'od-1', 0)");
+            DeviceSession.Local("INSERT INTO ORD_ORDER (ID_ORDER, DS_UNIQUE_KEY, FL_POSTPONED, VR_FL_SENT) VALUES (1, 'o-1', 1, 0)");
+            DeviceSession.Local("INSERT INTO ORD_ORDER_DETAIL (ID_ORDER_DETAIL, ID_ORDER, DS_UNIQUE_KEY, VR_FL_SENT) VALUES (1, 1, 'od-1', 0)");
             Assert.False(DataManager.IsDatabaseContainsUnsentData());
 
-            Value("UPDATE ORD_ORDER SET FL_POSTPONED = 0");
+            DeviceSession.Local("UPDATE ORD_ORDER SET FL_POSTPONED = 0");
             Assert.True(DataManager.IsDatabaseContainsUnsentData());
         }
 
@@ -81,8 +63,8 @@ namespace ZenviRo.Tests.Library
             Assert.All(store.TransferToBackEnd(request, 1001), r => Assert.True(r.IsSuccess));
             store.TransferToBackEnd(request, 1001);
 
-            Assert.Equal("Certification of Ahmet", ServerValue("SELECT DS_COMMENT FROM TSM_ACTIVITY WHERE ID_ACTIVITY = 4"));
-            Assert.Equal(1L, ServerValue("SELECT COUNT(*) FROM TSM_ACTIVITY a JOIN TSM_ACTIVITY_DATE d ON d.ID_ACTIVITY = a.ID_ACTIVITY WHERE a.DS_UNIQUE_KEY = 'a-new' AND d.DS_UNIQUE_KEY = 'd-new'"));
+            Assert.Equal("Certification of Ahmet", server.Value("SELECT DS_COMMENT FROM TSM_ACTIVITY WHERE ID_ACTIVITY = 4"));
+            Assert.Equal(1L, server.Value("SELECT COUNT(*) FROM TSM_ACTIVITY a JOIN TSM_ACTIVITY_DATE d ON d.ID_ACTIVITY = a.ID_ACTIVITY WHERE a.DS_UNIQUE_KEY = 'a-new' AND d.DS_UNIQUE_KEY = 'd-new'"));
         }
 
         [Fact]
@@ -96,9 +78,9 @@ namespace ZenviRo.Tests.Library
         public void AReceiveEmptiesTheTablesButKeepsWhatWasNotSent()
         {
             DatabaseManager.CreateDatabase(DbUtils.SfaDb, DatabaseManager.DatabaseCreationType.Clear);
-            Value("INSERT INTO CUS_CUSTOMER_NOTE (ID_CUSTOMER_NOTE, ID_CUSTOMER, DS_NOTE, DS_UNIQUE_KEY, VR_FL_SENT) VALUES (1, 1, 'changed here', 'note-1', 0)");
-            Value("INSERT INTO CUS_CUSTOMER_NOTE (ID_CUSTOMER_NOTE, ID_CUSTOMER, DS_NOTE, DS_UNIQUE_KEY, VR_FL_SENT) VALUES (2, 2, 'sent before', 'note-2', 1)");
-            Value("INSERT INTO SEC_USER (ID_USER, DS_USER) VALUES (1, 'old')");
+            DeviceSession.Local("INSERT INTO CUS_CUSTOMER_NOTE (ID_CUSTOMER_NOTE, ID_CUSTOMER, DS_NOTE, DS_UNIQUE_KEY, VR_FL_SENT) VALUES (1, 1, 'changed here', 'note-1', 0)");
+            DeviceSession.Local("INSERT INTO CUS_CUSTOMER_NOTE (ID_CUSTOMER_NOTE, ID_CUSTOMER, DS_NOTE, DS_UNIQUE_KEY, VR_FL_SENT) VALUES (2, 2, 'sent before', 'note-2', 1)");
+            DeviceSession.Local("INSERT INTO SEC_USER (ID_USER, DS_USER) VALUES (1, 'old')");
             Assert.True(DataManager.IsDatabaseContainsUnsentData());
 
             DatabaseManager.ExecuteSfaDbDeleteTableScripts(false);
@@ -110,9 +92,9 @@ namespace ZenviRo.Tests.Library
             processor.ProcessDataAsync().Wait();
 
             Assert.Null(error);
-            Assert.Equal("changed here", Value("SELECT DS_NOTE FROM CUS_CUSTOMER_NOTE WHERE ID_CUSTOMER_NOTE = 1"));
-            Assert.Equal(0L, Value("SELECT COUNT(*) FROM CUS_CUSTOMER_NOTE WHERE ID_CUSTOMER_NOTE = 2"));
-            Assert.Equal(0L, Value("SELECT COUNT(*) FROM SEC_USER"));
+            Assert.Equal("changed here", DeviceSession.Local("SELECT DS_NOTE FROM CUS_CUSTOMER_NOTE WHERE ID_CUSTOMER_NOTE = 1"));
+            Assert.Equal(0L, DeviceSession.Local("SELECT COUNT(*) FROM CUS_CUSTOMER_NOTE WHERE ID_CUSTOMER_NOTE = 2"));
+            Assert.Equal(0L, DeviceSession.Local("SELECT COUNT(*) FROM SEC_USER"));
 
             DataManager.UpdateSentData(new List<TransferToBackEndResult>
             {
@@ -175,7 +157,7 @@ namespace ZenviRo.Tests.Library
             Assert.True(read.FlExclusiveGps);
             Assert.False(read.VrFlSent);
             Assert.Null(read.DtVisitEnd);
-            Assert.Equal(1L, Value("SELECT COUNT(*) FROM PDA_VISIT WHERE VR_FL_SENT = 0 AND ID_CUSTOMER = 3"));
+            Assert.Equal(1L, DeviceSession.Local("SELECT COUNT(*) FROM PDA_VISIT WHERE VR_FL_SENT = 0 AND ID_CUSTOMER = 3"));
         }
     }
 }
