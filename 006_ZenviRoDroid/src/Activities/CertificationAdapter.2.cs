@@ -252,7 +252,7 @@ namespace ZenviRo.Droid.Activities
                 if (questionItem.ResultDetails.Any() == false)
                 {
                     // The first tick creates the detail with the question's score. Clearing it
-                    // later keeps the detail and only sets FlAnswer to null.
+                    // later keeps the detail with FlAnswer null, not valid: no answer given.
                     questionItem.ResultDetails.Add(new ResultDetail
                     {                        
                         IdQuestion = questionItem.Question.IdQuestion,
@@ -274,6 +274,7 @@ namespace ZenviRo.Droid.Activities
                 {                    
                     resultDetail.FlAnswer = null;
                 }
+                resultDetail.Valid = e != null;
                 this.pointAction?.Invoke(this.AdapterPosition);
             }
         }

@@ -81,13 +81,13 @@ namespace ZenviRo.Droid.Adapters
                     var headerItem = item as SurveyQuestionGroupItem;
                     headerViewHolder.TextViewQuestionGroup.Text = headerItem.Title;
                     // The group total is rebuilt from scratch on every header bind. It sums
-                    // MtScore over the valid answer rows of the group's questions, and null scores
-                    // count as nothing. For example, valid scores of 2 and 3 plus an invalid 5
-                    // give 5.
+                    // MtScore over the valid answer rows of the group's questions that are given
+                    // (an unticked box, FlAnswer 0, counts nothing), and null scores count as
+                    // nothing. For example, valid scores of 2 and 3 plus an invalid 5 give 5.
                     headerItem.Points = items.Where(x => x.AnswerType != SUR.AnswerTypes.GroupTitle)
                                              .Select(y => (SurveyQuestionItem)y)
                                              .Where(p => p.Question.IdQuestionGroup == headerItem.IdQuestionGroup)
-                                             .SelectMany(z => z.ResultDetails).Where(t => t.Valid.GetValueOrDefault())
+                                             .SelectMany(z => z.ResultDetails).Where(t => t.Valid.GetValueOrDefault() && t.FlAnswer != 0)
                                              .Sum(s => s.MtScore) ?? 0;
                     // A total of zero or below hides the points label instead of showing "0".
                     if (headerItem.Points > 0)

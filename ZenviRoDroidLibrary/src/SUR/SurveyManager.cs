@@ -10,11 +10,11 @@ namespace SUR
 		/// <summary>
 		/// Stores the result with its details and their photos in one transaction. The details replace the stored
 		/// ones: a stored detail no longer in ResultDetails is deleted. The result's points are the scores of its valid
-		/// answers, as the survey screen's group totals count them. All is marked as not sent. On failure the result's Errors say why.
+		/// answers that are given (FlAnswer not 0: an unticked box or a "no" counts nothing), as the survey screen's group totals count them. All is marked as not sent. On failure the result's Errors say why.
 		/// </summary>
 		public static bool SurveySave(Result result)
 		{
-			result.MtScore = result.ResultDetails.Where(d => d.Valid == true).Sum(d => d.MtScore ?? 0);
+			result.MtScore = result.ResultDetails.Where(d => d.Valid == true && d.FlAnswer != 0).Sum(d => d.MtScore ?? 0);
 			result.VrFlSent = false;
 
 			try

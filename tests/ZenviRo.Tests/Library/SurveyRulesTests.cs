@@ -10,7 +10,7 @@ namespace ZenviRo.Tests.Library
     public class SurveyRulesTests
     {
         [Fact]
-        public void TheSavedScoreCountsTheValidScoredAnswersAsTheScreensGroupTotalsDo()
+        public void TheSavedScoreCountsOnlyTheGivenAnswersNotAnUntickedBoxNorANo()
         {
             Global.Context = new Android.App.Activity();
             DatabaseManager.CreateDatabase(DbUtils.SfaDb, DatabaseManager.DatabaseCreationType.Clear);
@@ -18,6 +18,8 @@ namespace ZenviRo.Tests.Library
             result.ResultDetails.Add(new ResultDetail { IdQuestion = 101, IdAnswer = 1, FlAnswer = 1, Valid = true, MtScore = 5, DsUniqueKey = "d-1" });
             result.ResultDetails.Add(new ResultDetail { IdQuestion = 101, IdAnswer = 2, FlAnswer = 0, Valid = false, MtScore = 3, DsUniqueKey = "d-2" });
             result.ResultDetails.Add(new ResultDetail { IdQuestion = 103, MtAnswer = 12, Valid = true, MtScore = 2, DsUniqueKey = "d-3" });
+            result.ResultDetails.Add(new ResultDetail { IdQuestion = 107, FlAnswer = 0, Valid = true, MtScore = 3, DsUniqueKey = "d-4" });
+            result.ResultDetails.Add(new ResultDetail { IdQuestion = 502, FlAnswer = 0, Valid = true, MtScore = 10, DsUniqueKey = "d-5" });
 
             Assert.True(SurveyManager.SurveySave(result));
 
