@@ -63,7 +63,7 @@ namespace ZenviRo.Droid.Activities
                 _spnActivityType.SetSelectedId<TSM.ActivityType>(_activityToEdit.IdActivityType);
                 _spnActivitySubject.SetSelectedId<TSM.ActivitySubject>(_activityToEdit.IdActivitySubject);
 
-                // Selecting the type clears the members, so they are restored after it.
+                // The type's selection keeps the members of an edited activity.
                 _selectedTeamMemberIds.AddRange(_activityToEdit.ActivityMembers.Where(m => m.Valid).Select(m => (long?)m.IdUser));
                 if (_selectedTeamMemberIds.Any())
                 {

@@ -699,13 +699,16 @@ namespace ZenviRo.Droid.Activities
         }
 
         /// <summary>
-        /// Changing the type always clears the chosen members, because the eligible members and the
-        /// selection mode depend on the type.
+        /// Changing the type of a new activity clears the chosen members, because the eligible members and the
+        /// selection mode depend on the type; an edited activity keeps its members.
         /// </summary>
         private void _spnActivityType_ItemSelectedNew(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            _selectedTeamMemberIds.Clear();
-            _tvwTeamMembers.Text = GetString(Resource.String.ActivityDetails_TeamMemberInfo_Default);
+            if (_mode != ActivityModeEnum.Edit)
+            {
+                _selectedTeamMemberIds.Clear();
+                _tvwTeamMembers.Text = GetString(Resource.String.ActivityDetails_TeamMemberInfo_Default);
+            }
 
             var selectedActivityType = _spnActivityType.SelectedItem<TSM.ActivityType>();
 
@@ -830,6 +833,7 @@ namespace ZenviRo.Droid.Activities
                     _spnActivitySubject.SetSelection( 0 );
                 break;
                 default:
+                    _llTeamMember.Visibility = ViewStates.Visible;
                     _llEmployerAssessment.Visibility = ViewStates.Gone;
                     _llCrPerformance.Visibility = ViewStates.Gone;
                     _llHealthAndSecurity.Visibility = ViewStates.Gone;
