@@ -131,15 +131,30 @@ namespace ORD
 
 		/// <summary>
 		/// Takes off the lines whose product has no price for the customer under the order's contract
-		/// (after the contract changed); they stay in the list, not valid.
+		/// (after the contract changed); they stay in the list, not valid. The kept lines take the
+		/// contract's price.
 		/// </summary>
 		public void RemoveOrderDetailsNotBelongToContract()
 		{
 			CUS.Customer customer = CustomerDelivery;
 			CUS.Contract contract = Contract;
 			foreach (OrderDetail orderDetail in OrderDetails.Where(d => d.Valid))
-				if (customer.RetrieveSingleCustomerPrice(contract, orderDetail.IdProduct, orderDetail.IdUnit) == null)
+			{
+				CUS.PriceHolder price = customer.RetrieveSingleCustomerPrice(contract, orderDetail.IdProduct, orderDetail.IdUnit);
+				if (price == null)
+				{
 					orderDetail.Valid = false;
+					continue;
+				}
+				orderDetail.MtPriceUnit = price.MtPrice;
+				orderDetail.MtPriceUnitWithVat = price.MtPriceWithVat;
+				orderDetail.MtTaxRate = price.MtTaxRate;
+				orderDetail.MtPriceGross = price.MtPrice.GetValueOrDefault() * orderDetail.MtQuantity.GetValueOrDefault();
+				orderDetail.MtPriceGrossWithVat = price.MtPriceWithVat.GetValueOrDefault() * orderDetail.MtQuantity.GetValueOrDefault();
+				orderDetail.MtDiscountCustomer = Math.Round(orderDetail.MtPriceGross.Value * orderDetail.MtDiscountCustomerRate.GetValueOrDefault() / 100, 2);
+				orderDetail.MtDiscountCustomerWithVat = Math.Round(orderDetail.MtPriceGrossWithVat.Value * orderDetail.MtDiscountCustomerRate.GetValueOrDefault() / 100, 2);
+			}
+			CalculateOrderDetails(OrderDetails, false);
 		}
 
 		/// <summary>The group code (attribute) 1..5.</summary>
