@@ -21,7 +21,7 @@ namespace ZenviRo.Droid.Activities
 
 			OrderHeader.IdCustomer = IdCustomer;
 			OrderHeader.IdMainCustomer = spnMainCustomer.SelectedItem<CUS.Customer>()?.IdCustomer;
-			OrderHeader.IdVisit = idVisit > 0 ? idVisit : Global.Visit?.IdVisit;
+			OrderHeader.IdVisit = idVisit > 0 ? idVisit : OrderHeader.IdVisit ?? Global.Visit?.IdVisit;
 			OrderHeader.IdRoute = Global.Visit?.IdRoute ?? Global.Agent?.IdRoute;
 			OrderHeader.IdStatus = (long)PostedStatus;
 			OrderHeader.DtShipment = ShipmentDate;
