@@ -312,7 +312,7 @@ namespace Android.Widget
     public abstract partial class BaseAdapter<T> : BaseAdapter
     {
         public abstract T this[int position] { get; }
-        public override Java.Lang.Object GetItem(int position) => this[position] as Java.Lang.Object ?? new Java.Lang.String(this[position]?.ToString());
+        public override Java.Lang.Object GetItem(int position) => this[position] == null ? null : this[position] as Java.Lang.Object ?? new Java.Lang.String(this[position].ToString());
     }
 
     /// <summary>Shows each item's ToString in a TextView: the item layout's (the resource), or the layout's
