@@ -266,8 +266,8 @@ namespace ZenviRo.Droid.Dialogs
                     case FilterOptions.MemApprovalStatus:                    
                         filterItem.SubItems.Add(new FilterSubItem(11, Resources.GetString(Resource.String.lblEnAprobaciones)));
                         filterItem.SubItems.Add(new FilterSubItem(12, Resources.GetString(Resource.String.lblPendientes)));
-                        filterItem.SubItems.Add(new FilterSubItem(13, Resources.GetString(Resource.String.lblDevueltas)));
-                        filterItem.SubItems.Add(new FilterSubItem(14, Resources.GetString(Resource.String.lblAprobadas)));                    
+                        filterItem.SubItems.Add(new FilterSubItem(13, Resources.GetString(Resource.String.lblAprobadas)));
+                        filterItem.SubItems.Add(new FilterSubItem(14, Resources.GetString(Resource.String.RequestApprovalStatusses_Rejected)));                    
                         break;
                     case FilterOptions.TaskType:
 
