@@ -182,9 +182,8 @@ namespace ZenviRo.Droid.Adapters
         /// <param name="itemType">The type of the item: Item, Link, Error</param>
         public void ChangeFirstItem(string detail, SyncDataItemType itemType)
         {
-            // Index 1 is passed straight to Dataset. After newest-first inserts, that is the
-            // second newest entry.
-            ChangeItem(1, detail, itemType);
+            // Index 0 is the newest entry, since new items are inserted at the front.
+            ChangeItem(0, detail, itemType);
         }
 
         /// <summary>
@@ -205,8 +204,7 @@ namespace ZenviRo.Droid.Adapters
         /// <param name="itemType">The type of the item: Item, Link, Error</param>
         public void ChangeItem(int index, string detail, SyncDataItemType itemType)
         {
-            // The index is used both as a Dataset index and as the adapter position in
-            // NotifyItemChanged. These differ by one because of the header.
+            // The index is a Dataset index; its adapter position is one more because of the header.
             OnItemChanged();
 
             var item = Dataset[index];
@@ -214,9 +212,7 @@ namespace ZenviRo.Droid.Adapters
             item.Time = DateTime.Now.ToString("HH:mm:ss");
             item.ItemType = itemType;
 
-            // With a Dataset index of 0, this refreshes the header row at position 0, not the
-            // first data row.
-            NotifyItemChanged(index);
+            NotifyItemChanged(index + 1);
         }
 
         /// <summary>
