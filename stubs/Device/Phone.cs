@@ -247,8 +247,10 @@ namespace ZenviRo.Device
                     Thread.Sleep(TimeSpan.FromSeconds(double.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture)));
                     break;
                 case "menu":
-                    IMenuItem item = activity?.OptionsMenu?.FindItem(activity.Resources.GetIdentifier(parts[1], "id", activity.PackageName))
-                        ?? throw new ArgumentException($"no menu item '{parts[1]}'");
+                    IMenuItem item = activity?.OptionsMenu?.FindItem(activity.Resources.GetIdentifier(parts[1], "id", activity.PackageName)) is IMenuItem shown && shown.IsVisible
+                        ? shown : throw new ArgumentException($"no menu item '{parts[1]}' on the screen");
+                    if (!item.IsEnabled)
+                        throw new ArgumentException($"menu item '{parts[1]}' is disabled");
                     activity.OnMenuItemSelected(0, item);
                     break;
                 case "back":
@@ -281,12 +283,14 @@ namespace ZenviRo.Device
         {
             View view = TryFind(name);
             Activity activity = StandIn.Device.CurrentActivity;
-            if (view == null && activity?.OptionsMenu?.FindItem(activity.Resources.GetIdentifier(name, "id", activity.PackageName)) is IMenuItem item
+            if (view == null && activity?.OptionsMenu?.FindItem(activity.Resources.GetIdentifier(name, "id", activity.PackageName)) is IMenuItem item && item.IsVisible
                 && Android.Support.V4.View.MenuItemCompat.GetActionView(item) is Android.Support.V7.Widget.SearchView search)
             {
                 search.SetQuery(text, false);
                 return;
             }
+            if (!(view ?? Find(name)).Enabled)
+                throw new ArgumentException($"'{name}' is disabled");
             switch (view ?? Find(name))
             {
                 case DatePicker date:
@@ -364,6 +368,7 @@ namespace ZenviRo.Device
             }
             string state = view switch
             {
+                ZenviRo.Droid.ControlLibrary.TriStateCheckBox box => $" \"{box.Text}\" checked={(box.State == -1 ? "unanswered" : box.State == 1 ? "yes" : "no")}",
                 CompoundButton check => $" \"{check.Text}\" checked={check.Checked.ToString().ToLowerInvariant()}",
                 TextView text => $" \"{text.Text}\"" + (string.IsNullOrEmpty(text.Text) && text.Hint != null ? $" (hint \"{text.Hint}\")" : string.Empty),
                 DatePicker date => $" {date.DateTime:yyyy-MM-dd}",

@@ -175,14 +175,21 @@ namespace ZenviRo.Tests.App
         }
 
         [Fact]
-        public void FinishingTheDayMarksTheAgentAndHidesTheMenu()
+        public void TheDayIsFinishedOnceItsVisitIsSentAndThenTheMenuHides()
         {
-            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 0", "menu mnuFinishDay", "click positive", "screen",
-                "click positive", "item rcvDashboardItem 0", "screen");
+            // A back end of its own: the day's visit is sent before the day can be finished.
+            using (var backEnd = new BackEndServer())
+            {
+                string screen = DeviceOf("ahmet", "1234", out string[] logIn, backEnd).Run(logIn, "item rcvDashboardItem 0", "menu mnuFinishDay", "back",
+                    "item rcvDashboardItem 0", "item rcvCustomerVisitsList 2", "gps 41.05 29.012", "click btnStartVisit", SurveyAndFinishScreen,
+                    "item FinalizeVisitActivity_spnNoSalesReason 1", "click FinalizeVisitActivity_btnFinalizeVisit", "click positive", Send, "back", "back",
+                    "item rcvDashboardItem 0", "menu mnuFinishDay", "click positive", "screen", "click positive", "item rcvDashboardItem 0", "screen");
 
-            Assert.Contains("message: The day is finished.", screen);
-            Assert.DoesNotContain("mnuFinishDay", LastScreen(screen));
-            Assert.Equal(1L, DeviceSession.Local("SELECT FL_DAY_FINISHED FROM CUS_AGENT"));
+                Assert.Contains("error: no menu item 'mnuFinishDay' on the screen", screen);
+                Assert.Contains("message: The day is finished.", screen);
+                Assert.DoesNotContain("mnuFinishDay", LastScreen(screen));
+                Assert.Equal(1L, DeviceSession.Local("SELECT FL_DAY_FINISHED FROM CUS_AGENT"));
+            }
         }
 
         [Fact]

@@ -114,8 +114,9 @@ namespace ZenviRo.Tests.App
 
             string screen = device.Run(logIn, "item rcvDashboardItem 2", "menu action_order_options", "screen", "item dialog 2",
                 "menu action_open_item_filtering", "item spCashCollectionFilterOptions 2", "screen");
-            string saved = device.Run(logIn, "item rcvDashboardItem 2", "click llItem:1", "click chkSelectItem", "click btnCashOrderDocument",
-                "click activity_generic_btnSave", "click positive", "screen");
+            // With two invoices ticked the amount is their total: its field is disabled.
+            string saved = device.Run(logIn, "item rcvDashboardItem 2", "click llItem:1", "click chkSelectItem", "click chkSelectItem:1", "click btnCashOrderDocument",
+                "type activity_cash_collection_document_edtAmountReceived 100", "click activity_generic_btnSave", "click positive", "screen");
 
             // The sort dialog's third caption is the name, which the third choice sorts by; the third filter keeps the overdue.
             Assert.Matches("\"By debt, highest first\"\\s+.*\"By days overdue, most first\"\\s+.*\"By name\"", screen);
@@ -123,6 +124,8 @@ namespace ZenviRo.Tests.App
             Assert.Contains("txvCustomerTitle TextView \"Migros Ticaret A.S. \\ Migros Jet \\ Bahariye Cad. 60, Kadikoy\"", screen);
             Assert.DoesNotContain("Muallim Naci Cad. 45, Ortakoy\"", screen.Substring(screen.LastIndexOf("activity: ", StringComparison.Ordinal)));
             Assert.Contains("The cash order is saved.", saved);
+            Assert.Contains("error: 'activity_cash_collection_document_edtAmountReceived' is disabled", saved);
+            Assert.Equal(2400.0, DeviceSession.Local("SELECT MT_AMOUNT_RECEIVED FROM ACC_CASH_ORDER WHERE VR_FL_SENT = 0"));
         }
     }
 }

@@ -95,9 +95,11 @@ namespace ZenviRo.Tests.App
         public void APlanogramIsSavedWithAPhoto()
         {
             string screen = DeviceSession.Received(server, "ahmet", "1234").Run(StartVisit, "item rcvDashboardItem 8", "item act_planogramlist_rcv_items 1",
-                "click ImageViewAdd", "photo", "click ImageViewAdd", "click act_planogramdetail_cb_state", "screen",
+                "screen", "click ImageViewAdd", "photo", "click ImageViewAdd", "click act_planogramdetail_cb_state", "click act_planogramdetail_cb_state", "screen",
                 "click act_planogramdetail_btn_save", "screen");
 
+            Assert.Contains("act_planogramdetail_cb_state TriStateCheckBox \"\" checked=unanswered", screen);
+            Assert.Contains("act_planogramdetail_cb_state TriStateCheckBox \"\" checked=no", screen);
             Assert.Contains("ImageViewPhoto ImageView", screen);
             Assert.Contains("message: Saved.", screen);
             Assert.Equal(1L, DeviceSession.Local("SELECT COUNT(*) FROM SUR_RESULT_AEP_PLANOGRAM_DETAIL_PHOTO"));
