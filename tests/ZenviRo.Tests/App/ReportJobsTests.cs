@@ -95,6 +95,8 @@ namespace ZenviRo.Tests.App
             Assert.Contains("activity: PhotoReportingPhotoDetailActivity", screen);
             Assert.Contains("tvPhotoFileName:1 TextView \"Photo of the shelf\"", screen);
             Assert.Contains("toast: The image saved to the gallery", screen);
+            Assert.Equal((byte[])server.Value("SELECT BL_PHOTO FROM SRV_PHOTO WHERE DS_UNIQUE_KEY = 'past-photo-9002'"),
+                System.IO.File.ReadAllBytes(System.IO.Path.Combine(StandIn.Device.DataDirectory, "Pictures", "Photo of the shelf.jpg")));
         }
     }
 }

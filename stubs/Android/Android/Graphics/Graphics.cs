@@ -1,6 +1,7 @@
 // Stand-in for the Android platform (Mono.Android): graphics. Nothing is rendered: bitmaps keep their size
-// and configuration, paints and canvases keep their settings.
+// and configuration (a decoded one also the image it came from), paints and canvases keep their settings.
 using System;
+using System.Buffers.Binary;
 using System.Globalization;
 using System.IO;
 using Android.Runtime;
@@ -51,6 +52,7 @@ namespace Android.Graphics
         public int Height { get; private set; }
         public Config BitmapConfig { get; private set; }
         public bool IsRecycled { get; private set; }
+        internal byte[] Image { get; set; }
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap { Width = width, Height = height, BitmapConfig = config };
 
@@ -65,8 +67,13 @@ namespace Android.Graphics
         public bool Compress(CompressFormat format, int quality, Stream stream)
         {
             var writer = new BinaryWriter(stream);
-            writer.Write(Width);
-            writer.Write(Height);
+            if (Image != null)
+                writer.Write(Image);
+            else
+            {
+                writer.Write(Width);
+                writer.Write(Height);
+            }
             writer.Flush();
             return true;
         }
@@ -87,7 +94,10 @@ namespace Android.Graphics
         }
     }
 
-    /// <summary>Decodes what Bitmap.Compress writes (its width and height); other files decode to null.</summary>
+    /// <summary>
+    /// Decodes a PNG (its size from its header) or what Bitmap.Compress writes of a new bitmap (its width and
+    /// height); other files decode to null. A bitmap decoded at full size keeps the bytes it came from.
+    /// </summary>
     public static partial class BitmapFactory
     {
         public partial class Options : Java.Lang.Object
@@ -111,17 +121,14 @@ namespace Android.Graphics
 
         public static Bitmap DecodeStream(Stream stream, Rect outPadding, Options opts)
         {
-            int width, height;
-            try
-            {
-                var reader = new BinaryReader(stream);
-                width = reader.ReadInt32();
-                height = reader.ReadInt32();
-            }
-            catch (EndOfStreamException)
-            {
+            var bytes = new MemoryStream();
+            stream.CopyTo(bytes);
+            byte[] image = bytes.ToArray();
+            if (image.Length < 8)
                 return null;
-            }
+            bool png = image.Length >= 24 && image[0] == 0x89 && image[1] == 'P' && image[2] == 'N' && image[3] == 'G';
+            int width = png ? BinaryPrimitives.ReadInt32BigEndian(image.AsSpan(16)) : BitConverter.ToInt32(image, 0);
+            int height = png ? BinaryPrimitives.ReadInt32BigEndian(image.AsSpan(20)) : BitConverter.ToInt32(image, 4);
             if (width <= 0 || height <= 0)
                 return null;
             int sample = Math.Max(1, opts?.InSampleSize ?? 1);
@@ -132,7 +139,9 @@ namespace Android.Graphics
                 if (opts.InJustDecodeBounds)
                     return null;
             }
-            return Bitmap.CreateBitmap(width / sample, height / sample, Bitmap.Config.Argb8888);
+            Bitmap bitmap = Bitmap.CreateBitmap(width / sample, height / sample, Bitmap.Config.Argb8888);
+            bitmap.Image = sample == 1 ? image : null;
+            return bitmap;
         }
 
         public static Bitmap DecodeResource(Content.Res.Resources res, int id) => Bitmap.CreateBitmap(1, 1, Bitmap.Config.Argb8888);
