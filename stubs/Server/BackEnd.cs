@@ -46,7 +46,7 @@ namespace ZenviRo.Server
             app.MapPost("/GetServerTime", (HttpContext context) => Answer<object, string>(context, store, (request, user) => store.GetServerTime()));
             app.MapPost("/TransferPhotoToBackEnd", (HttpContext context) => Answer<TransferPhotoToBackEndRequest, TransferToBackEndResult>(context, store, (request, user) => store.TransferPhotoToBackEnd(request)));
             app.MapPost("/TransferPhotoToMobileDevice", (HttpContext context) => Answer<TransferPhotoToMobileDeviceRequest, TransferPhotoToMobileDeviceResult>(context, store, (request, user) => store.TransferPhotoToMobileDevice(request)));
-            app.MapPost("/GetNewVersionInfo", (HttpContext context) => Answer<object, NewVersionInfo>(context, store, (request, user) => store.GetNewVersionInfo()));
+            app.MapPost("/GetNewVersionInfo", (HttpContext context) => Answer<object, NewVersionInfo>(context, request => store.GetNewVersionInfo()));
             app.MapPost("/UploadDataFile", (HttpContext context) => Answer<UploadDataFileRequest, bool>(context, store, store.UploadDataFile));
             app.MapPost("/GetCustomerStockUpdate", (HttpContext context) => Answer<CustomerStockUpdateRequest, List<CustomerStockUpdateResponse>>(context, store, store.GetCustomerStockUpdate));
             app.MapPost("/UploadLog", async (HttpContext context) =>

@@ -1,7 +1,8 @@
 // Replacement of the app's back end: the data transfer. The server keeps the app's own tables (the library's
 // SfaDb script) beside its own; the data set of a user is every row of those tables, a table with an ID_USER
 // column giving only the rows of the user and of the users under them in the hierarchy (PDA_VISIT: the user's
-// own), the days and members of activities those of these users' activities. What the device sends is stored
+// own), the days and members of activities those of these users' activities, a document's lines those of its documents
+// in the set, the other routes those of the plans not of these users. What the device sends is stored
 // in the same tables: a row the device had replaces the server's, a row it made gets a new id of the server,
 // and the rows that refer to it follow that id.
 using System;
@@ -102,6 +103,13 @@ namespace ZenviRo.Server
         {
             if (table == "TSM_ACTIVITY_DATE" || table == "TSM_ACTIVITY_MEMBER")
                 return $"ID_ACTIVITY IN (SELECT ID_ACTIVITY FROM TSM_ACTIVITY WHERE ID_USER IN ({Team}))";
+            if (table == "CUS_OTHER_ROUTE")
+                return $"ID_VISIT_PLAN NOT IN (SELECT p.ID_VISIT_PLAN FROM CUS_VISIT_PLAN p JOIN CUS_AGENT a ON a.ID_AGENT = p.ID_AGENT WHERE a.ID_USER IN ({Team}))";
+            // A document's lines (a table named on from the document's, holding its key: its first column) come only with it.
+            string document = columns.Contains("ID_USER", StringComparer.OrdinalIgnoreCase) ? null : clientTables.Value.Keys.FirstOrDefault(t => table.StartsWith(t + "_")
+                && columns.Contains(clientTables.Value[t][0], StringComparer.OrdinalIgnoreCase) && DataSetRows(t, clientTables.Value[t]) != "1 = 1");
+            if (document != null)
+                return $"{clientTables.Value[document][0]} IN (SELECT {clientTables.Value[document][0]} FROM {document} WHERE {DataSetRows(document, clientTables.Value[document])})";
             if (table == "SEC_USER" || !columns.Contains("ID_USER", StringComparer.OrdinalIgnoreCase))
                 return "1 = 1";
             return table == "PDA_VISIT" ? "ID_USER = @user" : $"ID_USER IN ({Team})";

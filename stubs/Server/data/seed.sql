@@ -204,9 +204,22 @@ INSERT INTO CUS_VISIT_LIST_DETAIL (ID_VISIT_LIST_DETAIL, ID_VISIT_LIST, ID_CUSTO
 	(11, 2, 11, 1, 5),
 	(12, 2, 12, 2, 6);
 
+-- Each customer's plans as other routes: a user gets those of the plans that are not his team's.
 INSERT INTO CUS_OTHER_ROUTE (ID_OTHER_ROUTE, ID_CUSTOMER, ID_VISIT_PLAN, ID_ROUTE, DS_ROUTE, DS_AGENT) VALUES
 	(1, 1, 2, 2, 'R02 Kadikoy', 'Maria Rossi'),
-	(2, 7, 1, 1, 'R01 Besiktas', 'Ahmet Yilmaz');
+	(2, 7, 1, 1, 'R01 Besiktas', 'Ahmet Yilmaz'),
+	(3, 1, 1, 1, 'R01 Besiktas', 'Ahmet Yilmaz'),
+	(4, 2, 1, 1, 'R01 Besiktas', 'Ahmet Yilmaz'),
+	(5, 3, 1, 1, 'R01 Besiktas', 'Ahmet Yilmaz'),
+	(6, 4, 1, 1, 'R01 Besiktas', 'Ahmet Yilmaz'),
+	(7, 5, 1, 1, 'R01 Besiktas', 'Ahmet Yilmaz'),
+	(8, 6, 1, 1, 'R01 Besiktas', 'Ahmet Yilmaz'),
+	(9, 7, 2, 2, 'R02 Kadikoy', 'Maria Rossi'),
+	(10, 8, 2, 2, 'R02 Kadikoy', 'Maria Rossi'),
+	(11, 9, 2, 2, 'R02 Kadikoy', 'Maria Rossi'),
+	(12, 10, 2, 2, 'R02 Kadikoy', 'Maria Rossi'),
+	(13, 11, 2, 2, 'R02 Kadikoy', 'Maria Rossi'),
+	(14, 12, 2, 2, 'R02 Kadikoy', 'Maria Rossi');
 
 INSERT INTO CUS_VISIT_TYPE (ID_VISIT_TYPE, DS_VISIT_TYPE, ID_ROUTE_CHANNEL_TYPE, ID_FACE_CALL, FL_DEFAULT, FL_ORDER_MANDATORY, FL_AUDIT_VISIT, FL_CERTIFICATION_VISIT, FL_WORKWITH_VISIT) VALUES
 	(1, 'Sales visit', NULL, NULL, 1, 1, 0, 0, 0),

@@ -68,6 +68,26 @@ namespace ZenviRo.Tests.Library
         }
 
         [Fact]
+        public void ALineComesOnlyWithItsDocumentAndASendNeverReplacesAnotherUsersRow()
+        {
+            // A back end of its own: ahmet's send adds an answer line.
+            using (var backEnd = new BackEndServer())
+            {
+                var store = new Store(backEnd.DatabasePath);
+                Dictionary<string, List<Dictionary<string, object>>> data = store.TransferToMobileDevice(new TransferToMobileDeviceRequest { IdUser = 1001, AppVersion = "1.0.0" }, 1001).ResponseData;
+                Assert.DoesNotContain(data["SUR_RESULT_DETAIL"], d => d["ID_RESULT"] is 9003L);
+                Assert.DoesNotContain(data["SUR_RESULT_DETAIL_PHOTO"], p => p["ID_RESULT_DETAIL"] is 9003L);
+
+                // ahmet's device numbers its new line on after the lines it has: 9003, maria's line on the server.
+                var line = new Dictionary<string, object> { ["ID_RESULT_DETAIL"] = 9003L, ["ID_RESULT"] = 9001L, ["ID_QUESTION"] = 201L, ["DS_UNIQUE_KEY"] = "rd-new" };
+                store.TransferToBackEnd(new TransferToBackEndRequest { Tables = new() { ["SUR_RESULT_DETAIL"] = new() { line } } }, 1001);
+
+                Assert.Equal("past-result-detail-9003", backEnd.Value("SELECT DS_UNIQUE_KEY FROM SUR_RESULT_DETAIL WHERE ID_RESULT_DETAIL = 9003"));
+                Assert.Equal(9001L, backEnd.Value("SELECT ID_RESULT FROM SUR_RESULT_DETAIL WHERE DS_UNIQUE_KEY = 'rd-new'"));
+            }
+        }
+
+        [Fact]
         public void ASupervisorsDataSetHoldsTheTeamsRows()
         {
             TransferToMobileDeviceResult result = new Store(server.DatabasePath).TransferToMobileDevice(new TransferToMobileDeviceRequest { IdUser = 1005, AppVersion = "1.0.0" }, 1005);
