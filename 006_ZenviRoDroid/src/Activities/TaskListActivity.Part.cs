@@ -74,8 +74,8 @@ namespace ZenviRo.Droid.Activities
 				if (idTaskExecutionStatus.HasValue && !tc.IdTaskExecutionStatus.Equals(idTaskExecutionStatus)) return false;
 				if (idTaskType.HasValue && !tc.Task.IdTaskType.Equals(idTaskType)) return false;
 				if (idTaskUser.HasValue && !tc.Task.IdUserInsert.Equals(idTaskUser)) return false;
-				// A customer belongs to a route through the visit plans it is on.
-				if (idRoute.HasValue && !CUS.VisitPlan.RetriveByIdCustomer(tc.IdCustomer).Any(vp => vp.IdRoute.Equals(idRoute))) return false;
+				// A customer belongs to a route through the visit plans it is on, every plan, as the route choices.
+				if (idRoute.HasValue && !CUS.VisitPlan.RetriveAll().Any(vp => vp.IdRoute.Equals(idRoute) && CUS.VisitPlanDetail.RetrieveByVisitPlanAndCustomer(vp.IdVisitPlan, tc.IdCustomer) != null)) return false;
 				return true;
 			})
 			.OrderBy(tc => tc.Task.DtDeadline ?? DateTime.MaxValue)

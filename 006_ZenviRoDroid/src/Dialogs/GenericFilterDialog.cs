@@ -455,9 +455,9 @@ namespace ZenviRo.Droid.Dialogs
 
             var filterUsers = new List<SEC.User>();
             var users = SEC.User.RetrieveAll();
-            // Keeps users flagged for hierarchy that have no hierarchy assigned, sorted by
-            // description.
-            filterUsers.AddRange(users.Where(u => u.FlHierarchy && !u.IdHierarchy.HasValue));//Users that are not associated to a hierarchy 
+            // Keeps users flagged for hierarchy that have no hierarchy assigned and an agent on the
+            // device (the filter finds a driver's customers through it), sorted by description.
+            filterUsers.AddRange(users.Where(u => u.FlHierarchy && !u.IdHierarchy.HasValue && CUS.Agent.RetrieveByIdUser(u.IdUser) != null));//Users that are not associated to a hierarchy 
 
             foreach (var user in filterUsers.OrderBy(fu => fu.DsUserDescription).ToList())
             {
