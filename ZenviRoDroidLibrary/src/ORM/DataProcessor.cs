@@ -54,6 +54,8 @@ namespace ZenviRo.Droid.Library.ORM
 						DbMapper.Insert(db, "IGNORE", table.Key, names, names.Select(n => row[n]).ToArray());
 					}
 				}
+				// A visit of today marks its customer as visited, as the device's own visit does.
+				DbMapper.Execute("UPDATE CUS_CUSTOMER SET VR_FL_VISITED = 1 WHERE ID_CUSTOMER IN (SELECT ID_CUSTOMER FROM PDA_VISIT WHERE date(DT_VISIT_START) = date('now', 'localtime'))");
 				transaction.Commit();
 			}
 		}

@@ -150,14 +150,18 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void AVisitFromTheVisitPlanFinishesWithTheChosenNoSaleReason()
         {
-            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 0", "click rbVP", "item rcvCustomerVisitsList 2",
-                "gps 41.05 29.012", "click btnStartVisit", SurveyAndFinishScreen, "click FinalizeVisitActivity_btnFinalizeVisit", "screen",
-                "click positive", "item FinalizeVisitActivity_spnNoSalesReason 3", "click FinalizeVisitActivity_btnFinalizeVisit",
-                "click positive", "screen", Send);
+            // A back end of its own: the sent visit of today marks Yildiz Bakkal visited at the next receive.
+            using (var backEnd = new BackEndServer())
+            {
+                string screen = DeviceSession.Received(backEnd, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 0", "click rbVP", "item rcvCustomerVisitsList 2",
+                    "gps 41.05 29.012", "click btnStartVisit", SurveyAndFinishScreen, "click FinalizeVisitActivity_btnFinalizeVisit", "screen",
+                    "click positive", "item FinalizeVisitActivity_spnNoSalesReason 3", "click FinalizeVisitActivity_btnFinalizeVisit",
+                    "click positive", "screen", Send);
 
-            Assert.Contains("message: Select the reason why there was no sale.", screen);
-            Assert.Contains("toast: The visit is finished.", screen);
-            Assert.Equal(3L, server.Value("SELECT ID_NO_SALES_REASON FROM PDA_VISIT WHERE ID_CUSTOMER = 3 AND DT_VISIT_END IS NOT NULL ORDER BY DT_VISIT_END DESC"));
+                Assert.Contains("message: Select the reason why there was no sale.", screen);
+                Assert.Contains("toast: The visit is finished.", screen);
+                Assert.Equal(3L, backEnd.Value("SELECT ID_NO_SALES_REASON FROM PDA_VISIT WHERE ID_CUSTOMER = 3 AND DT_VISIT_END IS NOT NULL ORDER BY DT_VISIT_END DESC"));
+            }
         }
 
         [Fact]

@@ -97,22 +97,30 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void ASavedOrderReachesTheBackEndWithTheNextSend()
         {
-            DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, VisitYildizBakkal, OpenOrder, "item OrderTabLayout 1", "type mnuProductSearch Fizz", "item rcvProduct 0",
-                "type edtOrderQuantity 7", "click btnOk", "click btnSaveOrder", FinishYildizBakkal, LogIn, Send);
+            // A back end of its own: the sent visit of today marks Yildiz Bakkal visited at the next receive.
+            using (var backEnd = new BackEndServer())
+            {
+                DeviceSession.Received(backEnd, "ahmet", "1234").Run(LogIn, VisitYildizBakkal, OpenOrder, "item OrderTabLayout 1", "type mnuProductSearch Fizz", "item rcvProduct 0",
+                    "type edtOrderQuantity 7", "click btnOk", "click btnSaveOrder", FinishYildizBakkal, LogIn, Send);
 
-            Assert.Equal(1, (long)server.Value("SELECT COUNT(*) FROM ORD_ORDER o JOIN ORD_ORDER_DETAIL d ON d.ID_ORDER = o.ID_ORDER WHERE o.ID_CUSTOMER = 3 AND d.MT_QUANTITY = 7"));
+                Assert.Equal(1, (long)backEnd.Value("SELECT COUNT(*) FROM ORD_ORDER o JOIN ORD_ORDER_DETAIL d ON d.ID_ORDER = o.ID_ORDER WHERE o.ID_CUSTOMER = 3 AND d.MT_QUANTITY = 7"));
+            }
         }
 
         [Fact]
         public void APostponedOrderIsReleasedAfterASwipeAndReachesTheBackEnd()
         {
-            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, VisitYildizBakkal, OpenOrder, OrderFizzCola, "click btnPostponeOrder", FinishYildizBakkal,
-                LogIn, "item rcvDashboardItem 7", "swipe rcvPostponedOrders 0 left", "click PostponedOrderSaveOrderButton",
-                "screen", "click positive", "screen", "back", Send);
+            // A back end of its own: the sent visit of today marks Yildiz Bakkal visited at the next receive.
+            using (var backEnd = new BackEndServer())
+            {
+                string screen = DeviceSession.Received(backEnd, "ahmet", "1234").Run(LogIn, VisitYildizBakkal, OpenOrder, OrderFizzCola, "click btnPostponeOrder", FinishYildizBakkal,
+                    LogIn, "item rcvDashboardItem 7", "swipe rcvPostponedOrders 0 left", "click PostponedOrderSaveOrderButton",
+                    "screen", "click positive", "screen", "back", Send);
 
-            Assert.Contains("message: Send this order?", screen);
-            Assert.Contains("TextView \"No data.\"", LastScreen(screen));
-            Assert.Equal(1, (long)server.Value("SELECT COUNT(*) FROM ORD_ORDER o JOIN ORD_ORDER_DETAIL d ON d.ID_ORDER = o.ID_ORDER WHERE o.ID_CUSTOMER = 3 AND o.FL_POSTPONED = 0 AND d.MT_QUANTITY = 5"));
+                Assert.Contains("message: Send this order?", screen);
+                Assert.Contains("TextView \"No data.\"", LastScreen(screen));
+                Assert.Equal(1, (long)backEnd.Value("SELECT COUNT(*) FROM ORD_ORDER o JOIN ORD_ORDER_DETAIL d ON d.ID_ORDER = o.ID_ORDER WHERE o.ID_CUSTOMER = 3 AND o.FL_POSTPONED = 0 AND d.MT_QUANTITY = 5"));
+            }
         }
 
         [Fact]

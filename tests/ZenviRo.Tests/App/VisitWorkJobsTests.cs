@@ -176,20 +176,24 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void AVisitDocumentAsksForItsTypeAndAProductAndReachesTheBackEndWithItsLinesAndAnswers()
         {
-            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(StartVisit, "item rcvDashboardItem 5", "click btnSaveTransaction", "screen",
-                "click positive", "item spnDocumentType 1", "click btnSaveTransaction", "screen", "click positive",
-                "item VdocTabLayout 1", "item rcvOrderCustomerBalanceProduct 0", "type edtOrderQuantity 3", "click btnOk", "item VdocTabLayout 0",
-                "type EditTextAnswer Ayse Kaya", "type EditTextAnswer:1 Leave at the back door", "click TextViewAnswer", "type dtPicker 2026-12-20",
-                "click btnOk", "item SpinnerAnswer 2", "click btnSaveTransaction", "screen",
-                "item rcvDashboardItem 2", "item rcvSurveyList 2", "click chkAnswer", "item rg_Answers 0", "click btn_save", "click positive", "back",
-                "item rcvDashboardItem 0", "item FinalizeVisitActivity_spnNoSalesReason 1", "click FinalizeVisitActivity_btnFinalizeVisit", "click positive", Send);
+            // A back end of its own: the sent visit of today marks Yildiz Bakkal visited at the next receive.
+            using (var backEnd = new BackEndServer())
+            {
+                string screen = DeviceSession.Received(backEnd, "ahmet", "1234").Run(StartVisit, "item rcvDashboardItem 5", "click btnSaveTransaction", "screen",
+                    "click positive", "item spnDocumentType 1", "click btnSaveTransaction", "screen", "click positive",
+                    "item VdocTabLayout 1", "item rcvOrderCustomerBalanceProduct 0", "type edtOrderQuantity 3", "click btnOk", "item VdocTabLayout 0",
+                    "type EditTextAnswer Ayse Kaya", "type EditTextAnswer:1 Leave at the back door", "click TextViewAnswer", "type dtPicker 2026-12-20",
+                    "click btnOk", "item SpinnerAnswer 2", "click btnSaveTransaction", "screen",
+                    "item rcvDashboardItem 2", "item rcvSurveyList 2", "click chkAnswer", "item rg_Answers 0", "click btn_save", "click positive", "back",
+                    "item rcvDashboardItem 0", "item FinalizeVisitActivity_spnNoSalesReason 1", "click FinalizeVisitActivity_btnFinalizeVisit", "click positive", Send);
 
-            Assert.Contains("message: Select the document type.", screen);
-            Assert.Contains("TextViewAttribute TextView \"Contact person\"", screen);
-            Assert.Contains("message: Add at least one product.", screen);
-            Assert.Contains("toast: The document is saved.", screen);
-            Assert.Equal(1L, server.Value("SELECT COUNT(*) FROM VDO_TRANSACTION_PRODUCT p JOIN VDO_TRANSACTION t ON t.ID_TRANSACTION = p.ID_TRANSACTION WHERE t.ID_CUSTOMER = 3 AND p.MT_QUANTITY = 3 AND p.DS_UNIQUE_KEY NOT LIKE 'past-%'"));
-            Assert.Equal("Leave at the back door", server.Value("SELECT a.DS_ANSWER FROM VDO_TRANSACTION_ATTRIBUTE a JOIN VDO_TRANSACTION t ON t.ID_TRANSACTION = a.ID_TRANSACTION WHERE t.ID_CUSTOMER = 3 AND a.ID_ATTRIBUTE = 2"));
+                Assert.Contains("message: Select the document type.", screen);
+                Assert.Contains("TextViewAttribute TextView \"Contact person\"", screen);
+                Assert.Contains("message: Add at least one product.", screen);
+                Assert.Contains("toast: The document is saved.", screen);
+                Assert.Equal(1L, backEnd.Value("SELECT COUNT(*) FROM VDO_TRANSACTION_PRODUCT p JOIN VDO_TRANSACTION t ON t.ID_TRANSACTION = p.ID_TRANSACTION WHERE t.ID_CUSTOMER = 3 AND p.MT_QUANTITY = 3 AND p.DS_UNIQUE_KEY NOT LIKE 'past-%'"));
+                Assert.Equal("Leave at the back door", backEnd.Value("SELECT a.DS_ANSWER FROM VDO_TRANSACTION_ATTRIBUTE a JOIN VDO_TRANSACTION t ON t.ID_TRANSACTION = a.ID_TRANSACTION WHERE t.ID_CUSTOMER = 3 AND a.ID_ATTRIBUTE = 2"));
+            }
         }
 
         [Fact]
