@@ -604,7 +604,7 @@ INSERT INTO TSM_ACTIVITY (ID_ACTIVITY, ID_ACTIVITY_TYPE, ID_ACTIVITY_STATUS, ID_
 	(1, 1, 1, 1, 1001, NULL, NULL, NULL, 4, 5, NULL, date('now'), date('now'), 'Work with Maria on route 2', 'c1d7a3f0-0001-4a6e-9f10-5a1e00000001', 1, 1, 1),
 	(2, 2, 1, NULL, 1001, NULL, NULL, NULL, NULL, NULL, NULL, date('now', '+1 day'), date('now', '+1 day'), 'Audit of the route 2 customers', 'c1d7a3f0-0002-4a6e-9f10-5a1e00000002', 1, 1, 1),
 	(3, 5, 1, NULL, 1001, NULL, NULL, NULL, NULL, NULL, NULL, date('now', '+2 day'), date('now', '+2 day'), 'Monthly team meeting', 'c1d7a3f0-0003-4a6e-9f10-5a1e00000003', 1, 1, 1),
-	(4, 3, 1, NULL, 1002, 1, 1, 2, NULL, NULL, NULL, date('now'), date('now'), 'Certification of Ahmet', 'c1d7a3f0-0004-4a6e-9f10-5a1e00000004', 1, 1, 1),
+	(4, 3, 1, NULL, 1002, 1, 3, 4, NULL, NULL, NULL, date('now'), date('now'), 'Certification of Ahmet', 'c1d7a3f0-0004-4a6e-9f10-5a1e00000004', 1, 1, 1),
 	(5, 1, 1, 2, 1005, NULL, NULL, NULL, 5, 1, NULL, date('now'), date('now'), 'Work with Ahmet on route 1', 'c1d7a3f0-0005-4a6e-9f10-5a1e00000005', 1, 1, 1),
 	(6, 3, 1, NULL, 1005, 1, 3, 4, NULL, NULL, NULL, date('now'), date('now'), 'Certification of Maria', 'c1d7a3f0-0006-4a6e-9f10-5a1e00000006', 1, 1, 1),
 	(7, 2, 1, NULL, 1005, NULL, NULL, 2, NULL, NULL, NULL, date('now'), date('now'), 'Audit of the team''s customers', 'c1d7a3f0-0007-4a6e-9f10-5a1e00000007', 1, 1, 1);
