@@ -289,9 +289,10 @@ namespace ZenviRo.Device
                 search.SetQuery(text, false);
                 return;
             }
-            if (!(view ?? Find(name)).Enabled)
+            view ??= Find(name);
+            if (!view.Enabled)
                 throw new ArgumentException($"'{name}' is disabled");
-            switch (view ?? Find(name))
+            switch (view)
             {
                 case DatePicker date:
                     date.DateTime = DateTime.ParseExact(text, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);

@@ -66,6 +66,8 @@ namespace ZenviRo.Droid.Activities
 				}
 			}
 
+			// A customer belongs to a route through the visit plans it is on, every plan, as the route choices.
+			List<CUS.VisitPlan> routePlans = CUS.VisitPlan.RetriveAll().Where(vp => vp.IdRoute.Equals(idRoute)).ToList();
 			taskCustomers = TaskCustomer.RetrieveAll().Where(tc =>
 			{
 				if (!tc.Valid) return false;
@@ -74,8 +76,7 @@ namespace ZenviRo.Droid.Activities
 				if (idTaskExecutionStatus.HasValue && !tc.IdTaskExecutionStatus.Equals(idTaskExecutionStatus)) return false;
 				if (idTaskType.HasValue && !tc.Task.IdTaskType.Equals(idTaskType)) return false;
 				if (idTaskUser.HasValue && !tc.Task.IdUserInsert.Equals(idTaskUser)) return false;
-				// A customer belongs to a route through the visit plans it is on, every plan, as the route choices.
-				if (idRoute.HasValue && !CUS.VisitPlan.RetriveAll().Any(vp => vp.IdRoute.Equals(idRoute) && CUS.VisitPlanDetail.RetrieveByVisitPlanAndCustomer(vp.IdVisitPlan, tc.IdCustomer) != null)) return false;
+				if (idRoute.HasValue && !routePlans.Any(vp => CUS.VisitPlanDetail.RetrieveByVisitPlanAndCustomer(vp.IdVisitPlan, tc.IdCustomer) != null)) return false;
 				return true;
 			})
 			.OrderBy(tc => tc.Task.DtDeadline ?? DateTime.MaxValue)
