@@ -27,7 +27,7 @@ namespace meltenex.pep.stdlib
 
         internal static long ToLong(this Version version)
         {
-            return version.Major * 100000 + version.Minor * 1000 + version.Build;
+            return version.Major * 100000 + version.Minor * 1000 + Math.Max(0, version.Build);
         }
     }
 }
