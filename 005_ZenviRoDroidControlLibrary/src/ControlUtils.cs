@@ -476,9 +476,19 @@ namespace ZenviRo.Droid.ControlLibrary
             if ((context as Activity)?.IsFinishing == true)
                 return;
 
+            if (LoadingDialog != null && !context.Equals(LoadingDialog.OwnerActivity))
+            {
+                if (LoadingDialog.OwnerActivity != null && !LoadingDialog.OwnerActivity.IsFinishing)
+                    LoadingDialog.Dismiss();
+                LoadingDialog.Dispose();
+                LoadingDialog = null;
+            }
+
             if (LoadingDialog == null)
             {
                 LoadingDialog = new ProgressDialog(context);
+                if (context is Activity ownerActivity)
+                    LoadingDialog.SetOwnerActivity(ownerActivity);
                 LoadingDialog.Indeterminate = true;
                 LoadingDialog.SetCanceledOnTouchOutside(false);
                 LoadingDialog.SetCancelable(false);
@@ -714,7 +724,7 @@ namespace ZenviRo.Droid.ControlLibrary
 
         private static Drawable CreateTriangleOrCellPhoneDrawable(Context context, ShapeTypes shapeType, int? number, int? colorResourceId = null)
         {
-            using (Drawable originalDrawable = context.Resources.GetDrawable(ShapeDrawables.TryGetValue(shapeType, out int shapeDrawable) ? shapeDrawable : Resource.Drawable.cell_phone_icon))
+            using (Drawable originalDrawable = context.Resources.GetDrawable(ShapeDrawables.TryGetValue(shapeType, out int shapeDrawable) ? shapeDrawable : Resource.Drawable.cell_phone_icon).Mutate())
             {
                 if (colorResourceId.HasValue)
                     originalDrawable.SetColorFilter(context.Resources.GetColor(colorResourceId.Value), PorterDuff.Mode.SrcAtop);
@@ -784,7 +794,7 @@ namespace ZenviRo.Droid.ControlLibrary
 
         private static Drawable CreateDefaultMapMarkerDrawable(Context context, int? number, int? colorResourceId = null)
         {
-            using (LayerDrawable originalDrawable = context.Resources.GetDrawable(Resource.Drawable.map_marker) as LayerDrawable) //default drawable
+            using (LayerDrawable originalDrawable = context.Resources.GetDrawable(Resource.Drawable.map_marker).Mutate() as LayerDrawable) //default drawable
             {
                 if (colorResourceId.HasValue)
                 {
@@ -857,7 +867,7 @@ namespace ZenviRo.Droid.ControlLibrary
 
         private static Drawable CreateRoundMapMarkerDrawable(Context context, int? number, int? colorResourceId = null)
         {
-            using (LayerDrawable originalDrawable = context.Resources.GetDrawable(Resource.Drawable.map_marker_round) as LayerDrawable) //default drawable
+            using (LayerDrawable originalDrawable = context.Resources.GetDrawable(Resource.Drawable.map_marker_round).Mutate() as LayerDrawable) //default drawable
             {
                 if (colorResourceId.HasValue)
                     (originalDrawable.FindDrawableByLayerId(Resource.Id.markerTopLayer) as GradientDrawable).SetColor(context.Resources.GetColor(colorResourceId.Value));
@@ -1338,6 +1348,7 @@ namespace ZenviRo.Droid.ControlLibrary
                     using (var streamWriter = new StreamWriter(entryStream))
                         streamWriter.Write(data);
                 }
+                compressedStream.Position = 0;
                 return compressedStream;
             }
 

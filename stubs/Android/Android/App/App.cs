@@ -133,10 +133,11 @@ namespace Android.App
 
     public partial class Dialog : Java.Lang.Object, IDialogInterface
     {
-        public Dialog(Context context) { Context = context; }
+        public Dialog(Context context) { Context = context; OwnerActivity = context as Activity; }
         public Dialog(Context context, int themeResId) : this(context) { }
 
         public Context Context { get; }
+        public Activity OwnerActivity { get; private set; }
         public Window Window { get; } = new Window();
         public bool IsShowing { get; private set; }
         public bool Cancelable { get; private set; } = true;
@@ -148,6 +149,7 @@ namespace Android.App
 
         public virtual void SetTitle(string title) { Title = title; }
         public void SetCancelable(bool flag) { Cancelable = flag; }
+        public void SetOwnerActivity(Activity activity) { OwnerActivity = activity; }
         public void SetCanceledOnTouchOutside(bool cancel) { }
         public void SetContentView(View view) { ContentView = view; }
         public void SetContentView(int layoutResID) { ContentView = new LayoutInflater(Context).Inflate(layoutResID, null); }

@@ -19,6 +19,8 @@ namespace Android.Graphics.Drawables
         public void SetColorFilter(int color, PorterDuff.Mode mode) { ColorFilterColor = color; }
         public void SetColorFilter(ColorFilter colorFilter) { ColorFilterColor = (colorFilter as PorterDuffColorFilter)?.Color.ToArgb(); }
         public virtual void Draw(Canvas canvas) { }
+        /// <summary>Each GetDrawable here inflates a new drawable, so no state is shared to copy.</summary>
+        public Drawable Mutate() => this;
     }
 
     public partial class BitmapDrawable : Drawable
