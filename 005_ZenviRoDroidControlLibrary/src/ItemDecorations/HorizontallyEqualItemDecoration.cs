@@ -22,22 +22,23 @@ namespace ZenviRo.Droid.ControlLibrary.ItemDecorations
             base.GetItemOffsets(outRect, view, parent, state);
             int position = parent.GetChildAdapterPosition(view);
             var itemCount = state.ItemCount;
-            var left = MarginInDp;
-            var top = MarginInDp;
-            var right = MarginInDp;
-            var bottom = MarginInDp;
+            var margin = (int)(MarginInDp * view.Resources.DisplayMetrics.Density + 0.5f);
+            var left = margin;
+            var top = margin;
+            var right = margin;
+            var bottom = margin;
 
             // Every item except the first gets half the margin on its left, e.g. margin 10 gives 5
             // + 5 between neighbours.
             if (position > 0)
             {
-                left = MarginInDp / 2;
+                left = margin / 2;
             }
 
             // A position of -1, meaning detached, keeps the full margin on the right.
             if (position >= 0 && position < itemCount - 1)
             {
-                right = MarginInDp / 2;
+                right = margin / 2;
             }
 
             outRect.Set(left, top, right, bottom);
