@@ -107,15 +107,16 @@ namespace ZenviRo.Droid.ControlLibrary.LocationManagerHelper
         /// </summary>
         private async void DisposeApiClient()
         {
-            if (ApiClient != null)
+            var apiClient = ApiClient;
+            if (apiClient != null)
             {
-                if (ApiClient.IsConnected)
-                {
-                    await LocationServices.FusedLocationApi.RemoveLocationUpdates(ApiClient, FusedApiLocationListener);
-                    ApiClient.Disconnect();
-                }
-                ApiClient.Dispose();
                 ApiClient = null;
+                if (apiClient.IsConnected)
+                {
+                    await LocationServices.FusedLocationApi.RemoveLocationUpdates(apiClient, FusedApiLocationListener);
+                    apiClient.Disconnect();
+                }
+                apiClient.Dispose();
             }
 
             FusedApiLocationListener?.Dispose();
