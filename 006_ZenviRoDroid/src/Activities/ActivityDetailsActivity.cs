@@ -143,12 +143,14 @@ namespace ZenviRo.Droid.Activities
 
         private void StartUp()
         {
-            // A missing id reads as 0 and stops setup, leaving the layout's defaults in place and
-            // _activity null.
+            // A missing id reads as 0 and stops setup with all actions hidden and _activity null.
             var idActivity = Intent.GetLongExtra(IdActivity, 0);
 
             if (idActivity == 0)
             {
+                _btnActivityDetailDelete.Visibility = ViewStates.Gone;
+                _btnActivityDetailEdit.Visibility = ViewStates.Gone;
+                _btnCompleteActivity.Visibility = ViewStates.Gone;
                 return;
             }
 
@@ -156,6 +158,9 @@ namespace ZenviRo.Droid.Activities
 
             if (idActivityDate == 0)
             {
+                _btnActivityDetailDelete.Visibility = ViewStates.Gone;
+                _btnActivityDetailEdit.Visibility = ViewStates.Gone;
+                _btnCompleteActivity.Visibility = ViewStates.Gone;
                 return;
             }
 
@@ -241,7 +246,7 @@ namespace ZenviRo.Droid.Activities
 
                 _btnActivityDetailEdit.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent, 2);
             }
-            else
+            else if (!_activity.FlFromWeb)
             {
                 _btnActivityDetailDelete.Visibility = ViewStates.Visible;
             }
