@@ -39,6 +39,7 @@ namespace ZenviRo.Droid.Activities
         /// </summary>
         private DateTime _lastDailySelectedDate = new DateTime(1950, 1, 1);
         private DateTime _lastWeeklySelectedDate = new DateTime(1950, 1, 1);
+        private DateTime? _lastMonthlyDate = null;
 
         private Android.Support.V7.Widget.RecyclerView _rcvActivities = null;
         private CustomCalendarView _ccvActivityCalendar = null;
@@ -122,9 +123,9 @@ namespace ZenviRo.Droid.Activities
 
             _activityListAdapter.Activities = GetDailyData(_lastDailySelectedDate);
 
-            // Badges are fetched for the month of the last daily date, which can differ from the
-            // month on screen after paging in monthly mode.
-            _ccvActivityCalendar.Badges = TSM.Activity.RetriveDayCounts(_lastDailySelectedDate);
+            // Badges are fetched for the month last shown in monthly mode, falling back to the
+            // month of the last daily date.
+            _ccvActivityCalendar.Badges = TSM.Activity.RetriveDayCounts(_lastMonthlyDate ?? _lastDailySelectedDate);
 
             _ccvActivityCalendar.UpdateCalendar(false);
         }
@@ -219,6 +220,7 @@ namespace ZenviRo.Droid.Activities
 
                         // Badges are always refetched in monthly mode because currentDate is the
                         // month being shown, which the cached daily date does not track.
+                        _lastMonthlyDate = currentDate;
                         _ccvActivityCalendar.Badges = TSM.Activity.RetriveDayCounts(currentDate);
                     }
                     break;
@@ -254,6 +256,7 @@ namespace ZenviRo.Droid.Activities
                     break;
                 case CalendarModeEnum.Monthly:
                     {
+                        _lastMonthlyDate = currentDate;
                         _ccvActivityCalendar.Badges = TSM.Activity.RetriveDayCounts(currentDate);
                     }
                     break;
@@ -304,9 +307,9 @@ namespace ZenviRo.Droid.Activities
             // Key 0 is Monday through key 6 for Sunday.
             for (int i = 0; i < 7; i++)
             {
-                // This matches on exact equality with midnight, so only activities whose
-                // DtActivity has no time part fall into a day bucket.
-                var dayElems = res.Where(x => x.TsmActivityDate.DtActivity == startDate).ToList();
+                // This matches any DtActivity from midnight up to the next midnight, so
+                // activities with a time part fall into their day bucket.
+                var dayElems = res.Where(x => x.TsmActivityDate.DtActivity >= startDate && x.TsmActivityDate.DtActivity < startDate.AddDays(1)).ToList();
 
                 item.Add(i, dayElems);
                 startDate = startDate.AddDays(1);
