@@ -77,12 +77,11 @@ namespace ZenviRo.Droid.Activities
             else
             {
                 
-                // Only Check rows get a holder from OnCreateViewHolder. Any other answer type gets
-                // a null holder, so this guard covers that case.
+                // Only Check rows get a question holder from OnCreateViewHolder. Any other answer
+                // type gets an empty holder, so this guard covers that case.
                 var viewHolder = holder as QuestionItemViewHolder;
                 var questionItem = item as SurveyQuestionItem;
-                if (viewHolder == null) return;
-                viewHolder.SetQuestion(questionItem);
+                if (viewHolder != null) viewHolder.SetQuestion(questionItem);
             }
             this.onBind = false;
         }
@@ -106,8 +105,8 @@ namespace ZenviRo.Droid.Activities
                 });
             }
 
-            // Answer types other than Header and Check have no layout here.
-            return null;
+            // Answer types other than Header and Check have no layout here, so they get an empty row.
+            return new EmptyViewHolder(new View(parent.Context));
         }
 
         public override int GetItemViewType(int position) => (int)this.items[position].AnswerType;
@@ -144,6 +143,7 @@ namespace ZenviRo.Droid.Activities
         
         public void UpdateAdapter(SUR.Survey survey, SUR.Result result, bool notifyDataSetChanged = true)
         {
+            this.items.Clear();
             var questionGroups = survey.Questions.Select(x => x.QuestionGroup)
                                                  .Where(y => y != null)
                                                  .GroupBy(z => z.IdQuestionGroup)
@@ -183,9 +183,15 @@ namespace ZenviRo.Droid.Activities
                 }
             }
             // The constructor passes false because the RecyclerView does not yet exist to be
-            // notified. Calling this method again appends to the existing items rather than
-            // replacing them.
+            // notified. Calling this method again replaces the existing items.
             if (notifyDataSetChanged) this.NotifyDataSetChanged();
+        }
+
+        private class EmptyViewHolder : RecyclerView.ViewHolder
+        {
+            public EmptyViewHolder(View itemView) : base(itemView)
+            {
+            }
         }
 
         public class QuestionGroupViewHolder : RecyclerView.ViewHolder
