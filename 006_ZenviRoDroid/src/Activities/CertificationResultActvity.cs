@@ -404,9 +404,9 @@ namespace ZenviRo.Droid.Activities
                         // when nothing matches, so the cast below does not fail on an unanswered
                         // question.
                         long? gQMaxPoints = this.GeneralRequirementResult.ResultDetails.Where(rd => rd.Valid.GetValueOrDefault() && rd.FlAnswer.HasValue && rd.FlAnswer.ToBoolean() && this.GeneralRequirementSurveyQuestions.Any(sq => sq.IdQuestion.Equals(rd.IdQuestion))).Where(qe => qe.IdQuestion == question.IdQuestion).Sum(su => su.MtScore);
-                        // This throws if the question has no MtScore, even though the totals above
-                        // treat a missing score as 0.
-                        long maxScore = question.MtScore.Value;
+                        // A question without MtScore counts as 0, as the totals above treat a
+                        // missing score.
+                        long maxScore = question.MtScore ?? 0;
 
                         long gQPercent;
 
@@ -485,8 +485,8 @@ namespace ZenviRo.Droid.Activities
 
                     // The maximum also scales with the visit count, which keeps the percentage per
                     // visit. Example: score 5 over 4 visits gives a maximum of 20; 15 earned
-                    // points give 75%. This throws if the question has no MtScore.
-                    long maxScore = question.MtScore.Value * this.CustomerActivityResults.Count();
+                    // points give 75%. A question without MtScore counts as 0.
+                    long maxScore = (question.MtScore ?? 0) * this.CustomerActivityResults.Count();
                     long gQPercent;
 
                     if (maxScore > 0)
