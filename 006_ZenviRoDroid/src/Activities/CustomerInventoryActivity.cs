@@ -120,15 +120,18 @@ namespace ZenviRo.Droid.Activities
         }
 
         /// <summary>
-        /// Returns early when the customer id extra is missing or unknown, leaving the list without
-        /// an adapter; the search and filter handlers then dereference a null ProductAdapter.
+        /// Finishes the activity when the customer id extra is missing or unknown, since there is
+        /// no list to show without a customer.
         /// </summary>
         private void StartUp()
         {
             Customer = CUS.Customer.GetInstance(Intent.GetLongExtra(CustomerInventoryActivityIdCustomerKey, 0));
 
             if (Customer == null)
+            {
+                Finish();
                 return;
+            }
 
             // A missing visit extra leaves IdVisit null, which a new balance then carries, rather
             // than storing 0.
