@@ -314,10 +314,12 @@ namespace ZenviRo.Droid.Activities
                             // IdChannel3 and ChannelMatrix3Request holds IdChannel4.
                             // GenerateRequestDetailItems uses the same mapping.
                             IdChannel2 = item.DsNewValue.ToNullable<long>();
-                            // A missing level-3 or level-4 detail sets that level to null. It does
-                            // not fall back to the customer's value.
-                            IdChannel3 = CustomerRequest.CustomerRequestDetails.FirstOrDefault(rd => rd.RequestAttribute.RequestAttributeEnum.Equals(RequestAttributes.ChannelMatrix2Request))?.DsNewValue.ToNullable<long>();
-                            IdChannel4 = CustomerRequest.CustomerRequestDetails.FirstOrDefault(rd => rd.RequestAttribute.RequestAttributeEnum.Equals(RequestAttributes.ChannelMatrix3Request))?.DsNewValue.ToNullable<long>();
+                            // A missing level-3 or level-4 detail keeps the customer's value for
+                            // that level.
+                            CustomerRequestDetail channel3Request = CustomerRequest.CustomerRequestDetails.FirstOrDefault(rd => rd.RequestAttribute.RequestAttributeEnum.Equals(RequestAttributes.ChannelMatrix2Request));
+                            CustomerRequestDetail channel4Request = CustomerRequest.CustomerRequestDetails.FirstOrDefault(rd => rd.RequestAttribute.RequestAttributeEnum.Equals(RequestAttributes.ChannelMatrix3Request));
+                            IdChannel3 = channel3Request == null ? copyCustomer.IdChannel3 : channel3Request.DsNewValue.ToNullable<long>();
+                            IdChannel4 = channel4Request == null ? copyCustomer.IdChannel4 : channel4Request.DsNewValue.ToNullable<long>();
                             customerChannelMatrix = CustomerChannelMatrixList.FirstOrDefault(cm => cm.IdChannel1.Equals(copyCustomer.IdChannel1) && cm.IdChannel2.Equals(IdChannel2) && cm.IdChannel3.Equals(IdChannel3) && cm.IdChannel4.Equals(IdChannel4));
 
                             tvCustomerChannel.Text = customerChannelMatrix == null ? "-" : customerChannelMatrix.DsAllChannelDescription;
@@ -359,13 +361,15 @@ namespace ZenviRo.Droid.Activities
                         {
                             // Latitude and longitude are shown together as one label, so the pair
                             // is rendered when the latitude detail is reached.
+                            MtLatitude = item.DsNewValue.ToNullable<decimal>();
                             CustomerRequestDetail lngRequest = CustomerRequest.CustomerRequestDetails.FirstOrDefault(rd => rd.RequestAttribute.RequestAttributeEnum.Equals(RequestAttributes.LongtitudeRequest));
-                            tvCustomerLocation.Text = $"{item.DsNewValue} / {lngRequest.DsNewValue}";
+                            tvCustomerLocation.Text = $"{item.DsNewValue} / {(lngRequest != null ? lngRequest.DsNewValue : copyCustomer.MtLongitude?.ToString())}";
                             break;
                         }
                     // Already shown together with the latitude.
                     case RequestAttributes.LongtitudeRequest:
                         {
+                            MtLongitude = item.DsNewValue.ToNullable<decimal>();
                             break;
                         }
                     // Channel type is not edited on this screen and is also skipped when building
