@@ -220,6 +220,10 @@ namespace ZenviRo.Droid.Activities
 
                 ClearUserSettingsAndViews();
             }
+            catch (Exception ex)
+            {
+                ControlUtils.NotificationShow(this, ex.GetDetailedMessage(), Resource.String.ErrorMessageTitle);
+            }
             finally
             {
                 ControlUtils.LoadingHide();
