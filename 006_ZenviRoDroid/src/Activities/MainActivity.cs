@@ -96,6 +96,8 @@ namespace ZenviRo.Droid.Activities
 			// fragment itself, and adding another here would stack a second one in frlRoot.
 			if(bundle == null)
 			    ChangeMainFragment(new Fragments.BaseFragment());
+			else
+			    MainFragment = SupportFragmentManager.FindFragmentById(Resource.Id.frlRoot) as Fragments.BaseFragment;
 			
 			// Every handler added here must be removed in OnDestroy, since the static events would
 			// otherwise keep this activity reachable.

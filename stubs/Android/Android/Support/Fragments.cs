@@ -169,6 +169,7 @@ namespace Android.Support.V4.App
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
         public Fragment FindFragmentByTag(string tag) => fragments.LastOrDefault(f => f.Tag == tag);
+        public Fragment FindFragmentById(int id) => fragments.LastOrDefault(f => (f.View?.Parent as View)?.Id == id);
 
         readonly List<Action> pending = new List<Action>();
 
