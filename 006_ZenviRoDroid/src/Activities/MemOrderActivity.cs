@@ -586,8 +586,8 @@ namespace ZenviRo.Droid.Activities
 				var dialog = new Dialogs.DatePickerDialog(title, date);
 				dialog.OkClicked += (ss, selectedDate) =>
 				{
-					// Today is accepted; only dates before today are rejected.
-					if (selectedDate < DateTime.Today)
+					// Only dates from tomorrow on are accepted; today and earlier are rejected.
+					if (selectedDate.Date <= DateTime.Today)
 						ControlLib.ControlUtils.NotificationShow(this, Resources.GetString(Resource.String.MemOrderActivity_DateCannotBeLessThanTomorrow), Resource.String.global_title_error);
 					else
 						SetShipmentDate(selectedDate);
