@@ -67,8 +67,7 @@ namespace ZenviRo.Droid.Activities
 
             if (IdCustomer != null) /* Get information about the current customer */
             {
-                // Customer may be null here; the subtitle call tolerates that, but StartUp reads
-                // Customer.Messages without a check.
+                // Customer may be null here; the subtitle call and StartUp both tolerate that.
                 Customer = Customer.GetInstance(IdCustomer);
                 SetSubtitle(Customer?.DsCustomer);
             }
@@ -162,7 +161,7 @@ namespace ZenviRo.Droid.Activities
 
             if (IdCustomer != null)
             {
-                messages = Customer.Messages;
+                messages = Customer?.Messages ?? new List<Message>();
                 messages.ForEach(m => m.IdCustomer = Customer.IdCustomer);
             }
             else
