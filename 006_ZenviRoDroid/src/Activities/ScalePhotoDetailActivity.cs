@@ -71,8 +71,8 @@ namespace ZenviRo.Droid.Activities {
         }
 
         /// <summary>
-        /// A missing or blank path leaves the viewer empty. The file is decoded at full size, with
-        /// no sampling.
+        /// A missing or blank path leaves the viewer empty. The file is sampled down towards the
+        /// screen size before decoding.
         /// </summary>
         private void StartUp() {
             string imagePAth = Intent.GetStringExtra(PhotoPathStringKey);
@@ -81,8 +81,20 @@ namespace ZenviRo.Droid.Activities {
             // ARGB_8888 takes four bytes per pixel, so a 4000x3000 photo needs about 48 MB of
             // heap.
             var options = new BitmapFactory.Options() {
-                InPreferredConfig = Bitmap.Config.Argb8888
+                InJustDecodeBounds = true
             };
+            BitmapFactory.DecodeFile(imagePAth, options);
+            int screenLong = System.Math.Max(Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.HeightPixels);
+            int screenShort = System.Math.Min(Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.HeightPixels);
+            int photoLong = System.Math.Max(options.OutWidth, options.OutHeight);
+            int photoShort = System.Math.Min(options.OutWidth, options.OutHeight);
+            int sampleSize = 1;
+            while (photoLong / (sampleSize * 2) >= screenLong || photoShort / (sampleSize * 2) >= screenShort) {
+                sampleSize *= 2;
+            }
+            options.InJustDecodeBounds = false;
+            options.InSampleSize = sampleSize;
+            options.InPreferredConfig = Bitmap.Config.Argb8888;
             Bitmap bitmap = BitmapFactory.DecodeFile(imagePAth, options);
 
             sivPhoto.SetImageBitmap(bitmap);
