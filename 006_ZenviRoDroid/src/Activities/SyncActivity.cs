@@ -329,10 +329,10 @@ namespace ZenviRo.Droid.Activities
 			}
 			catch (Exception ex)
 			{
-				// A failed send is recorded as Sent, which overwrites the CompletedWithError that
-				// SendDataAsync may have set.
+				// A failed send is recorded as CompletedWithError, so OnBackPressed returns
+				// Canceled for it.
 				if (transferMode == TransferMode.TransferToBackEnd)
-					Global.Parameters.TransferStatus = TransferStatusses.Sent;
+					Global.Parameters.TransferStatus = TransferStatusses.CompletedWithError;
 				else if (transferMode == TransferMode.TransferToMobileDevice)
 				{
 					// A failed receive leaves the status at Started only when no text data exists,
