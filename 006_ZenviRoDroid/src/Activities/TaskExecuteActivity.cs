@@ -307,7 +307,7 @@ namespace ZenviRo.Droid.Activities
                 if (this.TaskCustomer.TaskCustomerPhotos[photoIndex].IdTaskCustomerPhoto.HasValue)
                 {
                     this.TaskCustomer.TaskCustomerPhotos[photoIndex].Valid = false;
-                    this.TaskCustomer.TaskCustomerPhotos[photoIndex].VrFlSent = true;
+                    this.TaskCustomer.TaskCustomerPhotos[photoIndex].VrFlSent = false;
                 }
                 else
                 {
