@@ -196,8 +196,8 @@ namespace ZenviRo.Droid.Activities
             };
             // Only the option that switches to the other view is shown. ChangeScreenListOrMap
             // calls InvalidateOptionsMenu so these visibilities are recalculated.
-            menu.FindItem(Resource.Id.mnuShChangeCustomerScreenToList).SetVisible(!isShowingMap);
-            menu.FindItem(Resource.Id.mnuShChangeCustomerScreenToMap).SetVisible(isShowingMap);
+            menu.FindItem(Resource.Id.mnuShChangeCustomerScreenToList).SetVisible(isShowingMap);
+            menu.FindItem(Resource.Id.mnuShChangeCustomerScreenToMap).SetVisible(!isShowingMap);
             menu.FindItem(Resource.Id.mnuSvFilterData).SetVisible(IdActivityType == (int)ZenviRo.Droid.Library.ActivityType.AuditActivity && IdActivityType != null);
             return base.OnCreateOptionsMenu(menu);
         }
