@@ -233,7 +233,7 @@ namespace ZenviRo.Droid.Activities
                 var data = await WebClient.DownloadDataTaskAsync(new System.Uri(LastestVersionUrl));
 
                 //--- create file
-                using (var fs = new FileStream(apkPath, FileMode.OpenOrCreate))
+                using (var fs = new FileStream(apkPath, FileMode.Create))
                     {
                         await fs.WriteAsync(data, 0, data.Length);
                         fs.Close();
