@@ -298,7 +298,7 @@ namespace ZenviRo.Droid.Activities
             // This runs last, so it overrides the Enabled value set for Execution above. The
             // comment box is editable when the user's FlLockComment flag is off, or when the team
             // member has a DsGpid.
-            edtRecommendationAndComment.Enabled = !Global.User.FlLockComment || !ActivityMember.User.DsGpid.IsNullOrEmpty<char>();
+            edtRecommendationAndComment.Enabled = !Global.User.FlLockComment || (ActivityMember != null && !ActivityMember.User.DsGpid.IsNullOrEmpty<char>());
         }
 
         #endregion StartUp
@@ -414,7 +414,7 @@ namespace ZenviRo.Droid.Activities
                     // The percentage is positive answers over all customer results, including
                     // visits that did not answer. For example, 3 positive answers out of 4 visits
                     // gives 3 / 4 * 100 = 75.
-                    int percent = ((decimal)total / ((decimal)ResultsCrPerformance.Count()) * 100).ToInt32();
+                    int percent = ResultsCrPerformance.Count() == 0 ? 0 : ((decimal)total / ((decimal)ResultsCrPerformance.Count()) * 100).ToInt32();
                     // Every scored question is kept for the strengths and development ranking.
                     SkillAndDevelopmentValues.Add(Tuple.Create<SurveyQuestion, int>(questionItem, percent));
                     layoutResultEmployerAssessment.FindViewById<TextView>(Resource.Id.tvVisitCount).Text = string.Format("{0} %", percent) ;
