@@ -364,6 +364,7 @@ namespace ZenviRo.Droid.Adapters
                                     newItem.Delay = item.Delay;
                                     newItem.DocNo = item.DocNo;
                                     newItem.DriverName = item.DriverName;
+                                    newItem.IsVisibleDriverName = item.IsVisibleDriverName;
 
                                     _items.Add(newItem);
                                     // Only items that pass the filters are counted, so the sums
