@@ -484,6 +484,8 @@ namespace ZenviRo.Droid.Adapters
                     this.EditTextAnswer.SetFilters(new IInputFilter[] { new DecimalDigitsInputFilter(6, 3) });
                 }
 
+                this.EditTextAnswer.Text = string.Empty;
+
                 if (questionItem.Question.MtDefaultValue != null)
                 {
                     EditTextAnswer.Text = questionItem.Question.MtDefaultValue.ToString();
@@ -629,6 +631,8 @@ namespace ZenviRo.Droid.Adapters
                 this.TextViewQuestionOrder.Text = questionItem.Order.ToString();
 
                 this.ImageViewQuestionWarningIcon.Visibility = (questionItem.Question.FlMandatory) ? ViewStates.Visible : ViewStates.Invisible;
+
+                this.TextViewAnswer.Text = string.Empty;
 
                 if (questionItem.ResultAepDetails.Any())
                 {
