@@ -405,7 +405,11 @@ namespace ZenviRo.Droid.Adapters
             this.items.Clear();
             // With no agreed products the list stays empty, even if promo products exist.
             if (!aepsProducts.Any())
+            {
+                if (notifyDataSetChanged)
+                    this.NotifyDataSetChanged();
                 return;
+            }
 
             // Categories are keyed by IdCategory3 but sorted by brand category name taken from the
             // first product in each group.
