@@ -119,16 +119,22 @@ namespace ZenviRo.Droid.Adapters
             // time, so they stay correct after recycling.
             holder.PhoneCallClick += (sender, position) =>
             {
+                if (position < 0)
+                    return;
                 PhoneCallClick?.Invoke(sender, Contacts[position]);
             };
 
             holder.EditClick += (sender, position) =>
             {
+                if (position < 0)
+                    return;
                 EditClick?.Invoke(sender, Contacts[position]);
             };
 
             holder.DeleteClick += (sender, position) =>
             {
+                if (position < 0)
+                    return;
                 DeleteClick?.Invoke(sender, Contacts[position]);
             };
 
