@@ -66,6 +66,8 @@ namespace ZenviRo.Droid.Adapters
 
             vh.ItemClick += (sender, itemPosition) =>
             {
+                if (itemPosition < 0)
+                    return;
                 ItemClick?.Invoke(sender, CustomerList[itemPosition].IdCustomer??0);
             };
 
