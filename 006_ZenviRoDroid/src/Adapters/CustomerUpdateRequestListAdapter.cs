@@ -108,7 +108,7 @@ namespace ZenviRo.Droid.Adapters
         {
             var holder = new CustomreUpdateRequestViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.customer_update_request_list_item, parent, false));
             holder.ItemClicked +=
-                (s, e) => OnItemClicked(FilteredCustomerUpdateRequests[e].IdCustomerRequest.GetValueOrDefault());
+                (s, e) => { if (e != RecyclerView.NoPosition) OnItemClicked(FilteredCustomerUpdateRequests[e].IdCustomerRequest.GetValueOrDefault()); };
 
             return holder;
         }

@@ -113,6 +113,8 @@ namespace Android.Support.V7.Widget
         public const int ScrollStateIdle = 0;
         public const int ScrollStateDragging = 1;
         public const int ScrollStateSettling = 2;
+        public const int NoPosition = -1;
+        public const long NoId = -1;
 
         Adapter adapter;
         readonly List<ItemDecoration> decorations = new List<ItemDecoration>();
