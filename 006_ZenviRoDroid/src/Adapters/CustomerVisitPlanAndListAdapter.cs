@@ -33,14 +33,15 @@ namespace ZenviRo.Droid.Adapters
         public bool HasMultipleVisitType { get; set; }
 
         /// <summary>
-        /// The setter clears the list, and on null returns before NotifyDataSetChanged, so the view
-        /// is not told the list is now empty.
+        /// The setter clears the list, and on null notifies the view before returning, so the view
+        /// is told the list is now empty.
         /// </summary>
         public List<CUS.VisitPlanAndListItem> CustomerList
         {
             get { return customerPlanAndVisitItemList; }
             set { customerPlanAndVisitItemList.Clear();
                 if (value == null) {
+                    NotifyDataSetChanged();
                     return;
                 }
                 else {
