@@ -94,7 +94,7 @@ namespace ZenviRo.Droid.Adapters
             var viewHolder = new DashboardItemViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.grid_item_main_menu, parent, false));
             // Gives the item's Id to listeners, not its position. MenuItems is read when the tap
             // happens, so a list swapped in by SetAdapterItems is used.
-            viewHolder.ItemClick += (sender, itemPosition) => DashboardItemClick?.Invoke(this, MenuItems[itemPosition].Id);
+            viewHolder.ItemClick += (sender, itemPosition) => { if (itemPosition >= 0) DashboardItemClick?.Invoke(this, MenuItems[itemPosition].Id); };
             return viewHolder;
         }
 
