@@ -488,7 +488,7 @@ namespace ZenviRo.Droid.Adapters
 
                 if (questionItem.Question.MtDefaultValue != null)
                 {
-                    EditTextAnswer.Text = questionItem.Question.MtDefaultValue.ToString();
+                    EditTextAnswer.Text = questionItem.Question.MtDefaultValue.ToString().Replace(",", ".");
                 }
 
                 // The order of these assignments matters: the default value is shown first, then

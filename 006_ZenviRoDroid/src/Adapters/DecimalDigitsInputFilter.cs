@@ -13,16 +13,18 @@ namespace ZenviRo.Droid.Adapters
 
         public DecimalDigitsInputFilter(int digitsBeforeZero, int digitsAfterZero)
         {
-            // Each limit has one subtracted before it is built into the repetition bound. For
-            // example, (5, 2) gives {0,4} integer digits and {0,1} decimals.
-            mPattern = Pattern.Compile("[0-9]{0," + (digitsBeforeZero - 1) + "}+((\\.[0-9]{0," + (digitsAfterZero - 1) + "})?)||(\\.)?");
+            // Each limit is built directly into the repetition bound. For
+            // example, (5, 2) gives {0,5} integer digits and {0,2} decimals.
+            mPattern = Pattern.Compile("[0-9]{0," + digitsBeforeZero + "}+((\\.[0-9]{0," + digitsAfterZero + "})?)||(\\.)?");
         }
 
         public ICharSequence FilterFormatted(ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend)
         {
-            // Checks the existing text in dest, not the incoming text. A mismatch replaces the
+            // Checks the text that dest would hold after the edit. A mismatch replaces the
             // input with an empty string, and returning null accepts it unchanged.
-            var matcher = mPattern.Matcher(dest);
+            var destText = dest.ToString();
+            var result = destText.Substring(0, dstart) + source.ToString().Substring(start, end - start) + destText.Substring(dend);
+            var matcher = mPattern.Matcher(new Java.Lang.String(result));
             if (!matcher.Matches())
                 return new Java.Lang.String("");
             return null;

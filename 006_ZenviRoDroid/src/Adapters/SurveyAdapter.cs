@@ -698,7 +698,7 @@ namespace ZenviRo.Droid.Adapters
                 // then the first saved row. Each later step overwrites the earlier one.
                 if (questionItem.Question.MtDefaultValue != null)
                 {
-                    this.EditTextAnswer.Text = questionItem.Question.MtDefaultValue.ToString();
+                    this.EditTextAnswer.Text = questionItem.Question.MtDefaultValue.ToString().Replace(",", ".");
                 }
 
                 if (questionItem.ResultDetails.Where(x => x.Valid.GetValueOrDefault()).Any())
