@@ -70,12 +70,17 @@ namespace ZenviRo.Droid.Adapters
         }
 
         /// <summary>
-        /// Indexes DataList with the raw adapter position, without the header offset used in
-        /// OnBindViewHolder. A null IdOrderDetail gives id 0.
+        /// Shifts the adapter position by the header offset used in OnBindViewHolder; the header
+        /// row has no id. A null IdOrderDetail gives id 0.
         /// </summary>
         public override long GetItemId(int position)
         {
-            return DataList[position].IdOrderDetail ?? 0;
+            if (position == 0)
+            {
+                return RecyclerView.NoId;
+            }
+
+            return DataList[position - 1].IdOrderDetail ?? 0;
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
