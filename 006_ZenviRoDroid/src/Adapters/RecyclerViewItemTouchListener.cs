@@ -148,6 +148,8 @@ namespace ZenviRo.Droid.Adapters
                             // hit-test the children.
                             int x = (int)e.RawX - offset[0];
                             int y = (int)e.RawY - offset[1];
+                            downView = null;
+                            downPosition = -1;
                             for (int i = 0; i < count; i++)
                             {
                                 View child = recyclerView.GetChildAt(i);
@@ -187,7 +189,7 @@ namespace ZenviRo.Droid.Adapters
                 case MotionEventActions.Up:
                     {
                         if (!paused)
-                            if (LastSwipedPosition != downPosition)
+                            if (downView != null && LastSwipedPosition != downPosition)
                                 ItemClick?.Invoke(downView, downPosition);
                         break;
                     }
