@@ -59,10 +59,13 @@ namespace ZenviRo.Droid.Adapters
         /// </summary>
         public void UpdateAdapter(List<CustomerSalesStatistic> statistics, bool groupByDate = false)
         {
-            // An empty input returns early and keeps the previous rows instead of clearing the
-            // list.
+            // An empty input clears the list and returns early.
             if (!statistics.Any())
+            {
+                _items.Clear();
+                NotifyDataSetChanged();
                 return;
+            }
 
             _items.Clear();
 
