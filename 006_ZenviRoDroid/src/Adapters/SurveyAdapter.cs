@@ -1104,6 +1104,7 @@ namespace ZenviRo.Droid.Adapters
             {
                 // Clears photos left over from the question this recycled holder last showed.
                 photoAdapter.Items.Clear();
+                takenPhotos.Clear();
                 photoAdapter.NotifyDataSetChanged();
 
                 QuestionItem = questionItemExternal;
