@@ -218,12 +218,14 @@ namespace ZenviRo.Droid.Adapters
             if(!onBind)
             {
                 var item = items[position] as SurveyQuestionItem;
-                // First() throws if no header has this question's group id. Questions with no
+                // No header refresh is sent if no header has this question's group id. Questions with no
                 // group match the "Ungrouped" header, whose IdQuestionGroup is null.
                 var header = items.Where(x => x.AnswerType == AnswerTypes.Header)
                                        .Select(y => (SurveyQuestionGroupItem)y)
                                        .Where(p => p.IdQuestionGroup == item.Question.IdQuestionGroup)
-                                       .First();
+                                       .FirstOrDefault();
+                if (header == null)
+                    return;
 
                 var index = items.FindIndex(x => x.Equals(header));
 
