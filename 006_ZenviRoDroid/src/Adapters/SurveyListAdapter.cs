@@ -162,10 +162,14 @@ namespace ZenviRo.Droid.Adapters
             // IdSurveyCategory. For example, categories with orders 2, 1, 2 and ids B, A, B give A
             // then B. A survey with a null SurveyCategory throws here.
             var surveyCategories = surveys.Select(x => x.SurveyCategory).OrderBy(y => y.MtDisplayOrder).GroupBy(z => z.IdSurveyCategory).Select(g => g.First()).ToList();
-            // With no surveys the old rows are left in place and no notify is raised, so the list
-            // keeps showing its previous content.
+            // With no surveys the old rows are cleared, and a notify is raised when requested.
             if (!surveyCategories.Any())
             {
+                items.Clear();
+                if (notifyDataSetChanged)
+                {
+                    NotifyDataSetChanged();
+                }
                 return;
             }
             items.Clear();
