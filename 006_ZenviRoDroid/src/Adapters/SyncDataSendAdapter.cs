@@ -139,8 +139,8 @@ namespace ZenviRo.Droid.Adapters
             // The caller's list is used as is, so later changes to it show in the adapter.
             // Clearing the adapter empties the caller's list too.
             Dataset = dataset;
-            // Only one insertion at position 0 is announced, whatever the size of the new list.
-            this.NotifyItemInserted(0);
+            // The whole list is announced as changed, whatever the size of the new list.
+            this.NotifyDataSetChanged();
         }
 
         /// <summary>
@@ -188,8 +188,8 @@ namespace ZenviRo.Droid.Adapters
 
                 dHolder.ItemPosition = position;
                 dHolder.TxtName.SetText(item.Name, TextView.BufferType.Normal);
-                // With a success count of 0 the text is not set, so a recycled holder keeps the
-                // last value it showed.
+                // With a success count of 0 the text is set as plain text, so a recycled holder
+                // never keeps the last value it showed.
                 if (item.SuccessCount > 0)
                 {
                     // The success count is underlined only when there is an info message, which
@@ -203,6 +203,10 @@ namespace ZenviRo.Droid.Adapters
                     {
                         dHolder.TxtSuccess.SetText($"{item.SuccessCount.ToString()}", TextView.BufferType.Normal);
                     }
+                }
+                else
+                {
+                    dHolder.TxtSuccess.SetText($"{item.SuccessCount.ToString()}", TextView.BufferType.Normal);
                 }
                 // The fail count is underlined whenever it is above zero. A zero is set as plain
                 // text, so recycled holders never keep an old fail value.
