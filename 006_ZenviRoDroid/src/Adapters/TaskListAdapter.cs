@@ -31,10 +31,12 @@ namespace ZenviRo.Droid.Adapters
             // the caller's list do not change the adapter; null clears the list.
             set
             {
+                var newItems = value != null ? new List<TaskCustomer>(value) : null;
+
                 items.Clear();
 
-                if (value != null)
-                    items.AddRange(value);
+                if (newItems != null)
+                    items.AddRange(newItems);
 
                 NotifyDataSetChanged();
             }
