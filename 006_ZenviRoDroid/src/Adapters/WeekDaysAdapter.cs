@@ -34,9 +34,11 @@ namespace ZenviRo.Droid.Adapters
 			var weekDayViewHolder = holder as WeekDayViewHolder;
 			weekDayViewHolder.TextViewDay.Text = day;
 
-			// Adds a new handler each time the row is bound, so a recycled row carries handlers
-			// from earlier binds.
-			weekDayViewHolder.ItemView.Click += (s, e) =>
+			// Replaces the handler from any earlier bind, so a recycled row carries only one handler.
+			weekDayViewHolder.ItemView.Selected = _selectedDays.Contains(position);
+			if (weekDayViewHolder.ClickHandler != null)
+				weekDayViewHolder.ItemView.Click -= weekDayViewHolder.ClickHandler;
+			weekDayViewHolder.ClickHandler = (s, e) =>
 			{
 				holder.ItemView.Selected = !holder.ItemView.Selected;
 				if (holder.ItemView.Selected)
@@ -49,7 +51,8 @@ namespace ZenviRo.Droid.Adapters
 				{
 					_selectedDays.Remove(position);
 				}
-			}; 
+			};
+			weekDayViewHolder.ItemView.Click += weekDayViewHolder.ClickHandler;
 		}
 
 		public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
@@ -63,6 +66,8 @@ namespace ZenviRo.Droid.Adapters
 		internal class WeekDayViewHolder : RecyclerView.ViewHolder
 		{
 			public TextView TextViewDay { get; set; }
+
+			public System.EventHandler ClickHandler { get; set; }
 
 			public WeekDayViewHolder(View view) : base(view)
 			{
