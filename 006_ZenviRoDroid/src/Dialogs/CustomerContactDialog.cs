@@ -13,7 +13,7 @@ namespace ZenviRo.Droid.Dialogs
         EditText edtComment;
         Button btnSave;
         /// <summary>
-        /// Must be set before the dialog resumes, because StartUp reads it without a null check.
+        /// Must be set before the dialog resumes; if it is missing, StartUp closes the dialog.
         /// </summary>
         public CUS.CustomerTelephone CustomerContact { get; set; }
         public long? IdCustomer { get; set; }
@@ -65,6 +65,11 @@ namespace ZenviRo.Droid.Dialogs
         /// </summary>
         private void StartUp()
         {
+            if (CustomerContact == null)
+            {
+                Dismiss();
+                return;
+            }
             if(CustomerContact.IdCustomerTelephone != null)
             {
                 tvTitle.Text = Activity.GetString(Resource.String.CustomerContacts_UpdateCaption);
