@@ -402,7 +402,8 @@ namespace ZenviRo.Droid.Dialogs
                     {
                         values.AddRange(filterItem.SelectedSubItemIds);
                     }
-                    else if (filterItem.FilterItemType == FilterItemTypes.CustomerSelect)
+                    else if (filterItem.FilterItemType == FilterItemTypes.CustomerSelect ||
+                        filterItem.FilterItemType == FilterItemTypes.CustomerSearch)
                     {
                         values.Add(filterItem.IdCustomer);
                     }
