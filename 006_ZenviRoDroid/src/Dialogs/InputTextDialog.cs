@@ -46,7 +46,7 @@ namespace ZenviRo.Droid.Dialogs
         /// <summary>
         /// Set before the dialog is shown; Startup applies it to the edit field once.
         /// </summary>
-        public InputTypes EditTextInputType { get; set; } = InputTypes.TextFlagMultiLine;
+        public InputTypes EditTextInputType { get; set; } = InputTypes.ClassText;
 
         /// <summary>
         /// Uses an empty hint, so the input layout shows no hint.
