@@ -285,7 +285,7 @@ namespace ZenviRo.Droid.Dialogs
                 customers.Add(CUS.Customer.GetInstance(SelectedCustomerId));
 
             // With several candidates the given payer is left as it was.
-            if (customers.Count == 1)
+            if (customers.Count == 1 && customers[0] != null)
             {
                 SetPayerInfo(customers.FirstOrDefault().IdCustomer);
             }
