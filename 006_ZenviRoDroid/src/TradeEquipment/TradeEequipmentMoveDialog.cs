@@ -57,6 +57,7 @@ namespace ZenviRo.Droid.TradeEquipment
         Customer SelectedCustomerTo { get; set; }
         Customer SelectedPayerTo { get; set; }
         DateTime selectedDate;
+        bool targetInfoSet;
 
         #endregion
 
@@ -128,6 +129,7 @@ namespace ZenviRo.Droid.TradeEquipment
             llCustomerTo.Click += LlCustomerTo_Click;
             llPayerTo.Click += LlPayerTo_Click;
 
+            targetInfoSet = false;
             return view;
         }
 
@@ -163,8 +165,12 @@ namespace ZenviRo.Droid.TradeEquipment
             tvTitle.Text = $"{tvTitle.Text} - {Balance.Product?.DsProduct}";
 
             // The move starts with the balance's own outlet as the target, and its first payer is
-            // then picked.
-            SetCustomerInfo(Balance.IdCustomer);
+            // then picked; later resumes of the same view keep what the user chose.
+            if (!targetInfoSet)
+            {
+                SetCustomerInfo(Balance.IdCustomer);
+                targetInfoSet = true;
+            }
         }
 
         /// <summary>
