@@ -257,7 +257,7 @@ namespace ZenviRo.Droid.TradeEquipment
         }
 
         private void Filter(bool notifyDataSetChanged = true)
-            => tradeEquipmentOrderListAdapter.FilterAdapter(idBusinessCategory1,
+            => tradeEquipmentOrderListAdapter?.FilterAdapter(idBusinessCategory1,
                                                             idBusinessCategory2,
                                                             idBusinessCategory3,
                                                             withZeroStock,
