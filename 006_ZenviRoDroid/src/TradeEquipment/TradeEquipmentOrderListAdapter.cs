@@ -113,7 +113,7 @@ namespace ZenviRo.Droid.TradeEquipment
                         () => { this.SetTransactionItem(item); },
                         () =>
                         {
-                            if (item.TransactionDetailItem != null)
+                            if (item.TransactionDetailItem?.MtQuantity != null)
                             {
                                 item.Order = (int)item.TransactionDetailItem.MtQuantity;
                             }
