@@ -90,7 +90,7 @@ namespace ZenviRo.Droid.Tsm
 
 				// Reuses an existing comment for this target so editing updates it instead of
 				// adding a second one.
-				TSM.ActivityComment comment = currentActivity.ActivityComments.FirstOrDefault(m => m.IdCommentTarget.Equals(idCommentTarget));
+				TSM.ActivityComment comment = currentActivity.ActivityComments.FirstOrDefault(m => m.IdCommentTarget.Equals(idCommentTarget) && m.IdCommentType == (auditedCustomerItem.IsHeader ? 1 : 2));
 				ActivityCommentDialog dialog = new ActivityCommentDialog(comment?.DsComment);
 				dialog.DialogResult += (ss, e) =>
 				{
@@ -232,7 +232,7 @@ namespace ZenviRo.Droid.Tsm
 					idUser = SEC.User.RetrieveAll().FirstOrDefault(u => u.IdHierarchy.Equals(visitPlan.Route.IdHierarchy))?.IdUser;
 				}
 				auditedCustomers.Add(new AuditedCustomerItem($"{customer.DsSignboard} \\ {customer.DsTitle} \\ {customer.DsAddress}", false,
-					currentActivity.ActivityComments.FirstOrDefault(ac => ac.IdCommentTarget == av.IdCustomer)?.DsComment,
+					currentActivity.ActivityComments.FirstOrDefault(ac => ac.IdCommentTarget == av.IdCustomer && ac.IdCommentType == 2)?.DsComment,
 					0,
 					idUser)
 				{ IdCustomer = av.IdCustomer });
@@ -248,7 +248,7 @@ namespace ZenviRo.Droid.Tsm
 				SEC.User user = SEC.User.GetInstance(group.Key);
 				newAuditedCustomers
 					.Add(new AuditedCustomerItem(user.DsUserDescription, true,
-					currentActivity.ActivityComments.FirstOrDefault(ac => ac.IdCommentTarget == group.Key)?.DsComment, 0, group.Key));
+					currentActivity.ActivityComments.FirstOrDefault(ac => ac.IdCommentTarget == group.Key && ac.IdCommentType == 1)?.DsComment, 0, group.Key));
 
 				newAuditedCustomers.AddRange(group.ToList());
 			}
