@@ -225,6 +225,7 @@ namespace ZenviRo.Droid.UI.Activities
                                                              .ForEach(ad =>
                                                              {
                                                                  ad.IdResult = (long)AuditResults.Lost;
+                                                                 ad.IdProblem = (long)AuditProblems.Lost;
                                                              });
 
                                     // The Check and Save inside the confirm callback run after
@@ -417,16 +418,16 @@ namespace ZenviRo.Droid.UI.Activities
                 if (_auditDetailAdapter == null)
                 {
                     // The adapter holds a filtered copy that contains only valid details. Its
-                    // positions therefore need not match indexes in CurrentAudit.AuditDetails, yet
-                    // SelectedDetailIndex, taken from this adapter, is used to index AuditDetails
-                    // throughout this class.
+                    // positions therefore need not match indexes in CurrentAudit.AuditDetails, so
+                    // a pressed position is turned into the index of the same detail in
+                    // AuditDetails before it is stored in SelectedDetailIndex.
                     _auditDetailAdapter = new MemAuditListAdapter(this, CurrentAudit.AuditDetails.Where(ad => ad.Valid).ToList());
                     _auditDetailAdapter.ItemLongPressed += (s, e) =>
                     {
                         // Negative positions are ignored, so no context menu opens without a row.
                         if (e >= 0)
                         {
-                            SelectedDetailIndex = e;
+                            SelectedDetailIndex = CurrentAudit.AuditDetails.IndexOf(_auditDetailAdapter.GetItemAtPosition(e));
 
                             rcvAuditDetailList.ShowContextMenu();
                         }
@@ -483,7 +484,7 @@ namespace ZenviRo.Droid.UI.Activities
             {
                 // With no selected row, position 0 is used. A null result gives the "new device"
                 // header.
-                var detail = AuditDetailAdapter.GetItemAtPosition(SelectedDetailIndex ?? 0);
+                var detail = SelectedDetailIndex.HasValue ? CurrentAudit.AuditDetails[SelectedDetailIndex.Value] : AuditDetailAdapter.GetItemAtPosition(0);
 
                 if (detail == null)
                 {
