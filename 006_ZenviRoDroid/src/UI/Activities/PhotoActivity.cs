@@ -285,14 +285,14 @@ namespace ZenviRo.Droid.UI.Activities
         {
             foreach (string deletedPhotoUniqueKey in deletedPhotoUniqueKeys)
             {
-                // Stored rows (with a detail id) are only marked invalid and flagged as sent, so
+                // Stored rows (with a detail id) are only marked invalid and flagged as unsent, so
                 // the change can still be recorded. Rows taken on this screen have nothing stored
                 // yet and are dropped from the list.
                 int index = PdaPhotoActivity.PhotoActivityDetails.FindIndex(d => d.DsUniqueKey.Equals(deletedPhotoUniqueKey));
                 if (PdaPhotoActivity.PhotoActivityDetails[index].IdPhotoActivityDetail.HasValue)
                 {
                     PdaPhotoActivity.PhotoActivityDetails[index].Valid = false;
-                    PdaPhotoActivity.PhotoActivityDetails[index].VrFlSent = true;
+                    PdaPhotoActivity.PhotoActivityDetails[index].VrFlSent = false;
                 }
                 else
                     PdaPhotoActivity.PhotoActivityDetails.RemoveAt(index);
