@@ -28,10 +28,11 @@ namespace ZenviRo.Droid.UI.Adapters
             // The setter copies into the existing list, and null just empties it.
             set
             {
+                var items = value != null ? new List<ActivityApplication>(value) : null;
                 _activities.Clear();
-                if (value != null)
+                if (items != null)
                 {
-                    _activities.AddRange(value);
+                    _activities.AddRange(items);
                 }
 
                 NotifyDataSetChanged();
@@ -102,7 +103,13 @@ namespace ZenviRo.Droid.UI.Adapters
                 TextViewActivityTitle = itemView.FindViewById<TextView>(Resource.Id.TextViewActivityTitle);
                 LinearLayoutActivityListDate = itemView.FindViewById<LinearLayout>(Resource.Id.LinearLayoutActivityListDate);
 
-                ItemView.Click += (sender, e) => ItemClick?.Invoke(this, base.AdapterPosition);
+                ItemView.Click += (sender, e) =>
+                {
+                    if (base.AdapterPosition != RecyclerView.NoPosition)
+                    {
+                        ItemClick?.Invoke(this, base.AdapterPosition);
+                    }
+                };
             }
         }
     }
