@@ -117,8 +117,8 @@ namespace ZenviRo.Droid.UI.Adapters
 
                 // AdapterPosition can be NO_POSITION (-1) while a layout is pending, which would
                 // index outside the list.
-                itemView.Click += (sender, e) => ItemClick?.Invoke(this, AdapterPosition);
-                itemView.LongClick += (sender, e) => ItemLongClick?.Invoke(this, AdapterPosition);
+                itemView.Click += (sender, e) => { if (AdapterPosition != RecyclerView.NoPosition) ItemClick?.Invoke(this, AdapterPosition); };
+                itemView.LongClick += (sender, e) => { if (AdapterPosition != RecyclerView.NoPosition) ItemLongClick?.Invoke(this, AdapterPosition); };
             }
 
             public void SetBackground(bool isHeader)
