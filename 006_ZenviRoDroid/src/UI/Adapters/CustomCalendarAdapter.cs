@@ -202,7 +202,13 @@ namespace ZenviRo.Droid.UI.Adapters
                 TextViewDay = view.FindViewById<TextView>(Resource.Id.textViewDay);
                 TextViewBadge = view.FindViewById<TextView>(Resource.Id.textViewBadge);
 
-                ItemView.Click += (sender, e) => ItemClick?.Invoke(sender, base.AdapterPosition);
+                ItemView.Click += (sender, e) =>
+                {
+                    if (base.AdapterPosition != Android.Support.V7.Widget.RecyclerView.NoPosition)
+                    {
+                        ItemClick?.Invoke(sender, base.AdapterPosition);
+                    }
+                };
             }
         }
     }
