@@ -194,27 +194,27 @@ namespace ZenviRo.Droid.UI.Adapters
             var holder = new ContactViewHolder(itemView);
             // Handlers are attached once per holder here, not in OnBindViewHolder, so recycling
             // does not stack them.
-            holder.ItemClick += (object sender, int position) => ItemClick?.Invoke(sender, Requests[position]);
+            holder.ItemClick += (object sender, int position) => { if (position >= 0) ItemClick?.Invoke(sender, Requests[position]); };
 
             holder.btnApprove.Click += (s, e) =>
             {
                 // The row's expand state toggles before the event is raised. The request is looked
                 // up by AdapterPosition at tap time.
                 holder.ToggleExpandState();
-                ApproveClick?.Invoke(this, Requests[holder.AdapterPosition]);
+                if (holder.AdapterPosition >= 0) ApproveClick?.Invoke(this, Requests[holder.AdapterPosition]);
             };
 
             holder.btnReject.Click += (s, e) =>
             {
                 holder.ToggleExpandState();
-                RejectClick?.Invoke(this, Requests[holder.AdapterPosition]);
+                if (holder.AdapterPosition >= 0) RejectClick?.Invoke(this, Requests[holder.AdapterPosition]);
             };
 
             holder.ivwEdit.Click += (s, e) =>
             {
                 holder.ToggleExpandState();
 
-                EditClick?.Invoke(this, Requests[holder.AdapterPosition]);
+                if (holder.AdapterPosition >= 0) EditClick?.Invoke(this, Requests[holder.AdapterPosition]);
             };
 
             return holder;
