@@ -34,13 +34,14 @@ namespace ZenviRo.Droid.UI.Adapters
             // can still show the old rows.
             set
             {
-                this.customerList.Clear();
-                if (value == null) return;
-
                 // OrderByDescending on a bool puts true first and is a stable sort. Example: ids
                 // [5,7,9] with handled {7} give [7,5,9].
-                this.customerList.AddRange(value.OrderByDescending(c => this.DidTsmActivityCustomerIdList.Contains(c.IdCustomer))
-                    .ToList());
+                var sorted = value?.OrderByDescending(c => this.DidTsmActivityCustomerIdList.Contains(c.IdCustomer))
+                    .ToList();
+                this.customerList.Clear();
+                if (sorted == null) return;
+
+                this.customerList.AddRange(sorted);
                 this.NotifyDataSetChanged();
             }
         }
@@ -95,6 +96,8 @@ namespace ZenviRo.Droid.UI.Adapters
 
             viewHolder.ItemClick += (sender, position) =>
             {
+                if (position < 0)
+                    return;
                 this.ItemClick?.Invoke(sender, this.CustomerList[position]);
             };
 
