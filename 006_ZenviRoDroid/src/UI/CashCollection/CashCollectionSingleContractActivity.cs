@@ -127,6 +127,8 @@ namespace ZenviRo.Droid.UI.CashCollection
             txvDebit.Text = $"{OpenItem.GetTotalDebit(openItems)} {Global.CurrencySymbol}";
 
             SingleContractAdapter.ReloadData(openItems);
+            // Nothing is checked after a reload, so the selected total starts again at zero.
+            SetTotalDebts(0m);
         }
 
         private void SetTotalDebts(decimal? e) {
