@@ -237,9 +237,8 @@ namespace ZenviRo.Droid.UI.Dialogs
                 tvCustomerYHierarchy.Text = Resources.GetString(Resource.String.StringAllCustomerYHierarchy);
             }
 
-            // Contains is called on activityMembers directly, so the list must be non-null by the
-            // time the agent query is enumerated.
-            UIExtensions.DataBind<CUS.Agent>(spnAgent, Context, CUS.Agent.RetrieveAll().Where(a => activityMembers.Contains(a.IdUser.GetValueOrDefault())), "DsAgent", "IdAgent", true, Resources.GetString(Resource.String.StringAllAgents));
+            // When there is no member list (no activity found), every agent is offered.
+            UIExtensions.DataBind<CUS.Agent>(spnAgent, Context, CUS.Agent.RetrieveAll().Where(a => activityMembers == null || activityMembers.Contains(a.IdUser.GetValueOrDefault())), "DsAgent", "IdAgent", true, Resources.GetString(Resource.String.StringAllAgents));
 
             // Subscribed here rather than with the other handlers, after the Y hierarchy label has
             // been filled in.
