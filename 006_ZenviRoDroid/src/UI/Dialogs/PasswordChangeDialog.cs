@@ -85,7 +85,16 @@ namespace ZenviRo.Droid.UI.Dialogs
             // toast is shown.
             if (mEditTextNewPassword.Text.Equals(mEditTextConfirmPassword.Text))
             {
-                ChangePasswordResult transferResult = await SEC.UserManager.ChangePassword(mUserName, mEditTextOldPassword.Text, mEditTextNewPassword.Text, mEditTextConfirmPassword.Text);
+                ChangePasswordResult transferResult;
+                try
+                {
+                    transferResult = await SEC.UserManager.ChangePassword(mUserName, mEditTextOldPassword.Text, mEditTextNewPassword.Text, mEditTextConfirmPassword.Text);
+                }
+                catch (Exception ex)
+                {
+                    ControlUtils.ShowToast(Activity, ex.Message);
+                    return;
+                }
                 // Any server error messages are shown, joined one per line, whether or not the
                 // change succeeded.
                 ControlUtils.ShowToast(Activity, string.Join("\n", transferResult.ErrorMessages));
