@@ -73,7 +73,7 @@ namespace ZenviRo.Droid.UI.MapsFragmentsHelper
 
         /// <summary>
         /// On a cache hit the number is drawn onto the cached plain drawable; on a miss the pair is
-        /// cached first, but the plain bitmap is returned and the number is not drawn.
+        /// cached first, then the number is drawn onto the new plain drawable.
         /// </summary>
         private Tuple<int, Bitmap> GenerateDrawableWithNumber(ShapeTypes shapeType, int? number, int colorCode)
         {
@@ -90,7 +90,7 @@ namespace ZenviRo.Droid.UI.MapsFragmentsHelper
                 // Both caches are added together; if only the bitmap cache held this key, the Add
                 // on the drawable cache would throw.
                 BitmapResourcesDictionary.Add(GenerateKey(shapeType, colorCode), new Tuple<int, Bitmap>(colorCode, tempDrawable.ToBitmap()));
-                drawableResource = BitmapResourcesDictionary[GenerateKey(shapeType, colorCode)];
+                drawableResource = new Tuple<int, Bitmap>(colorCode, ZenviRo.Droid.ControlLibrary.ControlUtils.CreateDrawable(context, shapeType, number, tempDrawable).ToBitmap());
             }
             return drawableResource;
         }
