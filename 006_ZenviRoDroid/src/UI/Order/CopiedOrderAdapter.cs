@@ -55,6 +55,11 @@ namespace ZenviRo.Droid.UI.Order
             // matches the current list contents.
             viewHolder.ItemClick += (s, e) =>
             {
+                if (e < 0)
+                {
+                    return;
+                }
+
                 this.OnItemClick(this.CopiedOrders[e]);
             };
             return viewHolder;
