@@ -1021,7 +1021,7 @@ namespace ZenviRo.Droid.UI.Order
                 long? idUnit = 0;
 
                 // Products whose average sales-out is 0 get no recommendation.
-                if (mtQuantity != 0)
+                if (mtQuantity.GetValueOrDefault() != 0)
                 {
                     // calculate divisible of  product for delaer or customer
                     long divisible = (Customer.IsDirectCustomer ? product.MtDivisibleOnProduct : product.MtDivisibleOnDealerCode(Customer.IdDealer)).GetValueOrDefault();
