@@ -166,7 +166,11 @@ namespace ZenviRo.Droid.UI.Order
         /// </summary>
         private void BasketAdapter_ItemLongClick(object sender, ORD.OrderDetail e)
         {
-            DeleteOrderDetail(e);
+            if (e.OrderDetailType == ORD.OrderDetailTypes.Promo)
+            {
+                ControlUtils.NotificationShow(Activity, Resource.String.strNotifyYouCanChangeMainPromoNotTheBonus, Resource.Mipmap.ic_launcher);
+            }
+            else DeleteOrderDetail(e);
         }
 
         // SetControlsAndEvents
