@@ -73,13 +73,13 @@ namespace ZenviRo.Droid.UI.Order
             {
                 var contract = contractCustomer.Contract;
 
-                // Unlike the title lookup above, this path dereferences the payer and customer
-                // without null checks.
+                // Like the title lookup above, a missing payer or customer leaves limit and
+                // exposure at 0.
                 var payerCus = CUS.ContractCustomer.RetrivePayerByIdContract(contract.IdContract);
-                var cus = CUS.Customer.GetInstance(payerCus.IdCustomer);
+                var cus = CUS.Customer.GetInstance(payerCus?.IdCustomer);
                 // Only the credit entry whose control area matches the contract's is used; if none
                 // matches, limit and exposure fall back to 0.
-                var customerCredit = cus.CustomerCredits.FirstOrDefault(cc => cc.DsCreditControlArea.Equals(contract.DsCreditControlArea));
+                var customerCredit = cus?.CustomerCredits.FirstOrDefault(cc => cc.DsCreditControlArea.Equals(contract.DsCreditControlArea));
 
                 creditLimit = customerCredit?.MtCreditLimit ?? 0;
                 exposure = customerCredit?.MtExposure ?? 0;
@@ -104,7 +104,7 @@ namespace ZenviRo.Droid.UI.Order
             var viewHolder = new OrderContractViewHolder(viewR);
             // AdapterPosition is read at click time, so the index follows the row even after the
             // holder is recycled.
-            viewHolder.ItemClick += (s, e) => OnItemClick(ContractCustomers[e]);
+            viewHolder.ItemClick += (s, e) => { if (e >= 0) OnItemClick(ContractCustomers[e]); };
             return viewHolder;
         }
 
@@ -130,8 +130,8 @@ namespace ZenviRo.Droid.UI.Order
                 tvContractPriceListTypeCreditLimit = view.FindViewById<TextView>(Resource.Id.tvPriceListTypeCreditLimit);
                 tvContractCreditExposureDueDays = view.FindViewById<TextView>(Resource.Id.tvCreditExposureDueDays);
 
-                // AdapterPosition is -1 while a layout pass is pending, and indexing the list with
-                // it would throw.
+                // AdapterPosition is -1 while a layout pass is pending; the adapter ignores such
+                // taps.
                 this.ItemView.Click += (s, e) => OnItemClick(AdapterPosition);
             }
         }
