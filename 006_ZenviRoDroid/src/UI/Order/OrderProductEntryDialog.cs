@@ -358,8 +358,8 @@ namespace ZenviRo.Droid.UI.Order
                     // Prüfung auf die 3 stellen nach dem Komma
                     if (btnDot.Enabled)
                     {
-                        // Runs after the new text is set so a fourth decimal digit is rolled back
-                        // to the last value that had exactly three.
+                        // Runs after the new text is set so a fourth decimal digit is cut back
+                        // to exactly three decimals.
                         SetEditTextDecimal(LastFocusedEditText, decimalDigitCount: 3);
                     }
 
@@ -652,14 +652,13 @@ namespace ZenviRo.Droid.UI.Order
                 {
                     // decimalText is static, so the last three-decimal value is shared by both
                     // fields and by every instance of the dialog. It is only set once a value has
-                    // exactly three decimals, so the restore below depends on that having happened
-                    // first.
+                    // exactly three decimals; the trim below does not depend on it.
                     decimalText = edText.Text.ToString();
                 }
 
                 if (decimalNumber.Length > decimalDigitCount)
                 {
-                    edText.Text = decimalText.ToString();
+                    edText.Text = edText.Text.Substring(0, edText.Text.IndexOf(".") + 1 + decimalDigitCount);
                     edText.SetSelection(edText.Text.Length);
                 }
             }
