@@ -255,10 +255,13 @@ namespace ZenviRo.Droid.UI.Order
 
             vh.ItemClick += ViewHolder_ItemClick;
 
-            // A long press on any row kind opens the detail dialog. Unlike a tap, it has no check
-            // for a negative position.
+            // A long press on any row kind opens the detail dialog. Like a tap, it is dropped
+            // when the position is negative.
             vh.ItemLongClick += (s, e) => 
             {
+                if (e < 0)
+                    return;
+
                 var promotion = Items[e].Promotion;
                 // The parent context is assumed to be a BaseActivity, since SupportFragmentManager
                 // is read from it.
