@@ -41,7 +41,9 @@ namespace ZenviRo.Droid.UI.Order
                 // The position is read when the click happens, not when the holder is built, so a
                 // rebound holder reports its current row.
                 ItemView.Click += (s, e)=> {
-                    ItemClick?.Invoke(s, this.AdapterPosition);
+                    var position = this.AdapterPosition;
+                    if (position != RecyclerView.NoPosition)
+                        ItemClick?.Invoke(s, position);
                 };
             }
 
