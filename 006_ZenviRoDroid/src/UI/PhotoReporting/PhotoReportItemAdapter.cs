@@ -72,7 +72,7 @@ namespace ZenviRo.Droid.UI.PhotoReporting
             var vh = new VisitReportViewHolder(view);
             // The holder reports only its adapter position, and the item is looked up at click
             // time, so a click follows the row's current data rather than what was bound first.
-            vh.ItemClick += (sender, position)=> ItemClick?.Invoke(sender, _items[position]);
+            vh.ItemClick += (sender, position)=> { if (position >= 0) ItemClick?.Invoke(sender, _items[position]); };
 
             return vh;
         }
