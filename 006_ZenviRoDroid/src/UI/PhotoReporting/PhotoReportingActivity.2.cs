@@ -68,7 +68,7 @@ namespace ZenviRo.Droid.UI.PhotoReporting {
                     filterOptions.Add(new GenericFilterOption(FilterOptions.Survey, Droid.Adapters.FilterItemTypes.SingleSelect, Resource.String.Generic_Surveys));
 
                     filterDialog = new GenericFilterDialog(filterOptions.ToArray());
-                    filterDialog.GetSurveys = () => GetSurveysForFilter(CustomerList);
+                    filterDialog.GetSurveys = () => GetSurveysForFilter(CustomerList ?? new List<CUS.VisitPlanAndListItem>());
                     filterDialog.FilterApplied += async (s, e) => await FilterDialog_FilterApplied(s, e);
                 }
                 return filterDialog;
@@ -251,7 +251,7 @@ namespace ZenviRo.Droid.UI.PhotoReporting {
             // Filters stack with AND. The query stays lazy until the caller's ToList, so driver
             // and survey IDs are looked up when this method runs, but the Where and Like clauses
             // only run during enumeration.
-            IEnumerable<VisitPlanAndListItem> r = CustomerList;
+            IEnumerable<VisitPlanAndListItem> r = CustomerList ?? Enumerable.Empty<VisitPlanAndListItem>();
             if ( !Filter.IsEmpty ) {
                 if ( Filter.IdUserDriver.HasValue ) {
                     var customerIds = VisitPlanDetail.RetrieveCustomerIdsAcordingToUser(Filter.IdUserDriver);
