@@ -57,6 +57,8 @@ namespace ZenviRo.Droid.UI.PhotoReporting
 
         private long? IdCustomer { get; set; }
 
+        private int reloadVersion;
+
         private PhotoReportItemAdapter VisitAdapter { get; set; } 
 
         #endregion
@@ -163,6 +165,8 @@ namespace ZenviRo.Droid.UI.PhotoReporting
                 return;
             }
 
+            int version = ++reloadVersion;
+
             try
             {
                 string statusText = "Data is loading...";
@@ -174,7 +178,7 @@ namespace ZenviRo.Droid.UI.PhotoReporting
 
                 var data = await GetData();
 
-                if (data != null)
+                if (data != null && version == reloadVersion)
                 {
                     VisitAdapter.AddItems(data);
                 }
@@ -182,7 +186,10 @@ namespace ZenviRo.Droid.UI.PhotoReporting
             finally
             {
                 // The loading area is hidden even when fetching throws.
-                HideLoadingArea();
+                if (version == reloadVersion)
+                {
+                    HideLoadingArea();
+                }
             }
         }
 
