@@ -82,9 +82,9 @@ namespace ZenviRo.Droid.UI.PhotoReporting
             {
                 try
                 {
-                    // Blocks until the download finishes so a failure can be caught here and shown
-                    // as a toast.
-                    AsyncHelper.RunSync(() => ShareCurrentImage());
+                    // Runs without blocking; a failed download is shown as a toast on the UI thread.
+                    ShareCurrentImage().ContinueWith(t => ControlUtils.ShowToast(this, Resource.String.PhotoReportingPhotoDetailActivity_ErrorMessage),
+                        CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
                 }
                 catch (Exception)
                 {
