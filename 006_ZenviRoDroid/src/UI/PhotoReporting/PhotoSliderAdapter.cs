@@ -104,8 +104,8 @@ namespace ZenviRo.Droid.UI.PhotoReporting
             var holder = new AddNewTaskPhotosListViewHolder(view);
             // The item is resolved from the position at click time, so clicks match the row
             // currently shown.
-            holder.ItemClick += (sender, position) => OnItemClick(_items[position]);
-            holder.LongClick += (sender, position) => OnLongClick(_items[position]);
+            holder.ItemClick += (sender, position) => { if (position >= 0) OnItemClick(_items[position]); };
+            holder.LongClick += (sender, position) => { if (position >= 0) OnLongClick(_items[position]); };
 
             return holder;
         }
@@ -118,7 +118,7 @@ namespace ZenviRo.Droid.UI.PhotoReporting
             protected virtual void OnItemClick()
             {
                 // AdapterPosition can be NO_POSITION (-1) while the row is being removed, and the
-                // adapter uses it as an index without checking.
+                // adapter ignores such clicks.
                 ItemClick?.Invoke(this, this.AdapterPosition);
             }
 
