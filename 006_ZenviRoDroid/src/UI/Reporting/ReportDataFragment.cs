@@ -116,7 +116,6 @@ namespace ZenviRo.Droid.UI.Reporting
             }
             else
             {
-                this.columns.Clear();
                 this.columns.ForEach(c => this.ReportAdapter.AddColumn(c));
             }
 
@@ -166,6 +165,7 @@ namespace ZenviRo.Droid.UI.Reporting
                 this.ReportInfoAdapter = new ReportInfoRecyclerAdapter(info);
                 this.rcvInfo.SetAdapter(this.ReportInfoAdapter);
                 this.ReportInfoAdapter.NotifyDataSetChanged();
+                this.rcvInfo.Visibility = ViewStates.Visible;
             }
             else
             {
