@@ -38,7 +38,7 @@ namespace ZenviRo.Droid.UI.Reporting
 
             holder.ItemClick += (sender, itemPosition) =>
             {
-                if (ItemClick != null)
+                if (ItemClick != null && itemPosition >= 0)
                     ItemClick(sender, this.Reports[itemPosition].ReportType);
             };
 
