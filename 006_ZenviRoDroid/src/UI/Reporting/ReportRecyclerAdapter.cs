@@ -140,13 +140,14 @@ namespace ZenviRo.Droid.UI.Reporting
             // reach only new holders.
             var holder = new ReportItemViewHolder<R, C>(itemView, columns, viewType, this, parent.Context) { GeneralColumnWidth = GeneralColumnWidth };
 
-            // Taps assume the header offset. In custom mode position 0 is data, yet it maps to
-            // index -1 and is ignored, and every other tap opens the item before it.
+            // Taps map the position to a data index. The header offset applies only in default
+            // mode, since custom mode has no header row.
             holder.ItemClick += (sender, itemPosition) =>
             {
-                if ((itemPosition - 1) >= 0 && (itemPosition - 1 < ReportList.Count) && DrillThroughAction != null)
+                var dataIndex = CustomRowLayoutId.HasValue ? itemPosition : itemPosition - 1;
+                if (dataIndex >= 0 && (dataIndex < ReportList.Count) && DrillThroughAction != null)
                 {
-                    var reportItem = ReportList[itemPosition - 1];
+                    var reportItem = ReportList[dataIndex];
 
                     Intent intent = new Intent(parent.Context, DrillThroughActivityType);
                     // The receiving activity reads this extra under the key "CriteriaJSON", so the
