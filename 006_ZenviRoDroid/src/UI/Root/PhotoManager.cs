@@ -90,6 +90,7 @@ namespace ZenviRo.Droid.UI.Root
         {
             if (e.RequestCode.Equals(CameraRequestCode))
             {
+                HelperActivity.PhotoTaken -= HelperActivity_PhotoTaken;
                 resultHandler(e);
             }
         }
