@@ -370,6 +370,9 @@ namespace ZenviRo.Droid.UI.Vdoc
 			{
 				foreach (VDO.TransactionProduct x in Transaction.TransactionProducts)
 				{
+					if (!(x.Valid ?? false))
+						continue;
+
 					ORD.OrderDetail orderDetail = CreateEmptyOrderDetail();
 					// The line is added to the order before FillOrderDetail, because that method
 					// recalculates over Order.OrderDetails.
@@ -382,10 +385,11 @@ namespace ZenviRo.Droid.UI.Vdoc
 
 				Order.CalculateHeader();
 				
-				(Fragments[VdocFragments.VdocBasket].Fragment as VdocBasketFragment).SetOrder(Order);
-				(Fragments[VdocFragments.VdocProducts].Fragment as VdocProductsFragment).SetOrderAndCustomerBalance(Order, CustomerBalance);
-				RefreshBasketBadge();
 			}
+
+			(Fragments[VdocFragments.VdocBasket].Fragment as VdocBasketFragment).SetOrder(Order);
+			(Fragments[VdocFragments.VdocProducts].Fragment as VdocProductsFragment).SetOrderAndCustomerBalance(Order, CustomerBalance);
+			RefreshBasketBadge();
 		}
 
 		private void SaveTransaction()
