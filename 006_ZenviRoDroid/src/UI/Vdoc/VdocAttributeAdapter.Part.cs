@@ -9,8 +9,8 @@ namespace ZenviRo.Droid.UI.Vdoc
         internal partial class GenericViewHolder
         {
             /// <summary>
-            /// When the field loses focus its text becomes the answer: amounts and plain texts are
-            /// stored as numbers (typed with a dot, as they are shown), the other types as text. The
+            /// When the field loses focus its text becomes the answer: amounts are stored as numbers
+            /// (typed with a dot, as they are shown), the other types as text. The
             /// first answer creates the transaction attribute; an empty field clears the answer.
             /// </summary>
             private void EditTextAnswer_FocusChange(object sender, View.FocusChangeEventArgs e)
@@ -33,7 +33,7 @@ namespace ZenviRo.Droid.UI.Vdoc
 
                 string answer = EditTextAnswer.Text.Trim();
 
-                if (attributeItem.DataType == VDO.DataTypes.Pricing || attributeItem.DataType == VDO.DataTypes.PlainText)
+                if (attributeItem.DataType == VDO.DataTypes.Pricing)
                 {
                     attributeItem.TransactionAttribute.MtAnswer = string.IsNullOrEmpty(answer)
                         ? (decimal?)null

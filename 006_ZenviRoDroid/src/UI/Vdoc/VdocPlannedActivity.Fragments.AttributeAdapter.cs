@@ -229,7 +229,7 @@ namespace ZenviRo.Droid.UI.Vdoc
 
                 if (attributeItem.TransactionAttribute != null)
                 {
-                    if (attributeItem.DataType == VDO.DataTypes.Pricing || attributeItem.DataType == VDO.DataTypes.PlainText)
+                    if (attributeItem.DataType == VDO.DataTypes.Pricing)
                     {
                         // The amount is shown with a dot as the decimal separator, even when the
                         // current culture formats it with a comma.
