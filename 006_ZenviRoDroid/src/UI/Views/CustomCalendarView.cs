@@ -31,7 +31,7 @@ namespace ZenviRo.Droid.UI.Views
             {
                 _badges.Clear();
 
-                if (_badges == null)
+                if (value == null)
                     return;
 
                 _badges.AddRange(value);
@@ -100,11 +100,12 @@ namespace ZenviRo.Droid.UI.Views
 
         public CustomCalendarView(Context context) : base(context)
         {
+            initControl(context, null);
         }
 
         /// <summary>
-        /// Only the attribute constructors inflate the layout; a view built with the context-only
-        /// constructor has no child views, and any click or update on it dereferences null fields.
+        /// Every constructor inflates the layout; a view built with the context-only constructor
+        /// has no XML attributes, so it keeps the default formats and mode.
         /// </summary>
         public CustomCalendarView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
