@@ -160,7 +160,7 @@ namespace ZenviRo.Droid.Activities
                 {
                     // The credit line is the payer's entry whose credit control area matches the
                     // contract's. When none matches, both amounts are 0.
-                    var customerCredit = payer.CustomerCredits.FirstOrDefault(cf => cf.DsCreditControlArea.Equals(contract.DsCreditControlArea));
+                    var customerCredit = payer?.CustomerCredits.FirstOrDefault(cf => cf.DsCreditControlArea.Equals(contract.DsCreditControlArea));
                     credit = customerCredit?.MtCreditLimit ?? 0;
                     depleted = customerCredit?.MtExposure ?? 0;
                     delay = (contract.MtDueDays ?? 0).ToString();
@@ -168,7 +168,7 @@ namespace ZenviRo.Droid.Activities
 
                 itemHeader = new AccountingHistoryHeader
                 {
-                    No = $"{contract.DsCommercialContract} - {payer.DsTitle}",
+                    No = $"{contract.DsCommercialContract} - {payer?.DsTitle}",
                     PeriodStart = contract.DtValidFrom ?? DateTime.MinValue,
                     PeriodEnd = contract.DtValidTo ?? DateTime.MaxValue,
                     PriceType = contract.DsPriceListType,
