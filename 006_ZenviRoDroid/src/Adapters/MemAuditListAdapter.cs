@@ -54,9 +54,12 @@ namespace ZenviRo.Droid.Adapters
 
 		public override long GetItemId(int position)
 		{
-			// Indexes DataList with the raw adapter position, without the header offset used in
-			// binding; an IdAuditDetail of null gives id 0.
-			return DataList[position].IdAuditDetail ?? 0;
+			// Shifts the adapter position by the header offset used in binding; the header row
+			// has no id. An IdAuditDetail of null gives id 0.
+			if (position == 0)
+				return RecyclerView.NoId;
+
+			return DataList[position - 1].IdAuditDetail ?? 0;
 		}
 
 		public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
