@@ -112,6 +112,8 @@ namespace ZenviRo.Droid.Adapters
                 viewHolder.ItemClick += (sender, position) =>
                 {
                     // Position comes from AdapterPosition at click time and indexes the live list.
+                    if (position < 0)
+                        return;
                     ItemClick(sender, items[position]);
                 };
 

@@ -68,6 +68,8 @@ namespace ZenviRo.Droid.Adapters
             {
                 // The holder reports AdapterPosition. This indexes items at click time, so the
                 // position must still be valid when the tap is handled.
+                if (e < 0)
+                    return;
                 ItemClick?.Invoke(s, items[e]);
             };
             return viewHolder;

@@ -155,6 +155,8 @@ namespace ZenviRo.Droid.Adapters
             // event then passes a null id.
             itemViewHolder.ItemClick += (s, e) =>
             {
+                if (e < 0)
+                    return;
                 ItemClick?.Invoke(s, (items[e] as AepListItem)?.Id);
             };
             return itemViewHolder;

@@ -66,6 +66,8 @@ namespace ZenviRo.Droid.Adapters
             AepProductsViewHolder viewHolder = new AepProductsViewHolder(itemView);
             viewHolder.ItemClick += (s, e) =>
             {
+                if (e < 0)
+                    return;
                 ItemClick?.Invoke(s, items[e]);
             };
             return viewHolder;

@@ -87,7 +87,7 @@ namespace ZenviRo.Droid.Adapters
             var holder = new ListItemViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.list_item_with_single_value, parent, false));
             // Positions index FilteredItemList, so the id always comes from the row as it is
             // currently filtered.
-            holder.ItemClick += (sender, itemPosition) => ItemClick?.Invoke(sender, GetSafeIdDelegate(FilteredItemList[itemPosition]));
+            holder.ItemClick += (sender, itemPosition) => { if (itemPosition >= 0) ItemClick?.Invoke(sender, GetSafeIdDelegate(FilteredItemList[itemPosition])); };
             return holder;
         }
 

@@ -182,6 +182,7 @@ namespace ZenviRo.Droid.Adapters
                 // is looked up at press time.
                 itemViewHolder.ItemLongClick += (s, pos) =>
                 {
+                    if (pos < 0) return;
                     ItemLongClick?.Invoke(true, pos, (items[pos] as MessageItem).Message);
                 };
                 return itemViewHolder;
@@ -191,6 +192,7 @@ namespace ZenviRo.Droid.Adapters
                 var itemViewHolder = new UnreadMessageItemViewHolder(inflater.Inflate(Resource.Layout.listview_unread_item, parent, false));
                 itemViewHolder.ItemLongClick += (s, pos) =>
                 {
+                    if (pos < 0) return;
                     ItemLongClick?.Invoke(false, pos, (items[pos] as UnreadMessageItem).Message);
                 };
                 return itemViewHolder;

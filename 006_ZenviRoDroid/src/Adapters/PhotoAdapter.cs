@@ -115,7 +115,7 @@ namespace ZenviRo.Droid.Adapters
 
             // The position comes from AdapterPosition at click time, so it is looked up when the
             // click happens, not when the holder is created.
-            holder.ItemClick += (sender, position) => { this.ItemClick?.Invoke(sender, this.items[position]); };
+            holder.ItemClick += (sender, position) => { if (position >= 0) this.ItemClick?.Invoke(sender, this.items[position]); };
 
             return holder;
         }

@@ -142,7 +142,7 @@ namespace ZenviRo.Droid.Adapters
             var viewHolder = new PlanogramListViewHolder(inflater.Inflate(Resource.Layout.item_planogram, parent, false));
             // The click handler is attached once per created holder. It reads the row at click
             // time, so a holder rebound to another position reports the current row.
-            viewHolder.ItemClick += (s, e) => ItemClick?.Invoke(s, (items[e] as PlanogramListItem)?.Item);
+            viewHolder.ItemClick += (s, e) => { if (e >= 0) ItemClick?.Invoke(s, (items[e] as PlanogramListItem)?.Item); };
             return viewHolder;
         }
 

@@ -48,6 +48,7 @@ namespace ZenviRo.Droid.TradeEquipment
         /// </summary>
         private void ViewHolder_ItemClick(object sender, int position)
         {
+            if (position < 0) return;
             var item = Items[position] as TradeEquipmentListItem;
             this.ItemClick?.Invoke(sender, item.BalanceItem);
         }

@@ -215,6 +215,8 @@ namespace ZenviRo.Droid.UI.CashCollection
 			// index.
 			sectionHolder.ItemClick += (object sender, int e) => 
 			{
+				if (e < 0)
+					return;
 				var indexPath = this.GetIndexPathWithPosition(e);
 				var cashCollectionCustomer = this.GetCustomerWithIndexPath(indexPath);
 				this.OnCustomerGroupClicked(cashCollectionCustomer);
@@ -236,6 +238,8 @@ namespace ZenviRo.Droid.UI.CashCollection
 			var itemHolder = new ItemHolder(row);
 			itemHolder.ItemClick += (object sender, int e) =>
 			{
+				if (e < 0)
+					return;
 				var indexPath = this.GetIndexPathWithPosition(e);
 				var contract = this.GetContractWithIndexPath(indexPath);
 				this.OnContractGroupClicked(contract);

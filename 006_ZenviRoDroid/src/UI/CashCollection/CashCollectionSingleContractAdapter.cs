@@ -129,6 +129,7 @@ namespace ZenviRo.Droid.UI.CashCollection {
             // section rows. It has to be turned into a section and item index before it can look
             // up the item.
             itemHolder.LongClick += (sender, e) => {
+                if (e < 0) return;
                 IndexPath indexPath = GetIndexPathWithPosition(e);
                 OpenItemHolder openItemHolder = GetOpenItemWithIndexPath(indexPath);
                 OnOpenItemLongClicked(openItemHolder.OpenItem);
@@ -183,6 +184,7 @@ namespace ZenviRo.Droid.UI.CashCollection {
         /// binding detaches this handler while it sets Checked.
         /// </summary>
         private void ViewHolder_CheckedChanged(object sender, int e) {
+            if (e < 0) return;
             IndexPath indexPath = GetIndexPathWithPosition(e);
 
             OpenItemHolder openItem = GetOpenItemWithIndexPath(indexPath);

@@ -107,21 +107,21 @@ namespace ZenviRo.Droid.UI.Order
 
             viewHolder.CancelClick += (sender, position) =>
             {
-                if (!IsLeftSwiped)
+                if (!IsLeftSwiped || position < 0)
                     return;
                 CancelClick?.Invoke(sender, Orders[position]);
             };
 
             viewHolder.EditClick += (sender, position) =>
             {
-                if (!IsLeftSwiped)
+                if (!IsLeftSwiped || position < 0)
                     return;
                 EditClick?.Invoke(sender, Orders[position]);
             };
 
             viewHolder.SaveClick += (sender, position) =>
             {
-                if (!IsLeftSwiped)
+                if (!IsLeftSwiped || position < 0)
                     return;
                 SaveClick?.Invoke(sender, Orders[position]);
             };
