@@ -12,6 +12,7 @@ namespace ZenviRo.Droid.Dialogs
         EditText edtPhone;
         EditText edtComment;
         Button btnSave;
+        bool fieldsSet;
         /// <summary>
         /// Must be set before the dialog resumes; if it is missing, StartUp closes the dialog.
         /// </summary>
@@ -50,6 +51,7 @@ namespace ZenviRo.Droid.Dialogs
             btnSave.Click -= btnCustomerContactSave_Click;
             btnSave.Click += btnCustomerContactSave_Click;
 
+            fieldsSet = false;
             return view;
         }
 
@@ -60,7 +62,7 @@ namespace ZenviRo.Droid.Dialogs
         }
 
         /// <summary>
-        /// Runs on every resume, so the fields are reset from CustomerContact each time. A contact
+        /// Runs on every resume; the fields are filled from CustomerContact on the first one only. A contact
         /// that has an id switches the title to the update caption.
         /// </summary>
         private void StartUp()
@@ -70,6 +72,10 @@ namespace ZenviRo.Droid.Dialogs
                 Dismiss();
                 return;
             }
+            // Later resumes of the same view keep what the user typed.
+            if (fieldsSet)
+                return;
+            fieldsSet = true;
             if(CustomerContact.IdCustomerTelephone != null)
             {
                 tvTitle.Text = Activity.GetString(Resource.String.CustomerContacts_UpdateCaption);

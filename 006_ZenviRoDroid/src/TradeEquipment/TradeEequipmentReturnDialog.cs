@@ -37,6 +37,7 @@ namespace ZenviRo.Droid.TradeEquipment
         Button btnCancel;
         EditText edtComment;
         DateTime selectedDate;
+        bool valuesSet;
 
         Transaction Transaction { get; set; }
 
@@ -94,6 +95,7 @@ namespace ZenviRo.Droid.TradeEquipment
             btnCancel.Click += BtnCancel_Click;
             llDate.Click += LlDate_Click;
 
+            valuesSet = false;
             return view;
         }
 
@@ -108,6 +110,11 @@ namespace ZenviRo.Droid.TradeEquipment
         public override void OnResume()
         {
             base.OnResume();
+
+            // Later resumes of the same view keep what the user typed.
+            if (valuesSet)
+                return;
+            valuesSet = true;
 
             // A saved return for this visit, balance and warehouse is looked up, so reopening the
             // dialog edits it. This needs Balance.Customer to be non-null.
