@@ -150,7 +150,7 @@ namespace ZenviRo.Droid.Dialogs
                     // only choice is the customer itself.
                     List<CUS.Customer> customers = CUS.CustomerPayer.RetrieveByCustomer(SelectedCustomerId).Select(mc => mc.MainCustomer).ToList();
 
-                    if (!customers.Any())
+                    if (!customers.Any() && SelectedCustomerId != null)
                         customers.Add(CUS.Customer.GetInstance(SelectedCustomerId));
 
                     PayerDialog = new GenericListDialog<CUS.Customer>(
