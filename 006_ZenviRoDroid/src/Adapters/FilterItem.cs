@@ -80,7 +80,7 @@ namespace ZenviRo.Droid.Adapters
 
         public string GetDetailText()
         {
-            if (FilterItemType == FilterItemTypes.CustomerSelect)
+            if (FilterItemType == FilterItemTypes.CustomerSelect || FilterItemType == FilterItemTypes.CustomerSearch)
             {
                 if (!IdCustomer.HasValue)
                 {
