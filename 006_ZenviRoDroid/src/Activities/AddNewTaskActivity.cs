@@ -306,7 +306,7 @@ namespace ZenviRo.Droid.Activities {
         /// <param name="deletedPhotoUniqueKeys">The unique keys of the photos which should be deleted</param>
         private void DeletePhotos(List<string> deletedPhotoUniqueKeys) {
             // Photos that are already stored (they have an IdTaskPhoto) are kept but marked
-            // invalid, and flagged with VrFlSent = true. Photos that were never stored are removed
+            // invalid, and flagged with VrFlSent = false. Photos that were never stored are removed
             // from the list. FindIndex returns -1 for an unknown key, and indexing with -1 throws.
             foreach (var deletedPhotoUniqueKey in deletedPhotoUniqueKeys) {
                 var deletedTaskPhotoIndex = Task.TaskPhotos
@@ -314,7 +314,7 @@ namespace ZenviRo.Droid.Activities {
 
                 if (Task.TaskPhotos[deletedTaskPhotoIndex].IdTaskPhoto.HasValue) {
                     Task.TaskPhotos[deletedTaskPhotoIndex].Valid = false;
-                    Task.TaskPhotos[deletedTaskPhotoIndex].VrFlSent = true;
+                    Task.TaskPhotos[deletedTaskPhotoIndex].VrFlSent = false;
                 } else {
                     Task.TaskPhotos.RemoveAt(deletedTaskPhotoIndex);
                 }

@@ -298,8 +298,8 @@ namespace ZenviRo.Droid.Activities
         }
 
         /// <summary>
-        /// Photos that already have a stored id stay in the list, flagged invalid and sent, so the
-        /// deletion is kept with the result; photos never stored are simply removed.
+        /// Photos that already have a stored id stay in the list, flagged invalid and unsent, so the
+        /// deletion is sent with the result; photos never stored are simply removed.
         /// </summary>
         private void DeletePhotos(List<string> deletedPhotoUniqueKeys)
         {
@@ -309,7 +309,7 @@ namespace ZenviRo.Droid.Activities
                 if (CurrentResultAepPlanogramDetail.ResultAepPlanogramDetailPhotos[index].IdResultAepPlanogramDetailPhoto != null)
                 {
                     CurrentResultAepPlanogramDetail.ResultAepPlanogramDetailPhotos[index].Valid = false;
-                    CurrentResultAepPlanogramDetail.ResultAepPlanogramDetailPhotos[index].VrFlSent = true;
+                    CurrentResultAepPlanogramDetail.ResultAepPlanogramDetailPhotos[index].VrFlSent = false;
                 }
                 else
                 {
