@@ -30,12 +30,13 @@ namespace ZenviRo.Droid.UI.Adapters
             }
             set
             {
-                // Clears in place; if the list came from the list constructor, the caller's list
-                // is emptied as well.
+                // Copies the given list before clearing, so the caller's list, even the one the
+                // adapter holds, keeps its rows.
+                var items = value != null ? new List<AuditedCustomerItem>(value) : null;
                 _auditedCustomers.Clear();
-                if (value != null)
+                if (items != null)
                 {
-                    _auditedCustomers.AddRange(value);
+                    _auditedCustomers.AddRange(items);
                 }
 
                 NotifyDataSetChanged();
