@@ -68,7 +68,7 @@ namespace ZenviRo.Droid.UI.Dialogs
         {
             base.OnDismiss(dialog);
 
-            // 13.07.2018, просадка #40204 - вызывается в любом случае вне зависимости от результата смены пароля
+            // вызывается в любом случае вне зависимости от результата смены пароля
             OnPasswordChangedSuccessfully(false);
 
             // Clears the fields so a reshown dialog does not keep typed passwords.

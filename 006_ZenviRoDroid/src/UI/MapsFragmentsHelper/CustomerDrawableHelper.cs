@@ -119,7 +119,6 @@ namespace ZenviRo.Droid.UI.MapsFragmentsHelper
         {
             int colorCode = Resource.Color.darkgray;
             bool? flCustomerWithCompletedVisit = null;
-            // 18.04.18, #38998
             if (isInVisitList)
             {
                 //green for visited customers, valid for planned and unplanned visits
