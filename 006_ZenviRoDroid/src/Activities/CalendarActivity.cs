@@ -78,7 +78,7 @@ namespace ZenviRo.Droid.Activities
                 intentAddNewActivity.PutExtra(AddNewActivityActivity.SELECTED_DATE, SelectedDate);
                 StartActivityForResult(intentAddNewActivity, NEW_ACTIVITY_REQUEST_CODE);
             }
-            else if (item.ItemId == 16908332)
+            else if (item.ItemId == Android.Resource.Id.Home)
             {
                 // Up button
                 OnBackPressed();

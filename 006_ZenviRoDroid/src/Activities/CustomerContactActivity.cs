@@ -92,7 +92,7 @@ namespace ZenviRo.Droid.Activities
                 CustomerContactDialog.IdCustomer = Customer.IdCustomer;
                 CustomerContactDialog.Show(SupportFragmentManager, "customer_contact_dialog_new");
             }
-            else if (item.ItemId == 16908332)
+            else if (item.ItemId == Android.Resource.Id.Home)
             {
                 // Up button
                 OnBackPressed();
@@ -176,12 +176,12 @@ namespace ZenviRo.Droid.Activities
                 }
                 else
                 {
-                    ControlUtils.NotificationShow(this, _customerContact.GetErrorText(), 2131296644);
+                    ControlUtils.NotificationShow(this, _customerContact.GetErrorText(), Resource.String.Common_Error);
                 }
             }
             catch (Exception ex)
             {
-                ControlUtils.NotificationShow(this, ex.ToString(), 2131296644);
+                ControlUtils.NotificationShow(this, ex.ToString(), Resource.String.Common_Error);
             }
         }
 
@@ -193,7 +193,7 @@ namespace ZenviRo.Droid.Activities
                 // Melmedor; the same check guards deletion below.
                 if (Global.User.Company == Companies.Melmedor && e.FlErp)
                 {
-                    ControlUtils.NotificationShow(this, Resources.GetString(Resource.String.customer_erp_edit_record_forbidden), 2131296674);
+                    ControlUtils.NotificationShow(this, Resources.GetString(Resource.String.customer_erp_edit_record_forbidden), Resource.String.Common_Warning);
                     return;
                 }
 
@@ -203,7 +203,7 @@ namespace ZenviRo.Droid.Activities
             }
             catch (Exception ex)
             {
-                ControlUtils.NotificationShow(this, ex.ToString(), 2131296644);
+                ControlUtils.NotificationShow(this, ex.ToString(), Resource.String.Common_Error);
             }
         }
 
@@ -211,7 +211,7 @@ namespace ZenviRo.Droid.Activities
         {
             if (Global.User.Company == Companies.Melmedor && e.FlErp)
             {
-                ControlUtils.NotificationShow(this, Resources.GetString(Resource.String.customer_erp_delete_record_forbidden), 2131296674);
+                ControlUtils.NotificationShow(this, Resources.GetString(Resource.String.customer_erp_delete_record_forbidden), Resource.String.Common_Warning);
                 return;
             }
 
@@ -252,7 +252,7 @@ namespace ZenviRo.Droid.Activities
             }
             catch (Exception ex)
             {
-                ControlUtils.NotificationShow(this, ex.ToString(), 2131296644);
+                ControlUtils.NotificationShow(this, ex.ToString(), Resource.String.Common_Error);
             }
         }
     }

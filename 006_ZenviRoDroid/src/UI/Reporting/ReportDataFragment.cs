@@ -61,7 +61,7 @@ namespace ZenviRo.Droid.UI.Reporting
                 if (Activity != null)
                 {
                     ControlLibrary.ControlUtils.NotificationShow(Activity, 
-                        "Unexpected report error", 2131296644, () => Activity.Finish());
+                        "Unexpected report error", Resource.String.Common_Error, () => Activity.Finish());
                 }
             }
         }
