@@ -395,7 +395,7 @@ namespace ZenviRo.Droid.Activities
         {
             // The decision goes into IdApprovalStatusNew, while IdApprovalStatus is left as it is.
             // Filtering reads the new value first.
-            item.IdApprovalStatusNew = 13;
+            item.IdApprovalStatusNew = (int) MemApprovalStatus.Approved;
             // An existing DsUniqueKey is kept, and a new GUID is created only when it is null or
             // empty. This way, approving or rejecting the same request repeatedly keeps one key.
             item.DsUniqueKey = string.IsNullOrEmpty(item.DsUniqueKey) ? Guid.NewGuid().ToString() : item.DsUniqueKey;
@@ -408,7 +408,7 @@ namespace ZenviRo.Droid.Activities
         {
             // Status 14 records a rejection and is not in the default 12/11 filter, so the request
             // leaves the default list after the search below.
-            item.IdApprovalStatusNew = 14;
+            item.IdApprovalStatusNew = (int) MemApprovalStatus.Rejected;
             item.DsUniqueKey = string.IsNullOrEmpty(item.DsUniqueKey) ? Guid.NewGuid().ToString() : item.DsUniqueKey;
 
             item.Save();
