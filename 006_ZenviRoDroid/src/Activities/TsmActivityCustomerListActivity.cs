@@ -176,9 +176,9 @@ namespace ZenviRo.Droid.Activities
             if (Global.IsOngoingActivityDatePast)
             {
                 Global.FinishUnfinishedActivitiesAndVisits();
-                var lsscIntent = new Intent(this, typeof(SyncActivity));
-                lsscIntent.PutExtra("SyncActivity.ForceDataSend", true);
-                StartActivity(lsscIntent);
+                var syncIntent = new Intent(this, typeof(SyncActivity));
+                syncIntent.PutExtra("SyncActivity.ForceDataSend", true);
+                StartActivity(syncIntent);
                 Finish();
             }
         }

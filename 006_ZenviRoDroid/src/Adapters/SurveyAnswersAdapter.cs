@@ -135,11 +135,11 @@ namespace ZenviRo.Droid.Adapters
                                 (holder as SurveyAdapter.IQuestionItemViewHolder).TextViewQuestionCRAnswer.Visibility = ViewStates.Gone;
                                 break;
                             case AnswerTypes.MultiSelect:
-                                string spiceSeparator = ", ";
+                                string answerSeparator = ", ";
                                 // A multi-select joins every previous answer, not just the current
                                 // one, so each user's line shows the same combined list, for
                                 // example "A, B".
-                                answer = string.Join(spiceSeparator, previousAnswers.Select(p => p.SurveyAnswer).Select(y => y.DsAnswer).ToList());
+                                answer = string.Join(answerSeparator, previousAnswers.Select(p => p.SurveyAnswer).Select(y => y.DsAnswer).ToList());
                                 break;
                         }
 

@@ -38,13 +38,13 @@ namespace ZenviRo.Droid.UI.Order
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             var item = this.CopiedOrders[position];
-            CopiedOrderViewHolder druselItemViewHolder = holder as CopiedOrderViewHolder;
+            CopiedOrderViewHolder copiedOrderViewHolder = holder as CopiedOrderViewHolder;
             (holder as CopiedOrderViewHolder).tvOrderNo.Text = item.IdOrder.ToString();
             // A missing order date shows as the default DateTime rather than failing.
-            druselItemViewHolder.tvOrderDate.Text = item.DtOrder.GetValueOrDefault().ToLongDateString();
+            copiedOrderViewHolder.tvOrderDate.Text = item.DtOrder.GetValueOrDefault().ToLongDateString();
             // Amounts use two decimals plus the home currency, e.g. 1234.5 is shown as "1234.50"
             // followed by the currency code; a null amount shows as 0.00.
-            druselItemViewHolder.tvOrderAmount.Text = string.Format("{0:F2} {1}", item.MtTotalAmount.GetValueOrDefault(), Library.Global.Parameters.DsHomeCurrency);
+            copiedOrderViewHolder.tvOrderAmount.Text = string.Format("{0:F2} {1}", item.MtTotalAmount.GetValueOrDefault(), Library.Global.Parameters.DsHomeCurrency);
         }
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)

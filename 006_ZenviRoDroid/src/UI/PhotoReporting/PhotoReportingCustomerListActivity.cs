@@ -223,8 +223,8 @@ namespace ZenviRo.Droid.UI.PhotoReporting {
 
         void SetMapOrListItems () {
             if ( IsShowingMap ) {
-                var ooo = RetrieveMapsObjects();
-                mapFragmentBase.UpdateMarkers(ooo);
+                var markerObjectList = RetrieveMapsObjects();
+                mapFragmentBase.UpdateMarkers(markerObjectList);
             } else
                 customerVisitsFragment.RefreshList(FilteredCustomerList);
         }
