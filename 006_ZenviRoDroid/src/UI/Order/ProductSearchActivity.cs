@@ -9,7 +9,7 @@ using Android.Support.V7.Widget.Helper;
 using Android.Text.Format;
 using Android.Views;
 using Android.Widget;
-using Com.BumpTech.Glide.Load.Resource;
+using Com.Bumptech.Glide.Load.Resource;
 using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.Adapters;
 using ZenviRo.Droid.ControlLibrary;

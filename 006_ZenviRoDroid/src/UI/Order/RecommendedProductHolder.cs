@@ -7,7 +7,7 @@ using Android.Support.V7.Widget.Helper;
 using Android.Views;
 using Android.Widget;
 using Bogus.Extensions;
-using Com.BumpTech.Glide;
+using Com.Bumptech.Glide;
 using PRD;
 using ZenviRo.Droid.Activities;
 using ZenviRo.Droid.Adapters;

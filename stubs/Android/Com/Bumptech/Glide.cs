@@ -1,7 +1,6 @@
 // Stand-in for the Glide image-loading binding: the request, target and listener types the project uses.
 // A request loads an existing image file (a path or a file: URI) or a web image into its target and tells its
-// listener; for anything else (a missing file, another scheme) it does nothing. The project also names the package
-// in the wrong case (Com.BumpTech.Glide): those namespaces are here too.
+// listener; for anything else (a missing file, another scheme) it does nothing.
 using System;
 using System.IO;
 using Android.Content;
@@ -132,7 +131,7 @@ namespace Com.Bumptech.Glide
         public RequestBuilder Apply(RequestOptions options) { Options = options; return this; }
         public RequestBuilder Listener(IRequestListener requestListener) { listener = requestListener; return this; }
 
-        public ViewTarget Into(ImageView view) { var target = new ViewTarget(view); Into((ITarget)target); return target; }
+        public ViewTarget Into(ImageView view) { var target = new ViewTarget(view); Into(target); return target; }
 
         /// <summary>
         /// Loads an existing image file into the target (the listener first, as Glide does); otherwise nothing. A web
@@ -173,16 +172,7 @@ namespace Com.Bumptech.Glide
     }
 }
 
-namespace Com.BumpTech.Glide
-{
-    /// <summary>The entry point under the package name as the project also writes it.</summary>
-    public static partial class Glide
-    {
-        public static Com.Bumptech.Glide.RequestManager With(Context context) => Com.Bumptech.Glide.Glide.With(context);
-    }
-}
-
-namespace Com.BumpTech.Glide.Load.Resource
+namespace Com.Bumptech.Glide.Load.Resource
 {
     public partial class SimpleResource : Java.Lang.Object
     {
