@@ -64,7 +64,7 @@ namespace ZenviRo.Droid.Activities
                 _spnActivitySubject.SetSelectedId<TSM.ActivitySubject>(_activityToEdit.IdActivitySubject);
 
                 // The type's selection keeps the members of an edited activity.
-                _selectedTeamMemberIds.AddRange(_activityToEdit.ActivityMembers.Where(m => m.Valid).Select(m => (long?)m.IdUser));
+                _selectedTeamMemberIds.AddRange(_activityToEdit.ActivityMembers.Where(m => m.Valid).Select(m => m.IdUser));
                 if (_selectedTeamMemberIds.Any())
                 {
                     _tvwTeamMembers.Text = string.Join(", ", _selectedTeamMemberIds.Select(id => SEC.User.GetInstance(id)?.DsUserDescription));
