@@ -17,10 +17,18 @@ namespace ZenviRo.Tests.App
         /// <summary>A later start of the app: the login again and the calendar.</summary>
         static readonly string[] Open = { "type txtPassword boss", "click btnLogin", "item rcvDashboardItem 1" };
 
+        /// <summary>Maria's certification from its detail to its result: the general requirements, a customer visit and the finish.</summary>
+        static readonly string[] Certify = { "click btn_activity_detail_complete",
+            "click cbState", "click cbState:1", "click cbState:2", "click cbState:3",
+            "menu actionAddCustomerActivity", "item rcvTsmActivityCustomerList 0", "gps 41.01 29.03", "click btnStartVisit",
+            "click cbState", "click cbState:1", "click btnSave", "click positive",
+            "click FinalizeVisitActivity_btnFinalizeVisit", "click positive", "click positive",
+            "click btnCertificationFinish", "click positive" };
+
         /// <summary>Selin's device with her data received; the calendar of the day comes back.</summary>
-        DeviceSession Calendar(out string screen)
+        DeviceSession Calendar(out string screen, BackEndServer backEnd = null)
         {
-            var device = new DeviceSession(server.Url);
+            var device = new DeviceSession((backEnd ?? server).Url);
             screen = device.Run("type txtUsername selin", "type txtPassword boss", "click btnLogin", "click rdbGetData", "click btnSync", "back",
                 "item rcvDashboardItem 1", "screen");
             screen = screen.Substring(screen.LastIndexOf("activity: ", StringComparison.Ordinal));
@@ -65,13 +73,14 @@ namespace ZenviRo.Tests.App
         {
             DeviceSession device = Calendar(out string calendar);
 
-            string screen = device.Run(Open, Row(calendar, "Work with Ahmet on route 1"), "click btn_activity_detail_complete",
+            string screen = device.Run(Open, Row(calendar, "Work with Ahmet on route 1"), "screen", "click btn_activity_detail_complete",
                 "click llEmployerAssesmentQuestionaire", "click cbState", "click cbState:1", "click btnSave", "click positive",
                 "click llStartCustomerVisit", "item rcvTsmActivityCustomerList 0", "gps 41.043 29.007", "click btnStartVisit",
                 "click cbState", "click btnSave", "click positive",
                 "click FinalizeVisitActivity_btnFinalizeVisit", "click positive", "click positive", "click btnFinish", "screen",
                 "click btnFinish", "click positive", Send);
 
+            Assert.DoesNotContain("btn_activity_detail_delete", screen);
             Assert.Contains("activity: WorkWithResultActivity", screen);
             Assert.Contains("tvStrongSkillValue TextView \"Plans the day\"", screen);
             Assert.Equal(2, (long)server.Value("SELECT COUNT(*) FROM SUR_RESULT WHERE ID_SURVEY = 5 AND ID_TSM_ACTIVITY_DATE = 5"));
@@ -83,16 +92,27 @@ namespace ZenviRo.Tests.App
         {
             DeviceSession device = Calendar(out string calendar);
 
-            string screen = device.Run(Open, Row(calendar, "Certification of Maria"), "click btn_activity_detail_complete",
-                "click cbState", "click cbState:1", "click cbState:2", "click cbState:3",
-                "menu actionAddCustomerActivity", "item rcvTsmActivityCustomerList 0", "gps 41.01 29.03", "click btnStartVisit",
-                "click cbState", "click cbState:1", "click btnSave", "click positive",
-                "click FinalizeVisitActivity_btnFinalizeVisit", "click positive", "click positive",
-                "click btnCertificationFinish", "click positive", "screen", "click btnFinish", "click positive", Send);
+            string screen = device.Run(Open, Row(calendar, "Certification of Maria"), Certify, "screen", "click btnFinish", "click positive", Send);
 
             Assert.Contains("tvSurveyQuestion:4 TextView \"Checked the customer's history before the visit\"", screen);
             Assert.Equal(8, (long)server.Value("SELECT COUNT(*) FROM TSM_CERTIFICATION_POINT WHERE ID_ACTIVITY_DATE = 6"));
             Assert.Equal(60, (long)server.Value("SELECT SUM(MT_POINT) FROM TSM_CERTIFICATION_POINT WHERE ID_ACTIVITY_DATE = 6"));
+        }
+
+        [Fact]
+        public void TheCertificationResultShowsItsRowsWhenAQuestionHasNoScore()
+        {
+            // A back end of its own: a general requirement question without a score.
+            using (var backEnd = new BackEndServer())
+            {
+                backEnd.Value("UPDATE SUR_SURVEY_QUESTION SET MT_SCORE = NULL WHERE ID_QUESTION = 304");
+                DeviceSession device = Calendar(out string calendar, backEnd);
+
+                string screen = device.Run(Open, Row(calendar, "Certification of Maria"), Certify, "screen");
+
+                Assert.Contains("activity: CertificationResultActvity", screen);
+                Assert.Contains("tvSurveyQuestion:4 TextView \"Checked the customer's history before the visit\"", screen);
+            }
         }
 
         [Fact]
@@ -101,13 +121,14 @@ namespace ZenviRo.Tests.App
             DeviceSession device = Calendar(out string calendar);
 
             string screen = device.Run(Open, Row(calendar, "Audit of the team's customers"), "click btn_activity_detail_complete",
-                "menu mnuSvFilterData", "item spnAgent 1", "click btnApplyFilter", "screen", "item rcvTsmActivityCustomerList 2", "gps 41.05 29.012",
+                "menu mnuShChangeCustomerScreenToMap", "menu mnuShChangeCustomerScreenToList", "menu mnuSvFilterData", "item spnAgent 1", "click btnApplyFilter", "screen", "item rcvTsmActivityCustomerList 2", "gps 41.05 29.012",
                 "click btnStartVisit", "item rcvDashboardItem 2", "item rcvSurveyList 1", "click chkAnswer", "item rg_Answers 1", "click btn_save",
                 "click positive", "back", "item rcvDashboardItem 0", "click FinalizeVisitActivity_btnFinalizeVisit", "click positive", "click positive",
                 "click btnFinishAuditActivity", "item rcvAuditedCustomers 1", "item menu 0", "screen", "back",
                 "item rcvAuditedCustomers 1", "item menu 1", "type tvwComment Shelf cleaned with the owner", "click btnApplyFilter",
                 "click btnFinishAuditActivity", "click positive", Send);
 
+            Assert.DoesNotContain("error: no menu item", screen);
             string filtered = screen.Substring(0, screen.IndexOf("activity: ActivityFinalizeDetailActivity", StringComparison.Ordinal));
             Assert.Contains("Yildiz Bakkal", filtered);
             Assert.DoesNotContain("Uskudar Market", filtered);
