@@ -201,12 +201,14 @@ namespace ZenviRo.Tests.App
         {
             string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 4", "item rcvCustomerUpdateRequest 0", "click btnEdit",
                 "click llCustomerLocation", "gps 0 0", "click btnSave", "screen", "gps 41.0521 29.0141", "click btnSave", "click positive",
-                "click btnSaveInfo", "screen");
+                "click btnSaveInfo", "screen", "click btnEdit", "click btnSaveInfo");
 
             Assert.Contains("marker \"Customer location\" 41.05,29.012", screen);
             Assert.Contains("toast: The location is not changed.", screen);
             Assert.Contains("TextView \"41,0521 / 29,0141\"", LastScreen(screen));
             Assert.Equal("41,0521", DeviceSession.Local("SELECT DS_NEW_VALUE FROM CUS_CUSTOMER_REQUEST_DETAIL WHERE ID_CUSTOMER_REQUEST = 1 AND ID_REQUEST_ATTRIBUTE = 15"));
+            // Saved again without a new pick, the requested location is still to be sent.
+            Assert.Equal(0L, DeviceSession.Local("SELECT VR_FL_SENT FROM CUS_CUSTOMER_REQUEST_DETAIL WHERE ID_CUSTOMER_REQUEST = 1 AND ID_REQUEST_ATTRIBUTE = 15"));
         }
 
         [Fact]

@@ -26,8 +26,10 @@ namespace ZenviRo.Tests.App
         public void AnEquipmentOrderIsOfferedForEditInTheRequestsAndReachesTheBackEndWithItsLine()
         {
             DeviceSession device = Device("ahmet", "1234", out string[] logIn);
-            device.Run(logIn, "item rcvDashboardItem 0", "item rcvCustomerVisitsList 2", "gps 41.05 29.012", "click btnStartVisit",
-                "item rcvDashboardItem 3", "item spnBusiness 1", "item spnCategory 1", "item spnType 1", "click btnAddNew", "click btnSave", "click positive",
+            // Today is refused as the shipment date: it stays tomorrow.
+            string refused = device.Run(logIn, "item rcvDashboardItem 0", "item rcvCustomerVisitsList 2", "gps 41.05 29.012", "click btnStartVisit",
+                "item rcvDashboardItem 3", "click llDataCarregamento", $"type dtPicker {DateTime.Today:yyyy-MM-dd}", "click btnOk", "screen", "click positive",
+                "item spnBusiness 1", "item spnCategory 1", "item spnType 1", "click btnAddNew", "click btnSave", "click positive",
                 "item rcvDashboardItem 2", "item rcvSurveyList 2", "click chkAnswer", "item rg_Answers 0", "click btn_save", "click positive", "back",
                 "item rcvDashboardItem 0", "item FinalizeVisitActivity_spnNoSalesReason 1", "click FinalizeVisitActivity_btnFinalizeVisit", "click positive");
 
@@ -36,6 +38,8 @@ namespace ZenviRo.Tests.App
 
             Assert.Contains("activity: MemOrderActivity", screen);
             Assert.Contains("txtType:1 TextView \"Single door\"", screen);
+            Assert.Contains("message: The shipment date cannot be earlier than tomorrow.", refused);
+            Assert.Contains($"tvShipment TextView \"{DateTime.Today.AddDays(1).ToLongDateString()}\"", refused);
             Assert.Equal(1, (long)server.Value("SELECT COUNT(*) FROM MEM_ORDER_DETAIL d JOIN MEM_ORDER_HEADER h ON h.ID_ORDER = d.ID_ORDER WHERE h.ID_CUSTOMER = 3"));
         }
 
@@ -55,6 +59,16 @@ namespace ZenviRo.Tests.App
             Assert.Contains("txtBarcodeRead:2 TextView \"99999999\"", screen);
             Assert.Contains("txtSerial:2 TextView \"SN-A-0002\"", screen);
             Assert.Contains("message: Take photos of the checked equipment first.", screen);
+            Assert.Contains("message: The audit is saved.", screen);
+        }
+
+        [Fact]
+        public void APartialAuditSavesTheUnscannedEquipmentAsLostWithoutPhotos()
+        {
+            DeviceSession device = Device("ahmet", "1234", out string[] logIn);
+
+            string screen = device.Run(logIn, VisitMigrosJet, "item rcvDashboardItem 4", "click btnSave", "click positive", "screen");
+
             Assert.Contains("message: The audit is saved.", screen);
         }
 
@@ -116,7 +130,7 @@ namespace ZenviRo.Tests.App
                 "menu action_open_item_filtering", "item spCashCollectionFilterOptions 2", "screen");
             // With two invoices ticked the amount is their total: its field is disabled.
             string saved = device.Run(logIn, "item rcvDashboardItem 2", "click llItem:1", "click chkSelectItem", "click chkSelectItem:1", "click btnCashOrderDocument",
-                "type activity_cash_collection_document_edtAmountReceived 100", "click activity_generic_btnSave", "click positive", "screen");
+                "type activity_cash_collection_document_edtAmountReceived 100", "click activity_generic_btnSave", "click positive", "screen", "click positive", "screen");
 
             // The sort dialog's third caption is the name, which the third choice sorts by; the third filter keeps the overdue.
             Assert.Matches("\"By debt, highest first\"\\s+.*\"By days overdue, most first\"\\s+.*\"By name\"", screen);
@@ -126,6 +140,8 @@ namespace ZenviRo.Tests.App
             Assert.Contains("The cash order is saved.", saved);
             Assert.Contains("error: 'activity_cash_collection_document_edtAmountReceived' is disabled", saved);
             Assert.Equal(2400.0, DeviceSession.Local("SELECT MT_AMOUNT_RECEIVED FROM ACC_CASH_ORDER WHERE VR_FL_SENT = 0"));
+            // Back on the contract's list nothing is ticked any more, so the ticked total is zero again.
+            Assert.Contains("txvTotalDebit TextView \"0 TL\"", saved.Substring(saved.LastIndexOf("activity: ", StringComparison.Ordinal)));
         }
     }
 }
