@@ -75,10 +75,11 @@ namespace ZenviRo.Tests.App
         public void TheAepProductsKeepTheCountedQuantity()
         {
             DeviceSession.Received(server, "ahmet", "1234").Run(StartVisit, "item rcvDashboardItem 6", "type EditTextTradeItemQuantity 24",
-                "item TELREVIOSpinnerTradeItemDistributed 1", "menu aep_products_menu_save");
+                "item TELREVIOSpinnerTradeItemDistributed 1", "type EditTextTradeItemQuantity:1 1234567", "menu aep_products_menu_save");
 
             Assert.Equal(1L, DeviceSession.Local("SELECT COUNT(*) FROM SUR_RESULT_AEP_DETAIL WHERE MT_ANSWER = 24 AND VR_FL_SENT = 0"));
             Assert.Equal(1L, DeviceSession.Local("SELECT COUNT(*) FROM SUR_RESULT_AEP_DETAIL WHERE ID_ANSWER = 2 AND VR_FL_SENT = 0"));
+            Assert.Equal(0L, DeviceSession.Local("SELECT COUNT(*) FROM SUR_RESULT_AEP_DETAIL WHERE MT_ANSWER = 1234567"));
         }
 
         [Fact]
@@ -166,13 +167,18 @@ namespace ZenviRo.Tests.App
         [Fact]
         public void TheVisitPhotosCountTheTakenPhotosAndAreSaved()
         {
-            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(StartVisit, "item rcvDashboardItem 9", "click btnBefore", "photo", "click btnBefore",
+            DeviceSession device = DeviceSession.Received(server, "ahmet", "1234");
+            string screen = device.Run(StartVisit, "item rcvDashboardItem 9", "click btnBefore", "photo", "click btnBefore",
                 "photo", "click btnBefore", "photo", "click btnAfter", "menu miSave", "screen");
 
             Assert.Contains("tvBeforeNumberOfPhotos TextView \"2 photos\"", screen);
             Assert.Contains("tvAfterNumberOfPhotos TextView \"1 photos\"", screen);
             Assert.Contains("message: The photos are saved.", screen);
             Assert.Equal(3L, DeviceSession.Local("SELECT COUNT(*) FROM PDA_PHOTO_ACTIVITY_DETAIL WHERE VR_FL_SENT = 0"));
+
+            device.Run(LogIn, "click llVisitedCustomer", "item rcvDashboardItem 9", "item rcvBeforePhotos 0", "menu MenuItem_Remove", "back", "menu miSave");
+
+            Assert.Equal(0L, DeviceSession.Local("SELECT VR_FL_SENT FROM PDA_PHOTO_ACTIVITY_DETAIL WHERE VALID = 0"));
         }
 
         [Fact]
@@ -183,9 +189,11 @@ namespace ZenviRo.Tests.App
             {
                 string screen = DeviceSession.Received(backEnd, "ahmet", "1234").Run(StartVisit, "item rcvDashboardItem 5", "click btnSaveTransaction", "screen",
                     "click positive", "item spnDocumentType 1", "click btnSaveTransaction", "screen", "click positive",
-                    "item VdocTabLayout 1", "item rcvOrderCustomerBalanceProduct 0", "type edtOrderQuantity 3", "click btnOk", "item VdocTabLayout 0",
+                    "item VdocTabLayout 1", "item rcvOrderCustomerBalanceProduct 0", "type edtOrderQuantity 3", "click btnOk",
+                    "item rcvOrderCustomerBalanceProduct 1", "click btnOk", "item VdocTabLayout 0",
                     "type EditTextAnswer Ayse Kaya", "type EditTextAnswer:1 Leave at the back door", "click TextViewAnswer", "type dtPicker 2026-12-20",
                     "click btnOk", "item SpinnerAnswer 2", "click btnSaveTransaction", "screen",
+                    "item rcvDashboardItem 5", "item spnTransaction 1", "screen", "back", "click positive",
                     "item rcvDashboardItem 2", "item rcvSurveyList 2", "click chkAnswer", "item rg_Answers 0", "click btn_save", "click positive", "back",
                     "item rcvDashboardItem 0", "item FinalizeVisitActivity_spnNoSalesReason 1", "click FinalizeVisitActivity_btnFinalizeVisit", "click positive", Send);
 
@@ -193,6 +201,8 @@ namespace ZenviRo.Tests.App
                 Assert.Contains("TextViewAttribute TextView \"Contact person\"", screen);
                 Assert.Contains("message: Add at least one product.", screen);
                 Assert.Contains("toast: The document is saved.", screen);
+                string reopened = screen.Substring(screen.LastIndexOf("activity: VdocActivity", StringComparison.Ordinal));
+                Assert.Contains("txvSkuInOrder TextView \"1\"", reopened);
                 Assert.Equal(1L, backEnd.Value("SELECT COUNT(*) FROM VDO_TRANSACTION_PRODUCT p JOIN VDO_TRANSACTION t ON t.ID_TRANSACTION = p.ID_TRANSACTION WHERE t.ID_CUSTOMER = 3 AND p.MT_QUANTITY = 3 AND p.DS_UNIQUE_KEY NOT LIKE 'past-%'"));
                 Assert.Equal("Leave at the back door", backEnd.Value("SELECT a.DS_ANSWER FROM VDO_TRANSACTION_ATTRIBUTE a JOIN VDO_TRANSACTION t ON t.ID_TRANSACTION = a.ID_TRANSACTION WHERE t.ID_CUSTOMER = 3 AND a.ID_ATTRIBUTE = 2"));
             }
