@@ -1238,7 +1238,7 @@ namespace ZenviRo.Droid.Adapters
                                 // Deleted photos are kept but marked invalid, so the row still
                                 // lists them while they are no longer shown.
                                 y.Valid = false;
-                                y.VrFlSent = true;
+                                y.VrFlSent = !y.IdResultDetailPhoto.HasValue;
                             });
                         });
 
