@@ -80,22 +80,7 @@ namespace ZenviRo.Droid.Activities {
 
             // ARGB_8888 takes four bytes per pixel, so a 4000x3000 photo needs about 48 MB of
             // heap.
-            var options = new BitmapFactory.Options() {
-                InJustDecodeBounds = true
-            };
-            BitmapFactory.DecodeFile(imagePAth, options);
-            int screenLong = System.Math.Max(Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.HeightPixels);
-            int screenShort = System.Math.Min(Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.HeightPixels);
-            int photoLong = System.Math.Max(options.OutWidth, options.OutHeight);
-            int photoShort = System.Math.Min(options.OutWidth, options.OutHeight);
-            int sampleSize = 1;
-            while (photoLong / (sampleSize * 2) >= screenLong || photoShort / (sampleSize * 2) >= screenShort) {
-                sampleSize *= 2;
-            }
-            options.InJustDecodeBounds = false;
-            options.InSampleSize = sampleSize;
-            options.InPreferredConfig = Bitmap.Config.Argb8888;
-            Bitmap bitmap = BitmapFactory.DecodeFile(imagePAth, options);
+            Bitmap bitmap = Extension.LoadAndResizeBitmap(imagePAth, Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.HeightPixels, false);
 
             sivPhoto.SetImageBitmap(bitmap);
         }
