@@ -128,7 +128,6 @@ namespace ZenviRo.Droid.UI.Order
             }
         }
 
-        public static string decimalText { get; set; }
         private long? IdSelectedStockUnit
         {
             get
@@ -647,14 +646,6 @@ namespace ZenviRo.Droid.UI.Order
             {
                 String decimalNumber =
                     edText.Text.Substring(edText.Text.IndexOf(".") + 1, edText.Text.Length - (edText.Text.IndexOf(".") + 1));
-
-                if (decimalNumber.Length == decimalDigitCount)
-                {
-                    // decimalText is static, so the last three-decimal value is shared by both
-                    // fields and by every instance of the dialog. It is only set once a value has
-                    // exactly three decimals; the trim below does not depend on it.
-                    decimalText = edText.Text.ToString();
-                }
 
                 if (decimalNumber.Length > decimalDigitCount)
                 {
