@@ -141,6 +141,14 @@ namespace ZenviRo.Droid.Activities
             _btnActivityDetailDelete.Click += _btnActivityDetailDelete_Click;
         }
 
+        /// <summary>Hides every action, for a screen without an activity to act on.</summary>
+        private void HideActions()
+        {
+            _btnActivityDetailDelete.Visibility = ViewStates.Gone;
+            _btnActivityDetailEdit.Visibility = ViewStates.Gone;
+            _btnCompleteActivity.Visibility = ViewStates.Gone;
+        }
+
         private void StartUp()
         {
             // A missing id reads as 0 and stops setup with all actions hidden and _activity null.
@@ -148,9 +156,7 @@ namespace ZenviRo.Droid.Activities
 
             if (idActivity == 0)
             {
-                _btnActivityDetailDelete.Visibility = ViewStates.Gone;
-                _btnActivityDetailEdit.Visibility = ViewStates.Gone;
-                _btnCompleteActivity.Visibility = ViewStates.Gone;
+                HideActions();
                 return;
             }
 
@@ -158,9 +164,7 @@ namespace ZenviRo.Droid.Activities
 
             if (idActivityDate == 0)
             {
-                _btnActivityDetailDelete.Visibility = ViewStates.Gone;
-                _btnActivityDetailEdit.Visibility = ViewStates.Gone;
-                _btnCompleteActivity.Visibility = ViewStates.Gone;
+                HideActions();
                 return;
             }
 
@@ -172,9 +176,7 @@ namespace ZenviRo.Droid.Activities
             // _activity.
             if (_activity == null)
             {
-                _btnActivityDetailDelete.Visibility = ViewStates.Gone;
-                _btnActivityDetailEdit.Visibility = ViewStates.Gone;
-                _btnCompleteActivity.Visibility = ViewStates.Gone;
+                HideActions();
                 return;
             }
 
