@@ -120,7 +120,7 @@ namespace meltenex.pep.stdlib
 			string jsonBody;
 			try
 			{
-				jsonBody = SerializeSingleObject("internal_error", exception);
+				jsonBody = new JObject(new JProperty("internal_error", new JRaw(JsonConvert.SerializeObject(exception)))).ToString();
 			}
 			catch (Exception intEx)
 			{

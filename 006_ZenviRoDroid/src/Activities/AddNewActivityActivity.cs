@@ -742,6 +742,12 @@ namespace ZenviRo.Droid.Activities
                     _llDateMode.Visibility               = ViewStates.Gone;
                     _rcvWeekDays.Visibility              = ViewStates.Gone;
 
+                    if (!_rbStandart.Checked)
+                    {
+                        _rgDateMode.ClearCheck();
+                        _rbStandart.Checked = true;
+                    }
+
                     _llEmployerAssessment.Visibility = ViewStates.Visible;
                     _llCrPerformance.Visibility = ViewStates.Visible;
                     _llHealthAndSecurity.Visibility = ViewStates.Visible;
@@ -755,6 +761,12 @@ namespace ZenviRo.Droid.Activities
                     _edtActivityEndDate.Visibility       = ViewStates.Gone;
                     _llDateMode.Visibility               = ViewStates.Gone;
                     _rcvWeekDays.Visibility              = ViewStates.Gone;
+
+                    if (!_rbStandart.Checked)
+                    {
+                        _rgDateMode.ClearCheck();
+                        _rbStandart.Checked = true;
+                    }
 
                     _selectedActivitySubjectId           = null;
                     _spnActivitySubject.SetSelection(0);
@@ -777,6 +789,12 @@ namespace ZenviRo.Droid.Activities
                     _edtActivityEndDate.Visibility       = ViewStates.Gone;
                     _llDateMode.Visibility               = ViewStates.Gone;
                     _rcvWeekDays.Visibility              = ViewStates.Gone;
+
+                    if (!_rbStandart.Checked)
+                    {
+                        _rgDateMode.ClearCheck();
+                        _rbStandart.Checked = true;
+                    }
 
                     _selectedActivitySubjectId           = null;
                     _spnActivitySubject.SetSelection(0);

@@ -988,8 +988,8 @@ namespace ZenviRo.Droid.Activities
                     this,
                     Resources.GetString(Resource.String.CustomerInfoActivity_VisitWaitingToBeSent_Message),
                     Resource.String.Common_Warning,
-                    Resource.String.Common_VisitCanStillBeOpen_Message,
                     Resource.String.Common_ContinueWithTheSameVisit_Button,
+                    Resource.String.Common_VisitCanStillBeOpen_Message,
                     () =>
                     {
                         StartVisit();

@@ -99,7 +99,7 @@ namespace ZenviRo.Droid.Activities
             Customer = CUS.Customer.GetInstance(Intent.GetLongExtra(CustomerLocationActivity.IdCustomerLongKey, 0));
 
             // With no matching customer nothing is set up, so MyMapFragment stays null and
-            // pressing save will fail.
+            // pressing save only tells that nothing changed.
             if (Customer == null)
                 return;
 
@@ -146,7 +146,7 @@ namespace ZenviRo.Droid.Activities
             // A location of exactly 0 latitude or 0 longitude is treated as no fix, so a point on
             // the equator or prime meridian can never be saved; the user only gets the unchanged
             // toast.
-            if(MyMapFragment.MyLocation == null || MyMapFragment.MyLocation.Latitude == 0 || MyMapFragment.MyLocation.Longitude == 0)
+            if(MyMapFragment?.MyLocation == null || MyMapFragment.MyLocation.Latitude == 0 || MyMapFragment.MyLocation.Longitude == 0)
             {
                 ControlUtils.ShowToast(this, Resource.String.CustomerLocationActivity_WithoutChange, ToastLength.Long);
                 return;

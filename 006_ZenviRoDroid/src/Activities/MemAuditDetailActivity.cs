@@ -341,7 +341,7 @@ namespace ZenviRo.Droid.Activities
 							otherEquipment = MEM.CustomerInventory.RetrieveByBarcode(DsBarcode.Trim());
 							if (otherEquipment != null && otherEquipment.IdCustomerInventory != null)
 							{
-								var otherCustomerInventory = CustomerInventory.FirstOrDefault(ci => ci.DsSerial.Equals(otherEquipment.DsSerial));
+								var otherCustomerInventory = CustomerInventory.FirstOrDefault(ci => ci.DsSerial != null && ci.DsSerial.Equals(otherEquipment.DsSerial));
 								if (otherCustomerInventory != null)
 								{
 									ProblemAdapter.Items.ReplaceAllExistingItems(Problems.Where(p => p.FlAutomatic == true), true);
@@ -548,7 +548,7 @@ namespace ZenviRo.Droid.Activities
 
 				if (!errors.Any() && IdProblem.ObjectToEnum<MEM.AuditProblems>() == MEM.AuditProblems.NewEquipment)
 				{
-					var customerInventory = CustomerInventory.Where(e => e.DsSerial == DsSerial).ToList();
+					var customerInventory = CustomerInventory.Where(e => e.DsSerial == (llSerial.Visibility == Android.Views.ViewStates.Visible ? spnSerial.SelectedItem<SerialItem>()?.Serial ?? DsSerial : txtSerial.Text)).ToList();
 
 					if (customerInventory.Any())
 					{

@@ -341,11 +341,11 @@ namespace ZenviRo.Droid.Adapters
                     newDetail.Customer = detail.Customer;
 
                     // Matching is a case-insensitive substring test on customer name or address.
-                    // An empty or whitespace search keeps every customer; otherwise Customer,
-                    // DsCustomer and DsAddress must all be non-null.
+                    // An empty or whitespace search keeps every customer; a detail without a
+                    // customer, name or address does not match on the missing part.
                     if (string.IsNullOrWhiteSpace(customerSearchString) ||
-                        newDetail.Customer.DsCustomer.ToLower().Contains(customerSearchString.ToLower()) ||
-                        newDetail.Customer.DsAddress.ToLower().Contains(customerSearchString.ToLower()))
+                        newDetail.Customer?.DsCustomer?.ToLower().Contains(customerSearchString.ToLower()) == true ||
+                        newDetail.Customer?.DsAddress?.ToLower().Contains(customerSearchString.ToLower()) == true)
                     {
                         _items.Add(newDetail);
 

@@ -51,6 +51,12 @@ namespace ZenviRo.Droid.Adapters
         /// </summary>
         public override int ItemCount => DataList.Count + 1;
 
+        /// <summary>
+        /// The header row has a view type of its own, so its coloured holder is never reused for a
+        /// data row.
+        /// </summary>
+        public override int GetItemViewType(int position) => position == 0 ? 0 : 1;
+
         #endregion
 
         #region Public methods

@@ -158,9 +158,12 @@ namespace ZenviRo.Droid.Adapters
             // New entries go to the front of Dataset, which is position 1 on screen, just below
             // the header. The list therefore reads newest first.
             Dataset.Insert(0, item);
-            // While the dataset was empty, ItemCount jumps from 0 to 2, so this single notify
-            // covers only one of the two new rows.
-            NotifyItemInserted(1);
+            // While the dataset was empty, ItemCount jumps from 0 to 2: the header and the item
+            // are both new rows.
+            if (Dataset.Count == 1)
+                NotifyItemRangeInserted(0, 2);
+            else
+                NotifyItemInserted(1);
         }
 
         /// <summary>

@@ -222,12 +222,13 @@ namespace ZenviRo.Droid.Tsm
 				long? idUser = null;
 				CUS.VisitPlan visitPlan = customer.GetVisitPlan();
 				// The responsible user comes from the visit plan's agent; without one, the first
-				// user in the route's hierarchy is used, and idUser stays null if none matches.
+				// user in the route's hierarchy is used, and idUser stays null if none matches or
+				// the customer has no visit plan.
 				if (visitPlan?.Agent?.IdUser != null)
 				{
 					idUser = visitPlan.Agent.IdUser;
 				}
-				else
+				else if (visitPlan != null)
 				{
 					idUser = SEC.User.RetrieveAll().FirstOrDefault(u => u.IdHierarchy.Equals(visitPlan.Route.IdHierarchy))?.IdUser;
 				}

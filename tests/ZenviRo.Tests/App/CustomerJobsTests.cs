@@ -165,6 +165,17 @@ namespace ZenviRo.Tests.App
         }
 
         [Fact]
+        public void AFinishedVisitNotYetSentIsContinuedWithTheSameVisitButton()
+        {
+            string screen = DeviceSession.Received(server, "ahmet", "1234").Run(YildizCard, "gps 41.05 29.012", "click btnStartVisit", SurveyAndFinishScreen,
+                "item FinalizeVisitActivity_spnNoSalesReason 1", "click FinalizeVisitActivity_btnFinalizeVisit", "click positive",
+                "item rcvDashboardItem 0", "item rcvCustomerVisitsList 2", "click btnStartVisit", "screen", "click positive");
+
+            Assert.Contains("positive: Continue with the same visit", screen);
+            Assert.Equal(1L, DeviceSession.Local("SELECT COUNT(*) FROM PDA_VISIT WHERE ID_CUSTOMER = 3 AND VR_FL_SENT = 0"));
+        }
+
+        [Fact]
         public void APostponedVisitFromOtherRoutesStaysOpen()
         {
             string screen = DeviceSession.Received(server, "ahmet", "1234").Run(LogIn, "item rcvDashboardItem 0", "click rbManager", "item rcvCustomerVisitsList 1",

@@ -44,7 +44,8 @@ namespace ZenviRo.Tests.App
         {
             DeviceSession device = Calendar(out _);
 
-            device.Run(Open, "menu action_add", "item spnActivityType 1", "item spnActivitySubject 1", "click llTeamMember", "item dialog 0",
+            // The weekday mode of an audit, left for a work-with that has no date mode, is not kept.
+            device.Run(Open, "menu action_add", "item spnActivityType 2", "click rbSpecificDaysOfWeek", "item spnActivityType 1", "item spnActivitySubject 1", "click llTeamMember", "item dialog 0",
                 "item spnEmployerAssessment 1", "item spnCrPerformance 1", "type edtActivityDescription Coaching Ahmet", "click btnCreateNewActivity");
             string screen = device.Run(Open, "menu action_add", "item spnActivityType 3", "click llTeamMember", "item dialog 1",
                 "item spnGeneralReqSurvey 1", "item spnCustomerActivitySurvey 2", "type edtActivityDescription Certifying Maria", "click btnCreateNewActivity", "screen",

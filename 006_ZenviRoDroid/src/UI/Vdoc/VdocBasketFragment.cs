@@ -122,7 +122,7 @@ namespace ZenviRo.Droid.UI.Vdoc {
             txvNetAmountWithVat.Text = Order.DsTotalAmount;
 
             txvGrossAmountWithoutVat.Text = Order.DsAmountGross;
-            txvDiscountAmountWithoutVat.Text = Order.DsDiscountTotalWithVat;
+            txvDiscountAmountWithoutVat.Text = Order.DsDiscountTotal;
             txvNetAmountWithoutVat.Text = Order.DsNetAmount;
 
             txvCasesInOrder.Text = Order.MtCasesAmount().GetValueOrDefault().ToString("N2");
