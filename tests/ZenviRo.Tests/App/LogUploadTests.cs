@@ -11,6 +11,7 @@ using Resource = ZenviRo.Droid.Resource;
 
 namespace ZenviRo.Tests.App
 {
+    [Collection("device")]
     public class LogUploadTests : IClassFixture<BackEndServer>
     {
         readonly BackEndServer server;

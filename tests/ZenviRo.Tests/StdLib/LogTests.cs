@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ZenviRo.Tests.StdLib
 {
-    [Collection("log store")]
+    [Collection("device")]
     public class LogTests
     {
         static int FreePort()
